@@ -1,0 +1,9 @@
+/// <summary>
+/// Either node may be null.
+/// </summary>
+internal sealed class NodePair
+{
+	internal TreeNode First;
+
+	internal TreeNode Second;
+}

@@ -1,0 +1,65 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Configuration;
+using System.Diagnostics;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+
+namespace InventorTools.Properties
+{
+  [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.3.0.0")]
+  internal sealed class Settings : ApplicationSettingsBase
+  {
+    private static Settings defaultInstance = (Settings) SettingsBase.Synchronized((SettingsBase) new Settings());
+
+    public static Settings Default => Settings.defaultInstance;
+
+    [UserScopedSetting]
+    [DebuggerNonUserCode]
+    [DefaultSettingValue("0")]
+    public int NummerngeneratorHeight
+    {
+      get => (int) this["NummerngeneratorHeight"];
+      set => this["NummerngeneratorHeight"] = (object) value;
+    }
+
+    [UserScopedSetting]
+    [DebuggerNonUserCode]
+    [DefaultSettingValue("0")]
+    public int NummerngeneratorWidth
+    {
+      get => (int) this["NummerngeneratorWidth"];
+      set => this["NummerngeneratorWidth"] = (object) value;
+    }
+
+    [UserScopedSetting]
+    [DebuggerNonUserCode]
+    [DefaultSettingValue("0, 0")]
+    public Point LetztePos
+    {
+      get => (Point) this["LetztePos"];
+      set => this["LetztePos"] = (object) value;
+    }
+
+    [UserScopedSetting]
+    [DebuggerNonUserCode]
+    [DefaultSettingValue("0, 0")]
+    public Size LetzteSize
+    {
+      get => (Size) this["LetzteSize"];
+      set => this["LetzteSize"] = (object) value;
+    }
+
+    public Settings()
+    {
+    }
+
+    private void MySettingsSettingChanging(object sender, SettingChangingEventArgs e)
+    {
+    }
+
+    private void MySettingsSettingsSaving(object sender, CancelEventArgs e)
+    {
+    }
+  }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+using ITLib;
+
+namespace ITLib
+{
+    internal static class Program
+    {
+        /// <summary>
+        /// 應用程式的主要進入點。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            // Must run before any window is created, or it throws.
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new ITLibTest());
+        }
+    }
+}
