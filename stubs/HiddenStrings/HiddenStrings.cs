@@ -1,0 +1,56 @@
+// Stand-in of the hidden-string tables. The shipped build kept these texts in an encrypted
+// resource that is not part of the source; nothing here decodes or replaces them. Every lookup
+// gives back "#" + id, the same text for the same id, so a user sees "#1234" where the text is hidden.
+
+internal static class HiddenStringTable
+{
+    internal static string Text(int id) => "#" + id;
+}
+
+internal static class EmbeddedStringTable
+{
+    internal static string Lookup(int id) => HiddenStringTable.Text(id);
+}
+
+internal static class StringResourceLoader
+{
+    internal static string GetString(int id) => HiddenStringTable.Text(id);
+}
+
+internal static class ResourceStrings
+{
+    internal static string GetString(int id) => HiddenStringTable.Text(id);
+    internal static string GetCachedString(int id) => HiddenStringTable.Text(id);
+    internal static string Lookup(int id) => HiddenStringTable.Text(id);
+}
+
+internal static class StringResourceLookup
+{
+    internal static string Get(int id) => HiddenStringTable.Text(id);
+}
+
+internal static class StringResourceCache
+{
+    internal static string GetString(int id) => HiddenStringTable.Text(id);
+}
+
+internal static class ResourceStringLoader
+{
+    internal static string GetString(int id) => HiddenStringTable.Text(id);
+}
+
+internal static class StringResolver
+{
+    internal static string GetString(int id) => HiddenStringTable.Text(id);
+    internal static string Lookup(int id) => HiddenStringTable.Text(id);
+}
+
+internal static class StringLookup
+{
+    internal static string Lookup(int id) => HiddenStringTable.Text(id);
+}
+
+internal static class ResourceStringTable
+{
+    internal static string Lookup(int id) => HiddenStringTable.Text(id);
+}
