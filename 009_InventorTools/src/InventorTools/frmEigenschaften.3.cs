@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using DalroTor.ITHilfe;
 using ITLib;
 using InventorTools.Properties;
 

@@ -1150,17 +1150,17 @@ namespace InventorTools
         {
             if (oInvApp.ActiveDocument is Inventor.PartDocument)
             {
-                Hilfe.Anzeigen(this.Name + StringResourceLookup.Get(28616));
+                ITHilfe.Anzeigen(this.Name + StringResourceLookup.Get(28616));
                 return;
             }
             if (oInvApp.ActiveDocument is Inventor.AssemblyDocument)
             {
-                Hilfe.Anzeigen(this.Name + StringResourceLookup.Get(28620));
+                ITHilfe.Anzeigen(this.Name + StringResourceLookup.Get(28620));
                 return;
             }
             if (oInvApp.ActiveDocument is Inventor.DrawingDocument)
             {
-                Hilfe.Anzeigen(this.Name + StringResourceLookup.Get(28608));
+                ITHilfe.Anzeigen(this.Name + StringResourceLookup.Get(28608));
             }
         }
 
@@ -1172,15 +1172,15 @@ namespace InventorTools
         {
             if (oInvApp.ActiveDocument is Inventor.PartDocument)
             {
-                Hilfe.Anzeigen(this.Name + StringResourceLookup.Get(28612));
+                ITHilfe.Anzeigen(this.Name + StringResourceLookup.Get(28612));
             }
             else if (oInvApp.ActiveDocument is Inventor.AssemblyDocument)
             {
-                Hilfe.Anzeigen(this.Name + StringResourceLookup.Get(28632));
+                ITHilfe.Anzeigen(this.Name + StringResourceLookup.Get(28632));
             }
             else if (oInvApp.ActiveDocument is Inventor.DrawingDocument)
             {
-                Hilfe.Anzeigen(this.Name + StringResourceLookup.Get(28636));
+                ITHilfe.Anzeigen(this.Name + StringResourceLookup.Get(28636));
             }
             e.Cancel = true;
         }
@@ -1189,17 +1189,17 @@ namespace InventorTools
         {
             if (oInvApp.ActiveDocument is Inventor.PartDocument)
             {
-                Hilfe.Anzeigen(this.Name + StringResourceLookup.Get(28624));
+                ITHilfe.Anzeigen(this.Name + StringResourceLookup.Get(28624));
                 return;
             }
             if (oInvApp.ActiveDocument is Inventor.AssemblyDocument)
             {
-                Hilfe.Anzeigen(this.Name + StringResourceLookup.Get(28628));
+                ITHilfe.Anzeigen(this.Name + StringResourceLookup.Get(28628));
                 return;
             }
             if (oInvApp.ActiveDocument is Inventor.DrawingDocument)
             {
-                Hilfe.Anzeigen(this.Name + StringResourceLookup.Get(26664));
+                ITHilfe.Anzeigen(this.Name + StringResourceLookup.Get(26664));
             }
         }
         #endregion

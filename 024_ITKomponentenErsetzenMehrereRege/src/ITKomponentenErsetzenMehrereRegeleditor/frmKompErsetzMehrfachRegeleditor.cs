@@ -6,7 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using DalroTor.ITHilfe;
+using InventorTools;
 using ITKomponentenErsetzenMehrereRegeleditor.Properties;
 
 namespace ITKomponentenErsetzenMehrereRegeleditor
@@ -1297,7 +1297,7 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
 		/// </param>
 		private void frmKompErsetzMehrfachRegeleditor_HelpRequested(object sender, HelpEventArgs e)
 		{
-			Hilfe.Anzeigen(this.Name);
+			ITHilfe.Anzeigen(this.Name);
 		}
 
 		/// <summary>
@@ -1307,7 +1307,7 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
 		/// <param name="e">Any</param>
 		private void frmKompErsetzMehrfachRegeleditor_HelpRequested1(object sender, CancelEventArgs e)
 		{
-			Hilfe.Anzeigen(this.Name);
+			ITHilfe.Anzeigen(this.Name);
 			e.Cancel = true;
 		}
 
@@ -1318,7 +1318,7 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
 		/// <param name="e">Any</param>
 		private void lblTitle_MouseHover(object sender, EventArgs e)
 		{
-			Hilfe.Anzeigen(this.Name);
+			ITHilfe.Anzeigen(this.Name);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -178,7 +178,7 @@ namespace InventorTools
         /// <param name="iM">Inventor matrix</param>
         public static void RotM2InvM(double[,] R, Inventor.Matrix iM)
         {
-            if (R.GetLength(0) != 3 && R.GetLength(1) != 3)
+            if (R.GetLength(0) != 3 || R.GetLength(1) != 3)
             {
                 throw new ArgumentException("Rotational part of transformation matrix must have size 3x3");
             }

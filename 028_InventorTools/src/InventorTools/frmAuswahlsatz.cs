@@ -455,7 +455,7 @@ namespace InventorTools
 
         private void frmAuswahlsatz_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            Hilfe.Anzeigen(this.Name);
+            ITHilfe.Anzeigen(this.Name);
             // Cancelling stops the default help-button behaviour (the context-help cursor) after
             // the help is shown.
             e.Cancel = true;
@@ -463,7 +463,7 @@ namespace InventorTools
 
         private void frmAuswahlsatz_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
         {
-            Hilfe.Anzeigen(this.Name);
+            ITHilfe.Anzeigen(this.Name);
         }
 
         private void frmAuswahlsatz_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)

@@ -928,14 +928,14 @@ namespace InventorTools
 
 		private void frmZustandSchalten_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			Hilfe.Zeigen(this.Name);
+			ITHilfe.Anzeigen(this.Name);
 			// Cancel stops the standard help cursor mode, because the help is shown directly.
 			e.Cancel = true;
 		}
 
 		private void frmZustandSchalten_HelpRequested(object sender, HelpEventArgs hlpevent)
 		{
-			Hilfe.Zeigen(this.Name);
+			ITHilfe.Anzeigen(this.Name);
 		}
 
 		private void frmZustandSchalten_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
