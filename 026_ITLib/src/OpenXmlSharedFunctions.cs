@@ -15,12 +15,12 @@ public static class OpenXmlSharedFunctions
 {'A','B','C','D','E','F','G','H','I','J','K','L','M','N','O','P','Q','R','S','T','U','V','W','X','Y','Z',' '};
     public static int? GetColumnIndexFromName(string columnName)
     {
-        // Splitting on digits keeps only the letter runs; the next line drops the empty pieces.
+        // Splitting on digits drops them; the next line takes the letters one by one ("AB12" gives "A", "B").
         string[] cr = columnName.ToUpper().Split("1234567890".ToCharArray());
-        var cr1 = cr.Where(x => x != "").ToArray();
+        var cr1 = string.Concat(cr).Select(c => c.ToString()).ToArray();
         int? index = null;
 
-        // More than two letter runs returns null.
+        // More than two letters returns null.
         if (cr1.Count() > 2)
         {
             return index;
@@ -30,7 +30,7 @@ public static class OpenXmlSharedFunctions
         {
             var split = cr1.ElementAt(j).ToList();
             int? lastLetter = index;
-            index = validLetters.IndexOf(split.ElementAt(j));
+            index = validLetters.IndexOf(split.ElementAt(0));
 
             if (index == -1)
             {

@@ -37,6 +37,7 @@ namespace Inventor
         internal static readonly UserInterfaceManager UserInterfaceManager = new UserInterfaceManager();
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly FileOptions FileOptions = new FileOptions();
+        internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
     }
 
     [ProgId("Inventor.Application")]
@@ -68,7 +69,7 @@ namespace Inventor
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public FileOptions FileOptions => Session.FileOptions;
-        public SoftwareVersion SoftwareVersion { get; } = new SoftwareVersion();
+        public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
         public string InstallPath => AppDomain.CurrentDomain.BaseDirectory;
         public LanguageCodeEnum Locale => LanguageCodeEnum.kGerman;
         public string LanguageName => "DEUTSCH";
@@ -80,7 +81,8 @@ namespace Inventor
 
     public class SoftwareVersion
     {
-        public int Major => 27;
+        /// <summary>Host side: the version the session reports can be set (27 = 2023).</summary>
+        public int Major { get; set; } = 27;
         public int Minor => 0;
         public string DisplayVersion => "2023";
         public string DisplayName => "2023";

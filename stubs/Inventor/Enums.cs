@@ -23,6 +23,8 @@ namespace Inventor
 
     public enum InterfaceStyleEnum { kClassicInterface = 82433, kRibbonInterface = 82434 }
 
+    public enum PrivateEventTypeEnum { kFileNameEvent = 1 }
+
     public enum ValueTypeEnum { kIntegerType = 100865, kDoubleType = 100866, kStringType = 100867, kByteArrayType = 100868 }
 
     public enum UnitsTypeEnum

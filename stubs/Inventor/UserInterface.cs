@@ -97,6 +97,17 @@ namespace Inventor
             UserInputEvents.RaiseActivateCommand(c.InternalName);
         }
         public void StopActiveCommand() { ActiveCommand = ""; }
+        /// <summary>Private events: data one add-in posts for another (or for a rule) to read; first in, first out.</summary>
+        private readonly Queue<KeyValuePair<PrivateEventTypeEnum, object>> privateEvents = new Queue<KeyValuePair<PrivateEventTypeEnum, object>>();
+        public void PostPrivateEvent(PrivateEventTypeEnum EventType, object EventData) =>
+            privateEvents.Enqueue(new KeyValuePair<PrivateEventTypeEnum, object>(EventType, EventData));
+        /// <summary>Reads the oldest posted event without taking it from the queue; none gives (0, null).</summary>
+        public void PeekPrivateEvent(out PrivateEventTypeEnum EventType, out object EventData)
+        {
+            var e = privateEvents.Count > 0 ? privateEvents.Peek() : default(KeyValuePair<PrivateEventTypeEnum, object>);
+            EventType = e.Key;
+            EventData = e.Value;
+        }
     }
 
     public delegate void UserInputEventsSink_OnActivateCommandEventHandler(string CommandName, NameValueMap Context);

@@ -75,7 +75,7 @@ namespace ITLib
                     if (rf.Contains(_ctl.Bounds))
                     {
                         Pen pen = new Pen(Color.FromArgb(169, 208, 249), 3);
-                        try { g = e.Graphics; g.DrawRectangle(pen, _ctl.Left, _ctl.Top + 1, _ctl.Width, _ctl.Top + 1); }
+                        try { g = e.Graphics; g.DrawRectangle(pen, _ctl.Left, _ctl.Top + 1, _ctl.Width, _ctl.Height); }
                         finally { if (pen != null) pen.Dispose(); }
                         return;
                     }
@@ -83,7 +83,7 @@ namespace ITLib
                 // Redraws the same rectangle in the parent's BackColor, covering the earlier
                 // frame.
                 Pen p = new Pen(((Control)sender).BackColor, 3);
-                try { g = e.Graphics; g.DrawRectangle(p, _ctl.Left, _ctl.Top + 1, _ctl.Width, _ctl.Top + 1); }
+                try { g = e.Graphics; g.DrawRectangle(p, _ctl.Left, _ctl.Top + 1, _ctl.Width, _ctl.Height); }
                 finally { if (p != null) p.Dispose(); }
             }
         }

@@ -62,7 +62,7 @@ namespace ITLib
 					new System.Uri(typeof(VaultTools).Assembly.CodeBase)
 					.LocalPath);
 			string path = @"C:\Vault_Macros\VAULT_RunMacroData\RunRules";
-			string pathlib = libPath + @"Macros\RunRules";
+			string pathlib = Path.Combine(libPath, @"Macros\RunRules");
 
 			if (Directory.Exists(path))
 			{
