@@ -132,9 +132,9 @@ namespace LicenceApiClient
             DateTime now = DateTime.Now;
             string nowText = now.ToShortDateString();
             var arrayIndex = GetLastValidAccessArrayIndex();
-            // NextInt64 in [10^18, long.MaxValue) always yields 19 digits, so every target index
+            // A number in [10^18, 9*10^18) always has 19 digits, so every target index
             // from the table below (at most 18) exists; the remaining digits are random filler.
-            char[] storeContent = new Random().NextInt64(1000000000000000000L, long.MaxValue).ToString().ToCharArray();
+            char[] storeContent = (1000000000000000000L + (long)(new Random().NextDouble() * 8e18)).ToString().ToCharArray();
             // Copies eight characters of the short date text into the digit string. Key indexes
             // the date text and value the digit string, so the date text must be at least 10
             // characters long.

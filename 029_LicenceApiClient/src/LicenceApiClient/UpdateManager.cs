@@ -43,14 +43,12 @@ namespace LicenceApiClient
                     {
                         // Command Line
                         //
-                        ArgumentList =
-                        {
+                        Arguments = "\"" + string.Join("\" \"",
                             filename,
                             saveFileDialogTitle,
                             software,
                             dialogQuestion,
-                            filepath
-                        }
+                            filepath) + "\""
                     };
                     Process.Start(programInfo);
                     return;
@@ -94,7 +92,7 @@ namespace LicenceApiClient
             name = string.Empty;
             WebApiClient.Initialize(Q8LicenseData.Lizenzserver);
             var task = WebApiClient.GetLastVersions();
-            string versionsFromServer = task.GetAwaiter().GetResult().Replace("\"", "").Replace("\\\\", "\\").Replace("\\\\", "\\").Split('\\', StringSplitOptions.RemoveEmptyEntries).FirstOrDefault(x => x.StartsWith(software));
+            string versionsFromServer = task.GetAwaiter().GetResult().Replace("\"", "").Replace("\\\\", "\\").Replace("\\\\", "\\").Split(new[] { '\\' }, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault(x => x.StartsWith(software));
             if (versionsFromServer != null)
             {
                 var infosFromServer = versionsFromServer.Split('|');

@@ -1,4 +1,3 @@
-using LicenceApiClient.Crypt;
 using System;
 using System.Linq;
 using System.Net.Http;

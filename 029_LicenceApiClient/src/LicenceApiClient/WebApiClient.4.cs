@@ -1,9 +1,10 @@
 using System.Net.Http;
-using System.Net.Http.Json;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using InventorToolsServer.Modelle;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
-using INVApiClient;
 
 
 

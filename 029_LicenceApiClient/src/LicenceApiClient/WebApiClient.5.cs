@@ -7,7 +7,7 @@ using System.Security;
 
 namespace LicenceApiClient
 {
-    public class WebApiClient
+    public partial class WebApiClient
     {
         public static async Task<string> GetLastVersions()
         {

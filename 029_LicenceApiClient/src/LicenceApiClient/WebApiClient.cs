@@ -9,7 +9,6 @@ namespace LicenceApiClient
     public partial class WebApiClient
     {
         public static string ApiRoot;
-        public static HttpClient Client;
 
         public static void Initialize(string apiRoot)
         {
@@ -25,7 +24,7 @@ namespace LicenceApiClient
                 host = host.Replace(StringLookup.Lookup(19457), StringLookup.Lookup(19174));
                 host = host.Replace(StringLookup.Lookup(19481), StringLookup.Lookup(19482));
                 Client = new HttpClient(new HttpClientHandler());
-                Client.BaseAddress = new Uri(host);
+                Client.BaseAddress = Uri.TryCreate(host, UriKind.Absolute, out Uri baseAddress) ? baseAddress : null;
                 
                 Client.DefaultRequestHeaders.Accept.Clear();
                 Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));

@@ -20,6 +20,7 @@ namespace LicenceApiClient
 	public class frmLicenseRequest : SfForm
 	{
 		//Attributes
+		public static string apiAddress = Common.Q8LicenseData.Lizenzserver + "/api";
 		private string licenseID;
 		private LicenceRequest licenceRequest;
 		private string result;

@@ -34,5 +34,23 @@ namespace InventorToolsServer.Modelle {
                 fileContent = value;
             }
         }
+
+        /// <summary>
+        /// Writes the licence file content to the given file.
+        /// </summary>
+        public void ToFile(string filename) {
+            System.IO.File.WriteAllText(filename, FileContent ?? string.Empty);
+        }
+
+        /// <summary>
+        /// Keeps the licence (file name, last write, content) in the current user's registry.
+        /// </summary>
+        public void WriteToRegistry() {
+            using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\InventorToolsServer\ServerLic")) {
+                key.SetValue("FileName", FileName ?? string.Empty);
+                key.SetValue("LastWrite", LastWrite ?? string.Empty);
+                key.SetValue("FileContent", FileContent ?? string.Empty);
+            }
+        }
     }
 }
