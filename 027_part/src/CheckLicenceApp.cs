@@ -246,8 +246,11 @@ internal sealed class ResourceStrings
 
         private StringTable()
         {
-            Stream manifestResourceStream = StreamDecoder.Decode(Assembly.GetExecutingAssembly().GetManifestResourceStream(
-                resolver(0)));
+            Stream resource = Assembly.GetExecutingAssembly().GetManifestResourceStream(resolver(0));
+            // The encrypted table is not part of the source: without it the table stays absent.
+            if (resource == null)
+                return;
+            Stream manifestResourceStream = ResourceDecoder.DecodeStream(resource);
             long length = manifestResourceStream.Length;
             var reader = new BinaryReader(manifestResourceStream);
             strings = new Dictionary<int, string>();
@@ -263,7 +266,10 @@ internal sealed class ResourceStrings
 
         public string FindString(int val)
         {
-            // Throws KeyNotFoundException for an index that is not in the table.
+            // Without the table every index gives "#" + index. Throws KeyNotFoundException for
+            // an index that is not in a present table.
+            if (strings == null)
+                return "#" + val;
             return strings[val];
         }
     }
@@ -308,8 +314,11 @@ internal sealed class MessageStrings
 
         private MessageTable()
         {
-            Stream manifestResourceStream = ResourceDecoder.DecodeStream(Assembly.GetExecutingAssembly().
-                GetManifestResourceStream(resolver(0)));
+            Stream resource = Assembly.GetExecutingAssembly().GetManifestResourceStream(resolver(0));
+            // The encrypted table is not part of the source: without it the table stays absent.
+            if (resource == null)
+                return;
+            Stream manifestResourceStream = ResourceDecoder.DecodeStream(resource);
             long length = manifestResourceStream.Length;
             var reader = new BinaryReader(manifestResourceStream);
             messages = new Dictionary<int, string>();
@@ -323,6 +332,9 @@ internal sealed class MessageStrings
 
         public string FindMessage(int value)
         {
+            // Without the table every index gives "#" + index.
+            if (messages == null)
+                return "#" + value;
             return messages[value];
         }
     }

@@ -32,14 +32,15 @@ namespace LicenceApiClient
             using (var httpClient = new HttpClient())
             {
                 // PostAsJsonAsync serialises the request as JSON; a failed connection throws
-                // rather than returning a status.
-                using (var res = await httpClient.PostAsJsonAsync<LicenceRequest>("http://localhost:7167/api/Validate/", licenceRequest))
+                // rather than returning a status. The callers wait on the UI thread, so the
+                // continuations must not resume there (ConfigureAwait(false)).
+                using (var res = await httpClient.PostAsJsonAsync<LicenceRequest>("http://localhost:7167/api/Validate/", licenceRequest).ConfigureAwait(false))
                 {
                     // Only 200 counts as an answer; any other status, including other 2xx codes,
                     // yields null.
                     if(res.StatusCode == HttpStatusCode.OK)
                     { 
-                        var ret = await res.Content.ReadAsStringAsync();
+                        var ret = await res.Content.ReadAsStringAsync().ConfigureAwait(false);
                         Output = ret.ToString();
                     }
                     else
