@@ -1,5 +1,4 @@
 using LicenceApiClient;
-using velsaniaShortLib;
 namespace LicenceApiClient.API;
 /// <summary>
 /// Query parameter names used when sending hashes to the server.

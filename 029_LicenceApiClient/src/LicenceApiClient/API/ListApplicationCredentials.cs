@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using LicenceApiClient;
-using velsaniaShortLib;
 namespace LicenceApiClient.API{
 /// <summary>
 /// Per-application settings from the server. Some numeric values, such as DaysToGraceLicence, are

@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using LicenceApiClient;
-using velsaniaShortLib;
 namespace LicenceApiClient.API{
 /// <summary>
 /// This class is useed to hold remote credentials

@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using LicenceApiClient;
-using velsaniaShortLib;
 namespace LicenceApiClient.API{
 /// <summary>
 /// A reduced subset of ListApplicationCredentials, holding just the identity and setup-test fields.
