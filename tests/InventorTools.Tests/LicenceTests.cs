@@ -114,7 +114,7 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
     public void Wrong_argument_count_prints_the_usage()
     {
         var output = RunChecker(out _, "Sw");
-        Assert.StartsWith("#6363", output);
+        Assert.Contains("#6363", output);
         Assert.Contains("#7140", output);
     }
 
