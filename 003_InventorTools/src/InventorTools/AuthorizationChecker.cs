@@ -237,11 +237,11 @@ namespace InventorTools
 
 			try
 			{
-				string hh = Registry.LocalMachine.OpenSubKey(string.Concat(new string[] { @"HKEY_LOCAL_MACHINE\", pfar[0], @"\", pfar[1], @"\", pfar[2], @"\", pfar[3], @"\", pfar[4], @"\SOFTWARE\IT_Konfiguratortools_AutoDesk_oben_\Job" })).GetValue("UC2003-1-X").ToString();
+				string hh = Registry.LocalMachine.OpenSubKey(string.Concat(new string[] { pfar[0], @"\", pfar[1], @"\", pfar[2], @"\", pfar[3], @"\", pfar[4], @"\SOFTWARE\IT_Konfiguratortools_AutoDesk_oben_\Job" })).GetValue("UC2003-1-X").ToString();
 
 				int day = Convert.ToInt32(string.Concat(hh[7], hh[17]));
 				int month = Convert.ToInt32(string.Concat(hh[22], hh[4]));
-				int year = Convert.ToInt32(string.Format(@"{0}{1}", hh[34], hh[8]));
+				int year = 2000 + Convert.ToInt32(string.Format(@"{0}{1}", hh[34], hh[8]));
 
 				dateiDatum = new DateTime(year, month, day);
 			}
@@ -273,6 +273,7 @@ namespace InventorTools
 					locSubSubRegKey.SetValue(@"", "Nichts");
 					locSubSubRegKey.SetValue(@"32ebb709-0e03-4110-ae70-b9dabe97f0de-6134", registryValue);
 				}
+				Registry.LocalMachine.CreateSubKey(string.Join(@"\", pfar) + @"\SOFTWARE\IT_Konfiguratortools_AutoDesk_oben_\Job").SetValue("UC2003-1-X", Datumstext(DateTime.Now.AddDays(60)));
 			}
 			catch
 			{

@@ -46,8 +46,9 @@ namespace InventorTools
         private void frmAutorisierung_Load(object sender, EventArgs e)
         {
             System.Collections.Generic.List<string> l = AuthorizationChecker.GetMacAddresses();
-            // Needs at least one MAC address, since indexing an empty list throws. The key is
-            // bound to the first entry, so a different first adapter gives a different key.
+            // The key is bound to the first MAC address, so a different first adapter gives a
+            // different key. Without one there is no key, and nothing can be tested against it.
+            if (l.Count == 0) { cmdTesten.Enabled = false; return; }
             tbSa.Text = _itAut.Lizenzschlüssel(l[0], _it, _interneVersion);
 
         }
