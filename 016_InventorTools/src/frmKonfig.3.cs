@@ -278,7 +278,7 @@ namespace InventorTools
                 {
                     // The license check runs only for the first status value. A passing check
                     // hides the activation button; a failing one shows it with a hint.
-                    if (Lizenz.Oeffnen(StringResourceLoader.GetString(13085)).Pruefen(StringResourceLoader.GetString(3315),
+                    if (new AuthorizationChecker(StringResourceLoader.GetString(13085)).ist_autorisiert(StringResourceLoader.GetString(3315),
                             StringResourceLoader.GetString(3325), ""))
                     {
                         button702.Visible = false;

@@ -210,7 +210,7 @@ namespace ReferenzAustauschen
             {
                 // Any exception during the licence check leaves firmenlic false, so the dialog
                 // closes without showing any rows.
-                InventorTools.cITAut oItAut = new InventorTools.cITAut("<LICENSE-KEY>");
+                InventorTools.AuthorizationChecker oItAut = new InventorTools.AuthorizationChecker("<LICENSE-KEY>");
                 string lizPfad = System.IO.Path.GetDirectoryName(new Uri(typeof(ChangeRef).Assembly.CodeBase).LocalPath) + "\\ReferenzAustauschen.lic";
                 string id2 = "ReferenzAustauschen";
                 String liz = Tools.readFile(lizPfad);
@@ -218,7 +218,7 @@ namespace ReferenzAustauschen
                 // checkPW.
                 if (Tools.StringLength32(liz) > 0)
                     id2 = liz;
-                firmenlic = oItAut.checkPW("<PRODUCT-ID>", id2, "");
+                firmenlic = oItAut.ist_autorisiert("<PRODUCT-ID>", id2, "");
             }
             catch { }
 

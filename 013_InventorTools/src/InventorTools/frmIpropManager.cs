@@ -107,7 +107,7 @@ namespace InventorTools
                 {
                     // Any exception while reading the config file or running the check is
                     // swallowed. In that case logging keeps its default of false.
-                    cITAut tmpDll = new cITAut(StringResourceCache.GetString(37788));
+                    AuthorizationChecker tmpDll = new AuthorizationChecker(StringResourceCache.GetString(37788));
                     // The config file is looked up in the folder of this assembly. CodeBase is a
                     // URI, so it goes through Uri.LocalPath to get a file-system path first.
                     string configFile = Path.GetDirectoryName(new Uri(typeof(frmIpropManager).Assembly.CodeBase).LocalPath) + StringResourceCache.GetString(37806);
@@ -117,7 +117,7 @@ namespace InventorTools
                     // replaces it verbatim, with no trimming.
                     if (tmpString.Length > 0)
                         tmpDir = tmpString;
-                    logging = tmpDll.CheckLogging(StringResourceCache.GetString(37826), tmpDir, "");
+                    logging = tmpDll.ist_autorisiert(StringResourceCache.GetString(37826), tmpDir, "");
                 }
                 catch
                 {

@@ -230,7 +230,7 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
                 }
                 try
                 {
-                    bAutorisiert = new clsAutorisierung("Produkt").Pruefen("Modul", sSchluessel, "");
+                    bAutorisiert = new InventorTools.AuthorizationChecker("Produkt").ist_autorisiert("Modul", sSchluessel, "");
                 }
                 catch { }
             }
