@@ -46,7 +46,7 @@ public class AuthorizationTests : IDisposable
         var timer = new Timer { Interval = 200 };
         timer.Tick += (s, e) =>
         {
-            var form = Application.OpenForms.Cast<Form>().LastOrDefault() ?? Form.ActiveForm;
+            var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired); // this thread's dialogs only
             if (form is frmStartdialog)
             {
                 startText = Find(form, "lblrestlaufzeit").Text;
