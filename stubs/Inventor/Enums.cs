@@ -32,4 +32,8 @@ namespace Inventor
         kMeterLengthUnits = 11270 + 5, kInchLengthUnits = 11272, kRadianAngleUnits = 11276 + 100,
         kDegreeAngleUnits = 11277 + 100, kKilogramMassUnits = 11283, kGramMassUnits = 11284, kUnitlessUnits = 11522
     }
+
+    public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }
+
+    public enum VerticalTextAlignmentEnum { kAlignTextUpper = 25601, kAlignTextMiddle = 25602, kAlignTextLower = 25603 }
 }

@@ -18,4 +18,12 @@ namespace Inventor
             foreach (var l in base.WriteLines()) yield return l;
         }
     }
+
+    /// <summary>The definition of a part or an assembly; here only its attribute sets.</summary>
+    public class ComponentDefinition
+    {
+        internal ComponentDefinition(Document document) { Document = document; AttributeSets = new AttributeSets(this, document); }
+        public Document Document { get; }
+        public AttributeSets AttributeSets { get; }
+    }
 }

@@ -235,7 +235,7 @@ namespace CommonTools
             var result = new Dictionary<string, List<string>>();
             foreach (var name in list)
             {
-                var key = KeyFromFileName(name);
+                var key = KeyFromFileName(Path.GetFileNameWithoutExtension(name));
                 if (key != string.Empty)
                 {
                     if (!result.ContainsKey(key))
@@ -273,9 +273,8 @@ namespace CommonTools
             }
 
             var dictionaryWithKeyMatchedList = myKeyFromFileName(fileNamesList);
-            // Keys are taken from names that still carry their extension, the same as the listed
-            // names.
-            var key_to_search = KeyFromFileName(filename);
+            // Keys are taken from the names without their extension, the same as the listed names.
+            var key_to_search = KeyFromFileName(Path.GetFileNameWithoutExtension(filename));
             // The returned list is the dictionary's own list, not a copy.
             if (dictionaryWithKeyMatchedList.ContainsKey(key_to_search) && dictionaryWithKeyMatchedList[key_to_search].Count > 0)
                 return dictionaryWithKeyMatchedList[key_to_search];

@@ -10,7 +10,9 @@ namespace InventorTools
 
     public partial class cITKonfig
     {
-        public static string AdminPfad = "";
+        // The setting IT_TOOLS_KONFIG (an environment variable) names the configuration folder on
+        // this machine, ending with a separator.
+        public static string AdminPfad = Environment.GetEnvironmentVariable("IT_TOOLS_KONFIG") ?? "";
 
         /// <summary>
         /// liest die Tabelle aus der xml-Datei im Config-Ordner
@@ -80,6 +82,7 @@ namespace InventorTools
             //Schreibe nur  die ausgewählte  Zeile der Konfigurationsdatei in die neue Tabelle
             ReturnTable.Columns.Add("Name");
             ReturnTable.Columns.Add("Value");
+            ReturnTable.TableName = "Konfiguration";
 
             // Here there is no closing bracket: the prefix is project name plus tab page name
             // directly, so "A" with page "B" matches any name starting with "AB".
@@ -385,7 +388,7 @@ namespace InventorTools
 
         public static string CFG_Pfad()
         {
-            // A non-empty AdminPfad replaces the OS-based default completely, so it must end with
+            // A non-empty AdminPfad replaces the default completely, so it must end with
             // a backslash because file names are appended directly.
             if (AdminPfad.Length > 0)
             {
@@ -395,37 +398,9 @@ namespace InventorTools
             string pfad = "";
             try
             {
-                OperatingSystem os = Environment.OSVersion;
-                int major_version = os.Version.Major;
-                int minor_version = os.Version.Minor;
-
-                // Major version 5 uses HOMEDRIVE with a minor-version-specific layout. Major
-                // versions 6 and 10 use SYSTEMDRIVE\IT-Tools\. Other versions get only "config\"
-                // as a relative path.
-                if (major_version == 5)
-                {// windows XP
-                    pfad = Environment.GetEnvironmentVariable("HOMEDRIVE");
-                    switch (minor_version)
-                    {
-                        case 1:
-                            pfad += "\\";
-                            break;
-                        case 2:
-                            pfad += "\\IT-Tools\\";
-                            break;
-                        default:
-                            MessageBox.Show("Diese Windows-Version ist nicht unterstützt", "Fehler");
-                            break;
-                    }
-                }
-                else if (major_version == 6 || major_version == 10)
-                {
-                    pfad = Environment.GetEnvironmentVariable("SYSTEMDRIVE") + "\\IT-Tools\\";
-                }
-                else
-                {
-                    MessageBox.Show("Erkennung des Betriebssystems nicht möglich", "Fehler");
-                }
+                // Without AdminPfad the folder is %SYSTEMDRIVE%\IT-Tools\config\, as on every Windows
+                // since Vista.
+                pfad = Environment.GetEnvironmentVariable("SYSTEMDRIVE") + "\\IT-Tools\\";
 
                 // Every path this method returns ends with "config\", so callers append bare file
                 // names.

@@ -327,11 +327,10 @@ namespace InventorTools
                 if (DatumUhrzeitAnzeigen)
                     TextInhalt = TextInhalt + System.DateTime.Now.ToString();
 
-                // Trims two characters although "\r" is only one, so when the last shown item ends
-                // in "\r" (date off) its last visible character is also cut. With every item off,
-                // the text stays the style prefix alone and nothing is trimmed.
+                // Trims the "\r" after the last shown item (date off). With every item off, the text
+                // stays the style prefix alone and nothing is trimmed.
                 if (TextInhalt.EndsWith("\r"))
-                    TextInhalt = TextInhalt.Substring(0, TextInhalt.Length - 2);
+                    TextInhalt = TextInhalt.Substring(0, TextInhalt.Length - 1);
 
                 TextInhalt = TextInhalt + "}";
 
