@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using CommonTools;
 using Inventor;
 using File = System.IO.File;
@@ -79,6 +80,36 @@ public class KonfigTests
 
         Assert.Equal("", fehler);
         Assert.Equal("Meier/4711/" + DateTime.Now.ToString("yyyy/MM/dd"), doc.PropertySets["Design Tracking Properties"]["Description"].Value);
+        doc.Close(true);
+    }
+
+    [Fact]
+    public void IProperty_wird_uebertragen_und_neu_angelegt()
+    {
+        var doc = new Inventor.Application().Documents.Add(DocumentTypeEnum.kPartDocumentObject);
+        doc.PropertySets["Inventor Summary Information"]["Author"].Value = "Meier";
+        var quelle = "<NewDataSet><IProperties><cIProperty>author</cIProperty><cIPropertyBauteilParameter>Ersteller</cIPropertyBauteilParameter></IProperties>"
+            + "<IProperties><cIProperty>Author</cIProperty><cIPropertyBauteilParameter>Designer</cIPropertyBauteilParameter></IProperties></NewDataSet>";
+        string fehler = "";
+
+        ITKonfigHelper.UpdateIproperties.IPropertiesÜbertragen(Tabelle("K_iPropertyQuelle", quelle), "K", doc, ref fehler);
+
+        Assert.Equal("Meier", doc.PropertySets["Inventor User Defined Properties"]["Ersteller"].Value);
+        Assert.Equal("Meier", doc.PropertySets["Design Tracking Properties"]["Designer"].Value);
+        doc.Close(true);
+    }
+
+    [Fact]
+    public void Benutzerdefinierte_IProperties_werden_geloescht()
+    {
+        var doc = new Inventor.Application().Documents.Add(DocumentTypeEnum.kPartDocumentObject);
+        var benutzer = doc.PropertySets["Inventor User Defined Properties"];
+        benutzer.Add("x", "Alt");
+        benutzer.Add("y", "Bleibt");
+
+        ITKonfigHelper.UpdateIproperties.IPropertiesLöschen(Tabelle("K_iPropertyLöschen", "ALT,\r\nNichtDa"), "K", doc);
+
+        Assert.Equal(new[] { "Bleibt" }, benutzer.Cast<Property>().Select(p => p.Name));
         doc.Close(true);
     }
 
