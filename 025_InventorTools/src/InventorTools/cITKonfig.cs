@@ -10,7 +10,9 @@ namespace InventorTools
 
     public partial class cITKonfig
     {
-        public static string AdminPfad = "";
+        // The setting IT_TOOLS_KONFIG (an environment variable) names the configuration folder on
+        // this machine, ending with a separator.
+        public static string AdminPfad = Environment.GetEnvironmentVariable("IT_TOOLS_KONFIG") ?? "";
 
         /// <summary>
         /// liest die Tabelle aus der xml-Datei im Config-Ordner
@@ -80,6 +82,7 @@ namespace InventorTools
             //Schreibe nur  die ausgewählte  Zeile der Konfigurationsdatei in die neue Tabelle
             ReturnTable.Columns.Add("Name");
             ReturnTable.Columns.Add("Value");
+            ReturnTable.TableName = "Konfiguration";
 
             // Here there is no closing bracket: the prefix is project name plus tab page name
             // directly, so "A" with page "B" matches any name starting with "AB".
