@@ -4,32 +4,23 @@ namespace Inventor
 {
     public class DrawingDocument : Document
     {
-        internal DrawingDocument() : base(DocumentTypeEnum.kDrawingDocumentObject) { ActiveSheet = new Sheet(this, "Blatt:1", 42, 29.7); }
+        internal DrawingDocument() : base(DocumentTypeEnum.kDrawingDocumentObject) { }
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
-        public Sheet ActiveSheet { get; set; }
+        public Sheet ActiveSheet { get; } = new Sheet(42, 29.7);
         public DrawingStylesManager StylesManager { get; } = new DrawingStylesManager();
     }
 
     public class Sheet
     {
-        internal Sheet(DrawingDocument parent, string name, double width, double height)
-        {
-            Parent = parent; Name = name; Width = width; Height = height;
-            DrawingSketches = new DrawingSketches(this);
-        }
-        public DrawingDocument Parent { get; }
-        public string Name { get; set; }
-        public double Width { get; set; }
-        public double Height { get; set; }
-        public DrawingSketches DrawingSketches { get; }
+        internal Sheet(double width, double height) { Width = width; Height = height; }
+        public double Width { get; }
+        public double Height { get; }
+        public DrawingSketches DrawingSketches { get; } = new DrawingSketches();
     }
 
-    public class DrawingSketches : System.Collections.IEnumerable
+    public class DrawingSketches
     {
         internal readonly System.Collections.Generic.List<DrawingSketch> items = new System.Collections.Generic.List<DrawingSketch>();
-        internal DrawingSketches(Sheet parent) { Parent = parent; }
-        public Sheet Parent { get; }
-        public int Count => items.Count;
         /// <summary>By 1-based index or by name.</summary>
         public DrawingSketch this[object indexOrName] => indexOrName is int i ? items[i - 1]
             : items.Find(s => s.Name == System.Convert.ToString(indexOrName)) ?? throw new System.ArgumentException("No sketch " + indexOrName);
@@ -39,38 +30,34 @@ namespace Inventor
             items.Add(sketch);
             return sketch;
         }
-        public System.Collections.IEnumerator GetEnumerator() => items.ToArray().GetEnumerator();
     }
 
     public class DrawingSketch
     {
         internal DrawingSketch(DrawingSketches parent) { parentList = parent; TextBoxes = new TextBoxes(this); }
         private readonly DrawingSketches parentList;
-        public Sheet Parent => parentList.Parent;
         public string Name { get; set; }
-        public bool IsEditing { get; private set; }
+        internal bool IsEditing { get; private set; }
         public TextBoxes TextBoxes { get; }
         public void Edit() => IsEditing = true;
         public void ExitEdit() => IsEditing = false;
         public void Delete() => parentList.items.Remove(this);
     }
 
-    public class TextBoxes : System.Collections.IEnumerable
+    public class TextBoxes
     {
         private readonly System.Collections.Generic.List<TextBox> items = new System.Collections.Generic.List<TextBox>();
-        internal TextBoxes(DrawingSketch parent) { Parent = parent; }
-        public DrawingSketch Parent { get; }
-        public int Count => items.Count;
+        private readonly DrawingSketch parent;
+        internal TextBoxes(DrawingSketch parent) { this.parent = parent; }
         public TextBox this[int index] => items[index - 1];
         /// <summary>A text box that takes the size of its text; only in a sketch being edited.</summary>
         public TextBox AddFitted(Point2d position, string formattedText, object style = null)
         {
-            if (!Parent.IsEditing) throw new System.InvalidOperationException("The sketch is not being edited.");
-            var box = new TextBox { Position = position, FormattedText = formattedText, Style = style as TextStyle };
+            if (!parent.IsEditing) throw new System.InvalidOperationException("The sketch is not being edited.");
+            var box = new TextBox { Position = position, FormattedText = formattedText };
             items.Add(box);
             return box;
         }
-        public System.Collections.IEnumerator GetEnumerator() => items.ToArray().GetEnumerator();
     }
 
     /// <summary>A text in a sketch: its formatted text, place, rotation (radians) and justification.</summary>
@@ -79,14 +66,12 @@ namespace Inventor
         public string FormattedText { get; set; }
         public Point2d Position { get; set; }
         public double Rotation { get; set; }
-        public TextStyle Style { get; set; }
         public HorizontalTextAlignmentEnum HorizontalJustification { get; set; } = HorizontalTextAlignmentEnum.kAlignTextLeft;
         public VerticalTextAlignmentEnum VerticalJustification { get; set; } = VerticalTextAlignmentEnum.kAlignTextUpper;
     }
 
     public class TextStyle
     {
-        public string Name { get; set; }
     }
 
     /// <summary>The styles of a drawing: one object-defaults style of the current standard.</summary>
@@ -98,15 +83,12 @@ namespace Inventor
     public class ObjectDefaultsStylesEnumerator : System.Collections.IEnumerable
     {
         private readonly ObjectDefaultsStyle[] items = { new ObjectDefaultsStyle() };
-        public int Count => items.Length;
-        public ObjectDefaultsStyle this[int index] => items[index - 1];
         public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
     public class ObjectDefaultsStyle
     {
-        public string Name { get; set; } = "Standard";
-        public bool UsedInCurrentStandard { get; set; } = true;
-        public TextStyle GeneralNoteTextStyle { get; set; } = new TextStyle { Name = "Beschriftungstext" };
+        public bool UsedInCurrentStandard => true;
+        public TextStyle GeneralNoteTextStyle { get; } = new TextStyle();
     }
 }

@@ -14,12 +14,10 @@ namespace Inventor
         private readonly List<PropertySet> sets = new List<PropertySet>();
         internal PropertySets(Document parent)
         {
-            Parent = parent;
-            Standard("Inventor Summary Information", "Summary Information", "{F29F85E0-4FF9-1068-AB91-08002B27B3D9}",
+            Standard("Inventor Summary Information",
                 "Title", "Subject", "Author", "Keywords", "Comments", "Last Saved By", "Revision Number", "Thumbnail");
-            Standard("Inventor Document Summary Information", "Document Summary Information", "{D5CDD502-2E9C-101B-9397-08002B2CF9AE}",
-                "Category", "Manager", "Company");
-            Standard("Design Tracking Properties", "Design Tracking Properties", "{32853F0F-3444-11D1-9E93-0060B03C1CA6}",
+            Standard("Inventor Document Summary Information", "Category", "Manager", "Company");
+            Standard("Design Tracking Properties",
                 "Creation Time", "Part Number", "Project", "Cost Center", "Checked By", "Date Checked", "Engr Approved By",
                 "Engr Date Approved", "User Status", "Material", "Part Property Revision Id", "Catalog Web Link",
                 "Part Icon", "Description", "Vendor", "Document SubType", "Document SubType Name", "Proxy Refresh Date",
@@ -30,104 +28,61 @@ namespace Inventor
                 "Density", "Valid MassProps", "Flat Pattern Width", "Flat Pattern Length", "Flat Pattern Area",
                 "Sheet Metal Rule", "Last Updated With", "Sheet Metal Width", "Sheet Metal Length", "Sheet Metal Area",
                 "Material Identifier", "Appearance", "Flat Pattern Defer Update");
-            Standard("Inventor User Defined Properties", "User Defined Properties", "{D5CDD505-2E9C-101B-9397-08002B2CF9AE}");
+            Standard("Inventor User Defined Properties");
         }
 
-        private void Standard(string name, string display, string internalName, params string[] names)
+        private void Standard(string name, params string[] names)
         {
-            var set = new PropertySet(this, name, display, internalName);
-            var id = 2;
-            foreach (var n in names) set.AddProperty(n, "", id++);
+            var set = new PropertySet(name);
+            foreach (var n in names) set.Add("", n);
             sets.Add(set);
         }
 
-        public Document Parent { get; }
-        public int Count => sets.Count;
         public IEnumerator GetEnumerator() => sets.ToList().GetEnumerator();
 
-        /// <summary>By 1-based index, or by name, display name or internal name.</summary>
-        public PropertySet this[object indexOrName]
+        public PropertySet this[object name]
         {
             get
             {
-                if (indexOrName is int i) return sets[i - 1];
-                var key = Convert.ToString(indexOrName);
-                return Find(key) ?? throw new ArgumentException("No property set " + key);
+                var key = Convert.ToString(name);
+                return sets.FirstOrDefault(s => s.Name == key) ?? throw new ArgumentException("No property set " + key);
             }
         }
 
-        internal PropertySet Find(string key) =>
-            sets.FirstOrDefault(s => s.Name == key || s.DisplayName == key || string.Equals(s.InternalName, key, StringComparison.OrdinalIgnoreCase));
-
-        internal PropertySet FindOrAdd(string name) => Find(name) ?? Add(name);
-
-
-        public bool PropertySetExists(string name, out PropertySet set)
+        internal PropertySet FindOrAdd(string name)
         {
-            set = Find(name);
-            return set != null;
-        }
-        public bool PropertySetExists(string name) => Find(name) != null;
-
-        public PropertySet Add(string name, string internalName = null)
-        {
-            if (Find(name) != null) throw new ArgumentException("Property set exists: " + name);
-            var set = new PropertySet(this, name, name, internalName ?? "{" + Guid.NewGuid().ToString().ToUpperInvariant() + "}");
-            sets.Add(set);
+            var set = sets.FirstOrDefault(s => s.Name == name);
+            if (set == null) sets.Add(set = new PropertySet(name));
             return set;
         }
-
-        internal void Remove(PropertySet set) => sets.Remove(set);
     }
 
     public class PropertySet : IEnumerable
     {
         private readonly List<Property> items = new List<Property>();
-        internal PropertySet(PropertySets parent, string name, string display, string internalName)
-        {
-            Parent = parent;
-            Name = name;
-            DisplayName = display;
-            InternalName = internalName;
-        }
+        internal PropertySet(string name) { Name = name; }
 
-        public PropertySets Parent { get; }
         public string Name { get; }
-        public string DisplayName { get; }
-        public string InternalName { get; }
-        public int Count => items.Count;
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
 
-        /// <summary>By 1-based index, or by name or display name.</summary>
-        public Property this[object indexOrName]
+        /// <summary>By name or display name.</summary>
+        public Property this[object name]
         {
             get
             {
-                if (indexOrName is int i) return items[i - 1];
-                var key = Convert.ToString(indexOrName);
+                var key = Convert.ToString(name);
                 return Find(key) ?? throw new ArgumentException("No property " + key + " in " + Name);
             }
         }
 
+        private Property Find(string key) => items.FirstOrDefault(p => string.Equals(p.Name, key, StringComparison.OrdinalIgnoreCase));
 
-        internal Property Find(string key) =>
-            items.FirstOrDefault(p => string.Equals(p.Name, key, StringComparison.OrdinalIgnoreCase) || string.Equals(p.DisplayName, key, StringComparison.OrdinalIgnoreCase));
-
-        public Property get_ItemByPropId(int propId) => items.FirstOrDefault(p => p.PropId == propId) ?? throw new ArgumentException("No property id " + propId);
-        public Indexer<int, Property> ItemByPropId => new Indexer<int, Property>(get_ItemByPropId);
-
-        /// <summary>Adds a property; a user-defined set takes any name, but not one that exists.</summary>
+        /// <summary>Adds a property under a name that is not used yet.</summary>
         public Property Add(object propValue, object name = null, object propId = null)
         {
             var n = Convert.ToString(name);
             if (string.IsNullOrEmpty(n) || Find(n) != null) throw new ArgumentException("Property name missing or used: " + n);
-            var id = propId is int i ? i : (items.Count == 0 ? 2 : items.Max(p => p.PropId) + 1);
-            return AddProperty(n, propValue, id);
-        }
-
-        internal Property AddProperty(string name, object value, int id)
-        {
-            var p = new Property(this, name, value, id);
+            var p = new Property(this, n, propValue);
             items.Add(p);
             return p;
         }
@@ -135,42 +90,29 @@ namespace Inventor
         /// <summary>Sets a value read from a file: an existing property, else a new one.</summary>
         internal void SetValue(string name, string text)
         {
-            var p = Find(name) ?? AddProperty(name, null, items.Count == 0 ? 2 : items.Max(x => x.PropId) + 1);
-            p.Value = Property.Parse(text);
+            var value = Property.Parse(text);
+            var p = Find(name);
+            if (p == null) Add(value, name);
+            else p.Value = value;
         }
 
         internal void Remove(Property p) => items.Remove(p);
-
-        public void Delete() => Parent.Remove(this);
     }
 
     public class Property
     {
-        private object value;
-        internal Property(PropertySet parent, string name, object value, int id)
+        private readonly PropertySet parent;
+        internal Property(PropertySet parent, string name, object value)
         {
-            Parent = parent;
+            this.parent = parent;
             Name = name;
-            DisplayName = name;
-            this.value = value;
-            PropId = id;
+            Value = value;
         }
 
-        public PropertySet Parent { get; }
         public string Name { get; }
-        public string DisplayName { get; }
-        public int PropId { get; }
-        public string Expression { get; set; } = "";
-        public object Value
-        {
-            get => value;
-            set
-            {
-                this.value = value;
-                if (Parent.Parent?.Parent != null) Parent.Parent.Parent.Dirty = true;
-            }
-        }
-        public void Delete() => Parent.Remove(this);
+        public string DisplayName => Name;
+        public object Value { get; set; }
+        public void Delete() => parent.Remove(this);
 
         /// <summary>Text of a value in the document file: dates as yyyy-MM-dd, numbers invariant.</summary>
         internal static string Format(object v)
@@ -196,130 +138,67 @@ namespace Inventor
         }
     }
 
-    /// <summary>The attribute sets of one object (a document, a feature, an occurrence …).</summary>
+    /// <summary>The attribute sets of one object (a document, a component definition).</summary>
     public class AttributeSets : IEnumerable
     {
         private readonly List<AttributeSet> sets = new List<AttributeSet>();
-        internal AttributeSets(object parent, Document document)
-        {
-            Parent = parent;
-            Document = document;
-            document?.attributeHolders.Add(this);
-        }
+        internal AttributeSets(Document document) { document.attributeHolders.Add(this); }
 
-        public object Parent { get; }
-        internal Document Document { get; }
         public int Count => sets.Count;
         public IEnumerator GetEnumerator() => sets.ToList().GetEnumerator();
 
-        public AttributeSet this[object indexOrName]
-        {
-            get
-            {
-                if (indexOrName is int i) return sets[i - 1];
-                var n = Convert.ToString(indexOrName);
-                return sets.FirstOrDefault(s => s.Name == n) ?? throw new ArgumentException("No attribute set " + n);
-            }
-        }
+        public AttributeSet this[object indexOrName] =>
+            indexOrName is int i ? sets[i - 1]
+            : sets.FirstOrDefault(s => s.Name == Convert.ToString(indexOrName)) ?? throw new ArgumentException("No attribute set " + indexOrName);
 
-        public bool get_NameIsUsed(string name) => sets.Any(s => s.Name == name);
-        public Indexer<string, bool> NameIsUsed => new Indexer<string, bool>(get_NameIsUsed);
-
-        public AttributeSet Add(string name, bool copyWithOwner = false)
+        internal AttributeSet FindOrAdd(string name)
         {
-            if (get_NameIsUsed(name)) throw new ArgumentException("Attribute set exists: " + name);
-            var set = new AttributeSet(this, name);
-            sets.Add(set);
+            var set = sets.FirstOrDefault(s => s.Name == name);
+            if (set == null) sets.Add(set = new AttributeSet(name));
             return set;
         }
-
-        internal void Remove(AttributeSet set) => sets.Remove(set);
     }
 
     public class AttributeSet : IEnumerable
     {
         private readonly List<Attribute> items = new List<Attribute>();
-        internal AttributeSet(AttributeSets parent, string name) { Parent = parent; Name = name; }
-        public AttributeSets Parent { get; }
-        public string Name { get; set; }
-        public int Count => items.Count;
+        internal AttributeSet(string name) { Name = name; }
+        public string Name { get; }
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
-
-        public Attribute this[object indexOrName]
-        {
-            get
-            {
-                if (indexOrName is int i) return items[i - 1];
-                var n = Convert.ToString(indexOrName);
-                return items.FirstOrDefault(a => a.Name == n) ?? throw new ArgumentException("No attribute " + n);
-            }
-        }
-
-        public bool get_NameIsUsed(string name) => items.Any(a => a.Name == name);
-        public Indexer<string, bool> NameIsUsed => new Indexer<string, bool>(get_NameIsUsed);
-
-        public Attribute Add(string name, ValueTypeEnum valueType, object value)
-        {
-            if (get_NameIsUsed(name)) throw new ArgumentException("Attribute exists: " + name);
-            var a = new Attribute(this, name, valueType, value);
-            items.Add(a);
-            if (Parent.Document != null) Parent.Document.Dirty = true;
-            return a;
-        }
-
-        internal void Remove(Attribute a) => items.Remove(a);
-        public void Delete() => Parent.Remove(this);
+        internal void Add(string name, object value) => items.Add(new Attribute { Name = name, Value = value });
     }
 
     public class Attribute
     {
-        internal Attribute(AttributeSet parent, string name, ValueTypeEnum type, object value)
-        {
-            Parent = parent;
-            Name = name;
-            ValueType = type;
-            Value = value;
-        }
-        public AttributeSet Parent { get; }
-        public string Name { get; set; }
-        public ValueTypeEnum ValueType { get; }
-        public object Value { get; set; }
-        public void Delete() => Parent.Remove(this);
+        public string Name { get; internal set; }
+        public object Value { get; internal set; }
     }
 
-    /// <summary>Finds the objects of a document that carry given attributes.</summary>
+    /// <summary>Finds the attribute sets of a document's objects.</summary>
     public class AttributeManager
     {
         private readonly Document doc;
         internal AttributeManager(Document doc) { this.doc = doc; }
 
-        private IEnumerable<AttributeSet> Matching(string setName, string attributeName, object value)
-        {
-            foreach (var holder in doc.attributeHolders.ToList())
-                foreach (AttributeSet set in holder)
-                {
-                    if (!Like(set.Name, setName)) continue;
-                    if (string.IsNullOrEmpty(attributeName) || attributeName == "*") { yield return set; continue; }
-                    foreach (Attribute a in set)
-                        if (Like(a.Name, attributeName) && (value == null || value == Type.Missing || Equals(Convert.ToString(a.Value), Convert.ToString(value))))
-                        { yield return set; break; }
-                }
-        }
-
         private static bool Like(string text, string pattern) =>
             string.IsNullOrEmpty(pattern) || pattern == "*" ||
             (pattern.EndsWith("*") ? text.StartsWith(pattern.TrimEnd('*')) : text == pattern);
 
-        public ObjectCollection FindObjects(object attributeSetName = null, object attributeName = null, object attributeValue = null)
+        /// <summary>The sets whose name fits and that hold an attribute whose name (and value, where given) fits.</summary>
+        public AttributeSetsEnumerator FindAttributeSets(object attributeSetName = null, object attributeName = null, object attributeValue = null)
         {
-            var result = new ObjectCollection();
-            foreach (var set in Matching(Convert.ToString(attributeSetName), Convert.ToString(attributeName), attributeValue))
-                if (!result.Contains(set.Parent.Parent)) result.Add(set.Parent.Parent);
-            return result;
+            var found = new List<AttributeSet>();
+            foreach (var holder in doc.attributeHolders)
+                foreach (AttributeSet set in holder)
+                {
+                    var name = Convert.ToString(attributeName);
+                    if (Like(set.Name, Convert.ToString(attributeSetName)) && (string.IsNullOrEmpty(name) || name == "*" || set.Cast<Attribute>().Any(a =>
+                        Like(a.Name, name) &&
+                        (attributeValue == null || attributeValue == Type.Missing || Convert.ToString(a.Value) == Convert.ToString(attributeValue)))))
+                        found.Add(set);
+                }
+            return new AttributeSetsEnumerator(found);
         }
-
-        public AttributeSetsEnumerator FindAttributeSets(object attributeSetName = null, object attributeName = null, object attributeValue = null) =>
-            new AttributeSetsEnumerator(Matching(Convert.ToString(attributeSetName), Convert.ToString(attributeName), attributeValue).ToList());
     }
 
     public class AttributeSetsEnumerator : IEnumerable
@@ -327,7 +206,6 @@ namespace Inventor
         private readonly List<AttributeSet> items;
         internal AttributeSetsEnumerator(List<AttributeSet> items) { this.items = items; }
         public int Count => items.Count;
-        public AttributeSet this[int index] => items[index - 1];
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 }
