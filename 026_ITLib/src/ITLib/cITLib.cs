@@ -2,7 +2,11 @@
 // CSV-Dateien lesen und in eine DataTable füllen, und die Sprachen der Übersetzungstabellen.
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
+using System.IO;
 using System.Text;
+using CsvHelper;
+using CsvHelper.Configuration;
 
 namespace ITLib
 {
@@ -25,7 +29,7 @@ namespace ITLib
 
         /// <summary>
         /// Füllt die Tabelle aus der CSV-Datei: die Spalten (Text) aus headerLine, dann eine Zeile je Zeile der
-        /// Datei. Trenner ist ';', wenn die Kopfzeile eines hat, sonst ','; Felder dürfen in "…" stehen.
+        /// Datei. Trenner ist ';', wenn die Kopfzeile eines hat, sonst ','; Felder dürfen in "…" stehen (CsvHelper zerlegt die Zeilen).
         /// Mit ersteZeileIstKopf wird die erste Zeile der Datei (die Kopfzeile) übersprungen.
         /// </summary>
         public void CSV_to_DataTable(string file, string headerLine, DataTable table, bool ersteZeileIstKopf)
@@ -46,19 +50,9 @@ namespace ITLib
 
         static List<string> Felder(string zeile, char trenner)
         {
-            var felder = new List<string>();
-            var feld = new StringBuilder();
-            bool inAnfuehrung = false;
-            for (int i = 0; i < zeile.Length; i++)
-            {
-                char c = zeile[i];
-                if (c == '"' && inAnfuehrung && i + 1 < zeile.Length && zeile[i + 1] == '"') { feld.Append('"'); i++; }
-                else if (c == '"') inAnfuehrung = !inAnfuehrung;
-                else if (c == trenner && !inAnfuehrung) { felder.Add(feld.ToString()); feld.Clear(); }
-                else feld.Append(c);
-            }
-            felder.Add(feld.ToString());
-            return felder;
+            var config = new CsvConfiguration(CultureInfo.InvariantCulture) { Delimiter = trenner.ToString(), HasHeaderRecord = false, BadDataFound = null };
+            using (var parser = new CsvParser(new StringReader(zeile), config))
+                return parser.Read() ? new List<string>(parser.Record) : new List<string> { "" };
         }
     }
 
