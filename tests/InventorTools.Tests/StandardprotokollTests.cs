@@ -10,12 +10,11 @@ public class StandardprotokollTests
         var start = new ProcessStartInfo("mono", "\"" + probe + "\" \"" + argument + "\"")
         {
             UseShellExecute = false,
-            RedirectStandardOutput = true,
-            RedirectStandardError = true
+            RedirectStandardOutput = true
         };
         using (var p = Process.Start(start))
         {
-            var text = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+            var text = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             return text;
         }
