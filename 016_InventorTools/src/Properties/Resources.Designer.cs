@@ -8,35 +8,8 @@ using System.Resources;
 
 namespace InventorTools.Properties
 {
-  [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
-  [DebuggerNonUserCode]
-  internal class Resources
+  internal partial class Resources
   {
-    private static ResourceManager resourceMan;
-    private static CultureInfo resourceCulture;
-
-    internal Resources()
-    {
-    }
-
-    [EditorBrowsable(EditorBrowsableState.Advanced)]
-    internal static ResourceManager ResourceManager
-    {
-      get
-      {
-        if (resourceMan == null)
-          resourceMan = new ResourceManager("InventorTools.Properties.Resources", typeof (Resources).Assembly);
-        return resourceMan;
-      }
-    }
-
-    [EditorBrowsable(EditorBrowsableState.Advanced)]
-    internal static CultureInfo Culture
-    {
-      get => resourceCulture;
-      set => resourceCulture = value;
-    }
-
     internal static Bitmap Image01 => (Bitmap) Properties.Resources.ResourceManager.GetObject("btmEingabeErhalten", resourceCulture);
 
     internal static Bitmap Image02 => (Bitmap) Properties.Resources.ResourceManager.GetObject("btmGAffenKopf", resourceCulture);

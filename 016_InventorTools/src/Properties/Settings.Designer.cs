@@ -7,13 +7,8 @@ using System.Runtime.CompilerServices;
 
 namespace InventorTools.Properties
 {
-  [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.3.0.0")]
-  internal sealed class Settings : ApplicationSettingsBase
+  internal sealed partial class Settings : ApplicationSettingsBase
   {
-    private static Settings defaultInstance = (Settings) SettingsBase.Synchronized((SettingsBase) new Settings());
-
-    public static Settings Default => Settings.defaultInstance;
-
     [UserScopedSetting]
     [DebuggerNonUserCode]
     [DefaultSettingValue("0")]

@@ -7,52 +7,10 @@ using System.Diagnostics;
 
 namespace InventorTools.Properties
 {
-    [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
-    [DebuggerNonUserCode]
-    internal class Resources
+    internal partial class Resources
     {
 
-        private static ResourceManager resourceMan;
-
-        private static System.Globalization.CultureInfo resourceCulture;
-
-        internal Resources()
-        {
-        }
-
-        /// <summary>
-        ///   Returns the cached ResourceManager instance used by this class.
-        /// </summary>
-        [EditorBrowsable(EditorBrowsableState.Advanced)]
-        internal static ResourceManager Manager
-        {
-            get
-            {
-                if (resourceMan == null)
-                {
-                    resourceMan = new ResourceManager(StringResourceCache.GetString(36245), typeof(Resources).Assembly);
-                }
-                return resourceMan;
-            }
-        }
-
-        /// <summary>
-        ///   Überschreibt die CurrentUICulture-Eigenschaft des aktuellen
-        ///   Threads für alle Ressourcenzuordnungen, die diese stark typisierte
-        ///   Ressourcenklasse verwenden.
-        /// </summary>
-        [EditorBrowsable(EditorBrowsableState.Advanced)]
-        internal static System.Globalization.CultureInfo Culture
-        {
-            get
-            {
-                return resourceCulture;
-            }
-            set
-            {
-                resourceCulture = value;
-            }
-        }
+        internal static ResourceManager Manager => ResourceManager;
 
         internal static Bitmap Icon01
         {

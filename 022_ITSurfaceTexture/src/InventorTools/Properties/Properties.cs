@@ -10,46 +10,8 @@ using System.Runtime.CompilerServices;
 namespace InventorTools.Properties
 {
 
-    [GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
-    [CompilerGenerated]
-    [DebuggerNonUserCode]
-    internal class Resources
+    internal partial class Resources
     {
-        private static ResourceManager resourceMan;
-
-        private static CultureInfo resourceCulture;
-
-        internal Resources()
-        {
-        }
-
-        [EditorBrowsable(EditorBrowsableState.Advanced)]
-        internal static ResourceManager ResourceManager
-        {
-            get
-            {
-                var temp = resourceMan;
-                if (temp == null)
-                {
-                    resourceMan = new ResourceManager("InventorTools.Properties.Resources", typeof(Resources).Assembly);
-                }
-                return resourceMan;
-            }
-        }
-
-        [EditorBrowsable(EditorBrowsableState.Advanced)]
-        internal static CultureInfo Culture
-        {
-            get
-            {
-                return resourceCulture;
-            }
-            set
-            {
-                resourceCulture = value;
-            }
-        }
-
         internal static Bitmap ResourceBitmap1
         {
             get
@@ -115,25 +77,8 @@ namespace InventorTools.Properties
 		}
 	}
 
-	[CompilerGenerated]
-    [GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.3.0.0")]
-    internal sealed class Settings : ApplicationSettingsBase
+    internal sealed partial class Settings : ApplicationSettingsBase
     {
-
-		#region Klassenvariablen - nicht verschieben!
-		private static Settings defaultInstance = (Settings)Synchronized(new Settings());
-		#endregion
-
-		/// <summary>
-		/// public Property for all settings
-		/// </summary>
-		public static Settings Default
-		{
-			get
-			{
-				 return defaultInstance;
-			}
-		}
 
         [UserScopedSetting()]
         [DebuggerNonUserCode()]
@@ -317,23 +262,6 @@ namespace InventorTools.Properties
 			set
 			{
 				this["TextSpaltenkopfTol"] = value;
-			}
-		}
-		/// <summary>
-		/// Setting for LetztePos
-		/// </summary>
-		[UserScopedSetting()]
-		[DebuggerNonUserCode()]
-		[DefaultSettingValue("0, 0")]
-		public System.Drawing.Point LetztePos
-		{
-			get
-			{
-				return (System.Drawing.Point)this["LetztePos"];
-			}
-			set
-			{
-				this["LetztePos"] = value;
 			}
 		}
 	}

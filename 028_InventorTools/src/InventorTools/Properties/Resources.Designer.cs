@@ -1,44 +1,7 @@
 namespace InventorTools.Properties
 {
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
-	[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-	internal class Resources
+	internal partial class Resources
 	{
-		private static global::System.Resources.ResourceManager ResourceMan;
-
-		private static global::System.Globalization.CultureInfo resourceCulture;
-
-		[global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-		internal Resources()
-		{
-		}
-
-		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-		internal static global::System.Resources.ResourceManager ResourceManager
-		{
-			get
-			{
-				if ((object)ResourceMan == null)
-				{
-					ResourceMan = global::ResourceManagerFactory.Create(global::EmbeddedStringTable.Lookup(18705), global::AssemblyProvider.GetAssembly(global::TypeAssemblyLocator.GetTypeFromHandle(typeof(Resources).TypeHandle)));
-				}
-				return ResourceMan;
-			}
-		}
-
-		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-		internal static global::System.Globalization.CultureInfo Culture
-		{
-			get
-			{
-				return resourceCulture;
-			}
-			set
-			{
-				resourceCulture = value;
-			}
-		}
-
 		internal static global::System.Drawing.Bitmap ImageResource001 => (global::System.Drawing.Bitmap)global::ResourceObjectProvider.GetObject(ResourceManager, global::EmbeddedStringTable.Lookup(20143), resourceCulture);
 
 		internal static global::System.Drawing.Bitmap ImageResource002 => (global::System.Drawing.Bitmap)global::ResourceObjectProvider.GetObject(ResourceManager, global::EmbeddedStringTable.Lookup(20100), resourceCulture);

@@ -3,13 +3,8 @@ using System.Drawing;
 
 namespace InventorTools.Properties
 {
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "17.3.0.0")]
-	internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase
+	internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
 	{
-		private static Settings defaultInstance = (Settings)global::SettingsSynchronizer.Synchronize((global::System.Configuration.ApplicationSettingsBase)new Settings());
-
-		public static Settings Default => defaultInstance;
-
 		[global::System.Configuration.UserScopedSettingAttribute]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
 		[global::System.Configuration.DefaultSettingValueAttribute("")]
