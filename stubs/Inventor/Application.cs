@@ -16,6 +16,8 @@ namespace Inventor
         internal static readonly ApplicationAddIns ApplicationAddIns = new ApplicationAddIns();
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
+        internal static readonly FileOptions FileOptions = new FileOptions();
+        internal static bool SilentOperation;
     }
 
     [ProgId("Inventor.Application")]
@@ -30,6 +32,42 @@ namespace Inventor
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
+        public FileOptions FileOptions => Session.FileOptions;
+        /// <summary>True keeps the host from asking the user (e.g. before migrating an old file).</summary>
+        public bool SilentOperation { get => Session.SilentOperation; set => Session.SilentOperation = value; }
+        /// <summary>The host shows no window here: its frame and view stand at the screen's origin.</summary>
+        public int Left => 0;
+        public int Top => 0;
+        public int MainFrameLeft => Left;
+        public int MainFrameTop => Top;
+        public View ActiveView => Session.Active == null ? null : new View();
+        public void CreateFileDialog(out FileDialog dialog) => dialog = new FileDialog();
+    }
+
+    public class FileOptions
+    {
+        /// <summary>Host side: the folder of the document templates.</summary>
+        public string TemplatesPath { get; set; } = "";
+    }
+
+    /// <summary>The view of the active document (no window here).</summary>
+    public class View
+    {
+        public int HWND => 0;
+        public int Left => 0;
+        public int Top => 0;
+    }
+
+    /// <summary>Named values, 1-based, as the host hands them to event handlers.</summary>
+    public class NameValueMap
+    {
+        private readonly List<KeyValuePair<string, object>> items = new List<KeyValuePair<string, object>>();
+        public int Count => items.Count;
+        public void Add(string name, object value) => items.Add(new KeyValuePair<string, object>(name, value));
+        public string get_Name(int index) => items[index - 1].Key;
+        public object get_Value(string name) => items.Find(i => i.Key == name).Value;
+        public Indexer<int, string> Name => new Indexer<int, string>(get_Name);
+        public Indexer<string, object> Value => new Indexer<string, object>(get_Value);
     }
 
     public class SoftwareVersion

@@ -19,4 +19,16 @@ namespace Inventor
     public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }
 
     public enum VerticalTextAlignmentEnum { kAlignTextUpper = 25601, kAlignTextMiddle = 25602, kAlignTextLower = 25603 }
+
+    public enum SelectionFilterEnum { kAssemblyOccurrenceFilter = 100352 }
+
+    public enum EventTimingEnum { kBefore = 18689, kAfter = 18690, kAbort = 18691 }
+
+    public enum HandlingCodeEnum { kEventNotHandled = 35841, kEventHandled = 35842, kEventCanceled = 35843 }
+
+    public enum BOMStructureEnum
+    {
+        kDefaultBOMStructure, kNormalBOMStructure, kPhantomBOMStructure, kReferenceBOMStructure, kPurchasedBOMStructure,
+        kInseparableBOMStructure
+    }
 }

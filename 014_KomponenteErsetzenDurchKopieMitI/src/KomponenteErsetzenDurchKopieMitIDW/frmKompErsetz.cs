@@ -211,7 +211,7 @@ namespace KomponenteErsetzenDurchKopieMitIDW
             string idwFile = Path.ChangeExtension(docFile, StringResolver.GetString(12141));
             if (File.Exists(idwFile))
                 return idwFile;
-            new ITLib.VaultHelper(m_inventorApp).DateiHolen(Path.GetFileName(idwFile));
+            ITLib.VaultTools.DownloadFiles(m_inventorApp.ActiveDocument, Path.GetFileName(idwFile));
             if (File.Exists(idwFile))
                 return idwFile;
 
@@ -232,14 +232,14 @@ namespace KomponenteErsetzenDurchKopieMitIDW
             idwFile = Path.ChangeExtension(docFile, StringResolver.GetString(8355));
             if (File.Exists(idwFile))
                 return idwFile;
-            new ITLib.VaultHelper(m_inventorApp).DateiHolen(Path.GetFileName(idwFile));
+            ITLib.VaultTools.DownloadFiles(m_inventorApp.ActiveDocument, Path.GetFileName(idwFile));
             if (File.Exists(idwFile))
                 return idwFile;
 
             idwFile = verzeichnis + idwName + StringResolver.GetString(8355);
             if (File.Exists(idwFile))
                 return idwFile;
-            new ITLib.VaultHelper(m_inventorApp).DateiHolen(Path.GetFileName(idwFile));
+            ITLib.VaultTools.DownloadFiles(m_inventorApp.ActiveDocument, Path.GetFileName(idwFile));
             if (File.Exists(idwFile))
                 return idwFile;
 
@@ -506,16 +506,16 @@ namespace KomponenteErsetzenDurchKopieMitIDW
         }
         private void frmKompErsetz_HelpButtonClicked(object sender, CancelEventArgs e)
         {
-            ITHilfe.HilfeAnzeigen(this.Name);
+            InventorTools.ITHilfe.Anzeigen(this.Name);
             e.Cancel = true;
         }
         private void frmKompErsetz_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            ITHilfe.HilfeAnzeigen(this.Name);
+            InventorTools.ITHilfe.Anzeigen(this.Name);
         }
         private void LinkLabelHilfe_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ITHilfe.HilfeAnzeigen(this.Name);
+            InventorTools.ITHilfe.Anzeigen(this.Name);
         }
         #endregion
 

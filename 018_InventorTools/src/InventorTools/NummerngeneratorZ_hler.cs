@@ -33,7 +33,7 @@ namespace InventorTools
                     // and only that one line is evaluated.
                     if (zeilen[zeilennummer].StartsWith("Zählerdatei"))
                     {
-                        trennerzeile = zeilen[zeilennummer].Substring(7);
+                        trennerzeile = zeilen[zeilennummer].Substring("Zählerdatei".Length);
                         string[] teile = trennerzeile.Split(';');
                         if (teile.Length != 3)
                         {

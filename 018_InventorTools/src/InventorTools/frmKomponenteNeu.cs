@@ -121,6 +121,37 @@ namespace InventorTools
             chkAbhaengig.Enabled = !chkVirtuell.Checked;
         }
 
+        /// <summary>
+        /// Lists the part and assembly templates in the host's template folder and its sub-folders, relative to
+        /// it, and proposes the folder of the given path as the target folder.
+        /// </summary>
+        private void frmKomponenteNeu_Load(object sender, EventArgs e)
+        {
+            vorlagenVerzeichnis = invApp.FileOptions.TemplatesPath;
+            if (Directory.Exists(vorlagenVerzeichnis))
+            {
+                foreach (string vorlage in Directory.GetFiles(vorlagenVerzeichnis, "*.*", SearchOption.AllDirectories))
+                {
+                    string erweiterung = Path.GetExtension(vorlage).ToLower();
+                    if (erweiterung == ".ipt" || erweiterung == ".iam")
+                        cboVorlage.Items.Add(vorlage.Substring(vorlagenVerzeichnis.Length).TrimStart('\\', '/'));
+                }
+            }
+            if (!string.IsNullOrEmpty(vorgabePfad))
+                txtZielordner.Text = Path.GetDirectoryName(vorgabePfad);
+            cboStuecklistenstruktur.SelectedIndex = 0;
+        }
+
+        private void btnZielordner_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                dialog.SelectedPath = txtZielordner.Text;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    txtZielordner.Text = dialog.SelectedPath;
+            }
+        }
+
         private void btnAbbrechen_Click(object sender, EventArgs e)
         {
             Close();

@@ -143,7 +143,6 @@ namespace InventorTools
             // btnSpeichern
             // 
             this.btnSpeichern.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSpeichern.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnSpeichern.Location = new System.Drawing.Point(266, 41);
             this.btnSpeichern.Name = "btnSpeichern";
             this.btnSpeichern.Size = new System.Drawing.Size(95, 23);

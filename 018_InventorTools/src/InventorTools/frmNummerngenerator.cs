@@ -66,8 +66,8 @@ namespace InventorTools
                     Close();
                     return;
                 }
-                DateinamenZähler.Init(filePath);
-                nächsteNummer = DateinamenZähler.NächsteFreieNummer();
+                NummerngeneratorZähler.Init(filePath, this);
+                nächsteNummer = NummerngeneratorZähler.NächsteFreieNummer();
                 csCol = splitContainer2.Panel1.Controls;
                 FillComboBox(txtNummerndatei.Text, cbSchemawahl);
                 // Selecting the remembered schema fires cbSchemawahl_SelectedIndexChanged, which
@@ -103,7 +103,7 @@ namespace InventorTools
             // Selecting index 0 here already builds the fields for the first sheet before any
             // remembered schema is applied.
             comboBoxXLS.Items.Clear();
-            foreach (string str in XLS.GetSheetNames(sourceFileName)) comboBoxXLS.Items.Add(str);
+            foreach (string str in OpenXmlImportHelper.TabellenblattNamen(sourceFileName)) comboBoxXLS.Items.Add(str);
             if (comboBoxXLS.Items.Count > 0)
             {
                 comboBoxXLS.SelectedIndex = 0;
@@ -116,7 +116,7 @@ namespace InventorTools
             ausMatrix = new List<DataTable>();
             string schema = cbSchemawahl.SelectedItem.ToString();
             DataTable tabelle = new DataTable(schema);
-            XLS.FillDataTable(txtNummerndatei.Text, schema, tabelle, false);
+            OpenXmlImportHelper.TabellenblattEinlesen(txtNummerndatei.Text, schema, tabelle, false);
             DataTable matrix = new DataTable("Matrix");
             matrix.Columns.Add("Kopf");
             foreach (DataColumn spalte in tabelle.Columns)
@@ -651,13 +651,12 @@ namespace InventorTools
 
         private void btnSpeichern_Click(object sender, EventArgs e)
         {
-            // Saving is refused while any field still yields the placeholder. sec makes the
-            // following FormClosing cancel, because the button's DialogResult would otherwise
-            // close the dialog.
+            // Saving is refused while any field still yields the placeholder. The dialog's OK result
+            // is set only after the check: Mono closes a modal dialog as soon as a button sets it,
+            // before the button's Click handler runs.
             if (txtDisplayname.Text.Length == 0 || txtDisplayname.Text.Contains(IO.ReplacedPlaceholder))
             {
                 MessageBox.Show(this, "Bitte alle Felder ausfüllen.", Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                sec = true;
                 return;
             }
 
@@ -669,7 +668,7 @@ namespace InventorTools
             }
             Properties.Settings.Default.LetzteAuswahl = GetTextBoxValues();
             Properties.Settings.Default.Save();
-            Close();
+            DialogResult = DialogResult.OK;
         }
 
         private void btnAbbruch_Click(object sender, EventArgs e)

@@ -60,5 +60,12 @@ namespace InventorTools.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static System.Drawing.Bitmap ITNummerngenerator {
+            get {
+                object obj = ResourceManager.GetObject("ITNummerngenerator", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -36,5 +36,29 @@ namespace InventorTools.Properties {
                 this["interne_Version"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string LetztesSchema {
+            get {
+                return ((string)(this["LetztesSchema"]));
+            }
+            set {
+                this["LetztesSchema"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string LetzteAuswahl {
+            get {
+                return ((string)(this["LetzteAuswahl"]));
+            }
+            set {
+                this["LetzteAuswahl"] = value;
+            }
+        }
     }
 }
