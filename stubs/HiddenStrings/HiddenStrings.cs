@@ -54,3 +54,20 @@ internal static class ResourceStringTable
 {
     internal static string Lookup(int id) => HiddenStringTable.Text(id);
 }
+
+// 009's language labels (frmEigenschaften) and language texts (AssetManager): tables of their own whose texts
+// are not in the source either; a lookup gives the same "#" + id placeholder.
+internal static class Helfer
+{
+    internal static string ReadLanguageLabel(int id) => HiddenStringTable.Text(id);
+}
+
+internal static class Spra
+{
+    internal static readonly HiddenTexts ache = new HiddenTexts();
+}
+
+internal sealed class HiddenTexts
+{
+    internal string this[int id] => HiddenStringTable.Text(id);
+}

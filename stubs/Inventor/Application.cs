@@ -16,6 +16,10 @@ namespace Inventor
         internal static readonly ApplicationAddIns ApplicationAddIns = new ApplicationAddIns();
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
+        internal static readonly TransactionManager TransactionManager = new TransactionManager();
+        internal static readonly AssetLibraries AssetLibraries = new AssetLibraries();
+        internal static AssetLibrary MaterialLibrary = AssetLibraries.items[0], AppearanceLibrary = AssetLibraries.items[0];
+        internal static readonly DesignProjectManager DesignProjectManager = new DesignProjectManager();
     }
 
     [ProgId("Inventor.Application")]
@@ -24,12 +28,52 @@ namespace Inventor
     {
         public Documents Documents { get; } = new Documents();
         public Document ActiveDocument => Session.Active;
+        public DocumentTypeEnum ActiveDocumentType => Session.Active?.DocumentType ?? DocumentTypeEnum.kUnknownDocumentObject;
+        public TransactionManager TransactionManager => Session.TransactionManager;
+        public AssetLibraries AssetLibraries => Session.AssetLibraries;
+        public AssetLibrary ActiveMaterialLibrary { get => Session.MaterialLibrary; set => Session.MaterialLibrary = value; }
+        public AssetLibrary ActiveAppearanceLibrary { get => Session.AppearanceLibrary; set => Session.AppearanceLibrary = value; }
+        public DesignProjectManager DesignProjectManager => Session.DesignProjectManager;
         public int MainFrameHWND => 0;
         public TransientGeometry TransientGeometry { get; } = new TransientGeometry();
         public CommandManager CommandManager => Session.CommandManager;
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
+    }
+
+    /// <summary>Transactions group changes into one undo step; ended ones are kept, newest last.</summary>
+    public class TransactionManager
+    {
+        public List<Transaction> UndoTransactions { get; } = new List<Transaction>();
+        public Transaction StartTransaction(Document document, string displayName) => new Transaction(this, document, displayName);
+    }
+
+    public class Transaction
+    {
+        private readonly TransactionManager manager;
+        internal Transaction(TransactionManager manager, Document document, string displayName) { this.manager = manager; Document = document; DisplayName = displayName; }
+        public Document Document { get; }
+        public string DisplayName { get; }
+        public void End() => manager.UndoTransactions.Add(this);
+    }
+
+    /// <summary>The active project: its workspace folder and the asset libraries it names (host side sets them).</summary>
+    public class DesignProjectManager
+    {
+        public DesignProject ActiveDesignProject { get; } = new DesignProject();
+    }
+
+    public class DesignProject
+    {
+        public string WorkspacePath { get; set; } = "";
+        public List<ProjectAssetLibrary> ProjectAssetLibraries { get; } = new List<ProjectAssetLibrary>();
+        public List<ProjectAssetLibrary> ExternalAssetLibraries { get; } = new List<ProjectAssetLibrary>();
+    }
+
+    public class ProjectAssetLibrary
+    {
+        public string FullFileName { get; set; }
     }
 
     public class SoftwareVersion

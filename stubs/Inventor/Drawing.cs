@@ -8,6 +8,48 @@ namespace Inventor
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
         public Sheet ActiveSheet { get; } = new Sheet(42, 29.7);
         public DrawingStylesManager StylesManager { get; } = new DrawingStylesManager();
+        /// <summary>True while the sheets do not show the models' latest state; Update2 brings them up to date.</summary>
+        public bool RequiresUpdate { get; internal set; }
+        public void Update2(bool acceptErrorsAndContinue = false) => RequiresUpdate = false;
+
+        /// <summary>A "View|model file" line places a view of that model (a path relative to the drawing's folder) on the sheet.</summary>
+        internal override bool ReadLine(string kind, string rest)
+        {
+            if (kind != "View") return base.ReadLine(kind, rest);
+            ActiveSheet.DrawingViews.items.Add(new DrawingView(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)));
+            return false;
+        }
+    }
+
+    public class DrawingViews
+    {
+        internal readonly System.Collections.Generic.List<DrawingView> items = new System.Collections.Generic.List<DrawingView>();
+        public int Count => items.Count;
+        public DrawingView this[int index] => items[index - 1];
+    }
+
+    /// <summary>A view of a model file; the model is opened (not shown) when it is asked for.</summary>
+    public class DrawingView
+    {
+        internal DrawingView(string modelFile) { ReferencedFile = new ReferencedFileDescriptor(modelFile); }
+        public ReferencedFileDescriptor ReferencedFile { get; }
+        public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(ReferencedFile);
+    }
+
+    public class ReferencedFileDescriptor
+    {
+        internal ReferencedFileDescriptor(string fullFileName) { FullFileName = System.IO.Path.GetFullPath(fullFileName); }
+        public string FullFileName { get; }
+        public DocumentTypeEnum ReferencedDocumentType => Document.TypeOfFile(FullFileName);
+    }
+
+    public class DocumentDescriptor
+    {
+        private readonly ReferencedFileDescriptor file;
+        internal DocumentDescriptor(ReferencedFileDescriptor file) { this.file = file; }
+        public DocumentTypeEnum ReferencedDocumentType => file.ReferencedDocumentType;
+        /// <summary>The model, opened when its file is there; null when it is missing.</summary>
+        public Document ReferencedDocument => System.IO.File.Exists(file.FullFileName) ? new Documents().Open(file.FullFileName, false) : null;
     }
 
     public class Sheet
@@ -15,6 +57,7 @@ namespace Inventor
         internal Sheet(double width, double height) { Width = width; Height = height; }
         public double Width { get; }
         public double Height { get; }
+        public DrawingViews DrawingViews { get; } = new DrawingViews();
         public DrawingSketches DrawingSketches { get; } = new DrawingSketches();
     }
 

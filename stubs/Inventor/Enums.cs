@@ -19,4 +19,10 @@ namespace Inventor
     public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }
 
     public enum VerticalTextAlignmentEnum { kAlignTextUpper = 25601, kAlignTextMiddle = 25602, kAlignTextLower = 25603 }
+
+    public enum AppearanceSourceTypeEnum { kPartAppearance = 84737, kMaterialAppearance = 84738, kOverrideAppearance = 84739 }
+
+    public enum AssetTypeEnum { kAssetTypeAppearance = 100609, kAssetTypeMaterial = 100610 }
+
+    public enum AssetCategoryTypeEnum { kAssetCategoryTypeAppearanceMaterialAsset = 1, kAssetCategoryTypeAppearanceStandaloneAsset = 2 }
 }

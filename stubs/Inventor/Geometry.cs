@@ -27,4 +27,29 @@ namespace Inventor
         }
         public void PutMatrixData(ref double[] data) => System.Array.Copy(data, cells, 16);
     }
+
+    public class Point
+    {
+        internal Point(double x, double y, double z) { X = x; Y = y; Z = z; }
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+    }
+
+    /// <summary>A box by its two corners (cm); an empty box is at the origin.</summary>
+    public class Box
+    {
+        internal Box(double[] values = null) { Values = values; }
+        internal readonly double[] Values;
+        public Point MinPoint => Values == null ? new Point(0, 0, 0) : new Point(Values[0], Values[1], Values[2]);
+        public Point MaxPoint => Values == null ? new Point(0, 0, 0) : new Point(Values[3], Values[4], Values[5]);
+    }
+
+    public class Line
+    {
+    }
+
+    public class Face
+    {
+    }
 }

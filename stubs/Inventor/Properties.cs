@@ -40,10 +40,12 @@ namespace Inventor
 
         public IEnumerator GetEnumerator() => sets.ToList().GetEnumerator();
 
+        /// <summary>By 1-based index or by name.</summary>
         public PropertySet this[object name]
         {
             get
             {
+                if (name is int i) return sets[i - 1];
                 var key = Convert.ToString(name);
                 return sets.FirstOrDefault(s => s.Name == key) ?? throw new ArgumentException("No property set " + key);
             }
@@ -112,6 +114,13 @@ namespace Inventor
         public string Name { get; }
         public string DisplayName => Name;
         public object Value { get; set; }
+        /// <summary>A formula ("=...<Name>...") is kept as given; without one it is the value's text.</summary>
+        public string Expression
+        {
+            get => expression ?? Convert.ToString(Value, CultureInfo.InvariantCulture);
+            set => expression = value;
+        }
+        private string expression;
         public void Delete() => parent.Remove(this);
 
         /// <summary>Text of a value in the document file: dates as yyyy-MM-dd, numbers invariant.</summary>

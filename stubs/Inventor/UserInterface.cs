@@ -17,4 +17,9 @@ namespace Inventor
             EventData = e.Value;
         }
     }
+
+    public class ButtonDefinition
+    {
+        public bool Enabled { get; set; } = true;
+    }
 }

@@ -17,7 +17,7 @@ using Xunit;
 public class ITLibTests
 {
     /// <summary>Writes an .xlsx with one sheet; cells as "A1=text", numbers stay values, texts go to the shared strings.</summary>
-    private static string Mappe(string blatt, params string[] zellen)
+    internal static string Mappe(string blatt, params string[] zellen)
     {
         var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
         using (var doc = SpreadsheetDocument.Create(path, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))

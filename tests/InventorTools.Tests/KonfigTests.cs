@@ -20,7 +20,7 @@ public class KonfigTests
         return ordner;
     }
 
-    private static DataTable Tabelle(params string[] nameWert)
+    internal static DataTable Tabelle(params string[] nameWert)
     {
         var t = new DataTable("Konfiguration");
         t.Columns.Add("Name");

@@ -408,5 +408,28 @@ namespace InventorTools
 
             return alleBib;
         }
+
+
+        /// <summary>
+        /// Setzt die Farbe einer Darstellung (Rot, Grün, Blau).
+        /// </summary>
+        public static void SetAppearanceValues(byte[] farbe, Asset appearance)
+        {
+            appearance.Color = farbe;
+        }
+
+
+        /// <summary>
+        /// Listet die Namen der Materialien und Darstellungen einer Bibliothek auf
+        /// </summary>
+        public static List<string> BibliothekAuflisten(AssetLibrary bibliothek)
+        {
+            var liste = new List<string>();
+            foreach (Asset material in bibliothek.MaterialAssets)
+                liste.Add(material.DisplayName);
+            foreach (Asset darstellung in bibliothek.AppearanceAssets)
+                liste.Add(darstellung.DisplayName);
+            return liste;
+        }
     }
 }

@@ -29,7 +29,7 @@ if (sender != null)
     ImperialRadioButton.Checked = !ExistingOption.Checked;
 }
 DocumentKey = PropertiesHelper.getPCpart(InventorApp, StringResourceLookup.Get(20381));
-PropertyTable = KonfigHilfe.GetES(StringResourceLookup.Get(20381), DocumentKey);
+PropertyTable = cITKonfig.LeseTabelle(StringResourceLookup.Get(20381), DocumentKey, "");
 Text = StringResourceLookup.Get(20455) + DocumentKey + StringResourceLookup.Get(20439);
 string Norm = PropertiesHelper.readPocketTxt("Norm", "DIN");
 if ((Norm == ""))
@@ -45,7 +45,7 @@ try
 {
 // The checkbox stays checked when the key is missing or cannot be read, because it is set to true
 // first.
-EnabledCheck.Checked = KonfigHilfe.String2Boolean(DataRowValueReader.Read(PropertyTable, DocumentKey + "LOK300.2_zipfile"));
+EnabledCheck.Checked = Convert.ToBoolean(cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + "LOK300.2_zipfile"));
 }
 catch
 {
@@ -56,7 +56,7 @@ catch
 bool ROmaßeÄndern = false;
 try
 {
-ROmaßeÄndern = KonfigHilfe.String2Boolean(DataRowValueReader.Read(PropertyTable, DocumentKey + "ROmaßeÄndern"));
+ROmaßeÄndern = Convert.ToBoolean(cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + "ROmaßeÄndern"));
 }
 catch
 {
@@ -65,7 +65,7 @@ catch
 bool ROhabmaßeÄndern = false;
 try
 {
-ROhabmaßeÄndern = KonfigHilfe.String2Boolean(DataRowValueReader.Read(PropertyTable, DocumentKey + "ROhabmaßeÄndern"));
+ROhabmaßeÄndern = Convert.ToBoolean(cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + "ROhabmaßeÄndern"));
 }
 catch
 {
@@ -74,7 +74,7 @@ catch
 bool ROhabKennz = false;
 try
 {
-KonfigHilfe.String2Boolean(DataRowValueReader.Read(PropertyTable, DocumentKey + "ROhabKennzeichn"), out ROhabKennz);
+bool.TryParse(cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + "ROhabKennzeichn"), out ROhabKennz);
 }
 catch
 {
@@ -82,7 +82,7 @@ catch
 int ROhabWinkelnach = 0;
 try
 {
-KonfigHilfe.String2Int32(DataRowValueReader.Read(PropertyTable, DocumentKey + "ROhabWinkelnach"), out ROhabWinkelnach);
+int.TryParse(cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + "ROhabWinkelnach"), out ROhabWinkelnach);
 }
 catch
 {
@@ -90,7 +90,7 @@ catch
 bool ROhabWinkelnachNenn = false;
 try
 {
-KonfigHilfe.String2Boolean(DataRowValueReader.Read(PropertyTable, DocumentKey + "ROhabWinkelnachNennm"), out ROhabWinkelnachNenn);
+bool.TryParse(cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + "ROhabWinkelnachNennm"), out ROhabWinkelnachNenn);
 }
 catch
 {
@@ -101,7 +101,7 @@ catch
 double RoKaWinkel = 10;
 try
 {
-KonfigHilfe.String2Double(DataRowValueReader.Read(PropertyTable, DocumentKey + "RoWinkelKantenbearb"), out RoKaWinkel);
+double.TryParse(cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + "RoWinkelKantenbearb"), out RoKaWinkel);
 if ((RoKaWinkel < 0.001))
 {
 RoKaWinkel = 10;
@@ -337,7 +337,7 @@ string strZeichnungsmaßBesch = Helfer.ReadLanguageLabel(108);
 bool isProgrammingEnabled = true;
 try
 {
-isProgrammingEnabled = KonfigHilfe.String2Boolean(DataRowValueReader.Read(PropertyTable, DocumentKey + strZeichnungsmaßBesch + Helfer.ReadLanguageLabel(41)));
+isProgrammingEnabled = Convert.ToBoolean(cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + strZeichnungsmaßBesch + Helfer.ReadLanguageLabel(41)));
 }
 catch
 {
@@ -347,7 +347,7 @@ catch
 // configured caption falls back to a default label.
 if ((isProgrammingEnabled))
 {
-string trans = DataRowValueReader.Read(PropertyTable, DocumentKey + strZeichnungsmaßBesch + Helfer.ReadLanguageLabel(13));
+string trans = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + strZeichnungsmaßBesch + Helfer.ReadLanguageLabel(13));
 if (string.IsNullOrEmpty(trans))
 {
 trans = Helfer.ReadLanguageLabel(65);
@@ -361,17 +361,17 @@ SubtitleTextBox.Visible = false;
 }
 else
 {
-string transX = DataRowValueReader.Read(PropertyTable, DocumentKey + strZeichnungsmaßBesch + StringResourceLookup.Get(19057));
+string transX = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + strZeichnungsmaßBesch + StringResourceLookup.Get(19057));
 if (string.IsNullOrEmpty(transX))
 {
 transX = StringResourceLookup.Get(19019);
 }
-string transY = DataRowValueReader.Read(PropertyTable, DocumentKey + strZeichnungsmaßBesch + Helfer.ReadLanguageLabel(86));
+string transY = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + strZeichnungsmaßBesch + Helfer.ReadLanguageLabel(86));
 if (string.IsNullOrEmpty(transY))
 {
 transY = Helfer.ReadLanguageLabel(66);
 }
-string transZ = DataRowValueReader.Read(PropertyTable, DocumentKey + strZeichnungsmaßBesch + Helfer.ReadLanguageLabel(87));
+string transZ = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + strZeichnungsmaßBesch + Helfer.ReadLanguageLabel(87));
 if (string.IsNullOrEmpty(transZ))
 {
 transZ = Helfer.ReadLanguageLabel(67);
@@ -397,14 +397,14 @@ string strBaugruppeBesch = StringResourceLookup.Get(19038);
 bool isProgrammingEnabled = true;
 try
 {
-isProgrammingEnabled = KonfigHilfe.String2Boolean(DataRowValueReader.Read(PropertyTable, DocumentKey + strBaugruppeBesch + Helfer.ReadLanguageLabel(41)));
+isProgrammingEnabled = Convert.ToBoolean(cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + strBaugruppeBesch + Helfer.ReadLanguageLabel(41)));
 }
 catch
 {
 }
 if ((isProgrammingEnabled))
 {
-string trans = DataRowValueReader.Read(PropertyTable, DocumentKey + strBaugruppeBesch + Helfer.ReadLanguageLabel(13));
+string trans = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + strBaugruppeBesch + Helfer.ReadLanguageLabel(13));
 if (string.IsNullOrEmpty(trans))
 {
 trans = Helfer.ReadLanguageLabel(65);
@@ -418,17 +418,17 @@ SubtitleTextBox.Visible = false;
 }
 else
 {
-string transX = DataRowValueReader.Read(PropertyTable, DocumentKey + strBaugruppeBesch + StringResourceLookup.Get(19057));
+string transX = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + strBaugruppeBesch + StringResourceLookup.Get(19057));
 if (string.IsNullOrEmpty(transX))
 {
 transX = StringResourceLookup.Get(19019);
 }
-string transY = DataRowValueReader.Read(PropertyTable, DocumentKey + strBaugruppeBesch + Helfer.ReadLanguageLabel(86));
+string transY = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + strBaugruppeBesch + Helfer.ReadLanguageLabel(86));
 if (string.IsNullOrEmpty(transY))
 {
 transY = Helfer.ReadLanguageLabel(66);
 }
-string transZ = DataRowValueReader.Read(PropertyTable, DocumentKey + strBaugruppeBesch + Helfer.ReadLanguageLabel(87));
+string transZ = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + strBaugruppeBesch + Helfer.ReadLanguageLabel(87));
 if (string.IsNullOrEmpty(transZ))
 {
 transZ = Helfer.ReadLanguageLabel(67);

@@ -28,8 +28,8 @@ namespace InventorTools
             {
                 // The template file and table are read once here and reused for all dimension
                 // columns below.
-                string mvorlage = Iproperty.DateinamePropertyvorlagenexcel(InventorApp, StringResourceLookup.Get(19238));
-                DataTable mdatatable = Iproperty.Propertyvorlagenexceltodatatable(StringResourceLookup.Get(19238), mvorlage);
+                string mvorlage = PropertiesHelper.getPCpart(InventorApp, StringResourceLookup.Get(19238));
+                DataTable mdatatable = cITKonfig.LeseTabelle(StringResourceLookup.Get(19238), mvorlage, "");
 
                 if (EnabledCheck.Checked)
                 {
@@ -101,7 +101,7 @@ namespace InventorTools
                         {
                             // A missing or unparsable template entry keeps the default of true, so
                             // the single-column layout is used whenever the template says nothing.
-                            mLeerspaltevorhanden = Convert.ToBoolean(PropertyFunctions.Datarowstring(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19317)));
+                            mLeerspaltevorhanden = Convert.ToBoolean(cITKonfig.ZeileEnthält(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19317)));
                         }
                         catch
                         { }
@@ -109,7 +109,7 @@ namespace InventorTools
                         {
                             // An empty column name from the template falls back to a fixed name,
                             // so a property name is never empty here.
-                            string mExcelSpalteName = PropertyFunctions.Datarowstring(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19289));
+                            string mExcelSpalteName = cITKonfig.ZeileEnthält(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19289));
                             if (mExcelSpalteName.Length == 0)
                                 mExcelSpalteName = StringResourceLookup.Get(19287);
                             try
@@ -125,19 +125,19 @@ namespace InventorTools
                         {
                             // In the split layout each of the three column names falls back to its
                             // own fixed name when the template leaves it empty.
-                            string mSpaltenname1 = PropertyFunctions.Datarowstring(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19374));
+                            string mSpaltenname1 = cITKonfig.ZeileEnthält(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19374));
                             if (mSpaltenname1.Length == 0)
                             {
                                 mSpaltenname1 = StringResourceLookup.Get(19360);
                             }
 
-                            string mSpaltenname2 = PropertyFunctions.Datarowstring(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19365));
+                            string mSpaltenname2 = cITKonfig.ZeileEnthält(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19365));
                             if (mSpaltenname2.Length == 0)
                             {
                                 mSpaltenname2 = StringResourceLookup.Get(19391);
                             }
 
-                            string mSpaltenname3 = PropertyFunctions.Datarowstring(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19388));
+                            string mSpaltenname3 = cITKonfig.ZeileEnthält(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19388));
                             if (mSpaltenname3.Length == 0)
                             {
                                 mSpaltenname3 = StringResourceLookup.Get(19382);
@@ -179,13 +179,13 @@ namespace InventorTools
                         bool mLeerspaltevorhanden = true;
                         try
                         {
-                            mLeerspaltevorhanden = Convert.ToBoolean(PropertyFunctions.Datarowstring(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19317)));
+                            mLeerspaltevorhanden = Convert.ToBoolean(cITKonfig.ZeileEnthält(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19317)));
                         }
                         catch
                         { }
                         if (mLeerspaltevorhanden)
                         {
-                            string mExcelSpalteName = PropertyFunctions.Datarowstring(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19289));
+                            string mExcelSpalteName = cITKonfig.ZeileEnthält(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19289));
                             if (mExcelSpalteName.Length == 0)
                                 mExcelSpalteName = StringResourceLookup.Get(19287);
                             try
@@ -199,19 +199,19 @@ namespace InventorTools
                         }
                         else
                         {
-                            string mSpaltenname1 = PropertyFunctions.Datarowstring(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19374));
+                            string mSpaltenname1 = cITKonfig.ZeileEnthält(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19374));
                             if (mSpaltenname1.Length == 0)
                             {
                                 mSpaltenname1 = StringResourceLookup.Get(19360);
                             }
 
-                            string mSpaltenname2 = PropertyFunctions.Datarowstring(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19365));
+                            string mSpaltenname2 = cITKonfig.ZeileEnthält(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19365));
                             if (mSpaltenname2.Length == 0)
                             {
                                 mSpaltenname2 = StringResourceLookup.Get(19391);
                             }
 
-                            string mSpaltenname3 = PropertyFunctions.Datarowstring(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19388));
+                            string mSpaltenname3 = cITKonfig.ZeileEnthält(mdatatable, mvorlage + mSpaltenname + StringResourceLookup.Get(19388));
                             if (mSpaltenname3.Length == 0)
                             {
                                 mSpaltenname3 = StringResourceLookup.Get(19382);
@@ -440,7 +440,7 @@ namespace InventorTools
             // box, label, combo box and picture box named that way on its tab.
             System.Windows.Forms.TextBox ftext = (System.Windows.Forms.TextBox)mTab.Controls[StringResourceLookup.Get(17489) + iteil.ToString()];
 
-            string property = PropertyFunctions.Datarowstring(PropertyTable, DocumentKey + StringResourceLookup.Get(17578) + iteil.ToString() + StringResourceLookup.Get(17548));
+            string property = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + StringResourceLookup.Get(17578) + iteil.ToString() + StringResourceLookup.Get(17548));
 
             // A row without a property name in the template stays disabled and shows nothing else.
             if (property == "")
@@ -449,7 +449,7 @@ namespace InventorTools
                 return;
             }
 
-            string titel = PropertyFunctions.Datarowstring(PropertyTable, DocumentKey + StringResourceLookup.Get(17578) + iteil.ToString() + StringResourceLookup.Get(17543));
+            string titel = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + StringResourceLookup.Get(17578) + iteil.ToString() + StringResourceLookup.Get(17543));
             System.Windows.Forms.Label flabel = (System.Windows.Forms.Label)mTab.Controls[StringResourceLookup.Get(17540) + iteil.ToString()];
 
             // The label shows the template title when given and otherwise the property name
@@ -462,7 +462,7 @@ namespace InventorTools
             bool mAuswahl;
             // TryParse leaves the flag false when the entry is missing or not a boolean, so such
             // rows use a plain text box.
-            bool.TryParse(PropertyFunctions.Datarowstring(PropertyTable, DocumentKey + StringResourceLookup.Get(17633) + iteil.ToString() + StringResourceLookup.Get(17627)), out mAuswahl);
+            bool.TryParse(cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + StringResourceLookup.Get(17633) + iteil.ToString() + StringResourceLookup.Get(17627)), out mAuswahl);
 
             ComboBox fcombo = (ComboBox)mTab.Controls[StringResourceLookup.Get(17629) + iteil.ToString()];
             // The list is cleared first so that loading a row again does not duplicate entries.
@@ -473,7 +473,7 @@ namespace InventorTools
             {
                 // Empty entries are dropped, so separators in a row or at the ends add no blank
                 // choices.
-                string[] mWerte = PropertyFunctions.Datarowstring(PropertyTable, DocumentKey + StringResourceLookup.Get(17578) + iteil.ToString() + StringResourceLookup.Get(17711)).Split(StringResourceLookup.Get(17723).ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                string[] mWerte = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + StringResourceLookup.Get(17578) + iteil.ToString() + StringResourceLookup.Get(17711)).Split(StringResourceLookup.Get(17723).ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                 fcombo.Items.AddRange(mWerte);
                 fcombo.Text = ReadPropertyValue(ActiveDocument, property, out mSchreibgeschuetzt);
                 // The combo box takes the text box's place and size so both layouts line up.
@@ -486,7 +486,7 @@ namespace InventorTools
             {
                 ftext.Visible = true;
                 fcombo.Visible = false;
-                string mFestwert = PropertyFunctions.Datarowstring(PropertyTable, DocumentKey + StringResourceLookup.Get(17578) + iteil.ToString() + StringResourceLookup.Get(17720));
+                string mFestwert = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + StringResourceLookup.Get(17578) + iteil.ToString() + StringResourceLookup.Get(17720));
                 // A fixed value from the template replaces the document value and cannot be
                 // edited.
                 if (mFestwert != "")
@@ -532,6 +532,84 @@ namespace InventorTools
                 {
                 }
             }
+        }
+
+        /// <summary>
+        /// Schreibt eine Zeile zurück: den Text des Feldes (oder die Auswahl) in die Eigenschaft der Zeile, eine neue
+        /// benutzerdefinierte Eigenschaft, wenn das Dokument sie nicht hat. Zeilen ohne Eigenschaft, mit festem Wert
+        /// oder schreibgeschützt bleiben, wie sie sind.
+        /// </summary>
+        /// <param name="iteil"></param>
+        private void SavePropertyRow(int iteil)
+        {
+            System.Windows.Forms.TabPage mTab = iteil < 11 ? GeneralTabPage : DetailsTab;
+            System.Windows.Forms.TextBox ftext = (System.Windows.Forms.TextBox)mTab.Controls[StringResourceLookup.Get(17489) + iteil.ToString()];
+            string property = cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + StringResourceLookup.Get(17578) + iteil.ToString() + StringResourceLookup.Get(17548));
+            bool mAuswahl;
+            bool.TryParse(cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + StringResourceLookup.Get(17633) + iteil.ToString() + StringResourceLookup.Get(17627)), out mAuswahl);
+            if (property == "" || (!mAuswahl && ftext.ReadOnly))
+                return;
+            string mWert = mAuswahl ? mTab.Controls[StringResourceLookup.Get(17629) + iteil.ToString()].Text : ftext.Text;
+            foreach (PropertySet mSet in ActiveDocument.PropertySets)
+            {
+                foreach (Property mProperty in mSet)
+                {
+                    if (mProperty.Name == property || mProperty.DisplayName == property)
+                    {
+                        SetProperty(mProperty, mWert);
+                        return;
+                    }
+                }
+            }
+            ActiveDocument.PropertySets[4].Add(mWert, property, null);
+        }
+
+        /// <summary>
+        /// Der Wert einer Eigenschaft (nach Name oder Anzeigename, in allen Sätzen) als Text, "" wenn es sie nicht
+        /// gibt; schreibgeschützt ist sie, wenn das Dokument es ist.
+        /// </summary>
+        private string ReadPropertyValue(Document mDoc, string property, out bool mSchreibgeschuetzt)
+        {
+            mSchreibgeschuetzt = !mDoc.IsModifiable;
+            foreach (PropertySet mSet in mDoc.PropertySets)
+            {
+                foreach (Property mProperty in mSet)
+                {
+                    if (mProperty.Name == property || mProperty.DisplayName == property)
+                    {
+                        return Convert.ToString(mProperty.Value);
+                    }
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// Blendet die Zeilen eines Reiters aus, für die keine Eigenschaft eingestellt ist.
+        /// </summary>
+        private void Hidegroup(System.Windows.Forms.TabPage mTab)
+        {
+            int ersteZeile = mTab == GeneralTabPage ? 1 : 11;
+            for (int iteil = ersteZeile; iteil < ersteZeile + 10; iteil++)
+            {
+                System.Windows.Forms.Control ftext = mTab.Controls[StringResourceLookup.Get(17489) + iteil.ToString()];
+                if (!ftext.Enabled)
+                {
+                    ftext.Visible = false;
+                    mTab.Controls[StringResourceLookup.Get(17540) + iteil.ToString()].Visible = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Wechsel zwischen Zeichnung und Modell: die Listen werden neu gefüllt, die getroffene Wahl bleibt.
+        /// </summary>
+        private void OnDocumentChoiceClicked(object sender, EventArgs e)
+        {
+            AssetsPending = true;
+            LanguageComboBox.Items.Clear();
+            PresetComboBox.Items.Clear();
+            RefreshDocumentInfo(null, e);
         }
     }
 }

@@ -218,13 +218,13 @@ namespace InventorTools
             PropertyTable = new DataTable();
             // The settings key is read before anything else, because it decides whether this form
             // is built at all.
-            DocumentKey = SettingsPathReader.Read(InventorApp, PropertiesMarker);
-            PropertyTable = Konfiguration.getKonfig(PropertiesMarker, DocumentKey);
+            DocumentKey = PropertiesHelper.getPCpart(InventorApp, PropertiesMarker);
+            PropertyTable = cITKonfig.LeseTabelle(PropertiesMarker, DocumentKey, "");
             try
             {
                 // If the cell is missing or cannot be converted, the exception is swallowed and
                 // EigenschaftenNeuerDialogVerwenden stays false, so this older dialog is used.
-                EigenschaftenNeuerDialogVerwenden = Convert.ToBoolean(ITLib.ExtensionMethods.GetForeignCell(PropertyTable, DocumentKey + "Wert"));
+                EigenschaftenNeuerDialogVerwenden = Convert.ToBoolean(cITKonfig.ZeileEnthält(PropertyTable, DocumentKey + "Wert"));
             }
             catch
             {

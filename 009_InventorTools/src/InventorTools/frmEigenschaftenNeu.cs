@@ -386,11 +386,11 @@ namespace InventorTools
 
                 // The resource folder is read first. Every later configuration key is built from
                 // ordnerRes plus a key name.
-                ordnerRes = SettingsPathReader.Read(oInvApp, StringResourceLookup.Get(21523));
-                oKonfigEigenschaftenVerbergen = KonfigHelper.LeseKonfiguration(StringResourceLookup.Get(21523), ordnerRes);
+                ordnerRes = PropertiesHelper.getPCpart(oInvApp, StringResourceLookup.Get(21523));
+                oKonfigEigenschaftenVerbergen = cITKonfig.LeseTabelle(StringResourceLookup.Get(21523), ordnerRes, "");
                 this.Text = string.Concat(StringResourceLookup.Get(21605), ordnerRes, StringResourceLookup.Get(21589));
 
-                string sKonfigDatei = KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(21675));
+                string sKonfigDatei = cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(21675));
                 // Without the property spreadsheet there is nothing to build, so the dialog closes
                 // instead of showing an empty panel.
                 if (!File.Exists(sKonfigDatei))
@@ -401,7 +401,7 @@ namespace InventorTools
                 }
 
                 //Überschrift ändern
-                var Fenstertitel = KonfigHelper.LeseEinstellung(StringResourceLookup.Get(21866), StringResourceLookup.Get(21884));
+                var Fenstertitel = cITKonfig.LeseZeile(StringResourceLookup.Get(21866), StringResourceLookup.Get(21884));
                 // An empty configured title hides the heading label completely rather than showing
                 // bare prefix and suffix text.
                 if (Fenstertitel == "")
@@ -418,14 +418,14 @@ namespace InventorTools
                 cBoxDateiname.Checked = true;
                 try
                 {
-                    cBoxDateiname.Checked = System.Convert.ToBoolean(KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(21921)));
+                    cBoxDateiname.Checked = System.Convert.ToBoolean(cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(21921)));
                 }
                 catch
                 {
                 }
                 try
                 {
-                    bRohmasseRunden = System.Convert.ToBoolean(KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(21917)));
+                    bRohmasseRunden = System.Convert.ToBoolean(cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(21917)));
                 }
                 catch
                 {
@@ -433,7 +433,7 @@ namespace InventorTools
                 bool bAbmessungen = true;
                 try
                 {
-                    bAbmessungen = System.Convert.ToBoolean(KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(22001)));
+                    bAbmessungen = System.Convert.ToBoolean(cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(22001)));
                 }
                 catch
                 {
@@ -443,7 +443,7 @@ namespace InventorTools
                 {
                     // TryParse sets the out value to false on failure, so the initial false here
                     // is the effective default either way.
-                    bool.TryParse(KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(21974)), out bAufrunden);
+                    bool.TryParse(cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(21974)), out bAufrunden);
                 }
                 catch
                 {
@@ -452,7 +452,7 @@ namespace InventorTools
                 try
                 {
                     // TryParse leaves 0 on failure, so rounding digits default to 0.
-                    int.TryParse(KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(22069)), out iRundung);
+                    int.TryParse(cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(22069)), out iRundung);
                 }
                 catch
                 {
@@ -460,7 +460,7 @@ namespace InventorTools
                 bool bZugabe = false;
                 try
                 {
-                    bool.TryParse(KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(22115)), out bZugabe);
+                    bool.TryParse(cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(22115)), out bZugabe);
                 }
                 catch
                 {
@@ -470,7 +470,7 @@ namespace InventorTools
                 double dSchrittweite = 10d;
                 try
                 {
-                    double.TryParse(KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(22083)), out dSchrittweite);
+                    double.TryParse(cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, ordnerRes + StringResourceLookup.Get(22083)), out dSchrittweite);
                     if (dSchrittweite < 0.001)
                     {
                         dSchrittweite = 10d;
@@ -725,7 +725,7 @@ namespace InventorTools
                     bool bEinzeilig = true;
                     try
                     {
-                        bEinzeilig = System.Convert.ToBoolean(KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22357))));
+                        bEinzeilig = System.Convert.ToBoolean(cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22357))));
                     }
                     catch
                     {
@@ -735,7 +735,7 @@ namespace InventorTools
                     // single-line.
                     if (bEinzeilig)
                     {
-                        string sText = KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22457)));
+                        string sText = cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22457)));
                         // Any empty label text from the config falls back to a built-in default.
                         if (sText.Length == 0)
                         {
@@ -750,17 +750,17 @@ namespace InventorTools
                     }
                     else
                     {
-                        string sTextLaenge = KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22400)));
+                        string sTextLaenge = cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22400)));
                         if (sTextLaenge.Length == 0)
                         {
                             sTextLaenge = StringResourceLookup.Get(22426);
                         }
-                        string sTextBreite = KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22431)));
+                        string sTextBreite = cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22431)));
                         if (sTextBreite.Length == 0)
                         {
                             sTextBreite = StringResourceLookup.Get(22417);
                         }
-                        string sTextHoehe = KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22422)));
+                        string sTextHoehe = cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22422)));
                         if (sTextHoehe.Length == 0)
                         {
                             sTextHoehe = StringResourceLookup.Get(22504);
@@ -783,14 +783,14 @@ namespace InventorTools
                     bool bEinzeilig = true;
                     try
                     {
-                        bEinzeilig = System.Convert.ToBoolean(KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22357))));
+                        bEinzeilig = System.Convert.ToBoolean(cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22357))));
                     }
                     catch
                     {
                     }
                     if (bEinzeilig)
                     {
-                        string sText = KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22457)));
+                        string sText = cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22457)));
                         if (sText.Length == 0)
                         {
                             sText = StringResourceLookup.Get(22455);
@@ -804,17 +804,17 @@ namespace InventorTools
                     }
                     else
                     {
-                        string sTextLaenge = KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22400)));
+                        string sTextLaenge = cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22400)));
                         if (sTextLaenge.Length == 0)
                         {
                             sTextLaenge = StringResourceLookup.Get(22426);
                         }
-                        string sTextBreite = KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22431)));
+                        string sTextBreite = cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22431)));
                         if (sTextBreite.Length == 0)
                         {
                             sTextBreite = StringResourceLookup.Get(22417);
                         }
-                        string sTextHoehe = KonfigHelper.LeseKonfigurationString(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22422)));
+                        string sTextHoehe = cITKonfig.ZeileEnthält(oKonfigEigenschaftenVerbergen, string.Concat(ordnerRes, sAbschnitt, StringResourceLookup.Get(22422)));
                         if (sTextHoehe.Length == 0)
                         {
                             sTextHoehe = StringResourceLookup.Get(22504);
@@ -1224,7 +1224,7 @@ namespace InventorTools
             oKonfig.Columns.Add(StringResourceLookup.Get(20591), typeof(string));
             oListe = new List<DataTable>();
             DataSet oDaten = new DataSet();
-            KonfigHelper.LeseExcel(sDatei, oDaten, false);
+            OpenXmlImportHelper.TabellenblätterEinlesen(sDatei, oDaten, false);
 
             try
             {
@@ -2140,6 +2140,74 @@ namespace InventorTools
                 }
             }
             return oGefunden;
+        }
+
+        /// <summary>Der Typ, den die Definitionsdatei für die Eigenschaft angibt; null, wenn sie sie nicht kennt.</summary>
+        private string LeseKonfigTyp(string sName)
+        {
+            foreach (DataRow oZeile in oKonfig.Rows)
+            {
+                if ((string)oZeile[StringResourceLookup.Get(20560)] == sName)
+                {
+                    return (string)oZeile[StringResourceLookup.Get(20603)];
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Der Vorgabewert (Zusatzzeile der Definitionsdatei) der Eigenschaft, sonst "".</summary>
+        private string LeseVorgabewert(string sName)
+        {
+            foreach (DataRow oZeile in oKonfig.Rows)
+            {
+                if ((string)oZeile[StringResourceLookup.Get(20560)] == sName)
+                {
+                    return (string)oZeile[StringResourceLookup.Get(20591)];
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// Sucht die Eigenschaft nach Name oder Anzeigename in allen Sätzen: Typ und Text ihres Werts, ihre Formel
+        /// ("=...", sonst ""). Ohne die Eigenschaft ist der Typ null und der Wert "".
+        /// </summary>
+        private void LeseProperty(Inventor.Document doc, string sName, out Type typ, out string sWert, out string sAusdruck)
+        {
+            typ = null;
+            sWert = "";
+            sAusdruck = "";
+            foreach (Inventor.PropertySet oSet in doc.PropertySets)
+            {
+                foreach (Inventor.Property oProp in oSet)
+                {
+                    if (oProp.Name == sName || oProp.DisplayName == sName)
+                    {
+                        typ = oProp.Value == null ? null : oProp.Value.GetType();
+                        sWert = Convert.ToString(oProp.Value);
+                        if (oProp.Expression.StartsWith("="))
+                        {
+                            sAusdruck = oProp.Expression;
+                        }
+                        return;
+                    }
+                }
+            }
+        }
+
+        /// <summary>Wird die Eigenschaft von einem gleichnamigen Modellparameter gefüllt?</summary>
+        private bool HatFormel(Inventor.Document doc, string sName)
+        {
+            Inventor.ComponentDefinition oDef = doc is Inventor.PartDocument ? (Inventor.ComponentDefinition)((Inventor.PartDocument)doc).ComponentDefinition
+                : doc is Inventor.AssemblyDocument ? ((Inventor.AssemblyDocument)doc).ComponentDefinition : null;
+            try
+            {
+                return oDef != null && oDef.Parameters[sName] != null;
+            }
+            catch
+            {
+                return false;
+            }
         }
         #endregion
 

@@ -60,5 +60,123 @@ namespace InventorTools.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static System.Drawing.Bitmap InsIpt16 {
+            get {
+                object obj = ResourceManager.GetObject("InsIpt16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap InsIam16 {
+            get {
+                object obj = ResourceManager.GetObject("InsIam16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap InsIpn16 {
+            get {
+                object obj = ResourceManager.GetObject("InsIpn16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap InsIdw16 {
+            get {
+                object obj = ResourceManager.GetObject("InsIdw16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap InsIdwblech {
+            get {
+                object obj = ResourceManager.GetObject("InsIdwblech", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap idwkleinNOiL {
+            get {
+                object obj = ResourceManager.GetObject("idwkleinNOiL", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap IconBauteil {
+            get {
+                object obj = ResourceManager.GetObject("IconBauteil", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap IconBaugruppe {
+            get {
+                object obj = ResourceManager.GetObject("IconBaugruppe", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap IconPraesentation {
+            get {
+                object obj = ResourceManager.GetObject("IconPraesentation", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap IconZeichnung {
+            get {
+                object obj = ResourceManager.GetObject("IconZeichnung", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap IconZeichnungAktualisieren {
+            get {
+                object obj = ResourceManager.GetObject("IconZeichnungAktualisieren", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap IconSchreibgeschuetzt {
+            get {
+                object obj = ResourceManager.GetObject("IconSchreibgeschuetzt", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap IconFormel {
+            get {
+                object obj = ResourceManager.GetObject("IconFormel", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap IconVerknuepfung {
+            get {
+                object obj = ResourceManager.GetObject("IconVerknuepfung", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BildAbmessungen {
+            get {
+                object obj = ResourceManager.GetObject("BildAbmessungen", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap IconHilfe {
+            get {
+                object obj = ResourceManager.GetObject("IconHilfe", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static string FMEigenschaften_Hilfe_Url_01 {
+            get {
+                return ResourceManager.GetString("FMEigenschaften_Hilfe_Url_01", resourceCulture);
+            }
+        }
     }
 }

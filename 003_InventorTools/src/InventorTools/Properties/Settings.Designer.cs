@@ -36,5 +36,29 @@ namespace InventorTools.Properties {
                 this["interne_Version"] = value;
             }
         }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int LetzteSplitterPosEigschNeu {
+            get {
+                return ((int)(this["LetzteSplitterPosEigschNeu"]));
+            }
+            set {
+                this["LetzteSplitterPosEigschNeu"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool EigenschaftenInIDWvonZeichn {
+            get {
+                return ((bool)(this["EigenschaftenInIDWvonZeichn"]));
+            }
+            set {
+                this["EigenschaftenInIDWvonZeichn"] = value;
+            }
+        }
     }
 }
