@@ -30,12 +30,12 @@ internal static class ToleranceTable
 			var result = false;
 			try
 			{
-				using var enumerator = ITExcel.GetSheetNames(path).GetEnumerator();
+				using var enumerator = OpenXmlImportHelper.TabellenblattNamen(path).GetEnumerator();
 				while (enumerator.MoveNext())
 				{
 					var sheetName = enumerator.Current;
 					var table = new DataTable(sheetName);
-					ITExcel.FillDataTable(path, sheetName, table, true);
+					OpenXmlImportHelper.TabellenblattEinlesen(path, sheetName, table, true);
 					toleranceData.Tables.Add(table);
 				}
 				result = true;
@@ -85,8 +85,9 @@ internal static class ToleranceTable
 			// culture, so 12,5 becomes 12.5.
 			var toString = value.ToString().Replace(',', '.');
 			var filter = string.Concat("[Nennmaße Obergrenze] >= ", toString, " AND [Nennmaße Untergrenze] < ", toString);
-			// Sorting the fit column descending puts the upper deviation in the first row and the
-			// lower in the second; fewer than two matching rows throws and ends in false.
+			// The two rows of the size range hold the upper and the lower deviation; the columns are
+			// text, so the sort is textual and the two values are put in order once read. Fewer
+			// than two matching rows throws and ends in false.
 			var rows = toleranceData.Tables[tableName].Select(filter, fit + " DESC");
 			if (!(rows[0][fit] is DBNull))
 			{
@@ -99,6 +100,10 @@ internal static class ToleranceTable
 					if (!double.TryParse(NormalizeDecimalSeparator((string)rows[1][fit]), out lowerDeviation))
 					{
 						return false;
+					}
+					if (upperDeviation < lowerDeviation)
+					{
+						(upperDeviation, lowerDeviation) = (lowerDeviation, upperDeviation);
 					}
 					return true;
 				}

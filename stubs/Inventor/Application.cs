@@ -16,6 +16,9 @@ namespace Inventor
         internal static readonly ApplicationAddIns ApplicationAddIns = new ApplicationAddIns();
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
+        internal static readonly ApplicationEvents ApplicationEvents = new ApplicationEvents();
+        internal static readonly UserInterfaceManager UserInterfaceManager = new UserInterfaceManager();
+        internal static readonly TransactionManager TransactionManager = new TransactionManager();
     }
 
     [ProgId("Inventor.Application")]
@@ -24,8 +27,13 @@ namespace Inventor
     {
         public Documents Documents { get; } = new Documents();
         public Document ActiveDocument => Session.Active;
+        public DocumentTypeEnum ActiveDocumentType => Session.Active?.DocumentType ?? DocumentTypeEnum.kUnknownDocumentObject;
         public int MainFrameHWND => 0;
         public TransientGeometry TransientGeometry { get; } = new TransientGeometry();
+        public TransientObjects TransientObjects { get; } = new TransientObjects();
+        public ApplicationEvents ApplicationEvents => Session.ApplicationEvents;
+        public UserInterfaceManager UserInterfaceManager => Session.UserInterfaceManager;
+        public TransactionManager TransactionManager => Session.TransactionManager;
         public CommandManager CommandManager => Session.CommandManager;
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
@@ -70,6 +78,19 @@ namespace Inventor
         public bool Activated { get; private set; }
         public object Automation { get; set; }
         public void Activate() { Activated = true; }
+    }
+
+    /// <summary>Groups changes for one undo step (undo itself is not modelled).</summary>
+    public class TransactionManager
+    {
+        public Transaction StartTransaction(object DocumentObject, string DisplayName) => new Transaction { DisplayName = DisplayName };
+    }
+
+    public class Transaction
+    {
+        public string DisplayName { get; internal set; }
+        public bool Ended { get; private set; }
+        public void End() => Ended = true;
     }
 
     /// <summary>The object behind a COM indexed property, such as X.ItemById["id"].</summary>

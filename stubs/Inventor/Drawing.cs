@@ -1,29 +1,389 @@
 // Stand-in of Inventor's API (the host program is not rebuilt): drawing documents. Nothing is
-// drawn; sheets and sketches keep what the project puts in them.
+// drawn; sheets, sketches and symbols keep what the project and the document file put in them.
+// A drawing file holds, besides the lines every document has, one line per object on its sheet
+// (numbers in cm, as the API gives them; fields in any order, all but the first optional):
+//   Sheet|Name=Blatt:1|Width=42|Height=29.7
+//   TitleBlock|MinX=24|MinY=0|MaxX=42|MaxY=5.6
+//   Dimension|Linear|Value=2.5|Text=<DimensionValue/> H7        (Linear, Diameter or Other)
+//   Dimension|Diameter|Value=1.2|Tolerance=kLimitsFitsShowTolerance|Hole=H7|Shaft=
+//   SurfaceTextureSymbol|X=10|Y=12|MaximumRoughness=Rz 6,3|Lay=kParallelLayDirection|Attribute:<set>:<name>=<value>
+//     (any text, yes/no or lay field of SurfaceTextureSymbol by its name)
+//   SketchedSymbol|Name=KlammerAuf|X=10|Y=12
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+
 namespace Inventor
 {
     public class DrawingDocument : Document
     {
-        internal DrawingDocument() : base(DocumentTypeEnum.kDrawingDocumentObject) { }
+        internal DrawingDocument() : base(DocumentTypeEnum.kDrawingDocumentObject)
+        {
+            ActiveSheet = new Sheet(this, 42, 29.7);
+            StylesManager = new DrawingStylesManager(this);
+            SketchedSymbolDefinitions = new SketchedSymbolDefinitions(this);
+        }
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
-        public Sheet ActiveSheet { get; } = new Sheet(42, 29.7);
-        public DrawingStylesManager StylesManager { get; } = new DrawingStylesManager();
+        public Sheet ActiveSheet { get; }
+        public DrawingStylesManager StylesManager { get; }
+        public SketchedSymbolDefinitions SketchedSymbolDefinitions { get; }
+
+        private static double Number(Dictionary<string, string> f, string key, double otherwise) =>
+            f.TryGetValue(key, out var v) ? double.Parse(v, CultureInfo.InvariantCulture) : otherwise;
+        private static string Text(double x) => x.ToString("R", CultureInfo.InvariantCulture);
+
+        internal override bool ReadLine(string kind, string rest)
+        {
+            var fields = rest.Split('|');
+            var f = fields.Where(x => x.Contains("=")).ToDictionary(x => x.Substring(0, x.IndexOf('=')), x => x.Substring(x.IndexOf('=') + 1));
+            var sheet = ActiveSheet;
+            switch (kind)
+            {
+                case "Sheet":
+                    sheet.Name = f.TryGetValue("Name", out var name) ? name : sheet.Name;
+                    sheet.Width = Number(f, "Width", sheet.Width);
+                    sheet.Height = Number(f, "Height", sheet.Height);
+                    return true;
+                case "TitleBlock":
+                    sheet.TitleBlock = new TitleBlock { RangeBox = new Box2d(Number(f, "MinX", 0), Number(f, "MinY", 0), Number(f, "MaxX", 0), Number(f, "MaxY", 0)) };
+                    return true;
+                case "Dimension":
+                    var dim = fields[0] == "Linear" ? new LinearGeneralDimension() : fields[0] == "Diameter" ? new DiameterGeneralDimension() : new DrawingDimension();
+                    dim.ModelValue = Number(f, "Value", 0);
+                    if (f.TryGetValue("Text", out var text)) dim.Text.FormattedText = text;
+                    if (f.TryGetValue("Tolerance", out var type)) dim.Tolerance.ToleranceType = (ToleranceTypeEnum)Enum.Parse(typeof(ToleranceTypeEnum), type);
+                    if (f.TryGetValue("Hole", out var hole)) dim.Tolerance.HoleTolerance = hole;
+                    if (f.TryGetValue("Shaft", out var shaft)) dim.Tolerance.ShaftTolerance = shaft;
+                    sheet.DrawingDimensions.items.Add(dim);
+                    return true;
+                case "SurfaceTextureSymbol":
+                    var sym = new SurfaceTextureSymbol(sheet, new Point2d(Number(f, "X", 0), Number(f, "Y", 0)), StylesManager.SurfaceTextureStyles.Standard);
+                    foreach (var field in f)
+                    {
+                        var parts = field.Key.Split(':');
+                        var p = typeof(SurfaceTextureSymbol).GetProperty(field.Key);
+                        if (parts.Length == 3 && parts[0] == "Attribute")
+                            sym.AttributeSets.FindOrAdd(parts[1]).Add(parts[2], field.Value);
+                        else if (p != null && p.CanWrite && p.PropertyType != typeof(Point2d))
+                            p.SetValue(sym, p.PropertyType == typeof(string) ? field.Value : p.PropertyType == typeof(bool) ? (object)(field.Value == "true")
+                                : Enum.Parse(p.PropertyType, field.Value));
+                    }
+                    sheet.SurfaceTextureSymbols.items.Add(sym);
+                    return true;
+                case "SketchedSymbol":
+                    var def = SketchedSymbolDefinitions.items.FirstOrDefault(d => d.Name == f["Name"]) ?? SketchedSymbolDefinitions.Add(f["Name"]);
+                    sheet.SketchedSymbols.Add(def, new Point2d(Number(f, "X", 0), Number(f, "Y", 0)));
+                    return true;
+            }
+            return base.ReadLine(kind, rest);
+        }
+
+        internal override IEnumerable<string> WriteLines()
+        {
+            var sheet = ActiveSheet;
+            yield return "Sheet|Name=" + sheet.Name + "|Width=" + Text(sheet.Width) + "|Height=" + Text(sheet.Height);
+            if (sheet.TitleBlock != null)
+            {
+                var box = sheet.TitleBlock.RangeBox;
+                yield return "TitleBlock|MinX=" + Text(box.MinPoint.X) + "|MinY=" + Text(box.MinPoint.Y) + "|MaxX=" + Text(box.MaxPoint.X) + "|MaxY=" + Text(box.MaxPoint.Y);
+            }
+            foreach (DrawingDimension d in sheet.DrawingDimensions)
+                yield return "Dimension|" + (d is LinearGeneralDimension ? "Linear" : d is DiameterGeneralDimension ? "Diameter" : "Other") + "|Value=" + Text(d.ModelValue)
+                    + "|Text=" + d.Text.FormattedText + "|Tolerance=" + d.Tolerance.ToleranceType + "|Hole=" + d.Tolerance.HoleTolerance + "|Shaft=" + d.Tolerance.ShaftTolerance;
+            foreach (SurfaceTextureSymbol s in sheet.SurfaceTextureSymbols)
+            {
+                var line = "SurfaceTextureSymbol|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
+                foreach (var p in typeof(SurfaceTextureSymbol).GetProperties().Where(p => p.CanWrite && (p.PropertyType == typeof(string) || p.PropertyType == typeof(bool) || p.PropertyType.IsEnum)))
+                    line += "|" + p.Name + "=" + (p.PropertyType == typeof(bool) ? ((bool)p.GetValue(s) ? "true" : "false") : Convert.ToString(p.GetValue(s)));
+                foreach (AttributeSet set in s.AttributeSets)
+                    foreach (Attribute a in set)
+                        line += "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture);
+                yield return line;
+            }
+            foreach (SketchedSymbol s in sheet.SketchedSymbols)
+                yield return "SketchedSymbol|Name=" + s.Name + "|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
+            foreach (var l in base.WriteLines()) yield return l;
+        }
     }
 
     public class Sheet
     {
-        internal Sheet(double width, double height) { Width = width; Height = height; }
-        public double Width { get; }
-        public double Height { get; }
+        internal Sheet(DrawingDocument parent, double width, double height)
+        {
+            Parent = parent;
+            Width = width;
+            Height = height;
+            SurfaceTextureSymbols = new SurfaceTextureSymbols(this);
+            SketchedSymbols = new SketchedSymbols();
+        }
+        public DrawingDocument Parent { get; }
+        public string Name { get; internal set; } = "Blatt:1";
+        public double Width { get; internal set; }
+        public double Height { get; internal set; }
         public DrawingSketches DrawingSketches { get; } = new DrawingSketches();
+        public SurfaceTextureSymbols SurfaceTextureSymbols { get; }
+        public SketchedSymbols SketchedSymbols { get; }
+        public DrawingNotes DrawingNotes { get; } = new DrawingNotes();
+        public DrawingDimensions DrawingDimensions { get; } = new DrawingDimensions();
+        /// <summary>Null when the sheet has none.</summary>
+        public TitleBlock TitleBlock { get; internal set; }
+    }
+
+    public class TitleBlock
+    {
+        public Box2d RangeBox { get; internal set; }
+    }
+
+    /// <summary>A list of a drawing's objects, 1-based; enumerating takes a copy, so items may be deleted meanwhile.</summary>
+    public class DrawingItems<T> : IEnumerable
+    {
+        internal readonly List<T> items = new List<T>();
+        public int Count => items.Count;
+        public T this[int index] => items[index - 1];
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+    }
+
+    public class DrawingDimensions : DrawingItems<DrawingDimension> { }
+
+    /// <summary>A dimension: its model value (cm), tolerance and text.</summary>
+    public class DrawingDimension
+    {
+        public double ModelValue { get; internal set; }
+        public Tolerance Tolerance { get; } = new Tolerance();
+        public DimensionText Text { get; } = new DimensionText();
+    }
+
+    public class LinearGeneralDimension : DrawingDimension { }
+
+    public class DiameterGeneralDimension : DrawingDimension { }
+
+    public class Tolerance
+    {
+        public ToleranceTypeEnum ToleranceType { get; internal set; } = ToleranceTypeEnum.kDefaultTolerance;
+        public string HoleTolerance { get; internal set; } = "";
+        public string ShaftTolerance { get; internal set; } = "";
+    }
+
+    public class DimensionText
+    {
+        /// <summary>The text with its value tag, e.g. "&lt;DimensionValue/&gt; H7".</summary>
+        public string FormattedText { get; set; } = "<DimensionValue/>";
+    }
+
+    public class Layer
+    {
+        public string Name { get; internal set; } = "Symbole (ISO)";
+    }
+
+    public class SurfaceTextureSymbols : DrawingItems<SurfaceTextureSymbol>
+    {
+        private readonly Sheet sheet;
+        internal SurfaceTextureSymbols(Sheet sheet) { this.sheet = sheet; }
+
+        /// <summary>Places a symbol at the first point of the collection (the point's place now; later moves of it don't move the symbol).</summary>
+        public SurfaceTextureSymbol Add(ObjectCollection Points, SurfaceTypeEnum SurfaceType, bool HoldLeader = false, bool AllAround = false,
+            bool MajorityCondition = false, string MachiningAllowance = "", string SamplingLength = "", string MaximumRoughness = "", string Cutoff = "",
+            string MinimumRoughness = "", string OtherRoughness = "", LayDirectionTypeEnum Lay = LayDirectionTypeEnum.kNoLayDirection, string ProductionMethod = "",
+            string SecondRoughness = "", string Comment = "", SurfaceTextureStyle Style = null, Layer Layer = null)
+        {
+            var at = (Point2d)Points[1];
+            var symbol = new SurfaceTextureSymbol(sheet, new Point2d(at.X, at.Y), Style ?? sheet.Parent.StylesManager.SurfaceTextureStyles.Standard)
+            {
+                SurfaceType = SurfaceType, HoldLeader = HoldLeader, AllAround = AllAround, MajorityCondition = MajorityCondition,
+                MachiningAllowance = MachiningAllowance, SamplingLength = SamplingLength, MaximumRoughness = MaximumRoughness, Cutoff = Cutoff,
+                MinimumRoughness = MinimumRoughness, OtherRoughness = OtherRoughness, Lay = Lay, ProductionMethod = ProductionMethod,
+                SecondRoughness = SecondRoughness, Comment = Comment, Layer = Layer ?? new Layer()
+            };
+            items.Add(symbol);
+            return symbol;
+        }
+    }
+
+    /// <summary>A surface texture symbol: its texts and options as the symbol dialog has them.</summary>
+    public class SurfaceTextureSymbol
+    {
+        internal SurfaceTextureSymbol(Sheet parent, Point2d position, SurfaceTextureStyle style)
+        {
+            Parent = parent;
+            Position = position;
+            Style = style;
+            AttributeSets = new AttributeSets(parent.Parent);
+        }
+        public Sheet Parent { get; }
+        public Point2d Position { get; }
+        public AttributeSets AttributeSets { get; }
+        public SurfaceTextureStyle Style { get; }
+        public Layer Layer { get; internal set; } = new Layer();
+        public SurfaceTypeEnum SurfaceType { get; set; }
+        public LayDirectionTypeEnum Lay { get; set; }
+        public bool HoldLeader { get; set; }
+        public bool AllAround { get; set; }
+        public bool MajorityCondition { get; set; }
+        public string MachiningAllowance { get; set; } = "";
+        public string SamplingLength { get; set; } = "";
+        public string MaximumRoughness { get; set; } = "";
+        public string MinimumRoughness { get; set; } = "";
+        public string SecondRoughness { get; set; } = "";
+        public string OtherRoughness { get; set; } = "";
+        public string Cutoff { get; set; } = "";
+        public string ProductionMethod { get; set; } = "";
+        public string Comment { get; set; } = "";
+
+        public void Delete()
+        {
+            Parent.SurfaceTextureSymbols.items.Remove(this);
+            AttributeSets.Detach(Parent.Parent);
+        }
+    }
+
+    public class TextStyle
+    {
+        /// <summary>Text height in cm.</summary>
+        public double FontSize { get; internal set; } = 0.35;
+    }
+
+    /// <summary>The styles of a drawing: those of its current standard.</summary>
+    public class DrawingStylesManager
+    {
+        internal DrawingStylesManager(DrawingDocument document) { SurfaceTextureStyles = new SurfaceTextureStyles(document); }
+        public ObjectDefaultsStylesEnumerator ObjectDefaultsStyles { get; } = new ObjectDefaultsStylesEnumerator();
+        public SurfaceTextureStyles SurfaceTextureStyles { get; }
+    }
+
+    public class ObjectDefaultsStylesEnumerator : IEnumerable
+    {
+        private readonly ObjectDefaultsStyle[] items = { new ObjectDefaultsStyle() };
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class ObjectDefaultsStyle
+    {
+        public bool UsedInCurrentStandard => true;
+        public TextStyle GeneralNoteTextStyle { get; } = new TextStyle();
+    }
+
+    /// <summary>The surface texture styles of a drawing: the standard's one.</summary>
+    public class SurfaceTextureStyles : IEnumerable
+    {
+        internal readonly SurfaceTextureStyle Standard;
+        internal SurfaceTextureStyles(DrawingDocument document) { Standard = new SurfaceTextureStyle(document); }
+        public IEnumerator GetEnumerator() => new[] { Standard }.GetEnumerator();
+    }
+
+    public class SurfaceTextureStyle
+    {
+        private readonly DrawingDocument document;
+        internal SurfaceTextureStyle(DrawingDocument document) { this.document = document; }
+        public TextStyle TextStyle { get; } = new TextStyle();
+        /// <summary>True while a symbol of the drawing uses it.</summary>
+        public bool InUse => document.ActiveSheet.SurfaceTextureSymbols.items.Any(s => s.Style == this);
+    }
+
+    public class DrawingNotes
+    {
+        public GeneralNotes GeneralNotes { get; } = new GeneralNotes();
+    }
+
+    public class GeneralNotes : DrawingItems<GeneralNote>
+    {
+        /// <summary>A note whose text starts at the first corner; its range is the size of its text.</summary>
+        public GeneralNote AddByRectangle(Point2d TextBoxStartPoint, Point2d TextBoxEndPoint, string FormattedText, TextStyle TextStyle = null)
+        {
+            var note = new GeneralNote(this, TextBoxStartPoint, FormattedText, (TextStyle ?? new TextStyle()).FontSize);
+            items.Add(note);
+            return note;
+        }
+    }
+
+    public class GeneralNote
+    {
+        private readonly GeneralNotes parent;
+        internal GeneralNote(GeneralNotes parent, Point2d start, string text, double fontSize)
+        {
+            this.parent = parent;
+            FormattedText = text;
+            // Nothing is rendered: a character is taken as 0.6 of the text height wide.
+            RangeBox = new Box2d(start.X, start.Y - fontSize, start.X + 0.6 * fontSize * text.Length, start.Y);
+        }
+        public string FormattedText { get; }
+        public Box2d RangeBox { get; }
+        public void Delete() => parent.items.Remove(this);
+    }
+
+    public class SketchedSymbolDefinitions : DrawingItems<SketchedSymbolDefinition>
+    {
+        private readonly DrawingDocument document;
+        internal SketchedSymbolDefinitions(DrawingDocument document) { this.document = document; }
+        public SketchedSymbolDefinition this[string name] => items.FirstOrDefault(d => d.Name == name) ?? throw new ArgumentException("No sketched symbol definition " + name);
+        public SketchedSymbolDefinition Add(string Name)
+        {
+            if (items.Any(d => d.Name == Name)) throw new ArgumentException("Sketched symbol definition exists: " + Name);
+            var def = new SketchedSymbolDefinition(document, Name);
+            items.Add(def);
+            return def;
+        }
+    }
+
+    /// <summary>A symbol's definition: its sketch, changed between Edit and ExitEdit.</summary>
+    public class SketchedSymbolDefinition
+    {
+        private readonly DrawingDocument document;
+        private DrawingSketch editing;
+        internal SketchedSymbolDefinition(DrawingDocument document, string name) { this.document = document; Name = name; }
+        public string Name { get; }
+        public DrawingSketch Sketch { get; private set; } = new DrawingSketch(null);
+        /// <summary>Hands out a sketch to draw in; it becomes the definition's on ExitEdit(true).</summary>
+        public void Edit(out DrawingSketch DrawingSketch)
+        {
+            editing = new DrawingSketch(null);
+            editing.Edit();
+            DrawingSketch = editing;
+        }
+        public void ExitEdit(bool SaveChanges, string Comment = "")
+        {
+            if (editing == null) throw new InvalidOperationException("The definition is not being edited.");
+            editing.ExitEdit();
+            if (SaveChanges) Sketch = editing;
+            editing = null;
+        }
+        /// <summary>A definition that a placed symbol uses can't be deleted.</summary>
+        public void Delete()
+        {
+            if (document.ActiveSheet.SketchedSymbols.items.Any(s => s.Definition == this)) throw new InvalidOperationException("Definition in use: " + Name);
+            document.SketchedSymbolDefinitions.items.Remove(this);
+        }
+    }
+
+    public class SketchedSymbols : DrawingItems<SketchedSymbol>
+    {
+        public SketchedSymbol Add(SketchedSymbolDefinition SketchedSymbolDefinition, Point2d Position, double Rotation = 0, double Scale = 1, object PromptStrings = null)
+        {
+            var symbol = new SketchedSymbol(this) { Definition = SketchedSymbolDefinition, Position = new Point2d(Position.X, Position.Y), Rotation = Rotation, Scale = Scale };
+            items.Add(symbol);
+            return symbol;
+        }
+    }
+
+    public class SketchedSymbol
+    {
+        private readonly SketchedSymbols parent;
+        internal SketchedSymbol(SketchedSymbols parent) { this.parent = parent; }
+        public SketchedSymbolDefinition Definition { get; internal set; }
+        public string Name => Definition.Name;
+        public Point2d Position { get; internal set; }
+        public double Rotation { get; internal set; }
+        public double Scale { get; internal set; }
+        public void Delete() => parent.items.Remove(this);
     }
 
     public class DrawingSketches
     {
-        internal readonly System.Collections.Generic.List<DrawingSketch> items = new System.Collections.Generic.List<DrawingSketch>();
+        internal readonly List<DrawingSketch> items = new List<DrawingSketch>();
         /// <summary>By 1-based index or by name.</summary>
         public DrawingSketch this[object indexOrName] => indexOrName is int i ? items[i - 1]
-            : items.Find(s => s.Name == System.Convert.ToString(indexOrName)) ?? throw new System.ArgumentException("No sketch " + indexOrName);
+            : items.Find(s => s.Name == Convert.ToString(indexOrName)) ?? throw new ArgumentException("No sketch " + indexOrName);
         public DrawingSketch Add()
         {
             var sketch = new DrawingSketch(this) { Name = "Skizze" + (items.Count + 1) };
@@ -32,6 +392,7 @@ namespace Inventor
         }
     }
 
+    /// <summary>A sketch: its texts, lines, arcs and points (copies of the points given, in cm).</summary>
     public class DrawingSketch
     {
         internal DrawingSketch(DrawingSketches parent) { parentList = parent; TextBoxes = new TextBoxes(this); }
@@ -39,56 +400,94 @@ namespace Inventor
         public string Name { get; set; }
         internal bool IsEditing { get; private set; }
         public TextBoxes TextBoxes { get; }
+        public SketchLines SketchLines { get; } = new SketchLines();
+        public SketchArcs SketchArcs { get; } = new SketchArcs();
+        public SketchPoints SketchPoints { get; } = new SketchPoints();
         public void Edit() => IsEditing = true;
         public void ExitEdit() => IsEditing = false;
         public void Delete() => parentList.items.Remove(this);
     }
 
-    public class TextBoxes
+    public class SketchLines : DrawingItems<SketchLine>
     {
-        private readonly System.Collections.Generic.List<TextBox> items = new System.Collections.Generic.List<TextBox>();
+        public SketchLine AddByTwoPoints(Point2d StartPoint, Point2d EndPoint)
+        {
+            var line = new SketchLine { StartPoint = new Point2d(StartPoint.X, StartPoint.Y), EndPoint = new Point2d(EndPoint.X, EndPoint.Y) };
+            items.Add(line);
+            return line;
+        }
+    }
+
+    public class SketchLine
+    {
+        public Point2d StartPoint { get; internal set; }
+        public Point2d EndPoint { get; internal set; }
+    }
+
+    public class SketchArcs : DrawingItems<SketchArc>
+    {
+        public SketchArc AddByThreePoints(Point2d StartPoint, Point2d PointOnArc, Point2d EndPoint)
+        {
+            var arc = new SketchArc { StartPoint = new Point2d(StartPoint.X, StartPoint.Y), PointOnArc = new Point2d(PointOnArc.X, PointOnArc.Y), EndPoint = new Point2d(EndPoint.X, EndPoint.Y) };
+            items.Add(arc);
+            return arc;
+        }
+    }
+
+    public class SketchArc
+    {
+        public Point2d StartPoint { get; internal set; }
+        public Point2d PointOnArc { get; internal set; }
+        public Point2d EndPoint { get; internal set; }
+    }
+
+    public class SketchPoints : DrawingItems<SketchPoint>
+    {
+        public SketchPoint Add(Point2d Point, bool HoleCenter = false)
+        {
+            var point = new SketchPoint { Geometry = new Point2d(Point.X, Point.Y) };
+            items.Add(point);
+            return point;
+        }
+    }
+
+    public class SketchPoint
+    {
+        public Point2d Geometry { get; internal set; }
+        /// <summary>The point where a symbol of this sketch is placed.</summary>
+        public bool InsertionPoint { get; set; }
+    }
+
+    public class TextBoxes : IEnumerable
+    {
+        private readonly List<TextBox> items = new List<TextBox>();
         private readonly DrawingSketch parent;
         internal TextBoxes(DrawingSketch parent) { this.parent = parent; }
+        public int Count => items.Count;
         public TextBox this[int index] => items[index - 1];
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         /// <summary>A text box that takes the size of its text; only in a sketch being edited.</summary>
-        public TextBox AddFitted(Point2d position, string formattedText, object style = null)
+        public TextBox AddFitted(Point2d position, string formattedText, object style = null) =>
+            Add(new TextBox { Position = position, FormattedText = formattedText });
+        /// <summary>A text box in the rectangle of two corners; only in a sketch being edited.</summary>
+        public TextBox AddByRectangle(Point2d Corner1, Point2d Corner2, string FormattedText, object Style = null) =>
+            Add(new TextBox { Position = new Point2d(Corner1.X, Corner1.Y), Corner = new Point2d(Corner2.X, Corner2.Y), FormattedText = FormattedText });
+        private TextBox Add(TextBox box)
         {
-            if (!parent.IsEditing) throw new System.InvalidOperationException("The sketch is not being edited.");
-            var box = new TextBox { Position = position, FormattedText = formattedText };
+            if (!parent.IsEditing) throw new InvalidOperationException("The sketch is not being edited.");
             items.Add(box);
             return box;
         }
     }
 
-    /// <summary>A text in a sketch: its formatted text, place, rotation (radians) and justification.</summary>
+    /// <summary>A text in a sketch: its formatted text, place (and far corner where given by a rectangle), rotation (radians) and justification.</summary>
     public class TextBox
     {
         public string FormattedText { get; set; }
         public Point2d Position { get; set; }
+        public Point2d Corner { get; internal set; }
         public double Rotation { get; set; }
         public HorizontalTextAlignmentEnum HorizontalJustification { get; set; } = HorizontalTextAlignmentEnum.kAlignTextLeft;
         public VerticalTextAlignmentEnum VerticalJustification { get; set; } = VerticalTextAlignmentEnum.kAlignTextUpper;
-    }
-
-    public class TextStyle
-    {
-    }
-
-    /// <summary>The styles of a drawing: one object-defaults style of the current standard.</summary>
-    public class DrawingStylesManager
-    {
-        public ObjectDefaultsStylesEnumerator ObjectDefaultsStyles { get; } = new ObjectDefaultsStylesEnumerator();
-    }
-
-    public class ObjectDefaultsStylesEnumerator : System.Collections.IEnumerable
-    {
-        private readonly ObjectDefaultsStyle[] items = { new ObjectDefaultsStyle() };
-        public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
-    }
-
-    public class ObjectDefaultsStyle
-    {
-        public bool UsedInCurrentStandard => true;
-        public TextStyle GeneralNoteTextStyle { get; } = new TextStyle();
     }
 }

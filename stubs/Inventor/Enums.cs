@@ -19,4 +19,21 @@ namespace Inventor
     public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }
 
     public enum VerticalTextAlignmentEnum { kAlignTextUpper = 25601, kAlignTextMiddle = 25602, kAlignTextLower = 25603 }
+
+    public enum EventTimingEnum { kBefore, kAfter }
+
+    public enum HandlingCodeEnum { kEventNotHandled, kEventHandled, kEventCanceled }
+
+    public enum ValueTypeEnum { kStringType, kDoubleType, kIntegerType }
+
+    public enum ToleranceTypeEnum { kDefaultTolerance, kSymmetricTolerance, kDeviationTolerance, kLimitsFitsLinearTolerance, kLimitsFitsShowTolerance }
+
+    public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
+
+    /// <summary>The lay of a surface texture symbol; the default value is no lay.</summary>
+    public enum LayDirectionTypeEnum
+    {
+        kNoLayDirection, kParallelLayDirection, kPerpendicularLayDirection, kCrossedLayDirection,
+        kMultiDirectionalLayDirection, kCircularLayDirection, kRadialLayDirection, kParticulateLayDirection
+    }
 }

@@ -1,5 +1,5 @@
 // Stand-in of Inventor's API (the host program is not rebuilt): transient geometry (points and
-// matrices). Values are kept as given; nothing is rendered.
+// matrices) and transient collections. Values are kept as given; nothing is rendered.
 namespace Inventor
 {
     public class TransientGeometry
@@ -11,8 +11,31 @@ namespace Inventor
     public class Point2d
     {
         internal Point2d(double x, double y) { X = x; Y = y; }
-        public double X { get; }
-        public double Y { get; }
+        public double X { get; set; }
+        public double Y { get; set; }
+    }
+
+    /// <summary>A rectangle on the sheet (cm).</summary>
+    public class Box2d
+    {
+        internal Box2d(double minX, double minY, double maxX, double maxY) { MinPoint = new Point2d(minX, minY); MaxPoint = new Point2d(maxX, maxY); }
+        public Point2d MinPoint { get; }
+        public Point2d MaxPoint { get; }
+    }
+
+    public class TransientObjects
+    {
+        public ObjectCollection CreateObjectCollection(object Collection = null) => new ObjectCollection();
+    }
+
+    /// <summary>A list of objects, 1-based.</summary>
+    public class ObjectCollection : System.Collections.IEnumerable
+    {
+        private readonly System.Collections.Generic.List<object> items = new System.Collections.Generic.List<object>();
+        public int Count => items.Count;
+        public object this[int index] => items[index - 1];
+        public void Add(object Entity) => items.Add(Entity);
+        public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
     /// <summary>A 4x4 transformation matrix, identity when created.</summary>

@@ -143,6 +143,8 @@ namespace Inventor
     {
         private readonly List<AttributeSet> sets = new List<AttributeSet>();
         internal AttributeSets(Document document) { document.attributeHolders.Add(this); }
+        /// <summary>Stops the document's attribute manager from finding these sets (their owner was deleted).</summary>
+        internal void Detach(Document document) => document.attributeHolders.Remove(this);
 
         public int Count => sets.Count;
         public IEnumerator GetEnumerator() => sets.ToList().GetEnumerator();
@@ -154,18 +156,39 @@ namespace Inventor
         internal AttributeSet FindOrAdd(string name)
         {
             var set = sets.FirstOrDefault(s => s.Name == name);
-            if (set == null) sets.Add(set = new AttributeSet(name));
+            if (set == null) sets.Add(set = new AttributeSet(name, this));
             return set;
         }
+
+        public bool get_NameIsUsed(string AttributeSetName) => sets.Any(s => s.Name == AttributeSetName);
+
+        /// <summary>Adds a new set; a name in use is refused.</summary>
+        public AttributeSet Add(string AttributeSetName, bool CopyWithOwner = false)
+        {
+            if (get_NameIsUsed(AttributeSetName)) throw new ArgumentException("Attribute set exists: " + AttributeSetName);
+            return FindOrAdd(AttributeSetName);
+        }
+
+        internal void Remove(AttributeSet set) => sets.Remove(set);
     }
 
     public class AttributeSet : IEnumerable
     {
         private readonly List<Attribute> items = new List<Attribute>();
-        internal AttributeSet(string name) { Name = name; }
+        private readonly AttributeSets parent;
+        internal AttributeSet(string name, AttributeSets parent) { Name = name; this.parent = parent; }
         public string Name { get; }
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         internal void Add(string name, object value) => items.Add(new Attribute { Name = name, Value = value });
+        public bool get_NameIsUsed(string AttributeName) => items.Any(a => a.Name == AttributeName);
+        /// <summary>Adds a new attribute; a name in use is refused.</summary>
+        public Attribute Add(string AttributeName, ValueTypeEnum ValueType, object Value)
+        {
+            if (get_NameIsUsed(AttributeName)) throw new ArgumentException("Attribute exists: " + AttributeName);
+            Add(AttributeName, Value);
+            return items[items.Count - 1];
+        }
+        public void Delete() => parent.Remove(this);
     }
 
     public class Attribute

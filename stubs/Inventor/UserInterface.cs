@@ -1,12 +1,77 @@
-// Stand-in of Inventor's API (the host program is not rebuilt): the command manager, here only
-// its private events, which one add-in posts for another (or for a rule) to read.
+// Stand-in of Inventor's API (the host program is not rebuilt): the add-in side and the user
+// interface. An add-in gets the application through its site, creates control definitions
+// (commands) and places them in ribbon panels; nothing is drawn, the ribbons keep what was placed.
+// Executing a control definition raises the command events in the order the host runs a command:
+// ApplicationEvents.OnExecuteCommand, UserInputEvents.OnActivateCommand, OnCommandExecution
+// (before), the definition's own OnExecute, OnCommandExecution (after).
+using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Inventor
 {
+    /// <summary>What an add-in implements; the host creates it and calls Activate.</summary>
+    public interface ApplicationAddInServer
+    {
+        void Activate(ApplicationAddInSite addInSiteObject, bool firstTime);
+        void Deactivate();
+        void ExecuteCommand(int commandID);
+        object Automation { get; }
+    }
+
+    /// <summary>The host's side of an add-in: it hands the add-in the application.</summary>
+    public class ApplicationAddInSite
+    {
+        public ApplicationAddInSite(Application application) { Application = application; }
+        public Application Application { get; }
+    }
+
+    /// <summary>Names and values handed to and from events and commands.</summary>
+    public class NameValueMap
+    {
+        private readonly List<KeyValuePair<string, object>> items = new List<KeyValuePair<string, object>>();
+        public int Count => items.Count;
+        public void Add(string Name, object Value) => items.Add(new KeyValuePair<string, object>(Name, Value));
+        public object this[string name] => items.FirstOrDefault(i => i.Key == name).Value;
+    }
+
+    public delegate void CommandNameEventHandler(string CommandName, NameValueMap Context);
+    public delegate void CommandExecutionEventHandler(CommandTypesEnum CommandType, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);
+    public delegate void ButtonDefinitionExecuteEventHandler(NameValueMap Context);
+
+    public class ApplicationEvents
+    {
+        /// <summary>A command is being executed (raised first).</summary>
+        public event CommandNameEventHandler OnExecuteCommand;
+        internal void RaiseExecuteCommand(string name, NameValueMap context) => OnExecuteCommand?.Invoke(name, context);
+    }
+
+    /// <summary>A document's events (none raised yet).</summary>
+    public class DocumentEvents
+    {
+    }
+
+    public class UserInputEvents
+    {
+        /// <summary>A command starts, by its internal name.</summary>
+        public event CommandNameEventHandler OnActivateCommand;
+        /// <summary>Before and after a command runs; Context["CommandName"] is its internal name.</summary>
+        public event CommandExecutionEventHandler OnCommandExecution;
+        internal void RaiseActivateCommand(string name, NameValueMap context) => OnActivateCommand?.Invoke(name, context);
+        internal void RaiseCommandExecution(CommandTypesEnum type, EventTimingEnum timing, NameValueMap context)
+        {
+            if (OnCommandExecution == null) return;
+            foreach (CommandExecutionEventHandler handler in OnCommandExecution.GetInvocationList())
+                handler(type, timing, context, out _);
+        }
+    }
+
     public class CommandManager
     {
         private readonly Queue<KeyValuePair<PrivateEventTypeEnum, object>> privateEvents = new Queue<KeyValuePair<PrivateEventTypeEnum, object>>();
+        public ControlDefinitions ControlDefinitions { get; } = new ControlDefinitions();
+        public UserInputEvents UserInputEvents { get; } = new UserInputEvents();
         public void PostPrivateEvent(PrivateEventTypeEnum EventType, object EventData) =>
             privateEvents.Enqueue(new KeyValuePair<PrivateEventTypeEnum, object>(EventType, EventData));
         /// <summary>Reads the oldest posted event without taking it from the queue; none gives (0, null).</summary>
@@ -16,5 +81,153 @@ namespace Inventor
             EventType = e.Key;
             EventData = e.Value;
         }
+
+        /// <summary>Runs a command with its events around it.</summary>
+        internal void Run(ButtonDefinition command)
+        {
+            var context = new NameValueMap();
+            context.Add("CommandName", command.InternalName);
+            Session.ApplicationEvents.RaiseExecuteCommand(command.InternalName, context);
+            UserInputEvents.RaiseActivateCommand(command.InternalName, context);
+            UserInputEvents.RaiseCommandExecution(command.Classification, EventTimingEnum.kBefore, context);
+            command.RaiseExecute(context);
+            UserInputEvents.RaiseCommandExecution(command.Classification, EventTimingEnum.kAfter, context);
+        }
+    }
+
+    /// <summary>The commands of the session, by internal name (unique) or 1-based index.</summary>
+    public class ControlDefinitions : IEnumerable
+    {
+        private readonly List<ControlDefinition> items = new List<ControlDefinition>();
+        public int Count => items.Count;
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+        public ControlDefinition this[object indexOrInternalName] => indexOrInternalName is int i ? items[i - 1]
+            : items.FirstOrDefault(d => d.InternalName == Convert.ToString(indexOrInternalName)) ?? throw new ArgumentException("No control definition " + indexOrInternalName);
+
+        public ButtonDefinition AddButtonDefinition(string DisplayName, string InternalName, CommandTypesEnum Classification, object ClientId = null,
+            string DescriptionText = "", string ToolTipText = "", object StandardIcon = null, object LargeIcon = null)
+        {
+            if (items.Any(d => d.InternalName == InternalName)) throw new ArgumentException("Control definition exists: " + InternalName);
+            var button = new ButtonDefinition
+            {
+                DisplayName = DisplayName, InternalName = InternalName, Classification = Classification, ClientId = Convert.ToString(ClientId),
+                DescriptionText = DescriptionText, ToolTipText = ToolTipText, StandardIcon = StandardIcon, LargeIcon = LargeIcon
+            };
+            items.Add(button);
+            return button;
+        }
+    }
+
+    public class ControlDefinition
+    {
+        public string DisplayName { get; set; }
+        public string InternalName { get; internal set; }
+        public CommandTypesEnum Classification { get; internal set; }
+        public string ClientId { get; internal set; }
+        public string DescriptionText { get; set; }
+        public string ToolTipText { get; set; }
+        public object StandardIcon { get; set; }
+        public object LargeIcon { get; set; }
+        /// <summary>A disabled command can't be run.</summary>
+        public bool Enabled { get; set; } = true;
+    }
+
+    public class ButtonDefinition : ControlDefinition
+    {
+        public event ButtonDefinitionExecuteEventHandler OnExecute;
+        /// <summary>Runs the command as a click on its button does.</summary>
+        public void Execute()
+        {
+            if (Enabled) Session.CommandManager.Run(this);
+        }
+        internal void RaiseExecute(NameValueMap context) => OnExecute?.Invoke(context);
+    }
+
+    /// <summary>The host's user interface: one ribbon per environment.</summary>
+    public class UserInterfaceManager
+    {
+        public Ribbons Ribbons { get; } = new Ribbons();
+    }
+
+    /// <summary>The host's ribbons by environment: ZeroDoc (no document open), Part, Assembly, Drawing, Presentation.</summary>
+    public class Ribbons : IEnumerable
+    {
+        private readonly List<Ribbon> items = new[] { "ZeroDoc", "Part", "Assembly", "Drawing", "Presentation" }.Select(n => new Ribbon(n)).ToList();
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        public Ribbon this[string internalName] => items.FirstOrDefault(r => r.InternalName == internalName) ?? throw new ArgumentException("No ribbon " + internalName);
+    }
+
+    public class Ribbon
+    {
+        internal Ribbon(string name) { InternalName = name; }
+        public string InternalName { get; }
+        public RibbonTabs RibbonTabs { get; } = new RibbonTabs();
+    }
+
+    /// <summary>A ribbon's tabs; an add-in adds its own.</summary>
+    public class RibbonTabs : IEnumerable
+    {
+        private readonly List<RibbonTab> items = new List<RibbonTab>();
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+        public RibbonTab this[string internalName] => items.FirstOrDefault(t => t.InternalName == internalName) ?? throw new ArgumentException("No ribbon tab " + internalName);
+        public RibbonTab Add(string DisplayName, string InternalName, string ClientId)
+        {
+            if (items.Any(t => t.InternalName == InternalName)) throw new ArgumentException("Ribbon tab exists: " + InternalName);
+            var tab = new RibbonTab { DisplayName = DisplayName, InternalName = InternalName };
+            items.Add(tab);
+            return tab;
+        }
+    }
+
+    public class RibbonTab
+    {
+        public string DisplayName { get; internal set; }
+        public string InternalName { get; internal set; }
+        public RibbonPanels RibbonPanels { get; } = new RibbonPanels();
+    }
+
+    public class RibbonPanels : IEnumerable
+    {
+        private readonly List<RibbonPanel> items = new List<RibbonPanel>();
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+        public RibbonPanel this[string internalName] => items.FirstOrDefault(p => p.InternalName == internalName) ?? throw new ArgumentException("No ribbon panel " + internalName);
+        public RibbonPanel Add(string DisplayName, string InternalName, string ClientId)
+        {
+            if (items.Any(p => p.InternalName == InternalName)) throw new ArgumentException("Ribbon panel exists: " + InternalName);
+            var panel = new RibbonPanel { DisplayName = DisplayName, InternalName = InternalName };
+            items.Add(panel);
+            return panel;
+        }
+    }
+
+    public class RibbonPanel
+    {
+        public string DisplayName { get; internal set; }
+        public string InternalName { get; internal set; }
+        public CommandControls CommandControls { get; } = new CommandControls();
+    }
+
+    /// <summary>The buttons placed in a panel or command bar, in order.</summary>
+    public class CommandControls : IEnumerable
+    {
+        private readonly List<CommandControl> items = new List<CommandControl>();
+        public int Count => items.Count;
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+        public CommandControl AddButton(ButtonDefinition ButtonDefinition, bool UseLargeIcon = false, bool ShowText = true,
+            string TargetControlInternalName = "", bool InsertBeforeTargetControl = false)
+        {
+            var control = new CommandControl { ControlDefinition = ButtonDefinition, UseLargeIcon = UseLargeIcon, ShowText = ShowText };
+            var target = items.FindIndex(c => c.ControlDefinition.InternalName == TargetControlInternalName);
+            if (target < 0) items.Add(control);
+            else items.Insert(InsertBeforeTargetControl ? target : target + 1, control);
+            return control;
+        }
+    }
+
+    public class CommandControl
+    {
+        public ControlDefinition ControlDefinition { get; internal set; }
+        public bool UseLargeIcon { get; internal set; }
+        public bool ShowText { get; internal set; }
     }
 }

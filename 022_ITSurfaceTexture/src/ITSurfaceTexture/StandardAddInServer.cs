@@ -281,16 +281,11 @@ namespace ITSurfaceTexture
 
 					if (!istListenSymbol)
 					{
-						bool istVorhanden = false;
+						// A candidate equal to the start symbol is left out, so a value already
+						// shown by the start symbol is not repeated in the row.
+						bool istVorhanden = istGleichesSymbol(_activeSurfTextSym1, oStartSymbol);
 						foreach (SurfaceTextureSymbol _activeSurfTextSym2 in _listSurfTexts)
 						{
-							// Any symbol equal to the start symbol blocks the candidate, so a
-							// value already shown by the start symbol is not repeated in the row.
-							if (istGleichesSymbol(_activeSurfTextSym2, oStartSymbol))
-							{
-								istVorhanden = true;
-								break;
-							}
 							if (istGleichesSymbol(_activeSurfTextSym2, _activeSurfTextSym1))
 							{
 								istVorhanden = true;

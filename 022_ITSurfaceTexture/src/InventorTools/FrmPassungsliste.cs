@@ -382,7 +382,7 @@ namespace InventorTools
                         // formatted text and trims it, e.g. " H7". Any exception here, such as a
                         // bad substring index, is swallowed by the catch around the loop body, so
                         // that dimension is left out.
-                        sPassungsText = sPassungsText.Substring(sPassungsText.IndexOf(sKennung) - 1 + iKennungLaenge);
+                        sPassungsText = sPassungsText.Substring(sPassungsText.IndexOf(sKennung) + iKennungLaenge);
                         sPassungsText = sPassungsText.Trim();
                         if (ToleranceTable.TryGetTolerance(oDimWert, sPassungsText, out oOben, out oUnten))
                         {
@@ -687,18 +687,18 @@ namespace InventorTools
 
         private void frmPassungsliste_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            new frmHilfe(this).Show();
+            ITHilfe.Anzeigen(Text);
         }
 
         private void frmPassungsliste_HelpButtonClicked(object sender, CancelEventArgs e)
         {
-            new frmHilfe(this).Show();
+            ITHilfe.Anzeigen(Text);
             e.Cancel = true;
         }
 
         private void btnHilfe_Click(object sender, EventArgs e)
         {
-            new frmHilfe(this).Show();
+            ITHilfe.Anzeigen(Text);
         }
 
         protected override void Dispose(bool disposing)

@@ -1,0 +1,66 @@
+// The host's part of a run, and no more (Inventor itself is not rebuilt; stubs/Inventor stands in
+// for its API). It opens the document files named in the stand-in session, then either
+//   --addin <server class> [--command <internal command name>]
+//     loads InventorTools.dll beside it, creates the add-in server, calls Activate(site, true) and
+//     executes the named command as a click on its button does; without a command it prints the
+//     commands Activate created (internal name, display name, where they were placed), or
+//   --program <program.exe> [args...]
+//     runs that program's entry point in this process, so that it reaches the same session;
+// then it runs the message loop until the last form is closed.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Inventor;
+using Forms = System.Windows.Forms;
+
+static class InventorHost
+{
+    [STAThread]
+    static int Main(string[] args)
+    {
+        var app = new Inventor.Application();
+        int i = 0;
+        for (; i < args.Length && !args[i].StartsWith("--"); i++)
+            app.Documents.Open(args[i]);
+        int exitCode = 0;
+        if (i + 1 < args.Length && args[i] == "--addin")
+        {
+            var dll = Path.Combine(Path.GetDirectoryName(typeof(InventorHost).Assembly.Location), "InventorTools.dll");
+            var server = (ApplicationAddInServer)Activator.CreateInstance(Assembly.LoadFrom(dll).GetType(args[i + 1], true));
+            server.Activate(new ApplicationAddInSite(app), true);
+            if (i + 3 < args.Length && args[i + 2] == "--command")
+                ((ButtonDefinition)app.CommandManager.ControlDefinitions[args[i + 3]]).Execute();
+            else
+                foreach (ControlDefinition command in app.CommandManager.ControlDefinitions)
+                    Console.WriteLine(command.InternalName + "\t" + command.DisplayName + "\t" + Placement(app, command));
+        }
+        else if (i + 1 < args.Length && args[i] == "--program")
+        {
+            var entry = Assembly.LoadFrom(Path.GetFullPath(args[i + 1])).EntryPoint;
+            var result = entry.Invoke(null, entry.GetParameters().Length == 0 ? null : new object[] { args.Skip(i + 2).ToArray() });
+            exitCode = result is int code ? code : 0;
+        }
+        else
+        {
+            Console.Error.WriteLine("usage: InventorHost [document files...] --addin <server class> [--command <internal command name>]");
+            Console.Error.WriteLine("       InventorHost [document files...] --program <program.exe> [args...]");
+            return 2;
+        }
+        if (Forms.Application.OpenForms.Count > 0)
+        {
+            Forms.Application.Idle += (s, e) => { if (Forms.Application.OpenForms.Count == 0) Forms.Application.ExitThread(); };
+            Forms.Application.Run();
+        }
+        return exitCode;
+    }
+
+    /// <summary>Where the command's buttons are: "ribbon > tab > panel", several joined by ", ".</summary>
+    static string Placement(Inventor.Application app, ControlDefinition command) => string.Join(", ",
+        from Ribbon ribbon in app.UserInterfaceManager.Ribbons
+        from RibbonTab tab in ribbon.RibbonTabs
+        from RibbonPanel panel in tab.RibbonPanels
+        from CommandControl control in panel.CommandControls
+        where control.ControlDefinition == command
+        select ribbon.InternalName + " > " + tab.DisplayName + " > " + panel.DisplayName);
+}
