@@ -1,7 +1,8 @@
 // Stand-in of the licence server, which cannot be had. It listens on the loopback address the licence
-// client posts to (http://localhost:7167/api/Validate/) and ALWAYS refuses: it holds no licence, so every
-// key it is asked about is invalid. It answers with the refusal LicenceManager reads
-// ("+Fail: Licence invalid key", a JSON string) and never with a success or a licence ID.
+// client posts to (http://localhost:7167/api/Validate/; GET .../AllLicenses for the licence table) and
+// ALWAYS refuses: it holds no licence, so every key it is asked about is invalid. It answers with the
+// refusal LicenceManager reads ("+Fail: Licence invalid key", a JSON string) and never with a success
+// or a licence ID.
 // Each request is printed on one line, so a run shows what the client asked.
 using System;
 using System.IO;
@@ -35,6 +36,12 @@ internal static class Program
                 Console.WriteLine("POST /api/Validate/ " + (action == 1 ? "CheckIn" : "CheckOut")
                     + " Software=" + licenceRequest["Software"] + " LicenseID=" + licenceRequest["LicenseID"]
                     + " Contact=" + licenceRequest["Contact"] + " -> " + Refusal);
+                Answer(context.Response, 200, "\"" + Refusal + "\"");
+            }
+            else if (request.HttpMethod == "GET" && path.EndsWith("/AllLicenses", StringComparison.OrdinalIgnoreCase))
+            {
+                // The licences of an e-mail address or licence ID: it holds none, so it refuses here too.
+                Console.WriteLine("GET " + path + " email=" + request.QueryString["email"] + " -> " + Refusal);
                 Answer(context.Response, 200, "\"" + Refusal + "\"");
             }
             else

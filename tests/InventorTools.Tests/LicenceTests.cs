@@ -133,6 +133,23 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
     }
 
     [Fact]
+    public void Licences_link_shows_the_table_the_server_answered()
+    {
+        DataTable shown = null;
+        var dialogs = RunWithDialogs(() =>
+        {
+            var form = new LicenceApiClient.frmLicenseRequest(new LicenceApiClient.LicenceRequest { Software = "Tab", LicenseID = "ABC-123" });
+            form.GetType().GetMethod("linkLabel1_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { form, new LinkLabelLinkClickedEventArgs(null) });
+        }, f => { shown = (DataTable)Field<DataGridView>(f, "dataGridView").DataSource; f.Close(); });
+        Assert.Contains(dialogs, d => d.StartsWith("Meine Lizenzen"));
+        // The server holds no licence: its refusal is the table's only column, and there are no rows.
+        Assert.Equal(new[] { "+Fail: Licence invalid key" }, shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        Assert.Empty(shown.Rows);
+        Assert.Contains("GET /Licenses/AllLicenses email=ABC-123", server.Log);
+    }
+
+    [Fact]
     public void Licence_table_saves_as_csv()
     {
         var file = Path.Combine(Path.GetTempPath(), "lizenzen_test.csv");

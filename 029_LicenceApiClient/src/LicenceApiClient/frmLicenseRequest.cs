@@ -151,7 +151,7 @@ namespace LicenceApiClient
 										$"<Adresse>{textAdresse.Text.Replace("\"", "\\\"")}\"</Adresse>" +
 										$"<Nachricht>{textNachricht.Text.Replace("\"", "\\\"")}");
 			string response;
-			WebApiClient.Initialize("https://licenses.example/Licenses");
+			WebApiClient.Initialize(Common.Q8LicenseData.Lizenzserver + "/Licenses");
 			response = WebApiClient.CheckLicence(licenceRequest).GetAwaiter().GetResult().Replace("\"", "");
 			MessageBoxButtons buttons = MessageBoxButtons.OK;
 			string message;
@@ -180,7 +180,7 @@ namespace LicenceApiClient
 
 			licenceRequest.LicenseID = txtLizenceID.Text;
 			string response;
-			WebApiClient.Initialize("https://licenses.example/Licenses");
+			WebApiClient.Initialize(Common.Q8LicenseData.Lizenzserver + "/Licenses");
 			response = WebApiClient.CheckLicence(licenceRequest).GetAwaiter().GetResult();
 			Result = response.Replace("\"", "");
 			if (Result == "E-Mail an ")
@@ -216,7 +216,7 @@ namespace LicenceApiClient
 			{
 				licenceRequest.LicenseID = txtLizenceID.Text;
 				string response;
-				WebApiClient.Initialize("https://licenses.example/Licenses");
+				WebApiClient.Initialize(Common.Q8LicenseData.Lizenzserver + "/Licenses");
 				response = WebApiClient.CheckLicence(licenceRequest).GetAwaiter().GetResult();
 				Result = response.Replace("\"", "");
 				if (Result == "E-Mail an ")
@@ -262,7 +262,7 @@ namespace LicenceApiClient
 		private DataTable getLicences(string email)
 		{
 			DataTable dataTable = new DataTable();
-			WebApiClient.Initialize("https://licenses.example/Licenses");
+			WebApiClient.Initialize(Common.Q8LicenseData.Lizenzserver + "/Licenses");
 			string csv = WebApiClient.GetAllLicenses(email).GetAwaiter().GetResult();
 			csv = csv.Replace($"<br>", "");
 			csv = csv.Replace("\\n", "\n");
