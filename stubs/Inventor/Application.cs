@@ -20,6 +20,9 @@ namespace Inventor
         internal static readonly AssetLibraries AssetLibraries = new AssetLibraries();
         internal static AssetLibrary MaterialLibrary = AssetLibraries.items[0], AppearanceLibrary = AssetLibraries.items[0];
         internal static readonly DesignProjectManager DesignProjectManager = new DesignProjectManager();
+        internal static readonly ApplicationEvents ApplicationEvents = new ApplicationEvents();
+        internal static readonly UserInterfaceManager UserInterfaceManager = new UserInterfaceManager();
+        internal static readonly TransactionManager TransactionManager = new TransactionManager();
     }
 
     [ProgId("Inventor.Application")]
@@ -36,6 +39,10 @@ namespace Inventor
         public DesignProjectManager DesignProjectManager => Session.DesignProjectManager;
         public int MainFrameHWND => 0;
         public TransientGeometry TransientGeometry { get; } = new TransientGeometry();
+        public TransientObjects TransientObjects { get; } = new TransientObjects();
+        public ApplicationEvents ApplicationEvents => Session.ApplicationEvents;
+        public UserInterfaceManager UserInterfaceManager => Session.UserInterfaceManager;
+        public TransactionManager TransactionManager => Session.TransactionManager;
         public CommandManager CommandManager => Session.CommandManager;
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
@@ -114,6 +121,19 @@ namespace Inventor
         public bool Activated { get; private set; }
         public object Automation { get; set; }
         public void Activate() { Activated = true; }
+    }
+
+    /// <summary>Groups changes for one undo step (undo itself is not modelled).</summary>
+    public class TransactionManager
+    {
+        public Transaction StartTransaction(object DocumentObject, string DisplayName) => new Transaction { DisplayName = DisplayName };
+    }
+
+    public class Transaction
+    {
+        public string DisplayName { get; internal set; }
+        public bool Ended { get; private set; }
+        public void End() => Ended = true;
     }
 
     /// <summary>The object behind a COM indexed property, such as X.ItemById["id"].</summary>

@@ -25,4 +25,20 @@ namespace Inventor
     public enum AssetTypeEnum { kAssetTypeAppearance = 100609, kAssetTypeMaterial = 100610 }
 
     public enum AssetCategoryTypeEnum { kAssetCategoryTypeAppearanceMaterialAsset = 1, kAssetCategoryTypeAppearanceStandaloneAsset = 2 }
+    public enum EventTimingEnum { kBefore, kAfter }
+
+    public enum HandlingCodeEnum { kEventNotHandled, kEventHandled, kEventCanceled }
+
+    public enum ValueTypeEnum { kStringType, kDoubleType, kIntegerType }
+
+    public enum ToleranceTypeEnum { kDefaultTolerance, kSymmetricTolerance, kDeviationTolerance, kLimitsFitsLinearTolerance, kLimitsFitsShowTolerance }
+
+    public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
+
+    /// <summary>The lay of a surface texture symbol; the default value is no lay.</summary>
+    public enum LayDirectionTypeEnum
+    {
+        kNoLayDirection, kParallelLayDirection, kPerpendicularLayDirection, kCrossedLayDirection,
+        kMultiDirectionalLayDirection, kCircularLayDirection, kRadialLayDirection, kParticulateLayDirection
+    }
 }
