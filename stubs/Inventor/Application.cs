@@ -22,7 +22,6 @@ namespace Inventor
         internal static readonly DesignProjectManager DesignProjectManager = new DesignProjectManager();
         internal static readonly ApplicationEvents ApplicationEvents = new ApplicationEvents();
         internal static readonly UserInterfaceManager UserInterfaceManager = new UserInterfaceManager();
-        internal static readonly TransactionManager TransactionManager = new TransactionManager();
     }
 
     [ProgId("Inventor.Application")]
@@ -42,25 +41,24 @@ namespace Inventor
         public TransientObjects TransientObjects { get; } = new TransientObjects();
         public ApplicationEvents ApplicationEvents => Session.ApplicationEvents;
         public UserInterfaceManager UserInterfaceManager => Session.UserInterfaceManager;
-        public TransactionManager TransactionManager => Session.TransactionManager;
         public CommandManager CommandManager => Session.CommandManager;
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
     }
 
-    /// <summary>Transactions group changes into one undo step; ended ones are kept, newest last.</summary>
+    /// <summary>Transactions group changes into one undo step; ended ones are kept, newest last (undo itself is not modelled).</summary>
     public class TransactionManager
     {
         public List<Transaction> UndoTransactions { get; } = new List<Transaction>();
-        public Transaction StartTransaction(Document document, string displayName) => new Transaction(this, document, displayName);
+        public Transaction StartTransaction(object DocumentObject, string DisplayName) => new Transaction(this, DocumentObject, DisplayName);
     }
 
     public class Transaction
     {
         private readonly TransactionManager manager;
-        internal Transaction(TransactionManager manager, Document document, string displayName) { this.manager = manager; Document = document; DisplayName = displayName; }
-        public Document Document { get; }
+        internal Transaction(TransactionManager manager, object document, string displayName) { this.manager = manager; Document = document; DisplayName = displayName; }
+        public object Document { get; }
         public string DisplayName { get; }
         public void End() => manager.UndoTransactions.Add(this);
     }
@@ -121,19 +119,6 @@ namespace Inventor
         public bool Activated { get; private set; }
         public object Automation { get; set; }
         public void Activate() { Activated = true; }
-    }
-
-    /// <summary>Groups changes for one undo step (undo itself is not modelled).</summary>
-    public class TransactionManager
-    {
-        public Transaction StartTransaction(object DocumentObject, string DisplayName) => new Transaction { DisplayName = DisplayName };
-    }
-
-    public class Transaction
-    {
-        public string DisplayName { get; internal set; }
-        public bool Ended { get; private set; }
-        public void End() => Ended = true;
     }
 
     /// <summary>The object behind a COM indexed property, such as X.ItemById["id"].</summary>

@@ -26,53 +26,12 @@ namespace Inventor
             SketchedSymbolDefinitions = new SketchedSymbolDefinitions(this);
         }
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
-        public Sheet ActiveSheet { get; } = new Sheet(42, 29.7);
-        public DrawingStylesManager StylesManager { get; } = new DrawingStylesManager();
-        /// <summary>True while the sheets do not show the models' latest state; Update2 brings them up to date.</summary>
-        public bool RequiresUpdate { get; internal set; }
-        public void Update2(bool acceptErrorsAndContinue = false) => RequiresUpdate = false;
-
-        /// <summary>A "View|model file" line places a view of that model (a path relative to the drawing's folder) on the sheet.</summary>
-        internal override bool ReadLine(string kind, string rest)
-        {
-            if (kind != "View") return base.ReadLine(kind, rest);
-            ActiveSheet.DrawingViews.items.Add(new DrawingView(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)));
-            return false;
-        }
-    }
-
-    public class DrawingViews
-    {
-        internal readonly System.Collections.Generic.List<DrawingView> items = new System.Collections.Generic.List<DrawingView>();
-        public int Count => items.Count;
-        public DrawingView this[int index] => items[index - 1];
-    }
-
-    /// <summary>A view of a model file; the model is opened (not shown) when it is asked for.</summary>
-    public class DrawingView
-    {
-        internal DrawingView(string modelFile) { ReferencedFile = new ReferencedFileDescriptor(modelFile); }
-        public ReferencedFileDescriptor ReferencedFile { get; }
-        public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(ReferencedFile);
-    }
-
-    public class ReferencedFileDescriptor
-    {
-        internal ReferencedFileDescriptor(string fullFileName) { FullFileName = System.IO.Path.GetFullPath(fullFileName); }
-        public string FullFileName { get; }
-        public DocumentTypeEnum ReferencedDocumentType => Document.TypeOfFile(FullFileName);
-    }
-
-    public class DocumentDescriptor
-    {
-        private readonly ReferencedFileDescriptor file;
-        internal DocumentDescriptor(ReferencedFileDescriptor file) { this.file = file; }
-        public DocumentTypeEnum ReferencedDocumentType => file.ReferencedDocumentType;
-        /// <summary>The model, opened when its file is there; null when it is missing.</summary>
-        public Document ReferencedDocument => System.IO.File.Exists(file.FullFileName) ? new Documents().Open(file.FullFileName, false) : null;
         public Sheet ActiveSheet { get; }
         public DrawingStylesManager StylesManager { get; }
         public SketchedSymbolDefinitions SketchedSymbolDefinitions { get; }
+        /// <summary>True while the sheets do not show the models' latest state; Update2 brings them up to date.</summary>
+        public bool RequiresUpdate { get; internal set; }
+        public void Update2(bool acceptErrorsAndContinue = false) => RequiresUpdate = false;
 
         private static double Number(Dictionary<string, string> f, string key, double otherwise) =>
             f.TryGetValue(key, out var v) ? double.Parse(v, CultureInfo.InvariantCulture) : otherwise;
@@ -85,6 +44,9 @@ namespace Inventor
             var sheet = ActiveSheet;
             switch (kind)
             {
+                case "View":
+                    sheet.DrawingViews.items.Add(new DrawingView(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)));
+                    return false; // kept as it is and written back
                 case "Sheet":
                     sheet.Name = f.TryGetValue("Name", out var name) ? name : sheet.Name;
                     sheet.Width = Number(f, "Width", sheet.Width);
@@ -152,12 +114,39 @@ namespace Inventor
         }
     }
 
+    public class DrawingViews
+    {
+        internal readonly List<DrawingView> items = new List<DrawingView>();
+        public int Count => items.Count;
+        public DrawingView this[int index] => items[index - 1];
+    }
+
+    /// <summary>A view of a model file ("View|model file" in the drawing file, relative to its folder); the model is opened (not shown) when it is asked for.</summary>
+    public class DrawingView
+    {
+        internal DrawingView(string modelFile) { ReferencedFile = new ReferencedFileDescriptor(modelFile); }
+        public ReferencedFileDescriptor ReferencedFile { get; }
+        public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(ReferencedFile);
+    }
+
+    public class ReferencedFileDescriptor
+    {
+        internal ReferencedFileDescriptor(string fullFileName) { FullFileName = System.IO.Path.GetFullPath(fullFileName); }
+        public string FullFileName { get; }
+        public DocumentTypeEnum ReferencedDocumentType => Document.TypeOfFile(FullFileName);
+    }
+
+    public class DocumentDescriptor
+    {
+        private readonly ReferencedFileDescriptor file;
+        internal DocumentDescriptor(ReferencedFileDescriptor file) { this.file = file; }
+        public DocumentTypeEnum ReferencedDocumentType => file.ReferencedDocumentType;
+        /// <summary>The model, opened when its file is there; null when it is missing.</summary>
+        public Document ReferencedDocument => System.IO.File.Exists(file.FullFileName) ? new Documents().Open(file.FullFileName, false) : null;
+    }
+
     public class Sheet
     {
-        internal Sheet(double width, double height) { Width = width; Height = height; }
-        public double Width { get; }
-        public double Height { get; }
-        public DrawingViews DrawingViews { get; } = new DrawingViews();
         internal Sheet(DrawingDocument parent, double width, double height)
         {
             Parent = parent;
@@ -170,6 +159,7 @@ namespace Inventor
         public string Name { get; internal set; } = "Blatt:1";
         public double Width { get; internal set; }
         public double Height { get; internal set; }
+        public DrawingViews DrawingViews { get; } = new DrawingViews();
         public DrawingSketches DrawingSketches { get; } = new DrawingSketches();
         public SurfaceTextureSymbols SurfaceTextureSymbols { get; }
         public SketchedSymbols SketchedSymbols { get; }

@@ -230,9 +230,4 @@ namespace Inventor
         public bool UseLargeIcon { get; internal set; }
         public bool ShowText { get; internal set; }
     }
-
-    public class ButtonDefinition
-    {
-        public bool Enabled { get; set; } = true;
-    }
 }
