@@ -62,29 +62,37 @@ public class EigenschaftenTests
 
     static Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
 
-    // Opens the dialog with 028's call; `benutzer` plays the user in it once, message boxes are read and closed.
-    void Oeffnen(Document doc, Action<Form> benutzer)
+    // Opens the dialog with 028's call; each step plays the user once in it while no message box is open;
+    // message boxes are read (title and texts) and closed.
+    void Oeffnen(Document doc, params Action<Form>[] schritte)
     {
-        bool fertig = false;
+        var offen = new Queue<Action<Form>>(schritte);
         LicenceTests.RunWithDialogs(() =>
         {
             var dlg = new frmEigenschaften(app, "", button, doc, "");
             if (!dlg.EigenschaftenNeuerDialogVerwenden) dlg.ShowDialog();
         }, form =>
         {
-            if (form is frmEigenschaften || form is frmEigenschaftenNeu)
+            if (!(form is frmEigenschaften || form is frmEigenschaftenNeu))
             {
-                if (!fertig) { fertig = true; benutzer(form); }
-            }
-            else
-            {
-                meldungen.Add(string.Join("|", form.Controls.Cast<Control>().Select(c => c.Text)));
+                meldungen.Add(form.Text + "|" + string.Join("|", form.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
                 form.Close();
             }
+            else if (offen.Count > 0 && !System.Windows.Forms.Application.OpenForms.Cast<Form>().Any(o => o.Modal && o != form))
+                offen.Dequeue()(form);
         });
     }
 
     static void Klicken(Form f, string name) => f.BeginInvoke((Action)((Button)Find(f, name)).PerformClick);
+
+    // Mono closes a modal form as soon as a button with a DialogResult is clicked, before its Click handler runs;
+    // Windows runs the handler first, then closes by the DialogResult (which FormClosing may cancel). Done here in that order.
+    static void Fertig(Form f) => f.BeginInvoke((Action)(() =>
+    {
+        LicenceTests.Click(f, "cmdBtn_FertigBeenden_Click");
+        if (f.Visible) f.DialogResult = DialogResult.OK;
+    }));
 
     [Fact]
     public void Der_Dialog_zeigt_Eigenschaften_Material_Darstellung_Rohmass_und_Zeilen_und_OK_schreibt_sie_in_einer_Transaktion()
@@ -105,6 +113,9 @@ public class EigenschaftenTests
             Find(f, "NumberBox").Text = "4712";
             Find(f, "#174891").Text = "EN 10277";
             ((ComboBox)Find(f, "#176292")).SelectedItem = "Huber";
+            ((ComboBox)Find(f, "LanguageComboBox")).SelectedItem = "Alu";
+            gesehen["Dichte"] = Find(f, "DescriptionBox").Text;
+            ((ComboBox)Find(f, "PresetComboBox")).SelectedItem = "Rot";
             Klicken(f, "OkButton");
         });
 
@@ -121,8 +132,67 @@ public class EigenschaftenTests
         Assert.Equal("EN 10277", teil.PropertySets[4]["Werkstoffnorm"].Value);
         Assert.Equal("Huber", teil.PropertySets[4]["Lieferant"].Value);
         Assert.Equal("200 x 30 x 30", teil.PropertySets[4]["#19298"].Value);
+        Assert.Equal(("Alu", "2.7#17430", "Rot"), (teil.ActiveMaterial.DisplayName, gesehen["Dichte"], teil.ActiveAppearance.DisplayName));
         Assert.Equal(transaktionen + 1, app.TransactionManager.UndoTransactions.Count);
         Assert.Same(teil, app.TransactionManager.UndoTransactions.Last().Document);
+        teil.Close(true);
+    }
+
+    [Fact]
+    public void Fuer_eine_Zeichnung_zeigt_und_schreibt_der_Dialog_das_Modell_der_ersten_Ansicht()
+    {
+        AlterDialogKonfigurieren();
+        var teil = Teil();
+        File.WriteAllLines(ordner + "Welle.idw", new[] { "View|Welle.ipt" });
+        var zeichnung = app.Documents.Open(ordner + "Welle.idw");
+        string nummer = null, rohmass = null;
+
+        Oeffnen(zeichnung, f =>
+        {
+            nummer = Find(f, "NumberBox").Text;
+            rohmass = Find(f, "ExtraTextBox7").Text;
+            Assert.True(Find(f, "DocumentPanel").Visible);
+            Find(f, "NumberBox").Text = "4713";
+            Klicken(f, "OkButton");
+        });
+
+        Assert.Empty(meldungen);
+        Assert.Equal(("4711", "200 x 30 x 30"), (nummer, rohmass));
+        Assert.Equal("4713", teil.PropertySets[3]["#19230"].Value);
+        Assert.Throws<ArgumentException>(() => zeichnung.PropertySets[3]["#19230"]);
+        zeichnung.Close(true);
+        teil.Close(true);
+    }
+
+    [Fact]
+    public void Der_neue_Dialog_baut_seine_Felder_aus_der_Definitionsdatei_verweigert_ein_leeres_Pflichtfeld_und_schreibt_die_Werte()
+    {
+        // A definition sheet: five header rows (name, text, required "#20754" = yes, type, extra), then the end of the table.
+        var definition = ITLibTests.Mappe("Blatt1", "A1=#21002", "B1=Oberflaechenschutz", "A2=#21112", "B2=Schutz", "A3=#21018", "B3=#20754",
+            "A4=#21093", "B4=#28195", "A5=#21098", "A6=Ende");
+        Konfig(":Eigenschaften:", "Std]Wert", "True");
+        Konfig("#21523", "Std]#21675", definition);
+        var teil = Teil();
+        string beschriftung = null;
+        Color markiert = Color.Empty;
+
+        Oeffnen(teil, f =>
+        {
+            beschriftung = f.Controls.Find("#20952Oberflaechenschutz", true)[0].Parent.Controls.OfType<Label>().Single().Text;
+            Find(f, "#26914").Text = "neu";
+            Fertig(f);
+        }, f =>
+        {
+            markiert = f.Controls.Find("#20952Oberflaechenschutz", true)[0].Parent.Controls.OfType<Label>().Single().ForeColor;
+            Find(f, "#20952Oberflaechenschutz").Text = "verzinkt";
+            Fertig(f);
+        });
+
+        Assert.Equal("Schutz#20885", beschriftung);
+        Assert.Equal(Color.Red, markiert);
+        Assert.Single(meldungen, m => m.Contains("#28136"));
+        Assert.Equal("verzinkt", teil.PropertySets[4]["Oberflaechenschutz"].Value);
+        Assert.Equal("neu", teil.PropertySets[1]["#28116"].Value);
         teil.Close(true);
     }
 }

@@ -84,7 +84,7 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
 
     private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-    private static void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+    internal static void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
         .Invoke(form, new object[] { form, EventArgs.Empty });
 
     [Fact]

@@ -1470,8 +1470,8 @@ namespace InventorTools
                     L.AutoSize = true;
                     L.Location = new Point(XM, m + 3);
                     L.Text = (string)oKonfig.Rows[iZeile][StringResourceLookup.Get(20594)];
-                    // The Tag holds name, separator and required flag. LeseLabelInfo splits it on
-                    // '|'.
+                    // The Tag holds name, separator and required flag. LeseLabelInfo splits it at
+                    // the same separator.
                     L.Tag = string.Concat((string)oKonfig.Rows[iZeile][StringResourceLookup.Get(20560)], StringResourceLookup.Get(20954), Convert.ToString(oKonfig.Rows[iZeile][StringResourceLookup.Get(20550)]));
                     iZeile++;
                     ControlManager.Add(L);
@@ -1745,7 +1745,7 @@ namespace InventorTools
             {
                 return;
             }
-            string[] teile = Convert.ToString(oLabel.Tag).Split('|');
+            string[] teile = Convert.ToString(oLabel.Tag).Split(new[] { StringResourceLookup.Get(20954) }, StringSplitOptions.None);
             sName = teile[0];
             if (teile.Length == 2)
             {
