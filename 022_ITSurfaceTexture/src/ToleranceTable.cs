@@ -82,9 +82,9 @@ internal static class ToleranceTable
 		try
 		{
 			// DataTable filter expressions need a dot as decimal separator whatever the current
-			// culture, so 12,5 becomes 12.5.
+			// culture, so 12,5 becomes 12.5. The size columns are text and are compared as numbers.
 			var toString = value.ToString().Replace(',', '.');
-			var filter = string.Concat("[Nennmaße Obergrenze] >= ", toString, " AND [Nennmaße Untergrenze] < ", toString);
+			var filter = string.Concat("Convert([Nennmaße Obergrenze], 'System.Double') >= ", toString, " AND Convert([Nennmaße Untergrenze], 'System.Double') < ", toString);
 			// The two rows of the size range hold the upper and the lower deviation; the columns are
 			// text, so the sort is textual and the two values are put in order once read. Fewer
 			// than two matching rows throws and ends in false.

@@ -46,7 +46,7 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
 
     // Runs the action on a UI thread; every dialog it opens is answered by `answer` (as a user would)
     // and the private texts of each dialog are recorded.
-    private static List<string> RunWithDialogs(Action action, Action<Form> answer)
+    internal static List<string> RunWithDialogs(Action action, Action<Form> answer)
     {
         var dialogs = new List<string>();
         var thread = new Thread(() =>

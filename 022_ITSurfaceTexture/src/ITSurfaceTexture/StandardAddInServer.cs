@@ -195,11 +195,11 @@ namespace ITSurfaceTexture
 				if (!ActionFaktor)
 				{
 					Inventor.Document doc = m_inventorApplication.ActiveDocument;
-					if (doc is Inventor.DrawingDocument)
+					// A sheet without surface symbols has nothing to rebuild.
+					if (doc is Inventor.DrawingDocument && ((Inventor.DrawingDocument)doc).ActiveSheet.SurfaceTextureSymbols.Count > 0)
 					{
 						Inventor.SurfaceTextureSymbols oSFTSymbols = ((Inventor.DrawingDocument)doc).ActiveSheet.SurfaceTextureSymbols;
-						// The last symbol in the sheet collection is taken as the one just placed;
-						// an empty sheet collection would make this index fail.
+						// The last symbol in the sheet collection is taken as the one just placed.
 						Inventor.SurfaceTextureSymbol _activeSurfTextSym = oSFTSymbols[oSFTSymbols.Count];
 
 						if (!istLeeresSymbol(_activeSurfTextSym))

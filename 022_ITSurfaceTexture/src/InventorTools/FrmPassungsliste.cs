@@ -169,9 +169,9 @@ namespace InventorTools
                 Inventor.DrawingDocument oDrawDoc = (Inventor.DrawingDocument)oApp.ActiveDocument;
                 Inventor.Sheet oSheet = oDrawDoc.ActiveSheet;
                 // The symbol name includes the sheet name, so each sheet gets its own definition,
-                // e.g. "Passungstabelle\Sheet:1". The create step looks up the same name to
-                // replace that definition.
-                sNameSymbol = txtNameTP.Text + "\\" + oSheet.Name;
+                // e.g. "Passungsliste\Sheet:1", from the name setting that the name field shows.
+                // The create step takes the name from the field again to replace that definition.
+                sNameSymbol = global::InventorTools.Properties.Settings.Default.NameSymbol + "\\" + oSheet.Name;
 
                 //eingebettetes Passungssymbol in der Zeichnung vorhanden?
                 bool SchmittMitSymboldefinition = false;
@@ -329,6 +329,7 @@ namespace InventorTools
         {
             Inventor.DrawingDocument oDrawDoc = (Inventor.DrawingDocument)oApp.ActiveDocument;
             Inventor.Sheet oSheet = oDrawDoc.ActiveSheet;
+            sNameSymbol = txtNameTP.Text + "\\" + oSheet.Name;
 
             List<DimensionRow> oPositionen = new List<DimensionRow>();
             string sKennung = "<DimensionValue/>";
