@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -40,6 +41,21 @@ public class ITSurfaceTextureTests
         .OrderBy(s => s.Position.X).Select(s => s.MaximumRoughness).ToArray();
 
     static string Toleranz(int oben, int unten) => (oben / 1000.0) + " / " + (unten / 1000.0);
+
+    [Fact]
+    public void Der_Host_aktiviert_das_AddIn_und_nennt_seine_Befehle_im_Band_der_Zeichnung()
+    {
+        var host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "InventorHost.exe");
+        var start = new ProcessStartInfo("mono", "\"" + host + "\" --addin ITSurfaceTexture.StandardAddInServer") { UseShellExecute = false, RedirectStandardOutput = true };
+        using (var p = Process.Start(start))
+        {
+            var text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            Assert.Equal(0, p.ExitCode);
+            Assert.Equal("GDK:cmdPassungsListe\tPassungsliste\tDrawing > GDK > Zeichnung\n"
+                + "GDK:cmdOberflächenkennzeichnung\tOberflächenkennzeichnung\tDrawing > GDK > Zeichnung\n", text);
+        }
+    }
 
     [Fact]
     public void Passungsliste_liest_die_Passungen_der_Masse_und_setzt_die_Tabelle_neben_das_Schriftfeld()
