@@ -16,9 +16,12 @@ namespace Inventor
         internal static readonly ApplicationAddIns ApplicationAddIns = new ApplicationAddIns();
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
+        internal static readonly TransactionManager TransactionManager = new TransactionManager();
+        internal static readonly AssetLibraries AssetLibraries = new AssetLibraries();
+        internal static AssetLibrary MaterialLibrary = AssetLibraries.items[0], AppearanceLibrary = AssetLibraries.items[0];
+        internal static readonly DesignProjectManager DesignProjectManager = new DesignProjectManager();
         internal static readonly ApplicationEvents ApplicationEvents = new ApplicationEvents();
         internal static readonly UserInterfaceManager UserInterfaceManager = new UserInterfaceManager();
-        internal static readonly TransactionManager TransactionManager = new TransactionManager();
     }
 
     [ProgId("Inventor.Application")]
@@ -28,16 +31,54 @@ namespace Inventor
         public Documents Documents { get; } = new Documents();
         public Document ActiveDocument => Session.Active;
         public DocumentTypeEnum ActiveDocumentType => Session.Active?.DocumentType ?? DocumentTypeEnum.kUnknownDocumentObject;
+        public TransactionManager TransactionManager => Session.TransactionManager;
+        public AssetLibraries AssetLibraries => Session.AssetLibraries;
+        public AssetLibrary ActiveMaterialLibrary { get => Session.MaterialLibrary; set => Session.MaterialLibrary = value; }
+        public AssetLibrary ActiveAppearanceLibrary { get => Session.AppearanceLibrary; set => Session.AppearanceLibrary = value; }
+        public DesignProjectManager DesignProjectManager => Session.DesignProjectManager;
         public int MainFrameHWND => 0;
         public TransientGeometry TransientGeometry { get; } = new TransientGeometry();
         public TransientObjects TransientObjects { get; } = new TransientObjects();
         public ApplicationEvents ApplicationEvents => Session.ApplicationEvents;
         public UserInterfaceManager UserInterfaceManager => Session.UserInterfaceManager;
-        public TransactionManager TransactionManager => Session.TransactionManager;
         public CommandManager CommandManager => Session.CommandManager;
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
+    }
+
+    /// <summary>Transactions group changes into one undo step; ended ones are kept, newest last (undo itself is not modelled).</summary>
+    public class TransactionManager
+    {
+        public List<Transaction> UndoTransactions { get; } = new List<Transaction>();
+        public Transaction StartTransaction(object DocumentObject, string DisplayName) => new Transaction(this, DocumentObject, DisplayName);
+    }
+
+    public class Transaction
+    {
+        private readonly TransactionManager manager;
+        internal Transaction(TransactionManager manager, object document, string displayName) { this.manager = manager; Document = document; DisplayName = displayName; }
+        public object Document { get; }
+        public string DisplayName { get; }
+        public void End() => manager.UndoTransactions.Add(this);
+    }
+
+    /// <summary>The active project: its workspace folder and the asset libraries it names (host side sets them).</summary>
+    public class DesignProjectManager
+    {
+        public DesignProject ActiveDesignProject { get; } = new DesignProject();
+    }
+
+    public class DesignProject
+    {
+        public string WorkspacePath { get; set; } = "";
+        public List<ProjectAssetLibrary> ProjectAssetLibraries { get; } = new List<ProjectAssetLibrary>();
+        public List<ProjectAssetLibrary> ExternalAssetLibraries { get; } = new List<ProjectAssetLibrary>();
+    }
+
+    public class ProjectAssetLibrary
+    {
+        public string FullFileName { get; set; }
     }
 
     public class SoftwareVersion
@@ -78,19 +119,6 @@ namespace Inventor
         public bool Activated { get; private set; }
         public object Automation { get; set; }
         public void Activate() { Activated = true; }
-    }
-
-    /// <summary>Groups changes for one undo step (undo itself is not modelled).</summary>
-    public class TransactionManager
-    {
-        public Transaction StartTransaction(object DocumentObject, string DisplayName) => new Transaction { DisplayName = DisplayName };
-    }
-
-    public class Transaction
-    {
-        public string DisplayName { get; internal set; }
-        public bool Ended { get; private set; }
-        public void End() => Ended = true;
     }
 
     /// <summary>The object behind a COM indexed property, such as X.ItemById["id"].</summary>
