@@ -164,46 +164,38 @@ namespace Inventor
         public RibbonTabs RibbonTabs { get; } = new RibbonTabs();
     }
 
-    /// <summary>A ribbon's tabs; an add-in adds its own.</summary>
-    public class RibbonTabs : IEnumerable
+    /// <summary>A ribbon's tabs or a tab's panels, by internal name; an add-in adds its own.</summary>
+    public class RibbonItems<T> : IEnumerable where T : RibbonItem, new()
     {
-        private readonly List<RibbonTab> items = new List<RibbonTab>();
+        private readonly List<T> items = new List<T>();
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
-        public RibbonTab this[string internalName] => items.FirstOrDefault(t => t.InternalName == internalName) ?? throw new ArgumentException("No ribbon tab " + internalName);
-        public RibbonTab Add(string DisplayName, string InternalName, string ClientId)
+        public T this[string internalName] => items.FirstOrDefault(t => t.InternalName == internalName) ?? throw new ArgumentException("No " + typeof(T).Name + " " + internalName);
+        public T Add(string DisplayName, string InternalName, string ClientId)
         {
-            if (items.Any(t => t.InternalName == InternalName)) throw new ArgumentException("Ribbon tab exists: " + InternalName);
-            var tab = new RibbonTab { DisplayName = DisplayName, InternalName = InternalName };
-            items.Add(tab);
-            return tab;
+            if (items.Any(t => t.InternalName == InternalName)) throw new ArgumentException(typeof(T).Name + " exists: " + InternalName);
+            var item = new T { DisplayName = DisplayName, InternalName = InternalName };
+            items.Add(item);
+            return item;
         }
     }
 
-    public class RibbonTab
+    public class RibbonItem
     {
         public string DisplayName { get; internal set; }
         public string InternalName { get; internal set; }
+    }
+
+    public class RibbonTabs : RibbonItems<RibbonTab> { }
+
+    public class RibbonTab : RibbonItem
+    {
         public RibbonPanels RibbonPanels { get; } = new RibbonPanels();
     }
 
-    public class RibbonPanels : IEnumerable
-    {
-        private readonly List<RibbonPanel> items = new List<RibbonPanel>();
-        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
-        public RibbonPanel this[string internalName] => items.FirstOrDefault(p => p.InternalName == internalName) ?? throw new ArgumentException("No ribbon panel " + internalName);
-        public RibbonPanel Add(string DisplayName, string InternalName, string ClientId)
-        {
-            if (items.Any(p => p.InternalName == InternalName)) throw new ArgumentException("Ribbon panel exists: " + InternalName);
-            var panel = new RibbonPanel { DisplayName = DisplayName, InternalName = InternalName };
-            items.Add(panel);
-            return panel;
-        }
-    }
+    public class RibbonPanels : RibbonItems<RibbonPanel> { }
 
-    public class RibbonPanel
+    public class RibbonPanel : RibbonItem
     {
-        public string DisplayName { get; internal set; }
-        public string InternalName { get; internal set; }
         public CommandControls CommandControls { get; } = new CommandControls();
     }
 
