@@ -182,7 +182,7 @@ namespace ReferenzAustauschen
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void lblHyperlink_Click(object sender, EventArgs e)
@@ -499,7 +499,7 @@ namespace ReferenzAustauschen
 
         private void cancelButton_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void lblHyperlink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

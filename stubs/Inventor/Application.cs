@@ -16,6 +16,7 @@ namespace Inventor
         internal static readonly ApplicationAddIns ApplicationAddIns = new ApplicationAddIns();
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
+        internal static readonly FileLocations FileLocations = new FileLocations();
     }
 
     [ProgId("Inventor.Application")]
@@ -30,6 +31,32 @@ namespace Inventor
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
+        /// <summary>The main window's screen position (the stand-in has no window: its corner).</summary>
+        public int Left => 0;
+        public int Top => 0;
+        public FileLocations FileLocations => Session.FileLocations;
+        public FileManager FileManager { get; } = new FileManager();
+        public TransientObjects TransientObjects { get; } = new TransientObjects();
+        public void CreateFileDialog(out FileDialog dialog) { dialog = new FileDialog(); }
+    }
+
+    public class FileLocations
+    {
+        /// <summary>The active project's workspace; the host side sets it (default: the current folder).</summary>
+        public string Workspace { get; set; } = Environment.CurrentDirectory;
+    }
+
+    public class TransientObjects
+    {
+        public NameValueMap CreateNameValueMap() => new NameValueMap();
+    }
+
+    /// <summary>Named values handed to a host call (e.g. open options).</summary>
+    public class NameValueMap
+    {
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        public void Add(string Name, object Value) => values[Name] = Value;
+        internal bool TryGetValue(string name, out object value) => values.TryGetValue(name, out value);
     }
 
     public class SoftwareVersion

@@ -8,6 +8,13 @@ namespace Inventor
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
         public Sheet ActiveSheet { get; } = new Sheet(42, 29.7);
         public DrawingStylesManager StylesManager { get; } = new DrawingStylesManager();
+        public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
+    }
+
+    public class DrawingSettings
+    {
+        /// <summary>Set: the drawing's views are not brought up to date with their models.</summary>
+        public bool DeferUpdates { get; set; }
     }
 
     public class Sheet

@@ -14,17 +14,22 @@ public class AuthorizationTests : IDisposable
     const string TrialKey = @"SOFTWARE\Classes\CLSID\{32ebb709-0e03-4110-ae70-b9dabe97f0de}";
     string startText, message;
 
-    public AuthorizationTests()
+    public AuthorizationTests() => Install(Name);
+
+    public void Dispose() => Uninstall(Name);
+
+    // A machine with the tools installed (the installation's key) and no trial or licence yet.
+    internal static void Install(string name)
     {
-        Dispose();
-        Registry.LocalMachine.CreateSubKey(@"SOFTWARE\IT_Konfiguratortools_AutoDesk_oben_\Job"); // the installation's key
+        Uninstall(name);
+        Registry.LocalMachine.CreateSubKey(@"SOFTWARE\IT_Konfiguratortools_AutoDesk_oben_\Job");
     }
 
-    public void Dispose()
+    internal static void Uninstall(string name)
     {
         Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\IT_Konfiguratortools_AutoDesk_oben_", false);
         Registry.LocalMachine.DeleteSubKeyTree(TrialKey, false);
-        File.Delete(Name + ".lizenz");
+        File.Delete(name + ".lizenz");
     }
 
     // Stores the trial's end as the registry holds it (see AuthorizationChecker.Datumstext).
@@ -36,10 +41,10 @@ public class AuthorizationTests : IDisposable
         Registry.LocalMachine.CreateSubKey(TrialKey + @"\InprocServer32\SOFTWARE\IT_Konfiguratortools_AutoDesk_oben_\Job").SetValue("UC2003-1-X", new string(t));
     }
 
-    static Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
+    internal static Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
 
     // Clicked after the timer's handler returns, so that the timer goes on in a dialog it opens.
-    static void Click(Form f, string name) => f.BeginInvoke((Action)((Button)Find(f, name)).PerformClick);
+    internal static void Click(Form f, string name) => f.BeginInvoke((Action)((Button)Find(f, name)).PerformClick);
 
     bool Run(string code = null)
     {

@@ -46,9 +46,10 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
 
     // Runs the action on a UI thread; every dialog it opens is answered by `answer` (as a user would)
     // and the private texts of each dialog are recorded.
-    private static List<string> RunWithDialogs(Action action, Action<Form> answer)
+    internal static List<string> RunWithDialogs(Action action, Action<Form> answer)
     {
         var dialogs = new List<string>();
+        Exception error = null;
         var thread = new Thread(() =>
         {
             var timer = new System.Windows.Forms.Timer { Interval = 300 };
@@ -62,12 +63,14 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
                 }
             };
             timer.Start();
-            action();
+            try { action(); }
+            catch (Exception e) { error = e; }
             timer.Dispose();
         });
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
         Assert.True(thread.Join(60000));
+        if (error != null) throw new TargetInvocationException(error);
         return dialogs;
     }
 

@@ -1,0 +1,40 @@
+// Stand-in of Inventor's API (the host program is not rebuilt): assemblies. Their levels of detail
+// stand in the assembly file as lines "LevelOfDetail|<name>"; the one last active is marked
+// "LevelOfDetail|<name>|LastActive". The file manager reads them from the file, as the host does
+// without opening the document.
+using System.IO;
+using System.Linq;
+
+namespace Inventor
+{
+    public class FileManager
+    {
+        public string[] GetLevelOfDetailRepresentations(string fullFileName) =>
+            LevelOfDetailLines(fullFileName).Select(l => l[0]).ToArray();
+
+        /// <summary>The level of detail marked last active, else the first one; "" if the file has none.</summary>
+        public string GetLastActiveLevelOfDetailRepresentation(string fullFileName)
+        {
+            var lines = LevelOfDetailLines(fullFileName);
+            return (lines.FirstOrDefault(l => l.Length > 1 && l[1] == "LastActive") ?? lines.FirstOrDefault())?[0] ?? "";
+        }
+
+        /// <summary>"path&lt;level of detail&gt;", or the path alone for an empty name.</summary>
+        public string GetFullDocumentName(string fullFileName, string representationName) =>
+            string.IsNullOrEmpty(representationName) ? fullFileName : fullFileName + "<" + representationName + ">";
+
+        /// <summary>The file name of a full document name, and the level of detail named in it (null if none).</summary>
+        internal static string FileNameOf(string fullDocumentName, out string levelOfDetail)
+        {
+            levelOfDetail = null;
+            var open = fullDocumentName.LastIndexOf('<');
+            if (open < 0 || !fullDocumentName.EndsWith(">")) return fullDocumentName;
+            levelOfDetail = fullDocumentName.Substring(open + 1, fullDocumentName.Length - open - 2);
+            return fullDocumentName.Substring(0, open);
+        }
+
+        private static string[][] LevelOfDetailLines(string fullFileName) =>
+            System.IO.File.ReadAllLines(fullFileName).Select(l => l.Trim().Split('|'))
+                .Where(p => p.Length > 1 && p[0] == "LevelOfDetail").Select(p => p.Skip(1).ToArray()).ToArray();
+    }
+}
