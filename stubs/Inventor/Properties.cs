@@ -40,10 +40,12 @@ namespace Inventor
 
         public IEnumerator GetEnumerator() => sets.ToList().GetEnumerator();
 
+        /// <summary>By 1-based index or by name.</summary>
         public PropertySet this[object name]
         {
             get
             {
+                if (name is int i) return sets[i - 1];
                 var key = Convert.ToString(name);
                 return sets.FirstOrDefault(s => s.Name == key) ?? throw new ArgumentException("No property set " + key);
             }
@@ -112,6 +114,13 @@ namespace Inventor
         public string Name { get; }
         public string DisplayName => Name;
         public object Value { get; set; }
+        /// <summary>A formula ("=...<Name>...") is kept as given; without one it is the value's text.</summary>
+        public string Expression
+        {
+            get => expression ?? Convert.ToString(Value, CultureInfo.InvariantCulture);
+            set => expression = value;
+        }
+        private string expression;
         public void Delete() => parent.Remove(this);
 
         /// <summary>Text of a value in the document file: dates as yyyy-MM-dd, numbers invariant.</summary>
@@ -143,6 +152,8 @@ namespace Inventor
     {
         private readonly List<AttributeSet> sets = new List<AttributeSet>();
         internal AttributeSets(Document document) { document.attributeHolders.Add(this); }
+        /// <summary>Stops the document's attribute manager from finding these sets (their owner was deleted).</summary>
+        internal void Detach(Document document) => document.attributeHolders.Remove(this);
 
         public int Count => sets.Count;
         public IEnumerator GetEnumerator() => sets.ToList().GetEnumerator();
@@ -154,18 +165,39 @@ namespace Inventor
         internal AttributeSet FindOrAdd(string name)
         {
             var set = sets.FirstOrDefault(s => s.Name == name);
-            if (set == null) sets.Add(set = new AttributeSet(name));
+            if (set == null) sets.Add(set = new AttributeSet(name, this));
             return set;
         }
+
+        public bool get_NameIsUsed(string AttributeSetName) => sets.Any(s => s.Name == AttributeSetName);
+
+        /// <summary>Adds a new set; a name in use is refused.</summary>
+        public AttributeSet Add(string AttributeSetName, bool CopyWithOwner = false)
+        {
+            if (get_NameIsUsed(AttributeSetName)) throw new ArgumentException("Attribute set exists: " + AttributeSetName);
+            return FindOrAdd(AttributeSetName);
+        }
+
+        internal void Remove(AttributeSet set) => sets.Remove(set);
     }
 
     public class AttributeSet : IEnumerable
     {
         private readonly List<Attribute> items = new List<Attribute>();
-        internal AttributeSet(string name) { Name = name; }
+        private readonly AttributeSets parent;
+        internal AttributeSet(string name, AttributeSets parent) { Name = name; this.parent = parent; }
         public string Name { get; }
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         internal void Add(string name, object value) => items.Add(new Attribute { Name = name, Value = value });
+        public bool get_NameIsUsed(string AttributeName) => items.Any(a => a.Name == AttributeName);
+        /// <summary>Adds a new attribute; a name in use is refused.</summary>
+        public Attribute Add(string AttributeName, ValueTypeEnum ValueType, object Value)
+        {
+            if (get_NameIsUsed(AttributeName)) throw new ArgumentException("Attribute exists: " + AttributeName);
+            Add(AttributeName, Value);
+            return items[items.Count - 1];
+        }
+        public void Delete() => parent.Remove(this);
     }
 
     public class Attribute
