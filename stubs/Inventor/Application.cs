@@ -16,7 +16,6 @@ namespace Inventor
         internal static readonly ApplicationAddIns ApplicationAddIns = new ApplicationAddIns();
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
-        internal static readonly FileLocations FileLocations = new FileLocations();
         internal static readonly TransactionManager TransactionManager = new TransactionManager();
         internal static readonly AssetLibraries AssetLibraries = new AssetLibraries();
         internal static AssetLibrary MaterialLibrary = AssetLibraries.items[0], AppearanceLibrary = AssetLibraries.items[0];
@@ -49,29 +48,15 @@ namespace Inventor
         /// <summary>The main window's screen position (the stand-in has no window: its corner).</summary>
         public int Left => 0;
         public int Top => 0;
-        public FileLocations FileLocations => Session.FileLocations;
+        public FileLocations FileLocations { get; } = new FileLocations();
         public FileManager FileManager { get; } = new FileManager();
-        public TransientObjects TransientObjects { get; } = new TransientObjects();
         public void CreateFileDialog(out FileDialog dialog) { dialog = new FileDialog(); }
     }
 
     public class FileLocations
     {
-        /// <summary>The active project's workspace; the host side sets it (default: the current folder).</summary>
-        public string Workspace { get; set; } = Environment.CurrentDirectory;
-    }
-
-    public class TransientObjects
-    {
-        public NameValueMap CreateNameValueMap() => new NameValueMap();
-    }
-
-    /// <summary>Named values handed to a host call (e.g. open options).</summary>
-    public class NameValueMap
-    {
-        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
-        public void Add(string Name, object Value) => values[Name] = Value;
-        internal bool TryGetValue(string name, out object value) => values.TryGetValue(name, out value);
+        /// <summary>The active project's workspace.</summary>
+        public string Workspace => Session.DesignProjectManager.ActiveDesignProject.WorkspacePath;
     }
 
     /// <summary>Transactions group changes into one undo step; ended ones are kept, newest last (undo itself is not modelled).</summary>

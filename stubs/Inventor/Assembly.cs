@@ -1,12 +1,32 @@
-// Stand-in of Inventor's API (the host program is not rebuilt): assemblies. Their levels of detail
-// stand in the assembly file as lines "LevelOfDetail|<name>"; the one last active is marked
-// "LevelOfDetail|<name>|LastActive". The file manager reads them from the file, as the host does
-// without opening the document.
-using System.IO;
+// Stand-in of Inventor's API (the host program is not rebuilt): assemblies and their occurrences.
+// Their levels of detail stand in the assembly file as lines "LevelOfDetail|<name>"; the one last
+// active is marked "LevelOfDetail|<name>|LastActive". The file manager reads them from the file, as
+// the host does without opening the document.
 using System.Linq;
 
 namespace Inventor
 {
+    public class AssemblyDocument : Document
+    {
+        internal AssemblyDocument() : base(DocumentTypeEnum.kAssemblyDocumentObject) { ComponentDefinition = new AssemblyComponentDefinition(this); }
+        public AssemblyComponentDefinition ComponentDefinition { get; }
+        public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(System.Linq.Enumerable.Where(assets.items, a => !a.IsMaterial));
+        public Assets Assets => assets;
+    }
+
+    public class AssemblyComponentDefinition : ComponentDefinition
+    {
+        internal AssemblyComponentDefinition(AssemblyDocument document) : base(document) { }
+    }
+
+    /// <summary>A component placed in an assembly; its appearance overrides the part's.</summary>
+    public class ComponentOccurrence
+    {
+        public string Name { get; set; }
+        public Application Application => new Application();
+        public Asset Appearance { get; set; }
+    }
+
     public class FileManager
     {
         public string[] GetLevelOfDetailRepresentations(string fullFileName) =>
@@ -36,27 +56,5 @@ namespace Inventor
         private static string[][] LevelOfDetailLines(string fullFileName) =>
             System.IO.File.ReadAllLines(fullFileName).Select(l => l.Trim().Split('|'))
                 .Where(p => p.Length > 1 && p[0] == "LevelOfDetail").Select(p => p.Skip(1).ToArray()).ToArray();
-// Stand-in of Inventor's API (the host program is not rebuilt): assemblies and their occurrences.
-namespace Inventor
-{
-    public class AssemblyDocument : Document
-    {
-        internal AssemblyDocument() : base(DocumentTypeEnum.kAssemblyDocumentObject) { ComponentDefinition = new AssemblyComponentDefinition(this); }
-        public AssemblyComponentDefinition ComponentDefinition { get; }
-        public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(System.Linq.Enumerable.Where(assets.items, a => !a.IsMaterial));
-        public Assets Assets => assets;
-    }
-
-    public class AssemblyComponentDefinition : ComponentDefinition
-    {
-        internal AssemblyComponentDefinition(AssemblyDocument document) : base(document) { }
-    }
-
-    /// <summary>A component placed in an assembly; its appearance overrides the part's.</summary>
-    public class ComponentOccurrence
-    {
-        public string Name { get; set; }
-        public Application Application => new Application();
-        public Asset Appearance { get; set; }
     }
 }

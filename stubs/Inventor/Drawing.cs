@@ -26,16 +26,8 @@ namespace Inventor
             SketchedSymbolDefinitions = new SketchedSymbolDefinitions(this);
         }
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
-        public Sheet ActiveSheet { get; } = new Sheet(42, 29.7);
-        public DrawingStylesManager StylesManager { get; } = new DrawingStylesManager();
-        public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
-    }
-
-    public class DrawingSettings
-    {
-        /// <summary>Set: the drawing's views are not brought up to date with their models.</summary>
-        public bool DeferUpdates { get; set; }
         public Sheet ActiveSheet { get; }
+        public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
         public DrawingStylesManager StylesManager { get; }
         public SketchedSymbolDefinitions SketchedSymbolDefinitions { get; }
         /// <summary>True while the sheets do not show the models' latest state; Update2 brings them up to date.</summary>
@@ -121,6 +113,12 @@ namespace Inventor
                 yield return "SketchedSymbol|Name=" + s.Name + "|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
             foreach (var l in base.WriteLines()) yield return l;
         }
+    }
+
+    public class DrawingSettings
+    {
+        /// <summary>Set: the drawing's views are not brought up to date with their models.</summary>
+        public bool DeferUpdates { get; set; }
     }
 
     public class DrawingViews

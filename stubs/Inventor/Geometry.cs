@@ -26,6 +26,7 @@ namespace Inventor
     public class TransientObjects
     {
         public ObjectCollection CreateObjectCollection(object Collection = null) => new ObjectCollection();
+        public NameValueMap CreateNameValueMap() => new NameValueMap();
     }
 
     /// <summary>A list of objects, 1-based.</summary>

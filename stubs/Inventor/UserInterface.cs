@@ -1,12 +1,10 @@
-// Stand-in of Inventor's API (the host program is not rebuilt): the command manager, here only
-// its private events, which one add-in posts for another (or for a rule) to read; command buttons;
-// the host's file dialog, shown here as a Windows Forms open dialog.
 // Stand-in of Inventor's API (the host program is not rebuilt): the add-in side and the user
 // interface. An add-in gets the application through its site, creates control definitions
 // (commands) and places them in ribbon panels; nothing is drawn, the ribbons keep what was placed.
 // Executing a control definition raises the command events in the order the host runs a command:
 // ApplicationEvents.OnExecuteCommand, UserInputEvents.OnActivateCommand, OnCommandExecution
-// (before), the definition's own OnExecute, OnCommandExecution (after).
+// (before), the definition's own OnExecute, OnCommandExecution (after). The host's file dialog is
+// shown as a Windows Forms open dialog.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -232,11 +230,6 @@ namespace Inventor
         public ControlDefinition ControlDefinition { get; internal set; }
         public bool UseLargeIcon { get; internal set; }
         public bool ShowText { get; internal set; }
-    }
-
-    public class ButtonDefinition
-    {
-        public bool Enabled { get; set; } = true;
     }
 
     public class FileDialog
