@@ -458,6 +458,9 @@ namespace Inventor
         public bool InsertionPoint { get; set; }
     }
 
+    /// <summary>A sketch point of a part as seen in an assembly.</summary>
+    public class SketchPointProxy : SketchPoint { }
+
     public class TextBoxes : IEnumerable
     {
         private readonly List<TextBox> items = new List<TextBox>();

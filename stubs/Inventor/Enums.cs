@@ -30,6 +30,13 @@ namespace Inventor
 
     public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
 
+    public enum SelectionFilterEnum { kPartFeatureFilter, kAssemblyFeatureFilter, kSketchPointFilter }
+
+    public enum SelectionDeviceEnum { }
+
+    /// <summary>Only the document's length unit for display (here mm, see UnitsOfMeasure).</summary>
+    public enum UnitsTypeEnum { kDefaultDisplayLengthUnits }
+
     /// <summary>The lay of a surface texture symbol; the default value is no lay.</summary>
     public enum LayDirectionTypeEnum
     {

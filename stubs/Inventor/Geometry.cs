@@ -15,6 +15,12 @@ namespace Inventor
         public double Y { get; set; }
     }
 
+    /// <summary>A point in model space.</summary>
+    public class Point { }
+
+    /// <summary>A graphics window's view; nothing is shown.</summary>
+    public class View { }
+
     /// <summary>A rectangle on the sheet (cm).</summary>
     public class Box2d
     {
@@ -37,6 +43,9 @@ namespace Inventor
         public void Add(object Entity) => items.Add(Entity);
         public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
     }
+
+    /// <summary>The objects an event hands over (a selection).</summary>
+    public class ObjectsEnumerator { }
 
     /// <summary>A 4x4 transformation matrix, identity when created.</summary>
     public class Matrix

@@ -230,4 +230,12 @@ namespace Inventor
         public bool UseLargeIcon { get; internal set; }
         public bool ShowText { get; internal set; }
     }
+
+    /// <summary>A command bar (toolbar) of the older user interface.</summary>
+    public class CommandBar { }
+
+    /// <summary>The events of an interaction a command starts (picking objects); none is raised here.</summary>
+    public class InteractionEvents { }
+
+    public class SelectEvents { }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ITLibCS;
+using ITLib;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 
