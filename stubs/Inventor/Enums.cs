@@ -20,6 +20,11 @@ namespace Inventor
 
     public enum VerticalTextAlignmentEnum { kAlignTextUpper = 25601, kAlignTextMiddle = 25602, kAlignTextLower = 25603 }
 
+    public enum AppearanceSourceTypeEnum { kPartAppearance = 84737, kMaterialAppearance = 84738, kOverrideAppearance = 84739 }
+
+    public enum AssetTypeEnum { kAssetTypeAppearance = 100609, kAssetTypeMaterial = 100610 }
+
+    public enum AssetCategoryTypeEnum { kAssetCategoryTypeAppearanceMaterialAsset = 1, kAssetCategoryTypeAppearanceStandaloneAsset = 2 }
     public enum EventTimingEnum { kBefore, kAfter }
 
     public enum HandlingCodeEnum { kEventNotHandled, kEventHandled, kEventCanceled }
