@@ -15,9 +15,6 @@ namespace Inventor
         public double Y { get; set; }
     }
 
-    /// <summary>A point in model space.</summary>
-    public class Point { }
-
     /// <summary>A graphics window's view; nothing is shown.</summary>
     public class View { }
 
