@@ -15,6 +15,9 @@ namespace Inventor
         public double Y { get; set; }
     }
 
+    /// <summary>A graphics window's view; nothing is shown.</summary>
+    public class View { }
+
     /// <summary>A rectangle on the sheet (cm).</summary>
     public class Box2d
     {
@@ -38,6 +41,9 @@ namespace Inventor
         public void Add(object Entity) => items.Add(Entity);
         public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
     }
+
+    /// <summary>The objects an event hands over (a selection).</summary>
+    public class ObjectsEnumerator { }
 
     /// <summary>A 4x4 transformation matrix, identity when created.</summary>
     public class Matrix

@@ -250,4 +250,11 @@ namespace Inventor
             }
         }
     }
+    /// <summary>A command bar (toolbar) of the older user interface.</summary>
+    public class CommandBar { }
+
+    /// <summary>The events of an interaction a command starts (picking objects); none is raised here.</summary>
+    public class InteractionEvents { }
+
+    public class SelectEvents { }
 }
