@@ -1,3 +1,5 @@
+// Stand-in of Inventor's API (the host program is not rebuilt): the definition of a part or an
+// assembly. No geometry is modelled; here only its attribute sets, and the feature types the code tests for.
 // Stand-in of Inventor's API (the host program is not rebuilt): parts, the definition of a part or an
 // assembly, materials and appearances (assets) and their libraries. No geometry is modelled: what the host
 // would compute from it (range box, volume, surface area) is read from the document file:
@@ -253,4 +255,9 @@ namespace Inventor
         public bool Selected { get; private set; }
         public void DoSelect() => Selected = true;
     }
+
+    public class HoleFeature { }
+
+    /// <summary>A hole of a part as seen in an assembly.</summary>
+    public class HoleFeatureProxy : HoleFeature { }
 }

@@ -3,7 +3,8 @@
 // (commands) and places them in ribbon panels; nothing is drawn, the ribbons keep what was placed.
 // Executing a control definition raises the command events in the order the host runs a command:
 // ApplicationEvents.OnExecuteCommand, UserInputEvents.OnActivateCommand, OnCommandExecution
-// (before), the definition's own OnExecute, OnCommandExecution (after).
+// (before), the definition's own OnExecute, OnCommandExecution (after). The host's file dialog is
+// shown as a Windows Forms open dialog.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -222,4 +223,30 @@ namespace Inventor
         public bool UseLargeIcon { get; internal set; }
         public bool ShowText { get; internal set; }
     }
+
+    public class FileDialog
+    {
+        public string FileName { get; set; } = "";
+        public string Filter { get; set; } = "";
+        public string DialogTitle { get; set; } = "";
+        public string InitialDirectory { get; set; } = "";
+        /// <summary>When set, a cancelled dialog throws, as the host does.</summary>
+        public bool CancelError { get; set; }
+
+        public void ShowOpen()
+        {
+            using (var dialog = new System.Windows.Forms.OpenFileDialog { FileName = FileName, Filter = Filter, Title = DialogTitle, InitialDirectory = InitialDirectory })
+            {
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) FileName = dialog.FileName;
+                else if (CancelError) throw new System.Runtime.InteropServices.COMException("Cancelled");
+            }
+        }
+    }
+    /// <summary>A command bar (toolbar) of the older user interface.</summary>
+    public class CommandBar { }
+
+    /// <summary>The events of an interaction a command starts (picking objects); none is raised here.</summary>
+    public class InteractionEvents { }
+
+    public class SelectEvents { }
 }

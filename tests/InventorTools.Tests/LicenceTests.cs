@@ -49,6 +49,7 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
     internal static List<string> RunWithDialogs(Action action, Action<Form> answer)
     {
         var dialogs = new List<string>();
+        Exception error = null;
         var thread = new Thread(() =>
         {
             var timer = new System.Windows.Forms.Timer { Interval = 300 };
@@ -62,12 +63,14 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
                 }
             };
             timer.Start();
-            action();
+            try { action(); }
+            catch (Exception e) { error = e; }
             timer.Dispose();
         });
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
         Assert.True(thread.Join(60000));
+        if (error != null) throw new TargetInvocationException(error);
         return dialogs;
     }
 
