@@ -27,6 +27,7 @@ namespace Inventor
         }
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
         public Sheet ActiveSheet { get; }
+        public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
         public DrawingStylesManager StylesManager { get; }
         public SketchedSymbolDefinitions SketchedSymbolDefinitions { get; }
         /// <summary>True while the sheets do not show the models' latest state; Update2 brings them up to date.</summary>
@@ -112,6 +113,12 @@ namespace Inventor
                 yield return "SketchedSymbol|Name=" + s.Name + "|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
             foreach (var l in base.WriteLines()) yield return l;
         }
+    }
+
+    public class DrawingSettings
+    {
+        /// <summary>Set: the drawing's views are not brought up to date with their models.</summary>
+        public bool DeferUpdates { get; set; }
     }
 
     public class DrawingViews
@@ -495,6 +502,9 @@ namespace Inventor
         /// <summary>The point where a symbol of this sketch is placed.</summary>
         public bool InsertionPoint { get; set; }
     }
+
+    /// <summary>A sketch point of a part as seen in an assembly.</summary>
+    public class SketchPointProxy : SketchPoint { }
 
     public class TextBoxes : IEnumerable
     {

@@ -3,7 +3,8 @@
 // (commands) and places them in ribbon panels; nothing is drawn, the ribbons keep what was placed.
 // Executing a control definition raises the command events in the order the host runs a command:
 // ApplicationEvents.OnExecuteCommand, UserInputEvents.OnActivateCommand, OnCommandExecution
-// (before), the definition's own OnExecute, OnCommandExecution (after).
+// (before), the definition's own OnExecute, OnCommandExecution (after). The host's file dialog is
+// shown as a Windows Forms open dialog.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -164,46 +165,38 @@ namespace Inventor
         public RibbonTabs RibbonTabs { get; } = new RibbonTabs();
     }
 
-    /// <summary>A ribbon's tabs; an add-in adds its own.</summary>
-    public class RibbonTabs : IEnumerable
+    /// <summary>A ribbon's tabs or a tab's panels, by internal name; an add-in adds its own.</summary>
+    public class RibbonItems<T> : IEnumerable where T : RibbonItem, new()
     {
-        private readonly List<RibbonTab> items = new List<RibbonTab>();
+        private readonly List<T> items = new List<T>();
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
-        public RibbonTab this[string internalName] => items.FirstOrDefault(t => t.InternalName == internalName) ?? throw new ArgumentException("No ribbon tab " + internalName);
-        public RibbonTab Add(string DisplayName, string InternalName, string ClientId)
+        public T this[string internalName] => items.FirstOrDefault(t => t.InternalName == internalName) ?? throw new ArgumentException("No " + typeof(T).Name + " " + internalName);
+        public T Add(string DisplayName, string InternalName, string ClientId)
         {
-            if (items.Any(t => t.InternalName == InternalName)) throw new ArgumentException("Ribbon tab exists: " + InternalName);
-            var tab = new RibbonTab { DisplayName = DisplayName, InternalName = InternalName };
-            items.Add(tab);
-            return tab;
+            if (items.Any(t => t.InternalName == InternalName)) throw new ArgumentException(typeof(T).Name + " exists: " + InternalName);
+            var item = new T { DisplayName = DisplayName, InternalName = InternalName };
+            items.Add(item);
+            return item;
         }
     }
 
-    public class RibbonTab
+    public class RibbonItem
     {
         public string DisplayName { get; internal set; }
         public string InternalName { get; internal set; }
+    }
+
+    public class RibbonTabs : RibbonItems<RibbonTab> { }
+
+    public class RibbonTab : RibbonItem
+    {
         public RibbonPanels RibbonPanels { get; } = new RibbonPanels();
     }
 
-    public class RibbonPanels : IEnumerable
-    {
-        private readonly List<RibbonPanel> items = new List<RibbonPanel>();
-        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
-        public RibbonPanel this[string internalName] => items.FirstOrDefault(p => p.InternalName == internalName) ?? throw new ArgumentException("No ribbon panel " + internalName);
-        public RibbonPanel Add(string DisplayName, string InternalName, string ClientId)
-        {
-            if (items.Any(p => p.InternalName == InternalName)) throw new ArgumentException("Ribbon panel exists: " + InternalName);
-            var panel = new RibbonPanel { DisplayName = DisplayName, InternalName = InternalName };
-            items.Add(panel);
-            return panel;
-        }
-    }
+    public class RibbonPanels : RibbonItems<RibbonPanel> { }
 
-    public class RibbonPanel
+    public class RibbonPanel : RibbonItem
     {
-        public string DisplayName { get; internal set; }
-        public string InternalName { get; internal set; }
         public CommandControls CommandControls { get; } = new CommandControls();
     }
 
@@ -230,4 +223,30 @@ namespace Inventor
         public bool UseLargeIcon { get; internal set; }
         public bool ShowText { get; internal set; }
     }
+
+    public class FileDialog
+    {
+        public string FileName { get; set; } = "";
+        public string Filter { get; set; } = "";
+        public string DialogTitle { get; set; } = "";
+        public string InitialDirectory { get; set; } = "";
+        /// <summary>When set, a cancelled dialog throws, as the host does.</summary>
+        public bool CancelError { get; set; }
+
+        public void ShowOpen()
+        {
+            using (var dialog = new System.Windows.Forms.OpenFileDialog { FileName = FileName, Filter = Filter, Title = DialogTitle, InitialDirectory = InitialDirectory })
+            {
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) FileName = dialog.FileName;
+                else if (CancelError) throw new System.Runtime.InteropServices.COMException("Cancelled");
+            }
+        }
+    }
+    /// <summary>A command bar (toolbar) of the older user interface.</summary>
+    public class CommandBar { }
+
+    /// <summary>The events of an interaction a command starts (picking objects); none is raised here.</summary>
+    public class InteractionEvents { }
+
+    public class SelectEvents { }
 }
