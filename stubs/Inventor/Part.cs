@@ -1,7 +1,6 @@
-// Stand-in of Inventor's API (the host program is not rebuilt): the definition of a part or an
-// assembly. No geometry is modelled; here only its attribute sets, and the feature types the code tests for.
 // Stand-in of Inventor's API (the host program is not rebuilt): parts, the definition of a part or an
-// assembly, materials and appearances (assets) and their libraries. No geometry is modelled: what the host
+// assembly, materials and appearances (assets) and their libraries, the feature types the code tests for.
+// No geometry is modelled: what the host
 // would compute from it (range box, volume, surface area) is read from the document file:
 //   Model|RangeBox=x0,y0,z0,x1,y1,z1  Model|Volume=<cm³>  Model|Area=<cm²>   (lengths in cm)
 //   Part|Material=<name>              the active material; Part|Appearance=<name> an appearance override
