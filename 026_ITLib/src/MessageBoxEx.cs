@@ -6,6 +6,16 @@ using System.Windows.Forms;
 /// </summary>
 public static partial class MessageBoxEx
 {
+    public static DialogResult Show(string text, string caption)
+    {
+        return MessageBox.Show(text, caption);
+    }
+
+    public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options)
+    {
+        return MessageBox.Show(text, caption, buttons, icon, defaultButton, options);
+    }
+
     public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
     {
         return MessageBox.Show(text, caption, buttons, icon);

@@ -12,7 +12,7 @@ using Xunit;
 [Collection("cITKonfig")]
 public class KonfigTests
 {
-    private static string NeuerKonfigOrdner()
+    internal static string NeuerKonfigOrdner()
     {
         var ordner = Path.Combine(Path.GetTempPath(), "konfig-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
         Directory.CreateDirectory(ordner);

@@ -173,6 +173,20 @@ namespace InventorTools.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap Hilfe16 {
+            get {
+                object obj = ResourceManager.GetObject("Hilfe16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap IDWDWG32 {
+            get {
+                object obj = ResourceManager.GetObject("IDWDWG32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static string FMEigenschaften_Hilfe_Url_01 {
             get {
                 return ResourceManager.GetString("FMEigenschaften_Hilfe_Url_01", resourceCulture);
