@@ -182,7 +182,7 @@ namespace Referenzen_nach_Muster
                         newDrawingName = entry.neuer_name;
 
                     // The entry is keyed by the drawing's full new path.
-                    cIDWExportEintrag exportEntry = new cIDWExportEintrag(newNameBox.Text + entry.neuer_name, pathTable, databasePath);
+                    cIDWExportEintrag exportEntry = new cIDWExportEintrag(newNameBox.Text + entry.neuer_name, pathTable, "IDW");
 
                     if (!IgnoreExportCheck.Checked)
                     {

@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using Inventor;
+using ITKonfigHelper;
 using File = System.IO.File;
 using Path = System.IO.Path;
 
@@ -148,7 +149,7 @@ namespace Referenzen_nach_Muster
 			else if (!exportWorker.IsBusy)
 			{
 				protocolForm.lbl_AktuelleAktion.Text = "Vorgang abgeschlossen";
-				exportWorker.Dispose();
+				exportWorker.RunWorkerAsync();
 			}
 		}
 
@@ -462,7 +463,7 @@ namespace Referenzen_nach_Muster
 
 			if (!WriteWorker.IsBusy)
 			{
-				WriteWorker.Dispose();
+				WriteWorker.RunWorkerAsync();
 			}
 		}
 

@@ -6,7 +6,6 @@ using System.Xml;
 using ITLib;
 using Shell32;
 using File = System.IO.File;
-using DalroTor.ITAut;
 using ITKonfigHelper;
 using wFormat = DocumentFormat.OpenXml.Wordprocessing;
 using Inventor;
@@ -478,10 +477,10 @@ namespace Referenzen_nach_Muster
         {
             // The three paths are stored under a key prefix obtained from the application, so each
             // value lands under its own composed key.
-            string text = SettingsStore.GetKeyPrefix(InventorApp, ResourceStrings.GetCachedString(3942));
-            SettingsStore.Write(ResourceStrings.GetCachedString(3942), text + ResourceStrings.GetCachedString(3928), ArchivePath);
-            SettingsStore.Write(ResourceStrings.GetCachedString(3942), text + ResourceStrings.GetCachedString(3746), BackupPath);
-            SettingsStore.Write(ResourceStrings.GetCachedString(3942), text + ResourceStrings.GetCachedString(3722), TempPath);
+            string text = KonfigHelper.GetPfad(InventorApp, ResourceStrings.GetCachedString(3942));
+            KonfigHelper.SetWert(ResourceStrings.GetCachedString(3942), text + ResourceStrings.GetCachedString(3928), ArchivePath);
+            KonfigHelper.SetWert(ResourceStrings.GetCachedString(3942), text + ResourceStrings.GetCachedString(3746), BackupPath);
+            KonfigHelper.SetWert(ResourceStrings.GetCachedString(3942), text + ResourceStrings.GetCachedString(3722), TempPath);
             EndTime = DateTime.Now;
             // The elapsed time is measured from StartTime up to this point, so it includes the
             // reference replacement and any time the confirmation dialog was open.

@@ -35,10 +35,8 @@ namespace Referenzen_nach_Muster
 
         private void OnLinkLabelClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            GDK.Shell("#Zählstrich#");
+            ITLib.cSystem.StarteProzess("#Zählstrich#");
         }
-
-        public enum Direction { Up, Down };
 
         /// <summary>
         /// Moves the current selection one place up or down, wrapping at either end.
@@ -119,34 +117,34 @@ namespace Referenzen_nach_Muster
             if (TransformRadio.Checked)
             {
                 ProfileCombo.Items.Clear();
-                ProfileCombo.Items.Add("ReferenzierenVaultBasiert");
-                ProfileCombo.Items.Add("ReferenzierenVaultBasiertAusgabe");
-                ProfileCombo.Items.Add("KopierenVaultBasiert");
-                ProfileCombo.Items.Add("AbleitenVaultBasiert");
-                ProfileCombo.Items.Add("Kopieren");
-                ProfileCombo.Items.Add("ReferenzierenVaultBasiertirrelevant");
-                ProfileCombo.Items.Add("KopierenVaultBasiertPrj");
-                ProfileCombo.Items.Add("Kopierenirrelevant");
-                ProfileCombo.Items.Add("AbleitenVaultBasiertAusgabe");
-                ProfileCombo.Items.Add("ReferenzierenVaultBasiertAusgabeAnsichtPositionen");
-                ProfileCombo.Items.Add("ReferenzierenVaultBasiertIgnorieren");
-                ProfileCombo.Items.Add("AbleitenVaultBasiertAusgabeAnsichtPositionen");
-                ProfileCombo.Items.Add("KopierenVaultBasiertAusgabe");
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7559));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7669));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7424));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7547));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7532));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7493));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7657));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7356));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7618));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7479));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7465));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7322));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7416));
             }
             else
             {
                 ProfileCombo.Items.Clear();
-                ProfileCombo.Items.Add("ReferenzierenVaultBasiert");
-                ProfileCombo.Items.Add("ReferenzierenVaultBasiertAusgabe");
-                ProfileCombo.Items.Add("KopierenVaultBasiert");
-                ProfileCombo.Items.Add("AbleitenVaultBasiert");
-                ProfileCombo.Items.Add("Kopieren");
-                ProfileCombo.Items.Add("ReferenzierenVaultBasiertirrelevant");
-                ProfileCombo.Items.Add("KopierenVaultBasiertPrj");
-                ProfileCombo.Items.Add("Kopierenirrelevant");
-                ProfileCombo.Items.Add("AbleitenVaultBasiertAusgabe");
-                ProfileCombo.Items.Add("ReferenzierenVaultBasiertAusgabeAnsichtPositionen");
-                ProfileCombo.Items.Add("ReferenzierenVaultBasiertIgnorieren");
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7559));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7669));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7424));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7547));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7532));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7493));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7657));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7356));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7618));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7479));
+                ProfileCombo.Items.Add(ResourceStrings.GetCachedString(7465));
             }
         }
 

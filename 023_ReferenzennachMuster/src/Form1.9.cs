@@ -38,6 +38,31 @@ namespace Referenzen_nach_Muster
         /// or Trim throws on null.
         /// </summary>
         public string _protokollPfad;
+        private string _iniDatei;
+        #endregion
+        public textRW()
+        {
+        }
+        public textRW(string iniDatei)
+        {
+            _iniDatei = iniDatei;
+        }
+        #region Ini
+        /// <summary>
+        /// Writes key=value into the section of the ini file (an empty section: before the first one).
+        /// </summary>
+        public bool SetValueIniFile(string key, string value, string section)
+        {
+            try
+            {
+                StaticHolder018.hq(_iniDatei, key, value, section.Length == 0 ? null : section);
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
         #endregion
         #region Protokoll
         /// <summary>

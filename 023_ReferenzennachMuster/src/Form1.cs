@@ -24,7 +24,7 @@ namespace Referenzen_nach_Muster
         {
             try
             {
-                return Marshal.GetActiveObject(ResourceStrings.GetCachedString(5417)) as Inventor.Application;
+                return AppLauncher.GetActiveObject(ResourceStrings.GetCachedString(5417)) as Inventor.Application;
             }
 
             catch

@@ -8,9 +8,7 @@ using DocumentFormat.OpenXml;
 using Inventor;
 
 using ITLib;
-using ITLib.ExceptionEx;
 using ITLib.ExtensionMethods;
-using ITLogic;
 
 using ITKonfigHelper;
 
@@ -31,9 +29,9 @@ namespace Referenzen_nach_Muster
 
             string zielSpalte = ProfileCombo.SelectedItem.ToString();
 
-            if (zielSpalte != "Fusion")
+            if (zielSpalte != ResourceStrings.GetCachedString(7416))
             {
-                // Applies to every type except "Fusion". The dialog defaults to No, so pressing
+                // Applies to every type except the #7416 type. The dialog defaults to No, so pressing
                 // Enter cancels a rule that has no filter.
                 if (NameBox.Text.Length == 0
                     &&
@@ -46,7 +44,7 @@ namespace Referenzen_nach_Muster
                     return;
             }
 
-            if (zielSpalte == "AltValue")
+            if (zielSpalte == ResourceStrings.GetCachedString(7322))
             {
                 if (NameBox.Text.ContainsIgnoreCase("#"))
                 {
@@ -70,10 +68,10 @@ namespace Referenzen_nach_Muster
 
             switch (strMacro)
             {
-                case "enovia":
-                case "summary":
-                case "revision":
-                case "dokumentenart":
+                case string when strMacro == ResourceStrings.GetCachedString(7559):
+                case string when strMacro == ResourceStrings.GetCachedString(7669):
+                case string when strMacro == ResourceStrings.GetCachedString(7424):
+                case string when strMacro == ResourceStrings.GetCachedString(7547):
                     {
                         item1.SubItems.Add((""));
                         item1.SubItems.Add((""));
@@ -85,8 +83,8 @@ namespace Referenzen_nach_Muster
                         break;
                     }
 
-                case "titel zeile 1":
-                case "titel zeile 2":
+                case string when strMacro == ResourceStrings.GetCachedString(7532):
+                case string when strMacro == ResourceStrings.GetCachedString(7493):
                     {
                         item1.SubItems.Add((""));
                         item1.SubItems.Add((""));
@@ -98,7 +96,7 @@ namespace Referenzen_nach_Muster
                         break;
                     }
 
-                case "stichwort":
+                case string when strMacro == ResourceStrings.GetCachedString(7657):
                     {
                         item1.SubItems.Add((QuantityBox.Value.ToString()));
                         item1.SubItems.Add((""));
@@ -110,7 +108,7 @@ namespace Referenzen_nach_Muster
                         break;
                     }
 
-                case "lieferant":
+                case string when strMacro == ResourceStrings.GetCachedString(7356):
                     {
                         item1.SubItems.Add((QuantityBox.Value.ToString()));
                         item1.SubItems.Add((""));
@@ -122,7 +120,7 @@ namespace Referenzen_nach_Muster
                         break;
                     }
 
-                case "herstellerteilnummer":
+                case string when strMacro == ResourceStrings.GetCachedString(7618):
                     {
                         item1.SubItems.Add((""));
                         item1.SubItems.Add((LevelBox.Value.ToString()));
@@ -134,7 +132,7 @@ namespace Referenzen_nach_Muster
                         break;
                     }
 
-                case "lieferantenteilenummer":
+                case string when strMacro == ResourceStrings.GetCachedString(7479):
                     {
                         item1.SubItems.Add((""));
                         item1.SubItems.Add((LevelBox.Value.ToString()));
@@ -146,7 +144,7 @@ namespace Referenzen_nach_Muster
                         break;
                     }
 
-                case "dokumentnummer":
+                case string when strMacro == ResourceStrings.GetCachedString(7465):
                     {
                         item1.SubItems.Add((QuantityBox.Value.ToString()));
                         item1.SubItems.Add((LevelBox.Value.ToString()));
@@ -158,23 +156,23 @@ namespace Referenzen_nach_Muster
                         break;
                     }
 
-                case "AltValue":
+                case string when strMacro == ResourceStrings.GetCachedString(7322):
                     {
                         item1.SubItems.Add((""));
                         item1.SubItems.Add((""));
                         item1.SubItems.Add((""));
                         item1.SubItems.Add((""));
                         item1.SubItems.Add((NameBox.Text));
-                        // "AltValue" always stores the ignore flag as on, whatever the checkbox
+                        // The #7322 type always stores the ignore flag as on, whatever the checkbox
                         // shows.
                         item1.SubItems.Add(("eneu"));
                         item1.SubItems.Add((ResultBox.Text));
                         break;
                     }
 
-                // "Fusion" clears and locks the list, then still adds a row holding only the type
+                // The #7416 type clears and locks the list, then still adds a row holding only the type
                 // text.
-                case "Fusion":
+                case string when strMacro == ResourceStrings.GetCachedString(7416):
                     {
                         FileList.Items.Clear();
                         FileList.Enabled = false;
@@ -199,9 +197,9 @@ namespace Referenzen_nach_Muster
             // Selecting exactly one row deletes that row from the list.
             if (i == j)
             {
-                // With "Fusion" chosen, the list is cleared and unlocked first. It is then empty,
+                // With the #7416 type chosen, the list is cleared and unlocked first. It is then empty,
                 // so nothing is removed below.
-                if (ProfileCombo.SelectedItem != null && ProfileCombo.SelectedItem.ToString() == "Fusion")
+                if (ProfileCombo.SelectedItem != null && ProfileCombo.SelectedItem.ToString() == ResourceStrings.GetCachedString(7416))
                 {
                     PartNumberBox.Enabled = true;
                     FileList.Enabled = true;
@@ -295,7 +293,7 @@ namespace Referenzen_nach_Muster
                     return;
                 }
 
-                System.Data.DataTable dt = new System.Data.DataTable("Regeln");
+                System.Data.DataTable dt = new System.Data.DataTable("Regelsatz");
                 dt.ReadXml(ofd.FileName);
                 // The list is cleared before the rows are read. A failure part-way through leaves
                 // only the rows read so far.
@@ -357,7 +355,7 @@ namespace Referenzen_nach_Muster
                 alt_NewKontrAktiv = false;
                 NeuKontrolle = "";
 
-                // Only rows with exactly eight cells are read. Any other row, such as a "Fusion"
+                // Only rows with exactly eight cells are read. Any other row, such as a #7416
                 // row with just its type text, runs with the defaults set above: numbers 0, empty
                 // texts, the old-value check on and the new-value check off.
                 if (item.SubItems.Count == 8)

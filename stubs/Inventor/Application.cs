@@ -50,6 +50,8 @@ namespace Inventor
         public int Top => 0;
         public FileLocations FileLocations { get; } = new FileLocations();
         public FileManager FileManager { get; } = new FileManager();
+        /// <summary>Set: the host asks nothing and shows no dialog.</summary>
+        public bool SilentOperation { get; set; }
         public void CreateFileDialog(out FileDialog dialog) { dialog = new FileDialog(); }
     }
 
@@ -97,6 +99,8 @@ namespace Inventor
     {
         /// <summary>Host side: the version the session reports can be set (27 = 2023).</summary>
         public int Major { get; set; } = 27;
+        /// <summary>The release year the version is sold as (27 = 2023).</summary>
+        public string DisplayVersion => (1996 + Major).ToString();
     }
 
     public class GeneralOptions

@@ -136,11 +136,15 @@ namespace Inventor
         public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(ReferencedFile);
     }
 
+    /// <summary>A file that a view shows or (Apprentice) that a document references.</summary>
     public class ReferencedFileDescriptor
     {
-        internal ReferencedFileDescriptor(string fullFileName) { FullFileName = System.IO.Path.GetFullPath(fullFileName); }
-        public string FullFileName { get; }
+        private readonly FileDescriptor file;
+        internal ReferencedFileDescriptor(FileDescriptor file) { this.file = file; }
+        internal ReferencedFileDescriptor(string fullFileName) : this(new FileDescriptor(System.IO.Path.GetFullPath(fullFileName))) { }
+        public string FullFileName => file.FullFileName;
         public DocumentTypeEnum ReferencedDocumentType => Document.TypeOfFile(FullFileName);
+        public void ReplaceReference(string FullFileName) => file.ReplaceReference(FullFileName);
     }
 
     public class DocumentDescriptor
@@ -148,6 +152,7 @@ namespace Inventor
         private readonly ReferencedFileDescriptor file;
         internal DocumentDescriptor(ReferencedFileDescriptor file) { this.file = file; }
         public DocumentTypeEnum ReferencedDocumentType => file.ReferencedDocumentType;
+        public string FullDocumentName => file.FullFileName;
         /// <summary>The model, opened when its file is there; null when it is missing.</summary>
         public Document ReferencedDocument => System.IO.File.Exists(file.FullFileName) ? new Documents().Open(file.FullFileName, false) : null;
     }
