@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Beschreibt eine einzelne Regel.
 /// </summary>
-internal class SpreadsheetCursor
+internal class RuleEntry
 {
     private string _Name;
     private int _Versatz;
@@ -18,7 +18,7 @@ internal class SpreadsheetCursor
     /// <param name="Spaltennummer">Die Startposition.</param>
     /// <param name="offset">Der Schrittwert.</param>
     /// <param name="Spalte">Die Formatangabe.</param>
-    public SpreadsheetCursor(string Name, int Spaltennummer, int offset, string Spalte)
+    public RuleEntry(string Name, int Spaltennummer, int offset, string Spalte)
     {
         _Name = Name;
         _Versatz = offset;
@@ -30,7 +30,7 @@ internal class SpreadsheetCursor
     /// Erstellt eine neue Regel anhand einer Regeldefinition.
     /// </summary>
     /// <param name="Regel">Der zu erstellen Regel.</param>
-    public SpreadsheetCursor(string Regel)
+    public RuleEntry(string Regel)
     {
         // Expected form is two leading characters, then Name;Position;Step;Format. Anything after
         // the third ';' belongs to the format.

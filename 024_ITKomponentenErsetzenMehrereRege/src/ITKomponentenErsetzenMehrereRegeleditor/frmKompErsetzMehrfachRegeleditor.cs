@@ -395,9 +395,10 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
 			}
 			else
 			{
-				// Edit mode needs a selected row; the new row goes before it and the old row
-				// stays.
-				this.lviewErsetzungsregeln.Items.Insert(this.lviewErsetzungsregeln.SelectedIndices[0], listViewItem);
+				// Edit mode needs a selected row; the new row takes its place.
+				int index = this.lviewErsetzungsregeln.SelectedIndices[0];
+				this.lviewErsetzungsregeln.Items.RemoveAt(index);
+				this.lviewErsetzungsregeln.Items.Insert(index, listViewItem);
 			}
 			this.btn_RegelnSpeichern.Enabled = true;
 			// A non-empty Tag marks unsaved changes. FormClosing compares against it before asking
