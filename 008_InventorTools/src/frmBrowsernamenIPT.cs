@@ -755,7 +755,7 @@ namespace InventorTools
             frmKonfig frmKonfigActive = new frmKonfig(oApp, Utilities.BUTTON_BAUTEILE.ToString(), null, hwnd.ToString());
             string Name = ""; //CaptionActiveTabPage
             Name += (frmKonfig.TabPageListe.Formula3D).ToString();
-            frmKonfigActive.selectPage(Name);
+            frmKonfigActive.SpringeZurTabPage(Name);
             frmKonfigActive.ShowDialog();
             // The options are read again so that changes made in the settings dialog show up here.
             this.konfigLesen();

@@ -5,12 +5,6 @@ using System.Windows.Forms;
 
 using System.Data;
 
-using GGT = GemeinsameKlassen;
-using ITLib = GemeinsamDBTools;
-using ITKH = ITKonfigHelper;
-using ITH = InventorTools.ITHilfe;
-using ITA = InventorTools.ITAut;
-using stdole;
 using log4net;
 
 namespace InventorTools
@@ -43,7 +37,7 @@ namespace InventorTools
             // The caller must set dtFarbzuweisungen before showing the form; without it the dialog
             // reports this and closes at once.
             if (dtFarbzuweisungen == null) {
-                ITK.MessageBox1("Bitte Farben erst importieren.", "Nachricht");
+                MessageBox.Show("Bitte Farben erst importieren.", "Nachricht");
                 this.Close();
                 return;
             }
@@ -151,7 +145,7 @@ namespace InventorTools
         /// </summary>
         public static DataTable FarbzuweisungenImportieren()
         {
-            System.String dataExeFolder = GGT.clsDirectoryHandling.GIT_ExectuingDirectory();
+            System.String dataExeFolder = Path.GetDirectoryName(typeof(frmBohrungsFavFarbenVerwalten).Assembly.Location);
             System.String dataExeDataFile = System.IO.Path.Combine(dataExeFolder, "FarbzuweisungenConfig.xml");
 
             // Create a new DataTable.
@@ -297,7 +291,7 @@ namespace InventorTools
 
         public static void FarbzuweisungenExportieren(DataTable dtFarbzuweisungen)
         { 
-            String ExeFolder = GGT.clsDirectoryHandling.GIT_ExectuingDirectory();
+            String ExeFolder = Path.GetDirectoryName(typeof(frmBohrungsFavFarbenVerwalten).Assembly.Location);
 
             String knstrcFarbconfigUserPath = System.IO.Path.Combine(ExeFolder, "FarbzuweisungenConfig.xml");
 
@@ -308,12 +302,12 @@ namespace InventorTools
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ITKH.ShowHelp(this);
+            ITHilfe.Anzeigen(this.Text);
         }
 
         private void frmFILookup_HelpRequested(object sender, HelpEventArgs e)
         {
-            ITKH.ShowHelp(this);
+            ITHilfe.Anzeigen(this.Text);
         }
 
         private void btnFarbenExportieren_Click(object sender, EventArgs e)

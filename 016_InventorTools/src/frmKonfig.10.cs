@@ -18,7 +18,7 @@ namespace InventorTools
                 isLoaded = false;
                 string xmlFile = StringResourceLoader.GetString(8136);
                 bool isDefault = false;
-                bool.TryParse(IniFile.Read(settingsTable, string.Concat(KONFIGNAME, xmlFile, StringResourceLoader.GetString(8152))), out isDefault);
+                bool.TryParse(cITKonfig.ZeileEnthält(settingsTable, string.Concat(KONFIGNAME, xmlFile, StringResourceLoader.GetString(8152))), out isDefault);
                 if (isDefault)
                 {
                     lblDefaultxmlFile.Text = StringResourceLoader.GetString(8117);
@@ -101,7 +101,7 @@ namespace InventorTools
                 // Sorting once before merging means the saved values are applied to rows that are
                 // already ordered by the sort key.
                 myDataTable = dv.ToTable();
-                string file3 = IniFile.Read(settingsTable, string.Concat(KONFIGNAME, StringResourceLoader.GetString(7961)));
+                string file3 = cITKonfig.ZeileEnthält(settingsTable, string.Concat(KONFIGNAME, StringResourceLoader.GetString(7961)));
                 if (!string.IsNullOrEmpty(file3))
                 {
                     BlechEigenschaftenIniZeileLesen(file3, myDataTable);
@@ -193,13 +193,13 @@ namespace InventorTools
         {
             // Every unit control follows checkBox528, so they are all either active or inactive
             // together.
-            control731.Enabled = checkBox528.Checked;
+            checkBox731.Enabled = checkBox528.Checked;
             comboBox729.Enabled = checkBox528.Checked;
-            control727.Enabled = checkBox528.Checked;
+            checkBox727.Enabled = checkBox528.Checked;
             checkBox730.Enabled = checkBox528.Checked;
-            control726.Enabled = checkBox528.Checked;
-            control725.Enabled = checkBox528.Checked;
-            control724.Enabled = checkBox528.Checked;
+            radioButton726.Enabled = checkBox528.Checked;
+            radioButton725.Enabled = checkBox528.Checked;
+            radioButton724.Enabled = checkBox528.Checked;
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace InventorTools
                 }
 
                 // The whole list is written as one value. Rows skipped above are not part of it.
-                ConfigIniLibrary.IniValueWrite(settingsTable, string.Concat(KONFIGNAME, StringResourceLoader.GetString(6711)), dataForm);
+                cITKonfig.ZeileAktualisieren(settingsTable, string.Concat(KONFIGNAME, StringResourceLoader.GetString(6711)), dataForm);
 
                 // The sender must be the TabPage. Any other sender throws here and ends in the
                 // error message box.

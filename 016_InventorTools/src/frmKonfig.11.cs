@@ -120,7 +120,7 @@ namespace InventorTools
                 isLoaded = false;
                 string schluessel = StringResourceLoader.GetString(6967);
                 // A missing or unparsable setting leaves istUm false, so the red label is shown.
-                bool.TryParse(IniFile.ReadValue(settingsTable, KONFIGNAME + schluessel + StringResourceLoader.GetString(6919)), out istUm);
+                bool.TryParse(cITKonfig.ZeileEnthält(settingsTable, KONFIGNAME + schluessel + StringResourceLoader.GetString(6919)), out istUm);
                 if (istUm)
                 {
                     label406.Text = StringResourceLoader.GetString(6940);

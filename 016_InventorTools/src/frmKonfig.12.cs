@@ -30,7 +30,7 @@ namespace InventorTools
             // the end of the load.
             isLoaded = false;
             //Lese dt_commands vom Nutzerbereich ein.
-            string dir_konfig = IniFile.Read(settingsTable, KONFIGNAME + StringResourceLoader.GetString(6062));
+            string dir_konfig = cITKonfig.ZeileEnthält(settingsTable, KONFIGNAME + StringResourceLoader.GetString(6062));
             DataTable dt_commands = new DataTable("dt_commands");
             dt_commands.Columns.Add(StringResourceLoader.GetString(6040), typeof(System.String));
             dt_commands.Columns.Add(StringResourceLoader.GetString(6109), typeof(System.String));
@@ -48,7 +48,7 @@ namespace InventorTools
             dt_configuration.Columns.Add("index", typeof(System.String));
             dt_configuration.Columns.Add("spinner", typeof(System.String));
             dt_configuration.Columns.Add("description", typeof(System.String));
-            dir_konfig = IniFile.Read(settingsTable, KONFIGNAME + StringResourceLoader.GetString(5935));
+            dir_konfig = cITKonfig.ZeileEnthält(settingsTable, KONFIGNAME + StringResourceLoader.GetString(5935));
             if (!String.IsNullOrEmpty(dir_konfig))
             {
                 dir_konfig = HttpUtility.HtmlDecode(dir_konfig);
@@ -189,7 +189,7 @@ namespace InventorTools
                 // The XML is HTML-encoded so that angle brackets and line breaks fit in a single
                 // settings value.
                 str = HttpUtility.HtmlEncode(str);
-                IniFile.Write(settingsTable, KONFIGNAME + StringResourceLoader.GetString(4112), str);
+                cITKonfig.ZeileAktualisieren(settingsTable, KONFIGNAME + StringResourceLoader.GetString(4112), str);
             }
 
             using (StringWriter stringWriter = new StringWriter())
@@ -197,7 +197,7 @@ namespace InventorTools
                 dataTable1.WriteXml(stringWriter, XmlWriteMode.IgnoreSchema);
                 string str = stringWriter.ToString();
                 str = HttpUtility.HtmlEncode(str);
-                IniFile.Write(settingsTable, KONFIGNAME + StringResourceLoader.GetString(4546), str);
+                cITKonfig.ZeileAktualisieren(settingsTable, KONFIGNAME + StringResourceLoader.GetString(4546), str);
             }
 
             // The control values are stored only after both tables have been written.
@@ -385,7 +385,7 @@ namespace InventorTools
         /// <param name="e"></param>
         private void SaveCommandTable(object sender, EventArgs e)
         {
-            string dir_konfig = IniFile.Read(settingsTable, KONFIGNAME + StringResourceLoader.GetString(4538));
+            string dir_konfig = cITKonfig.ZeileEnthält(settingsTable, KONFIGNAME + StringResourceLoader.GetString(4538));
             DataTable dataTable1 = new DataTable(StringResourceLoader.GetString(4452));
             dataTable1.Columns.Add(StringResourceLoader.GetString(4430), typeof(System.String));
             dataTable1.Columns.Add(StringResourceLoader.GetString(4477), typeof(System.String));
@@ -395,7 +395,7 @@ namespace InventorTools
                 StringReader stringReader = new StringReader(dir_konfig);
                 dataTable1.ReadXml(stringReader);
             }
-            string dir_konfig2 = IniFile.Read(settingsTable, KONFIGNAME + StringResourceLoader.GetString(4440));
+            string dir_konfig2 = cITKonfig.ZeileEnthält(settingsTable, KONFIGNAME + StringResourceLoader.GetString(4440));
             DataTable dataTable2 = new DataTable(StringResourceLoader.GetString(4377));
             dataTable2.Columns.Add(StringResourceLoader.GetString(4848), typeof(System.String));
             dataTable2.Columns.Add(StringResourceLoader.GetString(4360), typeof(System.String));
@@ -405,7 +405,7 @@ namespace InventorTools
                 StringReader stringReader1 = new StringReader(dir_konfig2);
                 dataTable2.ReadXml(stringReader1);
             }
-            IniFile.Read(settingsTable, KONFIGNAME + StringResourceLoader.GetString(4801));
+            cITKonfig.ZeileEnthält(settingsTable, KONFIGNAME + StringResourceLoader.GetString(4801));
         }
 
         /// <summary>

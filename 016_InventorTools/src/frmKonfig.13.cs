@@ -337,7 +337,7 @@ namespace InventorTools
 
             // The count is written first so a reader knows how many numbered entries follow.
             int count = comboBox1.Items.Count;
-            KonfigHelper.SetValue(settingsTable, StringResourceLoader.GetString(26800), count.ToString());
+            cITKonfig.ZeileAktualisieren(settingsTable, StringResourceLoader.GetString(26800), count.ToString());
 
             // Old entries are deleted and the deletion committed before rewriting. Without this,
             // entries beyond a shrunken list would survive. For example, going from 5 items to 3
@@ -354,17 +354,17 @@ namespace InventorTools
                 string item = (string)comboBox1.Items[i];
                 // The index is formatted with a fixed format string so keys stay uniform across
                 // writes.
-                KonfigHelper.SetValue(settingsTable, StringResourceLoader.GetString(26776) + i.ToString(StringResourceLoader.GetString(26724)), item);
+                cITKonfig.ZeileAktualisieren(settingsTable, StringResourceLoader.GetString(26776) + i.ToString(StringResourceLoader.GetString(26724)), item);
             }
 
             Properties.Settings.Default.Konfigname = KONFIGNAME;
             Properties.Settings.Default.Save();
 
-            KonfigHelper.SetValue(settingsTable, StringResourceLoader.GetString(26705), radioButton45.Checked.ToString());
-            KonfigHelper.SetValue(settingsTable, StringResourceLoader.GetString(26735), checkBox414.Checked.ToString());
+            cITKonfig.ZeileAktualisieren(settingsTable, StringResourceLoader.GetString(26705), radioButton45.Checked.ToString());
+            cITKonfig.ZeileAktualisieren(settingsTable, StringResourceLoader.GetString(26735), checkBox414.Checked.ToString());
             // The table is written only after all values are set, so one write holds the whole
             // state.
-            KonfigHelper.WriteTable(StringResourceLoader.GetString(26751), settingsTable);
+            cITKonfig.SchreibeTabelle(StringResourceLoader.GetString(26751), settingsTable);
 
             button4.Enabled = false;
         }

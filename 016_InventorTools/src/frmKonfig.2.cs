@@ -124,7 +124,7 @@ namespace InventorTools
           comboBox1.Text = KONFIGNAME;
         }
 
-        settingsTable = ITSheduler.ITDb.GetSettings(StringResourceLoader.GetString(8941));
+        settingsTable = cITKonfig.LeseTabelle(StringResourceLoader.GetString(8941));
 
         // Only the first tab page is filled here, and it is keyed by that page's Name.
         LoadControlValues(mainTabs.TabPages[0], mainTabs.TabPages[0].Name, settingsTable, KONFIGNAME);

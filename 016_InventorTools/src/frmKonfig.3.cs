@@ -137,7 +137,7 @@ namespace InventorTools
                 }
 
                 KONFIGNAME = comboBox1.Text;
-                settingsTable = KonfigTabellen.Laden(StringResourceLoader.GetString(12513));
+                settingsTable = cITKonfig.LeseTabelle(StringResourceLoader.GetString(12513));
                 mainTabs.SelectedTab.Refresh();
             }
             catch
@@ -186,7 +186,7 @@ namespace InventorTools
 
                 KONFIGNAME = comboBox1.Text;
                 currentTabIndex = comboBox1.SelectedIndex;
-                settingsTable = KonfigTabellen.Laden(StringResourceLoader.GetString(12780));
+                settingsTable = cITKonfig.LeseTabelle(StringResourceLoader.GetString(12780));
                 // Only the visible tab is reloaded, chosen by its Name. Other tabs refresh their
                 // contents when they are entered.
                 TabPage tabPage = mainTabs.SelectedTab;
@@ -281,13 +281,13 @@ namespace InventorTools
                     if (new AuthorizationChecker(StringResourceLoader.GetString(13085)).ist_autorisiert(StringResourceLoader.GetString(3315),
                             StringResourceLoader.GetString(3325), ""))
                     {
-                        button702.Visible = false;
+                        button15.Visible = false;
                     }
                     else
                     {
                         MessageBox.Show(this, StringResourceLoader.GetString(3270), Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        button702.Visible = true;
-                        toolTip494.SetToolTip(button702, StringResourceLoader.GetString(3251));
+                        button15.Visible = true;
+                        toolTip494.SetToolTip(button15, StringResourceLoader.GetString(3251));
                     }
                 }
                 else if (status == StringResourceLoader.GetString(3222))
@@ -322,8 +322,8 @@ namespace InventorTools
 
                     code = -code;
                     Clipboard.SetText(code.ToString());
-                    button702.Visible = true;
-                    toolTip494.SetToolTip(button702, StringResourceLoader.GetString(3251));
+                    button15.Visible = true;
+                    toolTip494.SetToolTip(button15, StringResourceLoader.GetString(3251));
                 }
             }
             catch (Exception ex)
@@ -339,7 +339,7 @@ namespace InventorTools
         private void CheckProjectConsistency(object sender, EventArgs e)
         {
             KONFIGNAME = comboBox1.Text;
-            settingsTable = KonfigTabellen.Laden(StringResourceLoader.GetString(3127));
+            settingsTable = cITKonfig.LeseTabelle(StringResourceLoader.GetString(3127));
             // Project list rows are sorted by their key in column 0, so ProjekteInListe follows
             // key order. Column 1 holds the project name.
             DataRow[] projectRows = settingsTable.Select(StringResourceLoader.GetString(3081))
@@ -416,7 +416,7 @@ namespace InventorTools
             MessageBox.Show(this, StringResourceLoader.GetString(3549), Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // The repaired table is saved under the same resource name it was loaded from, and
             // then the dialog closes, so no stale controls keep the old list.
-            KonfigTabellen.Speichern(StringResourceLoader.GetString(3127), settingsTable);
+            cITKonfig.SchreibeTabelle(StringResourceLoader.GetString(3127), settingsTable);
             Close();
         }
     }

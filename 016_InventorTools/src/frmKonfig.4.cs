@@ -130,9 +130,9 @@ namespace InventorTools
                     // löschen der Konfiguration in der Auswahlliste
                     comboBox1.Items.Remove(sKonfig);
 
-                    KonfigHelper.LoescheKonfiguration(StringResourceLoader.GetString(3640), sKonfig);
+                    cITKonfig.LöscheKonfiguration(StringResourceLoader.GetString(3640), sKonfig);
                     // The table is reread after deletion so settingsTable matches what was stored.
-                    settingsTable = KonfigHelper.LeseTabelle(StringResourceLoader.GetString(3640));
+                    settingsTable = cITKonfig.LeseTabelle(StringResourceLoader.GetString(3640));
 
                     button4.Enabled = true;
                     button4.Focus();
@@ -172,8 +172,8 @@ namespace InventorTools
 
             try
             {
-                sPfad = KonfigHelper.GetKonfigPfad(inventorApp, StringResourceLoader.GetString(3959));
-                daTabelle = KonfigHelper.LeseDatei(StringResourceLoader.GetString(3959), sPfad);
+                sPfad = cITKonfig.AktuellerKonfigurationsnameEinlesen(inventorApp, StringResourceLoader.GetString(3959));
+                daTabelle = cITKonfig.LeseTabelle(StringResourceLoader.GetString(3959), sPfad);
                 sAbschnitt = StringResourceLoader.GetString(3913);
 
                 // Entries 1 to 21 are read for comboBox48 and inserted from index 3 on, after the
@@ -181,7 +181,7 @@ namespace InventorTools
                 // index.
                 for (i = 1; i < 22; i++)
                 {
-                    sWert = IniFile.ReadValue(daTabelle, string.Concat(new string[] { sPfad, sAbschnitt, StringResourceLoader.GetString(3929), i.ToString(), StringResourceLoader.GetString(3890) }));
+                    sWert = cITKonfig.ZeileEnthält(daTabelle, string.Concat(new string[] { sPfad, sAbschnitt, StringResourceLoader.GetString(3929), i.ToString(), StringResourceLoader.GetString(3890) }));
                     if (sWert != "")
                     {
                         // Insert throws if the index is past the current item count, which ends
@@ -194,7 +194,7 @@ namespace InventorTools
                 // after the first three fixed items of comboBox47 and comboBox46.
                 for (j = 1; j < 23; j++)
                 {
-                    sWert = IniFile.ReadValue(daTabelle, string.Concat(new string[] { sPfad, sAbschnitt, StringResourceLoader.GetString(3929), j.ToString(), StringResourceLoader.GetString(3890) }));
+                    sWert = cITKonfig.ZeileEnthält(daTabelle, string.Concat(new string[] { sPfad, sAbschnitt, StringResourceLoader.GetString(3929), j.ToString(), StringResourceLoader.GetString(3890) }));
                     if (sWert != "")
                     {
                         comboBox47.Items.Insert(j + 3, sWert);

@@ -41,7 +41,7 @@ namespace InventorTools
                 else
                 {
                     SettingsPanel panel = new SettingsPanel();
-                    gb = panel.CreateGroupBox(this);
+                    gb = panel.CreateFolderGroupBox(this);
 
                     foreach (Control c in gb.Controls)
                     {
@@ -121,7 +121,7 @@ namespace InventorTools
                 else
                 {
                     SettingsPanel panel = new SettingsPanel();
-                    gb = panel.CreateGroupBox(this);
+                    gb = panel.CreateFolderGroupBox(this);
 
                     foreach (Control c in gb.Controls)
                     {
@@ -194,7 +194,7 @@ namespace InventorTools
                 else
                 {
                     SettingsPanel panel = new SettingsPanel();
-                    gb = panel.CreateExtraGroupBox(this);
+                    gb = panel.CreateFileNameGroupBox(this);
 
                     foreach (Control c in gb.Controls)
                     {
@@ -209,7 +209,7 @@ namespace InventorTools
                     gb.Name = tabP.Name + "_gbx";
                     tabP.Controls.Add(gb);
 
-                    gb2 = panel.CreateGroupBox(this);
+                    gb2 = panel.CreateFolderGroupBox(this);
 
                     foreach (Control c in gb2.Controls)
                     {
@@ -286,7 +286,7 @@ namespace InventorTools
                 }
                 else
                 {
-                    gb = panel.CreateGroupBox(this);
+                    gb = panel.CreateFolderGroupBox(this);
 
                     foreach (Control c in gb.Controls)
                     {
@@ -335,7 +335,7 @@ namespace InventorTools
             // to true only at the end.
             isLoaded = false;
 
-            string s = IniFile.ReadValue(settingsTable, KONFIGNAME + ".csv");
+            string s = cITKonfig.ZeileEnthält(settingsTable, KONFIGNAME + ".csv");
             // The grid is cleared even when no stored text exists, so it never keeps rows from an
             // earlier load.
             dt_DB.Rows.Clear();

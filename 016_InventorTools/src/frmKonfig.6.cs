@@ -85,7 +85,7 @@ namespace InventorTools
 			}
 			// All rows are written as one value under KONFIGNAME+"Col", which replaces any earlier
 			// value.
-			settingsTable.SchreibeRegister((string)(KONFIGNAME+"Col"),(string)(M));
+			cITKonfig.ZeileAktualisieren(settingsTable,(string)(KONFIGNAME+"Col"),(string)(M));
 		}
 		
 		/// <summary>
@@ -231,11 +231,11 @@ namespace InventorTools
 			if(stlConfigTextBox.Text=="Standard"){
 				stlConfigTextBox.Clear();
 			}
-			DalroTor.ITHilfe.frmStlConfig frm = new DalroTor.ITHilfe.frmStlConfig(stlConfigTextBox.Text);
+			frmStlConfig frm = new frmStlConfig(stlConfigTextBox.Text);
 			// Only OK takes frm.Pfad. Cancel keeps the box as it is, which stays empty if
 			// "Standard" was cleared.
 			if (frm.ShowDialog(this) == DialogResult.OK) {
-				stlConfigTextBox.Text= frm.Pfad;
+				stlConfigTextBox.Text= frm.Config;
 			}
 		}
 		

@@ -1,8 +1,8 @@
 using System;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
-using InventorTools.MY;
-using static InventorTools.Konfigzeug;
+using static InventorTools.cITKonfig;
 
 namespace InventorTools;
 
@@ -120,13 +120,13 @@ public partial class frmKonfig : Form
         if ((spalte == 1 || spalte == 2) && e.Control is TextBox)
         {
             var eingabe = (TextBox)e.Control;
-            ControlChecks.NumericFilter.Attach(eingabe);
+            new TextBoxNumbersOnly(eingabe, true, eingabe.MaxLength);
         }
     }
 
     private void OpenPrintSizeAssistant(object sender, EventArgs e)
     {
-        var fbs = new frmDruckgrößenassistent(ControlChecks.Str2Contr(mainTabs.Controls, StringResourceLoader.GetString(1824)));
+        var fbs = new frmDruckgrößenassistent(mainTabs.Controls.Find(StringResourceLoader.GetString(1824), true).FirstOrDefault());
         fbs.ShowDialog();
     }
 
@@ -165,18 +165,18 @@ public partial class frmKonfig : Form
     private void OnSettingsTabEnter(object sender, EventArgs e)
     {
         var s = (TabPage)sender;
-        progressBar1.Value = progressBar1.Minimum = 0;
+        progressBar344.Value = progressBar344.Minimum = 0;
         // Five steps per printer is the progress range; each list rebuild and each group box also
         // advance it by one.
-        progressBar1.Maximum = 5 * PrinterSettings.InstalledPrinters.Count;
-        progressBar1.Step = 1;
-        progressBar1.Visible = true;
-        progressBar1.Refresh();
+        progressBar344.Maximum = 5 * PrinterSettings.InstalledPrinters.Count;
+        progressBar344.Step = 1;
+        progressBar344.Visible = true;
+        progressBar344.Refresh();
         System.Windows.Forms.Application.DoEvents();
         // isLoaded stays false while lists and values are loaded, and is set true only after
         // everything is loaded.
         isLoaded = false;
-        foreach (Control con in printerTab.Controls)
+        foreach (Control con in Drucken.Controls)
         {
             if (con is GroupBox)
             {
@@ -193,7 +193,7 @@ public partial class frmKonfig : Form
                     foreach (string drucker in PrinterSettings.InstalledPrinters)
                     {
                         liste.Items.Add(drucker);
-                        progressBar1.PerformStep();
+                        progressBar344.PerformStep();
                     }
 
                     // A trailing empty entry lets a saved empty value be matched and selected.
@@ -202,7 +202,7 @@ public partial class frmKonfig : Form
 
                 System.Windows.Forms.Application.DoEvents();
                 string schluessel = string.Concat(StringResourceLoader.GetString(210), Feldname);
-                string gespeichert = ReadValue(settingsTable, KONFIGNAME + StringResourceLoader.GetString(204) + schluessel + StringResourceLoader.GetString(204) + listenname);
+                string gespeichert = ZeileEnthält(settingsTable, KONFIGNAME + StringResourceLoader.GetString(204) + schluessel + StringResourceLoader.GetString(204) + listenname);
                 foreach (string eintrag in liste.Items)
                 {
                     // The saved printer name is matched case-insensitively; if nothing matches, no
@@ -217,12 +217,12 @@ public partial class frmKonfig : Form
                 if (liste.SelectedItem != null)
                     PopulatePrinterCombo(liste, Feldname);
                 LoadControlValues(con, con.Name, settingsTable, KONFIGNAME);
-                progressBar1.PerformStep();
+                progressBar344.PerformStep();
                 System.Windows.Forms.Application.DoEvents();
             }
         }
 
-        progressBar1.Visible = false;
+        progressBar344.Visible = false;
         LoadControlValues(s, s.Name, settingsTable, KONFIGNAME);
         isLoaded = true;
     }
@@ -337,24 +337,24 @@ public partial class frmKonfig : Form
         if (Limit >= combo.Items.Count - 9)
             Limit = -9 + combo.Items.Count - 1 - combo.SelectedIndex;
         string schluessel = string.Concat(StringResourceLoader.GetString(11), Feldname);
-        WriteValue(settingsTable, KONFIGNAME + StringResourceLoader.GetString(23) + schluessel + StringResourceLoader.GetString(21) + Feldname, Limit.ToString());
+        ZeileAktualisieren(settingsTable, KONFIGNAME + StringResourceLoader.GetString(23) + schluessel + StringResourceLoader.GetString(21) + Feldname, Limit.ToString());
     }
 
     private void EditPlotMarkerSettings(object sender, EventArgs e)
     {
         cPlotmarkierungEinstellungen pe = Plotmarkierung.LeseKonfig(inventorApp);
-        // The current configuration is written before the dialog opens; afterwards settingsTable
-        // takes the path returned in pe.
-        Plotmarkierung.SchreibeKonfig(pe, settingsTable, KONFIGNAME);
         var argfrmPlotmarkierung = new frmPlotmarkierung(inventorApp, StringResourceLoader.GetString(487));
         argfrmPlotmarkierung.ShowDialog(ref pe);
+        // The settings as the dialog left them are written into the configuration table, which
+        // settingsTable then takes from pe.
+        Plotmarkierung.SchreibeKonfig(pe, settingsTable, KONFIGNAME);
         settingsTable = pe.Pfad;
     }
 
     private void ApplyTabSettings2(object sender, EventArgs e)
     {
         var s = (TabPage)sender;
-        foreach (Control con in printerTab.Controls)
+        foreach (Control con in Drucken.Controls)
         {
             if (con is GroupBox)
             {

@@ -21,7 +21,7 @@ namespace InventorTools
 
                 // The template path is read from the settings table. When it is empty, the lists
                 // keep their contents, but the saved field values below are still restored.
-                var konfigPfad = IniFile.GetValue(settingsTable, KONFIGNAME + StringResourceLoader.GetString(509));
+                var konfigPfad = cITKonfig.ZeileEnthält(settingsTable, KONFIGNAME + StringResourceLoader.GetString(509));
                 if (!(string.IsNullOrEmpty(konfigPfad)))
                 {
                     if (System.IO.File.Exists(konfigPfad))
@@ -77,9 +77,9 @@ namespace InventorTools
                     // Assumes the event comes from a TabPage. Any other sender throws here and
                     // ends up in the error message below.
                     TabPage tp = (TabPage)sender;
-                    // Group boxes on tabPage758 are restored before the sending tab, so values the
+                    // Group boxes on flowPanel758 are restored before the sending tab, so values the
                     // tab loads itself come last.
-                    foreach (Control ctr in tabPage758.Controls)
+                    foreach (Control ctr in flowPanel758.Controls)
                     {
                         if (ctr is GroupBox)
                             this.LoadControlValues(ctr, ctr.Name, settingsTable, KONFIGNAME);
@@ -184,8 +184,8 @@ namespace InventorTools
             // The current setting is saved and replaced for the duration of the open, then written
             // back at the end. That write-back is reached only if the open and both loops
             // complete.
-            string savedValue = IniFile.ReadValue(StringResourceLoader.GetString(948), KONFIGNAME + keySuffix + StringResourceLoader.GetString(910));
-            IniFile.WriteValue(StringResourceLoader.GetString(948), KONFIGNAME + keySuffix + StringResourceLoader.GetString(910), StringResourceLoader.GetString(869));
+            string savedValue = cITKonfig.LeseZeile(StringResourceLoader.GetString(948), KONFIGNAME + keySuffix + StringResourceLoader.GetString(910));
+            cITKonfig.SchreibeZeile(StringResourceLoader.GetString(948), KONFIGNAME + keySuffix + StringResourceLoader.GetString(910), StringResourceLoader.GetString(869));
 
             DrawingDocument drawingDoc = (DrawingDocument)inventorApp.Documents.Open(fileName, false);
             comboBox487.Items.Clear();
@@ -211,7 +211,7 @@ namespace InventorTools
                 comboBox506.Items.Add(rbd.Name);
             }
 
-            IniFile.WriteValue(StringResourceLoader.GetString(948), KONFIGNAME + keySuffix + StringResourceLoader.GetString(910), savedValue);
+            cITKonfig.SchreibeZeile(StringResourceLoader.GetString(948), KONFIGNAME + keySuffix + StringResourceLoader.GetString(910), savedValue);
         }
 
         private void ClearTemplatePath(object sender, EventArgs e)

@@ -1,20 +1,15 @@
 using System;
 using System.Windows.Forms;
-using ExceptionExtensions;
 using ITLib;
-using UiTools;
-using DalroTor.ITAut;
-using DalroTor.ITHilfe;
 using InventorTools;
 using Inventor;
-using Konfigurationen.ItKonfigurationen;
 
 namespace InventorTools
 {
 	public partial class frmKonfig
 	{
 		/// <summary>
-		/// Validates the enabled option groups, then saves each GroupBox on panel758 and the
+		/// Validates the enabled option groups, then saves each GroupBox on flowPanel758 and the
 		/// sending page itself. isDirty is cleared first and set back to true on any failed check,
 		/// so a rejected save leaves the page marked unsaved.
 		/// </summary>
@@ -123,7 +118,7 @@ namespace InventorTools
 			// sender must be the TabPage being saved; any other sender throws an
 			// InvalidCastException here.
 			var tp = (TabPage)sender;
-			foreach (Control c in panel758.Controls)
+			foreach (Control c in flowPanel758.Controls)
 			{
 				if (c is GroupBox)
 				{
@@ -268,7 +263,7 @@ namespace InventorTools
 			wert = false;
 			// If the value is missing or not a valid bool, TryParse leaves wert false, so the log
 			// is hidden by default.
-			bool.TryParse(IniFile.ReadValue(settingsTable, KONFIGNAME + StringResourceLoader.GetString(7501)), out wert);
+			bool.TryParse(cITKonfig.ZeileEnthält(settingsTable, KONFIGNAME + StringResourceLoader.GetString(7501)), out wert);
 			fF.ProtokollZeigen = wert;
 			// When the dialog is cancelled, neither the colour assignments nor the log setting are
 			// written.
@@ -278,7 +273,7 @@ namespace InventorTools
 			}
 			frmBohrungsFavFarbenVerwalten.FarbzuweisungenExportieren(fF.dtFarbzuweisungen);
 			wert = fF.ProtokollZeigen;
-			IniFile.WriteValue(settingsTable, KONFIGNAME + StringResourceLoader.GetString(7501), wert.ToString());
+			cITKonfig.ZeileAktualisieren(settingsTable, KONFIGNAME + StringResourceLoader.GetString(7501), wert.ToString());
 			bool wasEnabled = button4.Enabled;
 			button4.Enabled = true;
 			button4.PerformClick();

@@ -25,7 +25,7 @@ namespace InventorTools
 
             bool Data;
 
-            string Wert = AktuelleKonfig.GetValue(KonfigName + "." + Bereich + "." + "Layout");
+            string Wert = cITKonfig.ZeileEnthält(AktuelleKonfig, KonfigName + "." + Bereich + "." + "Layout");
             if (Boolean.TryParse(Wert, out Data))
             {
                 rb_Layout2.Checked = Data;
@@ -34,12 +34,12 @@ namespace InventorTools
             {
                 rb_Layout2.Checked = false;
             }
-            txt_Format.Text = AktuelleKonfig.GetValue(KonfigName + "." + Bereich + "." + "FormatZahl");
-            txt_TrennZeichenZahlen.Text = AktuelleKonfig.GetValue(KonfigName + "." + Bereich + "." + "DezimalTrennzeichenZahlen");
-            txt_Vorsilbe.Text = AktuelleKonfig.GetValue(KonfigName + "." + Bereich + "." + "Präfix");
+            txt_Format.Text = cITKonfig.ZeileEnthält(AktuelleKonfig, KonfigName + "." + Bereich + "." + "FormatZahl");
+            txt_TrennZeichenZahlen.Text = cITKonfig.ZeileEnthält(AktuelleKonfig, KonfigName + "." + Bereich + "." + "DezimalTrennzeichenZahlen");
+            txt_Vorsilbe.Text = cITKonfig.ZeileEnthält(AktuelleKonfig, KonfigName + "." + Bereich + "." + "Präfix");
             // "ParameterStatt" and "Layout" drive the two radio buttons of one group, so whichever
             // is assigned last wins; a missing or unparsable value here selects layout 1.
-            Wert = AktuelleKonfig.GetValue(KonfigName + "." + Bereich + "." + "ParameterStatt");
+            Wert = cITKonfig.ZeileEnthält(AktuelleKonfig, KonfigName + "." + Bereich + "." + "ParameterStatt");
             if (Boolean.TryParse(Wert, out Data))
             {
                 rb_Layout1.Checked = Data;
@@ -48,10 +48,10 @@ namespace InventorTools
             {
                 rb_Layout1.Checked = true;
             }
-            txt_Layout2_Kürzel.Text = AktuelleKonfig.GetValue(KonfigName + "." + Bereich + "." + "Suffix");
+            txt_Layout2_Kürzel.Text = cITKonfig.ZeileEnthält(AktuelleKonfig, KonfigName + "." + Bereich + "." + "Suffix");
             // An empty value keeps the designer default (checked); any non-empty value that is not
             // a boolean also yields checked.
-            Wert = AktuelleKonfig.GetValue(KonfigName + "." + Bereich + "." + "ModelNameUseFE");
+            Wert = cITKonfig.ZeileEnthält(AktuelleKonfig, KonfigName + "." + Bereich + "." + "ModelNameUseFE");
             if (Wert.Length > 0)
             {
                 if (Boolean.TryParse(Wert, out Data))
@@ -113,13 +113,13 @@ namespace InventorTools
             {
                 // Both radio states are saved separately, so "Layout" and "ParameterStatt" are
                 // always written as opposite values.
-                AktuelleKonfig.SetValue(KonfigName + "." + Bereich + "." + "Layout", Convert.ToString(rb_Layout2.Checked)); ;
-                AktuelleKonfig.SetValue(KonfigName + "." + Bereich + "." + "FormatZahl", txt_Format.Text);
-                AktuelleKonfig.SetValue(KonfigName + "." + Bereich + "." + "DezimalTrennzeichenZahlen", txt_TrennZeichenZahlen.Text);
-                AktuelleKonfig.SetValue(KonfigName + "." + Bereich + "." + "Präfix", txt_Vorsilbe.Text);
-                AktuelleKonfig.SetValue(KonfigName + "." + Bereich + "." + "ParameterStatt", Convert.ToString(rb_Layout1.Checked));
-                AktuelleKonfig.SetValue(KonfigName + "." + Bereich + "." + "Suffix", txt_Layout2_Kürzel.Text);
-                AktuelleKonfig.SetValue(KonfigName + "." + Bereich + "." + "ModelNameUseFE", Convert.ToString(chk_ModelNameUseFE.Checked));
+                cITKonfig.ZeileAktualisieren(AktuelleKonfig, KonfigName + "." + Bereich + "." + "Layout", Convert.ToString(rb_Layout2.Checked)); ;
+                cITKonfig.ZeileAktualisieren(AktuelleKonfig, KonfigName + "." + Bereich + "." + "FormatZahl", txt_Format.Text);
+                cITKonfig.ZeileAktualisieren(AktuelleKonfig, KonfigName + "." + Bereich + "." + "DezimalTrennzeichenZahlen", txt_TrennZeichenZahlen.Text);
+                cITKonfig.ZeileAktualisieren(AktuelleKonfig, KonfigName + "." + Bereich + "." + "Präfix", txt_Vorsilbe.Text);
+                cITKonfig.ZeileAktualisieren(AktuelleKonfig, KonfigName + "." + Bereich + "." + "ParameterStatt", Convert.ToString(rb_Layout1.Checked));
+                cITKonfig.ZeileAktualisieren(AktuelleKonfig, KonfigName + "." + Bereich + "." + "Suffix", txt_Layout2_Kürzel.Text);
+                cITKonfig.ZeileAktualisieren(AktuelleKonfig, KonfigName + "." + Bereich + "." + "ModelNameUseFE", Convert.ToString(chk_ModelNameUseFE.Checked));
 
             }
             return ergeb;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using DalroTor.ITKonfigHelper;
-using DalroTor.ITAut;
 
 namespace InventorTools
 {
@@ -127,8 +125,8 @@ namespace InventorTools
             // The preview sketch is removed on both cancel and OK, so it never stays on the sheet
             // after the dialog closes.
             if (this.m_PMarkerZeichSf != null)
-                CommonHelper.DeleteObject(this.m_PMarkerZeichSf);
-            CommonHelper_vsto.frmCloseSaveLocation(this);
+                this.m_PMarkerZeichSf.Delete();
+            this.Close();
         }
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -136,8 +134,8 @@ namespace InventorTools
             this.DialogWerteVonControlsInKonfigSpeichern();
 
             if (this.m_PMarkerZeichSf != null)
-                CommonHelper.DeleteObject(this.m_PMarkerZeichSf);
-            CommonHelper_vsto.frmCloseSaveLocation(this);
+                this.m_PMarkerZeichSf.Delete();
+            this.Close();
         }
         private void DialogWerteVonControlsInKonfigSpeichern() {
             // A setting is only assigned when its value differs, so an unchanged value never goes
@@ -157,9 +155,9 @@ namespace InventorTools
                 // Every index other than 0, including -1 for no selection, is treated as the right
                 // edge.
                 if (index == 0)
-                    this.m_PEinstSf.PosHorizontal = cPlotmarkierungEinstellungen.pHorizontalEnum.ganzLinks;
+                    this.m_PEinstSf.PosHorizontal = cPlotmarkierungEinstellungen.pHorizontalEnum.links;
                 else
-                    this.m_PEinstSf.PosHorizontal = cPlotmarkierungEinstellungen.pHorizontalEnum.ganzRechts;
+                    this.m_PEinstSf.PosHorizontal = cPlotmarkierungEinstellungen.pHorizontalEnum.rechts;
             }
             index = this.cmbVertikaleAusrichtung.SelectedIndex;
             if (index != (int)this.m_PEinstSf.PosVertikal)
@@ -183,10 +181,10 @@ namespace InventorTools
             // An index outside 0 to 3 leaves Drehung unchanged.
             switch (index)
             {
-                case 0: this.m_PEinstSf.Drehung = cPlotmarkierungEinstellungen.pDrehungEnum.Links_UeberKopf; break;
-                case 1: this.m_PEinstSf.Drehung = cPlotmarkierungEinstellungen.pDrehungEnum.Vertikal; break;
-                case 2: this.m_PEinstSf.Drehung = cPlotmarkierungEinstellungen.pDrehungEnum.Horizontal; break;
-                case 3: this.m_PEinstSf.Drehung = cPlotmarkierungEinstellungen.pDrehungEnum.Rechts_nichtUeberKopf; break;
+                case 0: this.m_PEinstSf.Drehung = cPlotmarkierungEinstellungen.pDrehungEnum.d0Grad; break;
+                case 1: this.m_PEinstSf.Drehung = cPlotmarkierungEinstellungen.pDrehungEnum.d90Grad; break;
+                case 2: this.m_PEinstSf.Drehung = cPlotmarkierungEinstellungen.pDrehungEnum.d180Grad; break;
+                case 3: this.m_PEinstSf.Drehung = cPlotmarkierungEinstellungen.pDrehungEnum.d270Grad; break;
             }
             // The checkbox and text values below are assigned every time, whether or not they
             // changed.
@@ -203,7 +201,7 @@ namespace InventorTools
             try {
                 Inventor.Document doc = this.m_InvAppSf.ActiveDocument;
                 if (doc is Inventor.DrawingDocument)
-                    oSheet = CommonHelper_vsto.getActiveSheet((Inventor.DrawingDocument)doc);
+                    oSheet = ((Inventor.DrawingDocument)doc).ActiveSheet;
             } catch { }
             // Nothing happens unless the active document is a drawing with a readable active
             // sheet. Any exception while looking up the sheet counts as no sheet.
@@ -214,12 +212,12 @@ namespace InventorTools
                 DialogWerteVonControlsInKonfigSpeichern();
                 // Only the most recent preview sketch is kept here, and that one is deleted when
                 // the dialog closes.
-                this.m_PMarkerZeichSf = DalroTor.Debug.cDBAssert.newDrawingSketch(this.m_PEinstSf, true);
+                this.m_PMarkerZeichSf = this.m_PEinstSf.SkizzeAnlegen(true);
             }
         }
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            CommonHelper_vsto.OpenHelp("_gdk_api_plotmarkierung_setup.htm");
+            ITHilfe.Anzeigen("_gdk_api_plotmarkierung_setup.htm");
         }
 
         protected override void Dispose(bool disposing)

@@ -16,6 +16,7 @@ namespace Inventor
         internal static readonly ApplicationAddIns ApplicationAddIns = new ApplicationAddIns();
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
+        internal static readonly DesignProject Project = new DesignProject();
     }
 
     [ProgId("Inventor.Application")]
@@ -30,6 +31,34 @@ namespace Inventor
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
+        public DocumentTypeEnum ActiveDocumentType => Session.Active?.DocumentType ?? DocumentTypeEnum.kUnknownDocumentObject;
+        public FileLocations FileLocations { get; } = new FileLocations();
+        public DesignProjectManager DesignProjectManager { get; } = new DesignProjectManager();
+        public UserInterfaceManager UserInterfaceManager { get; } = new UserInterfaceManager();
+        /// <summary>The host window's place on the screen (pixels); the host side sets it.</summary>
+        public int Left { get; set; }
+        public int Top { get; set; }
+        public int WindowLeft { get; set; }
+        public int WindowTop { get; set; }
+    }
+
+    /// <summary>The active project; the host side sets its file and folders (by default the current folder).</summary>
+    public class DesignProject
+    {
+        public string FullFileName { get; set; } = System.IO.Path.Combine(Environment.CurrentDirectory, "Default.ipj");
+        public string WorkspacePath { get; set; } = Environment.CurrentDirectory;
+        public string TemplatesPath { get; set; } = Environment.CurrentDirectory;
+    }
+
+    public class DesignProjectManager
+    {
+        public DesignProject ActiveDesignProject => Session.Project;
+    }
+
+    public class FileLocations
+    {
+        /// <summary>The active project file.</summary>
+        public string FileLocationsFile => Session.Project.FullFileName;
     }
 
     public class SoftwareVersion

@@ -8,6 +8,41 @@ namespace Inventor
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
         public Sheet ActiveSheet { get; } = new Sheet(42, 29.7);
         public DrawingStylesManager StylesManager { get; } = new DrawingStylesManager();
+        public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
+        public DrawingDefinitions<TitleBlockDefinition> TitleBlockDefinitions { get; } = new DrawingDefinitions<TitleBlockDefinition>();
+        public DrawingDefinitions<BorderDefinition> BorderDefinitions { get; } = new DrawingDefinitions<BorderDefinition>();
+
+        /// <summary>A line "TitleBlockDefinition|name" or "BorderDefinition|name" of the file names a definition; it is kept as written.</summary>
+        private protected override bool ReadLine(string kind, string rest)
+        {
+            if (kind == "TitleBlockDefinition") TitleBlockDefinitions.items.Add(new TitleBlockDefinition { Name = rest });
+            if (kind == "BorderDefinition") BorderDefinitions.items.Add(new BorderDefinition { Name = rest });
+            return base.ReadLine(kind, rest);
+        }
+    }
+
+    public class DrawingSettings
+    {
+        /// <summary>While true, the views of the drawing are not brought up to date.</summary>
+        public bool DeferUpdates { get; set; }
+    }
+
+    public class DrawingDefinitions<T> : System.Collections.IEnumerable
+    {
+        internal readonly System.Collections.Generic.List<T> items = new System.Collections.Generic.List<T>();
+        public int Count => items.Count;
+        public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class TitleBlockDefinition
+    {
+        public string Name { get; internal set; }
+        public DrawingSketch Sketch { get; } = new DrawingSketches().Add();
+    }
+
+    public class BorderDefinition
+    {
+        public string Name { get; internal set; }
     }
 
     public class Sheet
@@ -39,13 +74,17 @@ namespace Inventor
         public string Name { get; set; }
         internal bool IsEditing { get; private set; }
         public TextBoxes TextBoxes { get; }
+        /// <summary>Lines and images: none, since no geometry is drawn here.</summary>
+        public System.Collections.Generic.List<SketchLine> SketchLines { get; } = new System.Collections.Generic.List<SketchLine>();
+        public System.Collections.Generic.List<SketchImage> SketchImages { get; } = new System.Collections.Generic.List<SketchImage>();
         public void Edit() => IsEditing = true;
         public void ExitEdit() => IsEditing = false;
         public void Delete() => parentList.items.Remove(this);
     }
 
-    public class TextBoxes
+    public class TextBoxes : System.Collections.IEnumerable
     {
+        public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
         private readonly System.Collections.Generic.List<TextBox> items = new System.Collections.Generic.List<TextBox>();
         private readonly DrawingSketch parent;
         internal TextBoxes(DrawingSketch parent) { this.parent = parent; }
@@ -68,6 +107,23 @@ namespace Inventor
         public double Rotation { get; set; }
         public HorizontalTextAlignmentEnum HorizontalJustification { get; set; } = HorizontalTextAlignmentEnum.kAlignTextLeft;
         public VerticalTextAlignmentEnum VerticalJustification { get; set; } = VerticalTextAlignmentEnum.kAlignTextUpper;
+        /// <summary>The text is not measured: the box is its position.</summary>
+        public Box2d RangeBox => new Box2d(Position, Position);
+    }
+
+    public class SketchLine
+    {
+        public double Length { get; set; }
+        public Box2d RangeBox { get; set; }
+        public double LineWeight { get; set; }
+        public LineTypeEnum LineType { get; set; }
+        public bool Construction { get; set; }
+    }
+
+    public class SketchImage
+    {
+        public Point2d Position { get; set; }
+        public string FileName { get; set; }
     }
 
     public class TextStyle

@@ -15,6 +15,13 @@ namespace Inventor
         public double Y { get; }
     }
 
+    public class Box2d
+    {
+        internal Box2d(Point2d min, Point2d max) { MinPoint = min; MaxPoint = max; }
+        public Point2d MinPoint { get; }
+        public Point2d MaxPoint { get; }
+    }
+
     /// <summary>A 4x4 transformation matrix, identity when created.</summary>
     public class Matrix
     {

@@ -4,6 +4,18 @@ using System.Collections.Generic;
 
 namespace Inventor
 {
+    public class ButtonDefinition
+    {
+        public bool Enabled { get; set; } = true;
+    }
+
+    /// <summary>Where the host suggests placing a dialog (pixels); the host side sets it.</summary>
+    public class UserInterfaceManager
+    {
+        public int DialogLeft { get; set; }
+        public int DialogTop { get; set; }
+    }
+
     public class CommandManager
     {
         private readonly Queue<KeyValuePair<PrivateEventTypeEnum, object>> privateEvents = new Queue<KeyValuePair<PrivateEventTypeEnum, object>>();

@@ -2,7 +2,7 @@ using System;
 
 namespace InventorTools
 {
-    public class cPlotmarkierungEinstellungen
+    public partial class cPlotmarkierungEinstellungen
     {
 
         #region "Enume
@@ -206,6 +206,15 @@ namespace InventorTools
                 else
                     DatumUhrzeitAnzeigen = false;
 
+                if (Double.TryParse(cITKonfig.FixNumberDecimalSeparator(cITKonfig.ZeileEnthält(AktuelleKonfigTabelle, _KonfigName + AbschnittsBezeichner + "Startindex")), out Rwert))
+                    Startindex = Rwert;
+                Boolean.TryParse(cITKonfig.ZeileEnthält(AktuelleKonfigTabelle, _KonfigName + AbschnittsBezeichner + "Umrandung"), out Bwert);
+                Umrandung = Bwert;
+                Boolean.TryParse(cITKonfig.ZeileEnthält(AktuelleKonfigTabelle, _KonfigName + AbschnittsBezeichner + "IndizierungZuBenutzerparameter"), out Bwert);
+                IndizierungZuBenutzerparameter = Bwert;
+                Boolean.TryParse(cITKonfig.ZeileEnthält(AktuelleKonfigTabelle, _KonfigName + AbschnittsBezeichner + "index_0_bis_9"), out Bwert);
+                index_0_bis_9 = Bwert;
+
                 // Every assignment above went through setters that set geändert; clearing it here
                 // means values just loaded do not count as changes for Schreiben.
                 geändert = false;
@@ -242,6 +251,10 @@ namespace InventorTools
                 cITKonfig.ZeileAktualisieren(AktuelleKonfigTabelle, _KonfigName + AbschnittsBezeichner + "Textdrehung", Textdrehung.ToString());
                 cITKonfig.ZeileAktualisieren(AktuelleKonfigTabelle, _KonfigName + AbschnittsBezeichner + "BeliebigerTextAnzeigen", BeliebigerTextAnzeigen.ToString());
                 cITKonfig.ZeileAktualisieren(AktuelleKonfigTabelle, _KonfigName + AbschnittsBezeichner + "DatumUhrzeitAnzeigen", DatumUhrzeitAnzeigen.ToString());
+                cITKonfig.ZeileAktualisieren(AktuelleKonfigTabelle, _KonfigName + AbschnittsBezeichner + "Startindex", Startindex.ToString());
+                cITKonfig.ZeileAktualisieren(AktuelleKonfigTabelle, _KonfigName + AbschnittsBezeichner + "Umrandung", Umrandung.ToString());
+                cITKonfig.ZeileAktualisieren(AktuelleKonfigTabelle, _KonfigName + AbschnittsBezeichner + "IndizierungZuBenutzerparameter", IndizierungZuBenutzerparameter.ToString());
+                cITKonfig.ZeileAktualisieren(AktuelleKonfigTabelle, _KonfigName + AbschnittsBezeichner + "index_0_bis_9", index_0_bis_9.ToString());
             }
 
             return AktuelleKonfigTabelle;

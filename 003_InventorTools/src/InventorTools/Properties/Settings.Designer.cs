@@ -36,5 +36,29 @@ namespace InventorTools.Properties {
                 this["interne_Version"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string Konfig {
+            get {
+                return ((string)(this["Konfig"]));
+            }
+            set {
+                this["Konfig"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string Konfigname {
+            get {
+                return ((string)(this["Konfigname"]));
+            }
+            set {
+                this["Konfigname"] = value;
+            }
+        }
     }
 }

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace ITLib
+{
+    /// <summary>A language's way of writing the umlauts where they may not stand (German by default).</summary>
+    public class Language
+    {
+        public Dictionary<char, string> Umschreibung { get; } = new Dictionary<char, string>
+        {
+            { 'ä', "ae" }, { 'ö', "oe" }, { 'ü', "ue" }, { 'Ä', "Ae" }, { 'Ö', "Oe" }, { 'Ü', "Ue" }, { 'ß', "ss" }
+        };
+    }
+}
+
+namespace ITLanguage
+{
+    using ITLib;
+
+    public static class ITUmlaut
+    {
+        /// <summary>From now on, umlauts typed into the text box are written as the language writes them.</summary>
+        public static void ChangeUmlaut(Language sprache, TextBox textBox)
+        {
+            textBox.TextChanged += (sender, e) =>
+            {
+                string text = textBox.Text;
+                foreach (KeyValuePair<char, string> u in sprache.Umschreibung)
+                {
+                    text = text.Replace(u.Key.ToString(), u.Value);
+                }
+                if (text != textBox.Text)
+                {
+                    textBox.Text = text;
+                    textBox.SelectionStart = text.Length;
+                }
+            };
+        }
+    }
+}
