@@ -17,6 +17,12 @@ namespace Inventor
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
         internal static readonly DesignProject Project = new DesignProject();
+        internal static readonly TransactionManager TransactionManager = new TransactionManager();
+        internal static readonly AssetLibraries AssetLibraries = new AssetLibraries();
+        internal static AssetLibrary MaterialLibrary = AssetLibraries.items[0], AppearanceLibrary = AssetLibraries.items[0];
+        internal static readonly DesignProjectManager DesignProjectManager = new DesignProjectManager();
+        internal static readonly ApplicationEvents ApplicationEvents = new ApplicationEvents();
+        internal static readonly UserInterfaceManager UserInterfaceManager = new UserInterfaceManager();
     }
 
     [ProgId("Inventor.Application")]
@@ -25,8 +31,17 @@ namespace Inventor
     {
         public Documents Documents { get; } = new Documents();
         public Document ActiveDocument => Session.Active;
+        public DocumentTypeEnum ActiveDocumentType => Session.Active?.DocumentType ?? DocumentTypeEnum.kUnknownDocumentObject;
+        public TransactionManager TransactionManager => Session.TransactionManager;
+        public AssetLibraries AssetLibraries => Session.AssetLibraries;
+        public AssetLibrary ActiveMaterialLibrary { get => Session.MaterialLibrary; set => Session.MaterialLibrary = value; }
+        public AssetLibrary ActiveAppearanceLibrary { get => Session.AppearanceLibrary; set => Session.AppearanceLibrary = value; }
+        public DesignProjectManager DesignProjectManager => Session.DesignProjectManager;
         public int MainFrameHWND => 0;
         public TransientGeometry TransientGeometry { get; } = new TransientGeometry();
+        public TransientObjects TransientObjects { get; } = new TransientObjects();
+        public ApplicationEvents ApplicationEvents => Session.ApplicationEvents;
+        public UserInterfaceManager UserInterfaceManager => Session.UserInterfaceManager;
         public CommandManager CommandManager => Session.CommandManager;
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
@@ -53,12 +68,54 @@ namespace Inventor
     public class DesignProjectManager
     {
         public DesignProject ActiveDesignProject => Session.Project;
+        /// <summary>The main window's screen position (the stand-in has no window: its corner).</summary>
+        public int Left => 0;
+        public int Top => 0;
+        public FileLocations FileLocations { get; } = new FileLocations();
+        public FileManager FileManager { get; } = new FileManager();
+        public void CreateFileDialog(out FileDialog dialog) { dialog = new FileDialog(); }
     }
 
     public class FileLocations
     {
         /// <summary>The active project file.</summary>
         public string FileLocationsFile => Session.Project.FullFileName;
+        /// <summary>The active project's workspace.</summary>
+        public string Workspace => Session.DesignProjectManager.ActiveDesignProject.WorkspacePath;
+    }
+
+    /// <summary>Transactions group changes into one undo step; ended ones are kept, newest last (undo itself is not modelled).</summary>
+    public class TransactionManager
+    {
+        public List<Transaction> UndoTransactions { get; } = new List<Transaction>();
+        public Transaction StartTransaction(object DocumentObject, string DisplayName) => new Transaction(this, DocumentObject, DisplayName);
+    }
+
+    public class Transaction
+    {
+        private readonly TransactionManager manager;
+        internal Transaction(TransactionManager manager, object document, string displayName) { this.manager = manager; Document = document; DisplayName = displayName; }
+        public object Document { get; }
+        public string DisplayName { get; }
+        public void End() => manager.UndoTransactions.Add(this);
+    }
+
+    /// <summary>The active project: its workspace folder and the asset libraries it names (host side sets them).</summary>
+    public class DesignProjectManager
+    {
+        public DesignProject ActiveDesignProject { get; } = new DesignProject();
+    }
+
+    public class DesignProject
+    {
+        public string WorkspacePath { get; set; } = "";
+        public List<ProjectAssetLibrary> ProjectAssetLibraries { get; } = new List<ProjectAssetLibrary>();
+        public List<ProjectAssetLibrary> ExternalAssetLibraries { get; } = new List<ProjectAssetLibrary>();
+    }
+
+    public class ProjectAssetLibrary
+    {
+        public string FullFileName { get; set; }
     }
 
     public class SoftwareVersion

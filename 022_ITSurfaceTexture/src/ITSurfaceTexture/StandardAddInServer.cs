@@ -195,11 +195,11 @@ namespace ITSurfaceTexture
 				if (!ActionFaktor)
 				{
 					Inventor.Document doc = m_inventorApplication.ActiveDocument;
-					if (doc is Inventor.DrawingDocument)
+					// A sheet without surface symbols has nothing to rebuild.
+					if (doc is Inventor.DrawingDocument && ((Inventor.DrawingDocument)doc).ActiveSheet.SurfaceTextureSymbols.Count > 0)
 					{
 						Inventor.SurfaceTextureSymbols oSFTSymbols = ((Inventor.DrawingDocument)doc).ActiveSheet.SurfaceTextureSymbols;
-						// The last symbol in the sheet collection is taken as the one just placed;
-						// an empty sheet collection would make this index fail.
+						// The last symbol in the sheet collection is taken as the one just placed.
 						Inventor.SurfaceTextureSymbol _activeSurfTextSym = oSFTSymbols[oSFTSymbols.Count];
 
 						if (!istLeeresSymbol(_activeSurfTextSym))
@@ -281,16 +281,11 @@ namespace ITSurfaceTexture
 
 					if (!istListenSymbol)
 					{
-						bool istVorhanden = false;
+						// A candidate equal to the start symbol is left out, so a value already
+						// shown by the start symbol is not repeated in the row.
+						bool istVorhanden = istGleichesSymbol(_activeSurfTextSym1, oStartSymbol);
 						foreach (SurfaceTextureSymbol _activeSurfTextSym2 in _listSurfTexts)
 						{
-							// Any symbol equal to the start symbol blocks the candidate, so a
-							// value already shown by the start symbol is not repeated in the row.
-							if (istGleichesSymbol(_activeSurfTextSym2, oStartSymbol))
-							{
-								istVorhanden = true;
-								break;
-							}
 							if (istGleichesSymbol(_activeSurfTextSym2, _activeSurfTextSym1))
 							{
 								istVorhanden = true;

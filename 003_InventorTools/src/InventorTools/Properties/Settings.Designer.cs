@@ -46,6 +46,16 @@ namespace InventorTools.Properties {
             }
             set {
                 this["Konfig"] = value;
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int LetzteSplitterPosEigschNeu {
+            get {
+                return ((int)(this["LetzteSplitterPosEigschNeu"]));
+            }
+            set {
+                this["LetzteSplitterPosEigschNeu"] = value;
             }
         }
         
@@ -58,6 +68,13 @@ namespace InventorTools.Properties {
             }
             set {
                 this["Konfigname"] = value;
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool EigenschaftenInIDWvonZeichn {
+            get {
+                return ((bool)(this["EigenschaftenInIDWvonZeichn"]));
+            }
+            set {
+                this["EigenschaftenInIDWvonZeichn"] = value;
             }
         }
     }
