@@ -16,7 +16,6 @@ namespace Inventor
         internal static readonly ApplicationAddIns ApplicationAddIns = new ApplicationAddIns();
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
-        internal static readonly DesignProject Project = new DesignProject();
         internal static readonly TransactionManager TransactionManager = new TransactionManager();
         internal static readonly AssetLibraries AssetLibraries = new AssetLibraries();
         internal static AssetLibrary MaterialLibrary = AssetLibraries.items[0], AppearanceLibrary = AssetLibraries.items[0];
@@ -46,31 +45,11 @@ namespace Inventor
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
-        public DocumentTypeEnum ActiveDocumentType => Session.Active?.DocumentType ?? DocumentTypeEnum.kUnknownDocumentObject;
-        public FileLocations FileLocations { get; } = new FileLocations();
-        public DesignProjectManager DesignProjectManager { get; } = new DesignProjectManager();
-        public UserInterfaceManager UserInterfaceManager { get; } = new UserInterfaceManager();
-        /// <summary>The host window's place on the screen (pixels); the host side sets it.</summary>
-        public int Left { get; set; }
-        public int Top { get; set; }
-        public int WindowLeft { get; set; }
-        public int WindowTop { get; set; }
-    }
-
-    /// <summary>The active project; the host side sets its file and folders (by default the current folder).</summary>
-    public class DesignProject
-    {
-        public string FullFileName { get; set; } = System.IO.Path.Combine(Environment.CurrentDirectory, "Default.ipj");
-        public string WorkspacePath { get; set; } = Environment.CurrentDirectory;
-        public string TemplatesPath { get; set; } = Environment.CurrentDirectory;
-    }
-
-    public class DesignProjectManager
-    {
-        public DesignProject ActiveDesignProject => Session.Project;
         /// <summary>The main window's screen position (the stand-in has no window: its corner).</summary>
         public int Left => 0;
         public int Top => 0;
+        public int WindowLeft => 0;
+        public int WindowTop => 0;
         public FileLocations FileLocations { get; } = new FileLocations();
         public FileManager FileManager { get; } = new FileManager();
         public void CreateFileDialog(out FileDialog dialog) { dialog = new FileDialog(); }
@@ -78,10 +57,10 @@ namespace Inventor
 
     public class FileLocations
     {
-        /// <summary>The active project file.</summary>
-        public string FileLocationsFile => Session.Project.FullFileName;
         /// <summary>The active project's workspace.</summary>
         public string Workspace => Session.DesignProjectManager.ActiveDesignProject.WorkspacePath;
+        /// <summary>The active project's file.</summary>
+        public string FileLocationsFile => Session.DesignProjectManager.ActiveDesignProject.FullFileName;
     }
 
     /// <summary>Transactions group changes into one undo step; ended ones are kept, newest last (undo itself is not modelled).</summary>
@@ -108,7 +87,9 @@ namespace Inventor
 
     public class DesignProject
     {
+        public string FullFileName { get; set; } = "";
         public string WorkspacePath { get; set; } = "";
+        public string TemplatesPath { get; set; } = "";
         public List<ProjectAssetLibrary> ProjectAssetLibraries { get; } = new List<ProjectAssetLibrary>();
         public List<ProjectAssetLibrary> ExternalAssetLibraries { get; } = new List<ProjectAssetLibrary>();
     }

@@ -9,6 +9,7 @@
 //   SurfaceTextureSymbol|X=10|Y=12|MaximumRoughness=Rz 6,3|Lay=kParallelLayDirection|Attribute:<set>:<name>=<value>
 //     (any text, yes/no or lay field of SurfaceTextureSymbol by its name)
 //   SketchedSymbol|Name=KlammerAuf|X=10|Y=12
+//   TitleBlockDefinition|DIN-Schriftfeld      BorderDefinition|Rahmen A3       (the definitions the drawing holds)
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,23 +27,12 @@ namespace Inventor
             SketchedSymbolDefinitions = new SketchedSymbolDefinitions(this);
         }
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
-        public Sheet ActiveSheet { get; } = new Sheet(42, 29.7);
-        public DrawingStylesManager StylesManager { get; } = new DrawingStylesManager();
-        public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
-        public DrawingDefinitions<TitleBlockDefinition> TitleBlockDefinitions { get; } = new DrawingDefinitions<TitleBlockDefinition>();
-        public DrawingDefinitions<BorderDefinition> BorderDefinitions { get; } = new DrawingDefinitions<BorderDefinition>();
-
-        /// <summary>A line "TitleBlockDefinition|name" or "BorderDefinition|name" of the file names a definition; it is kept as written.</summary>
-        private protected override bool ReadLine(string kind, string rest)
-        {
-            if (kind == "TitleBlockDefinition") TitleBlockDefinitions.items.Add(new TitleBlockDefinition { Name = rest });
-            if (kind == "BorderDefinition") BorderDefinitions.items.Add(new BorderDefinition { Name = rest });
-            return base.ReadLine(kind, rest);
-        }
         public Sheet ActiveSheet { get; }
         public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
         public DrawingStylesManager StylesManager { get; }
         public SketchedSymbolDefinitions SketchedSymbolDefinitions { get; }
+        public DrawingItems<TitleBlockDefinition> TitleBlockDefinitions { get; } = new DrawingItems<TitleBlockDefinition>();
+        public DrawingItems<BorderDefinition> BorderDefinitions { get; } = new DrawingItems<BorderDefinition>();
         /// <summary>True while the sheets do not show the models' latest state; Update2 brings them up to date.</summary>
         public bool RequiresUpdate { get; internal set; }
         public void Update2(bool acceptErrorsAndContinue = false) => RequiresUpdate = false;
@@ -66,6 +56,12 @@ namespace Inventor
                     sheet.Width = Number(f, "Width", sheet.Width);
                     sheet.Height = Number(f, "Height", sheet.Height);
                     return true;
+                case "TitleBlockDefinition":
+                    TitleBlockDefinitions.items.Add(new TitleBlockDefinition { Name = rest });
+                    return false;
+                case "BorderDefinition":
+                    BorderDefinitions.items.Add(new BorderDefinition { Name = rest });
+                    return false;
                 case "TitleBlock":
                     sheet.TitleBlock = new TitleBlock { RangeBox = new Box2d(Number(f, "MinX", 0), Number(f, "MinY", 0), Number(f, "MaxX", 0), Number(f, "MaxY", 0)) };
                     return true;
@@ -130,26 +126,6 @@ namespace Inventor
 
     public class DrawingSettings
     {
-        /// <summary>While true, the views of the drawing are not brought up to date.</summary>
-        public bool DeferUpdates { get; set; }
-    }
-
-    public class DrawingDefinitions<T> : System.Collections.IEnumerable
-    {
-        internal readonly System.Collections.Generic.List<T> items = new System.Collections.Generic.List<T>();
-        public int Count => items.Count;
-        public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
-    }
-
-    public class TitleBlockDefinition
-    {
-        public string Name { get; internal set; }
-        public DrawingSketch Sketch { get; } = new DrawingSketches().Add();
-    }
-
-    public class BorderDefinition
-    {
-        public string Name { get; internal set; }
         /// <summary>Set: the drawing's views are not brought up to date with their models.</summary>
         public bool DeferUpdates { get; set; }
     }
@@ -212,6 +188,17 @@ namespace Inventor
     public class TitleBlock
     {
         public Box2d RangeBox { get; internal set; }
+    }
+
+    public class TitleBlockDefinition
+    {
+        public string Name { get; internal set; }
+        public DrawingSketch Sketch { get; } = new DrawingSketches().Add();
+    }
+
+    public class BorderDefinition
+    {
+        public string Name { get; internal set; }
     }
 
     /// <summary>A list of a drawing's objects, 1-based; enumerating takes a copy, so items may be deleted meanwhile.</summary>
@@ -478,21 +465,15 @@ namespace Inventor
         public string Name { get; set; }
         internal bool IsEditing { get; private set; }
         public TextBoxes TextBoxes { get; }
-        /// <summary>Lines and images: none, since no geometry is drawn here.</summary>
-        public System.Collections.Generic.List<SketchLine> SketchLines { get; } = new System.Collections.Generic.List<SketchLine>();
-        public System.Collections.Generic.List<SketchImage> SketchImages { get; } = new System.Collections.Generic.List<SketchImage>();
         public SketchLines SketchLines { get; } = new SketchLines();
         public SketchArcs SketchArcs { get; } = new SketchArcs();
         public SketchPoints SketchPoints { get; } = new SketchPoints();
+        public DrawingItems<SketchImage> SketchImages { get; } = new DrawingItems<SketchImage>();
         public void Edit() => IsEditing = true;
         public void ExitEdit() => IsEditing = false;
         public void Delete() => parentList.items.Remove(this);
     }
 
-    public class TextBoxes : System.Collections.IEnumerable
-    {
-        public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
-        private readonly System.Collections.Generic.List<TextBox> items = new System.Collections.Generic.List<TextBox>();
     public class SketchLines : DrawingItems<SketchLine>
     {
         public SketchLine AddByTwoPoints(Point2d StartPoint, Point2d EndPoint)
@@ -507,6 +488,17 @@ namespace Inventor
     {
         public Point2d StartPoint { get; internal set; }
         public Point2d EndPoint { get; internal set; }
+        public double Length => Math.Sqrt(Math.Pow(EndPoint.X - StartPoint.X, 2) + Math.Pow(EndPoint.Y - StartPoint.Y, 2));
+        public Box2d RangeBox => new Box2d(Math.Min(StartPoint.X, EndPoint.X), Math.Min(StartPoint.Y, EndPoint.Y), Math.Max(StartPoint.X, EndPoint.X), Math.Max(StartPoint.Y, EndPoint.Y));
+        public double LineWeight { get; set; }
+        public LineTypeEnum LineType { get; set; } = LineTypeEnum.kDefaultLineType;
+        public bool Construction { get; set; }
+    }
+
+    public class SketchImage
+    {
+        public Point2d Position { get; internal set; }
+        public string FileName { get; internal set; }
     }
 
     public class SketchArcs : DrawingItems<SketchArc>
@@ -577,22 +569,7 @@ namespace Inventor
         public double Rotation { get; set; }
         public HorizontalTextAlignmentEnum HorizontalJustification { get; set; } = HorizontalTextAlignmentEnum.kAlignTextLeft;
         public VerticalTextAlignmentEnum VerticalJustification { get; set; } = VerticalTextAlignmentEnum.kAlignTextUpper;
-        /// <summary>The text is not measured: the box is its position.</summary>
-        public Box2d RangeBox => new Box2d(Position, Position);
-    }
-
-    public class SketchLine
-    {
-        public double Length { get; set; }
-        public Box2d RangeBox { get; set; }
-        public double LineWeight { get; set; }
-        public LineTypeEnum LineType { get; set; }
-        public bool Construction { get; set; }
-    }
-
-    public class SketchImage
-    {
-        public Point2d Position { get; set; }
-        public string FileName { get; set; }
+        /// <summary>The text is not measured: its box is its place (and far corner where given).</summary>
+        public Box2d RangeBox => new Box2d(Position.X, Position.Y, (Corner ?? Position).X, (Corner ?? Position).Y);
     }
 }

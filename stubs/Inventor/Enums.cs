@@ -14,9 +14,9 @@ namespace Inventor
         kNonShapeEditCmdType = 256, kNoDocumentCmdType = 512
     }
 
-    public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2 }
-
     public enum PrivateEventTypeEnum { kFileNameEvent = 1 }
+
+    public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2 }
 
     public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }
 

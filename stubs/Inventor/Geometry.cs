@@ -15,9 +15,6 @@ namespace Inventor
         public double Y { get; set; }
     }
 
-    public class Box2d
-    {
-        internal Box2d(Point2d min, Point2d max) { MinPoint = min; MaxPoint = max; }
     /// <summary>A graphics window's view; nothing is shown.</summary>
     public class View { }
 

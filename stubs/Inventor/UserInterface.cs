@@ -12,16 +12,6 @@ using System.Linq;
 
 namespace Inventor
 {
-    public class ButtonDefinition
-    {
-        public bool Enabled { get; set; } = true;
-    }
-
-    /// <summary>Where the host suggests placing a dialog (pixels); the host side sets it.</summary>
-    public class UserInterfaceManager
-    {
-        public int DialogLeft { get; set; }
-        public int DialogTop { get; set; }
     /// <summary>What an add-in implements; the host creates it and calls Activate.</summary>
     public interface ApplicationAddInServer
     {
@@ -158,6 +148,9 @@ namespace Inventor
     public class UserInterfaceManager
     {
         public Ribbons Ribbons { get; } = new Ribbons();
+        /// <summary>Where the host suggests placing a dialog (pixels); the host side sets it.</summary>
+        public int DialogLeft { get; set; }
+        public int DialogTop { get; set; }
     }
 
     /// <summary>The host's ribbons by environment: ZeroDoc (no document open), Part, Assembly, Drawing, Presentation.</summary>

@@ -36,16 +36,6 @@ namespace InventorTools.Properties {
                 this["interne_Version"] = value;
             }
         }
-        
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string Konfig {
-            get {
-                return ((string)(this["Konfig"]));
-            }
-            set {
-                this["Konfig"] = value;
 
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -61,13 +51,6 @@ namespace InventorTools.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
-        public string Konfigname {
-            get {
-                return ((string)(this["Konfigname"]));
-            }
-            set {
-                this["Konfigname"] = value;
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool EigenschaftenInIDWvonZeichn {
             get {
@@ -75,6 +58,30 @@ namespace InventorTools.Properties {
             }
             set {
                 this["EigenschaftenInIDWvonZeichn"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string Konfig {
+            get {
+                return ((string)(this["Konfig"]));
+            }
+            set {
+                this["Konfig"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string Konfigname {
+            get {
+                return ((string)(this["Konfigname"]));
+            }
+            set {
+                this["Konfigname"] = value;
             }
         }
     }
