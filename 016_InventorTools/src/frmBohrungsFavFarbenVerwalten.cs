@@ -60,6 +60,9 @@ namespace InventorTools
             dgvcBUTTON.Name = "Neue Farbe";
             dgvcBUTTON.ReadOnly = true;
             this.dgvFarben.Columns.Add(dgvcBUTTON);
+            // Sized once the columns are there: Mono's grid would size the new-row line before it has a
+            // cell for the column being added.
+            this.dgvFarben.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 
             foreach (DataRow r in dtFarbzuweisungen.Rows)
             {
@@ -409,7 +412,6 @@ namespace InventorTools
             // dgvFarben
             // 
             this.dgvFarben.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.dgvFarben.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvFarben.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dgvFarben.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvFarben.Location = new System.Drawing.Point(12, 12);

@@ -282,8 +282,7 @@ namespace InventorTools
             if (message.Length > 0)
             {
                 MessageBox.Show(this, message, StringResourceLoader.GetString(26868), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                // Setting isDirty blocks the next tab switch and keeps the form open on
-                // deactivate.
+                // Setting isDirty blocks the next tab switch and keeps the form open on OK.
                 isDirty = true;
                 return;
             }
@@ -303,8 +302,8 @@ namespace InventorTools
         }
 
         /// <summary>
-        /// If validation failed, the form stays open. Otherwise pending changes are saved and the
-        /// form closes whenever it loses focus.
+        /// The OK button: if validation failed, the form stays open. Otherwise pending changes are
+        /// saved and the form closes.
         /// </summary>
         private void OnFormDeactivate(object sender, EventArgs e)
         {

@@ -222,7 +222,8 @@ namespace InventorTools
                 groupBox391, label406, label407, label408, label409, label410, label411, label412,
                 checkBox413, label415, textBox416, label417);
             Anordnen(panel625, true, label626, button627, button628, label629, linkLabel630);
-            Anordnen(panel631, true, comboBox1, button2, button3, radioButton44, radioButton45, label136, checkBox414, button15);
+            Anordnen(panel631, true, comboBox1, button2, button3, radioButton44, radioButton45, label136, button230, checkBox414,
+                button15);
             Anordnen(panel632, true, button4, button5, button6, label633, pictureBox637, pictureBox638, pictureBox639, pictureBox640,
                 pictureBox641, linkLabel642, pictureBox643, label39);
 
@@ -270,25 +271,25 @@ namespace InventorTools
                 checkBox203, numericUpDown204, label205, textBox206, textBox207, textBox208, label209, textBox210,
                 textBox211, textBox212, label213, textBox214, textBox215, textBox216, label217, textBox218,
                 textBox219, textBox220, textBox221, textBox222, textBox223, label224, label225, checkBox226,
-                checkBox227, checkBox228, textBox229, button230, checkBox231, label232, button233, button234,
-                button235, button236, button237, button238, button239, button240, button241, checkBox242,
-                checkBox243, checkBox244, checkBox245, checkBox246, checkBox247, checkBox248, checkBox249, checkBox250,
-                textBox251, textBox252, textBox253, textBox254, textBox255, textBox256, textBox257, textBox258,
-                textBox259, radioButton260, radioButton261, button262, checkBox263, textBox264, textBox265, textBox266,
-                textBox267, textBox268, textBox269, textBox270, textBox271, textBox272, checkBox273, checkBox274,
-                checkBox275, checkBox276, checkBox277, checkBox278, checkBox279, checkBox280, checkBox281, button282,
-                button283, button284, button285, button286, button287, button288, button289, button290,
-                textBox291, button292, checkBox293, textBox294, textBox295, textBox296, textBox297, textBox298,
-                textBox299, textBox300, textBox301, textBox302, textBox303, textBox304, textBox305, textBox306,
-                textBox307, textBox308, textBox309, textBox310, textBox311, textBox312, label313, textBox314,
-                label315, textBox316, label317, textBox318, label319, textBox320, label321, label322,
-                textBox323, textBox324, textBox325, label326, textBox327, label328, textBox329, textBox330,
-                textBox331, checkBox429, textBox430, textBox431, textBox432, button433, button434, textBox435,
-                textBox436, checkBox437, button438, button439, textBox440, textBox441, checkBox442, button443,
-                button444, textBox445, textBox446, checkBox447, pictureBox448, pictureBox449, pictureBox450, textBox451,
-                textBox452, textBox453, button454, button455, textBox456, textBox457, checkBox458, button459,
-                button460, textBox461, textBox462, checkBox463, button464, button465, textBox466, textBox467,
-                checkBox468, pictureBox469, pictureBox470, pictureBox471,
+                checkBox227, checkBox228, textBox229, checkBox231, label232, button233, button234, button235,
+                button236, button237, button238, button239, button240, button241, checkBox242, checkBox243,
+                checkBox244, checkBox245, checkBox246, checkBox247, checkBox248, checkBox249, checkBox250, textBox251,
+                textBox252, textBox253, textBox254, textBox255, textBox256, textBox257, textBox258, textBox259,
+                radioButton260, radioButton261, button262, checkBox263, textBox264, textBox265, textBox266, textBox267,
+                textBox268, textBox269, textBox270, textBox271, textBox272, checkBox273, checkBox274, checkBox275,
+                checkBox276, checkBox277, checkBox278, checkBox279, checkBox280, checkBox281, button282, button283,
+                button284, button285, button286, button287, button288, button289, button290, textBox291,
+                button292, checkBox293, textBox294, textBox295, textBox296, textBox297, textBox298, textBox299,
+                textBox300, textBox301, textBox302, textBox303, textBox304, textBox305, textBox306, textBox307,
+                textBox308, textBox309, textBox310, textBox311, textBox312, label313, textBox314, label315,
+                textBox316, label317, textBox318, label319, textBox320, label321, label322, textBox323,
+                textBox324, textBox325, label326, textBox327, label328, textBox329, textBox330, textBox331,
+                checkBox429, textBox430, textBox431, textBox432, button433, button434, textBox435, textBox436,
+                checkBox437, button438, button439, textBox440, textBox441, checkBox442, button443, button444,
+                textBox445, textBox446, checkBox447, pictureBox448, pictureBox449, pictureBox450, textBox451, textBox452,
+                textBox453, button454, button455, textBox456, textBox457, checkBox458, button459, button460,
+                textBox461, textBox462, checkBox463, button464, button465, textBox466, textBox467, checkBox468,
+                pictureBox469, pictureBox470, pictureBox471,
             });
             flowPanel758.Controls.AddRange(new Control[] {
                 checkBox483, groupBox484, checkBox688, textBox689, button690, label691, checkBox692, checkBox693,
@@ -371,7 +372,6 @@ namespace InventorTools
 
             // The form and its tabs
             this.Load += new EventHandler(this.OnFormLoad2);
-            this.Deactivate += new EventHandler(this.OnFormDeactivate);
             this.FormClosing += new FormClosingEventHandler(this.OnFormClosingSaveLayout);
             this.FormClosed += new FormClosedEventHandler(this.OnFormClosed);
             this.HelpRequested += new HelpEventHandler(this.OnHelpRequested);
@@ -416,8 +416,9 @@ namespace InventorTools
             button2.Click += new EventHandler(this.OnSaveAsClick);
             button3.Click += new EventHandler(this.OnDeleteClick);
             button4.Click += new EventHandler(this.SaveSettings3);
-            button5.Click += new EventHandler(this.OnCancelClick);
-            button6.Click += new EventHandler(this.CheckProjectConsistency);
+            button5.Click += new EventHandler(this.OnFormDeactivate);
+            button6.Click += new EventHandler(this.OnCancelClick);
+            button230.Click += new EventHandler(this.CheckProjectConsistency);
             button15.Click += new EventHandler(this.OnLaunchProcessClick);
             pictureBox637.Click += new EventHandler(this.OnWebsiteClick);
             pictureBox638.Click += new EventHandler(this.OnForumClick);

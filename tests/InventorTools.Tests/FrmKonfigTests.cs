@@ -60,8 +60,8 @@ public class FrmKonfigTests : IDisposable
     // Clicked after the timer's handler returns, so that the timer goes on in a dialog the click opens.
     static void Klick(Form f, Control knopf) => f.BeginInvoke((Action)((Button)knopf).PerformClick);
 
-    // Runs the action while a timer answers this thread's modal dialogs: the licence chain's start dialog
-    // starts the trial, `antwort` answers those it takes (true); any other dialog is noted and closed.
+    // Runs the action while a timer answers this thread's modal dialogs, each once: the licence chain's start
+    // dialog starts the trial, `antwort` answers those it takes (true); any other dialog is noted and closed.
     void MitDialogen(Action aktion, Func<Form, bool> antwort = null)
     {
         var erledigt = new HashSet<Form>();
@@ -69,8 +69,9 @@ public class FrmKonfigTests : IDisposable
         timer.Tick += (s, e) =>
         {
             var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !f.InvokeRequired);
-            if (form == null || erledigt.Contains(form) || antwort != null && antwort(form)) return;
+            if (form == null || erledigt.Contains(form)) return;
             erledigt.Add(form);
+            if (antwort != null && antwort(form)) return;
             if (form is frmStartdialog) Klick(form, form.Controls.Find("btnstarten", true)[0]);
             else
             {
@@ -124,5 +125,143 @@ public class FrmKonfigTests : IDisposable
         Assert.Equal("Projekt", form.KONFIGNAME);
         Assert.Equal("blau", cITKonfig.ZeileEnthält(Tabelle(form), "ProjektFarbe"));
         Assert.Equal("Projekt", Einstellung("Konfig"));
+    }
+
+    // The dialogs' OK saves the configuration through button4 (SaveSettings3), whose save stops at its row
+    // filter: a hidden string, which as a placeholder is no filter expression.
+    static void SpeichernBleibtStehen(Action aktion) => Assert.IsType<SyntaxErrorException>(Record.Exception(aktion));
+
+    [Fact]
+    public void Speichern_unter_legt_die_Zeilen_der_Konfiguration_unter_dem_neuen_Namen_an()
+    {
+        var form = Öffnen();
+        MitDialogen(Feld<Button>(form, "button2").PerformClick, f =>
+        {
+            var eingabe = f.Controls.OfType<TextBox>().FirstOrDefault();
+            if (f.GetType() == typeof(Form) && eingabe != null)
+            {
+                eingabe.Text = "Kopie";
+                f.DialogResult = DialogResult.OK;
+                return true;
+            }
+            // Selecting the copy asks whether to save the edits first; Cancel stays on the configuration shown.
+            return Antworte(f, "#12468", DialogResult.Cancel);
+        });
+        Assert.Equal(new[] { "#9093", "Projekt", "Kopie" }, Feld<ComboBox>(form, "comboBox1").Items.Cast<string>());
+        Assert.Equal("rot", cITKonfig.ZeileEnthält(Tabelle(form), "KopieFarbe"));
+        Assert.Equal("rot", cITKonfig.ZeileEnthält(Tabelle(form), "#9093Farbe"));
+        Assert.True(Feld<Button>(form, "button4").Enabled);
+    }
+
+    [Fact]
+    public void Loeschen_nimmt_die_Konfiguration_aus_der_Liste_und_ihre_Zeilen_aus_der_Datei()
+    {
+        Schreibe("#3640", "Projekt]Farbe", "gelb", "#9093]Farbe", "rot");
+        var form = Öffnen();
+        var liste = Feld<ComboBox>(form, "comboBox1");
+        MitDialogen(() => liste.SelectedIndex = 1);
+        MitDialogen(Feld<Button>(form, "button3").PerformClick, f => Antworte(f, "#3676", DialogResult.OK));
+        Assert.Equal(new[] { "#9093" }, liste.Items.Cast<string>());
+        Assert.Equal("", cITKonfig.LeseZeile("#3640", "Projekt]Farbe"));
+        Assert.Equal("rot", cITKonfig.ZeileEnthält(Tabelle(form), "#9093]Farbe"));
+    }
+
+    [Fact]
+    public void Namensformat_wird_in_die_Konfigurationstabelle_geschrieben_und_wieder_gelesen()
+    {
+        var form = Öffnen("BeimSpeichernBlech");
+        var knopf = Feld<Button>(form, "button552");
+        SpeichernBleibtStehen(() => MitDialogen(knopf.PerformClick, f =>
+        {
+            if (!(f is frmNamenAbmaßeKonfigurieren)) return false;
+            Feld<RadioButton>(f, "rb_Layout2").Checked = true;
+            Feld<TextBox>(f, "txt_Format").Text = "000";
+            Feld<TextBox>(f, "txt_Vorsilbe").Text = "P-";
+            Klick(f, Feld<Button>(f, "ButtonOK"));
+            return true;
+        }));
+        string k = form.KONFIGNAME + ".#7541.";
+        Assert.Equal("True", cITKonfig.ZeileEnthält(Tabelle(form), k + "Layout"));
+        Assert.Equal("000", cITKonfig.ZeileEnthält(Tabelle(form), k + "FormatZahl"));
+        Assert.Equal("P-", cITKonfig.ZeileEnthält(Tabelle(form), k + "Präfix"));
+
+        string gezeigt = null;
+        MitDialogen(knopf.PerformClick, f =>
+        {
+            if (!(f is frmNamenAbmaßeKonfigurieren)) return false;
+            gezeigt = Feld<TextBox>(f, "txt_Format").Text + "|" + Feld<TextBox>(f, "txt_Vorsilbe").Text;
+            f.Close();
+            return true;
+        });
+        Assert.Equal("000|P-", gezeigt);
+    }
+
+    [Fact]
+    public void Plotmarkierung_zeigt_die_Vorschau_auf_dem_aktiven_Blatt_und_schreibt_die_Einstellungen()
+    {
+        var zeichnung = (Inventor.DrawingDocument)app.Documents.Add(Inventor.DocumentTypeEnum.kDrawingDocumentObject);
+        try
+        {
+            var form = Öffnen("Drucken");
+            Inventor.TextBox vorschau = null;
+            MitDialogen(Feld<Button>(form, "button351").PerformClick, f =>
+            {
+                if (!(f is frmPlotmarkierung)) return false;
+                Feld<NumericUpDown>(f, "numAbstand").Value = 5;
+                Feld<ComboBox>(f, "cmbAusrichtung").SelectedIndex = 0;
+                Feld<Button>(f, "btnPreview").PerformClick();
+                vorschau = zeichnung.ActiveSheet.DrawingSketches["PlotMarkierung"].TextBoxes[1];
+                Klick(f, Feld<Button>(f, "btnOK"));
+                return true;
+            });
+            // 5 mm from the left and the bottom edge; the preview goes with the dialog.
+            Assert.Equal(0.5, vorschau.Position.X, 6);
+            Assert.Equal(0.5, vorschau.Position.Y, 6);
+            Assert.Throws<ArgumentException>(() => zeichnung.ActiveSheet.DrawingSketches["PlotMarkierung"]);
+            Assert.Equal("links", cITKonfig.ZeileEnthält(Tabelle(form), form.KONFIGNAME + ":Plotmarkierung:HorizontalPosition"));
+            Assert.Equal(0.5.ToString(), cITKonfig.ZeileEnthält(Tabelle(form), form.KONFIGNAME + ":Plotmarkierung:HorizontalAbstand"));
+        }
+        finally { zeichnung.Close(true); }
+    }
+
+    [Fact]
+    public void Bohrungsfavoritenfarben_werden_in_ihre_Datei_geschrieben_und_beim_naechsten_Oeffnen_gelesen()
+    {
+        var form = Öffnen("BeimSpeichern");
+        Feld<CheckBox>(form, "checkBox152").Checked = true; // the page's controls are in use only while it is on
+        SpeichernBleibtStehen(() => MitDialogen(Feld<Button>(form, "button648").PerformClick, f =>
+        {
+            if (!(f is frmBohrungsFavFarbenVerwalten)) return false;
+            Feld<TextBox>(f, "txtSchriftfarbe").Text = "schwarz";
+            Feld<CheckBox>(f, "chbProtokollAnzeigen").Checked = true;
+            Klick(f, Feld<Button>(f, "btnFarbenExportieren"));
+            return true;
+        }));
+        Assert.Equal("True", cITKonfig.ZeileEnthält(Tabelle(form), form.KONFIGNAME + "#7501"));
+
+        string gezeigt = null;
+        var nochmal = Öffnen("BeimSpeichern");
+        Feld<CheckBox>(nochmal, "checkBox152").Checked = true;
+        MitDialogen(Feld<Button>(nochmal, "button648").PerformClick, f =>
+        {
+            if (!(f is frmBohrungsFavFarbenVerwalten)) return false;
+            gezeigt = Feld<TextBox>(f, "txtSchriftfarbe").Text;
+            f.Close();
+            return true;
+        });
+        Assert.Equal("schwarz", gezeigt);
+    }
+
+    [Fact]
+    public void Ein_leerer_Konfigurationsname_wird_abgewiesen()
+    {
+        var form = Öffnen();
+        Feld<CheckBox>(form, "checkBox524").Checked = true;
+        Feld<TextBox>(form, "textBox523").Text = "";
+        MitDialogen(() => typeof(frmKonfig).GetMethod("SaveSettings2", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(form, new object[] { Feld<TabPage>(form, "BeimSpeichernBlech"), EventArgs.Empty }));
+        Assert.Contains(meldungen, m => m.Contains("#6566"));
+        Assert.False(Feld<CheckBox>(form, "checkBox524").Checked);
+        Assert.True(Feld<bool>(form, "isDirty"));
     }
 }
