@@ -109,6 +109,13 @@ namespace Inventor
             items[id] = addIn;
             return addIn;
         }
+        /// <summary>Host side: makes a translator add-in (STL, PDF, ...) known by its class id.</summary>
+        public TranslatorAddIn RegisterTranslator(string id)
+        {
+            var addIn = new TranslatorAddIn { ClassIdString = id };
+            items[id] = addIn;
+            return addIn;
+        }
         public IEnumerator<ApplicationAddIn> GetEnumerator() => items.Values.GetEnumerator();
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -121,11 +128,33 @@ namespace Inventor
         public void Activate() { Activated = true; }
     }
 
-    /// <summary>The object behind a COM indexed property, such as X.ItemById["id"].</summary>
+    /// <summary>
+    /// A translator add-in. It renders nothing: the copy it saves is a text file that names the document (and a
+    /// drawing's active sheet) and lists the options it was given, one "name=value" a line. Its automation
+    /// object is itself (a 3D PDF is saved through it, the file named by the option PDFFilename).
+    /// </summary>
+    public class TranslatorAddIn : ApplicationAddIn
+    {
+        public TranslatorAddIn() { Automation = this; }
+        public bool get_HasSaveCopyAsOptions(object SourceObject, TranslationContext Context, NameValueMap Options) => SourceObject is Document;
+        public void SaveCopyAs(object SourceObject, TranslationContext Context, NameValueMap Options, DataMedium TargetData) =>
+            Write((Document)SourceObject, Options, TargetData.FileName);
+        public void SaveCopyAs(Document SourceObject, NameValueMap Options) => Write(SourceObject, Options, Convert.ToString(Options["PDFFilename"]));
+        private static void Write(Document document, NameValueMap options, string fileName)
+        {
+            var lines = new List<string> { "Source=" + document.FullFileName };
+            if (document is DrawingDocument drawing) lines.Add("Sheet=" + drawing.ActiveSheet.Name);
+            foreach (var option in options.items) lines.Add(option.Key + "=" + Convert.ToString(option.Value, System.Globalization.CultureInfo.InvariantCulture));
+            System.IO.File.WriteAllLines(fileName, lines);
+        }
+    }
+
+    /// <summary>The object behind a COM indexed property, such as X.ItemById["id"] (settable where the property is).</summary>
     public class Indexer<TKey, TValue>
     {
         private readonly Func<TKey, TValue> get;
-        public Indexer(Func<TKey, TValue> get) { this.get = get; }
-        public TValue this[TKey key] => get(key);
+        private readonly Action<TKey, TValue> set;
+        public Indexer(Func<TKey, TValue> get, Action<TKey, TValue> set = null) { this.get = get; this.set = set; }
+        public TValue this[TKey key] { get => get(key); set => set(key, value); }
     }
 }

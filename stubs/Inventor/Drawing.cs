@@ -2,7 +2,7 @@
 // drawn; sheets, sketches and symbols keep what the project and the document file put in them.
 // A drawing file holds, besides the lines every document has, one line per object on its sheet
 // (numbers in cm, as the API gives them; fields in any order, all but the first optional):
-//   Sheet|Name=Blatt:1|Width=42|Height=29.7
+//   Sheet|Name=Blatt:1|Width=42|Height=29.7   (a further Sheet line adds a sheet; the lines after it are its own)
 //   TitleBlock|MinX=24|MinY=0|MaxX=42|MaxY=5.6
 //   Dimension|Linear|Value=2.5|Text=<DimensionValue/> H7        (Linear, Diameter or Other)
 //   Dimension|Diameter|Value=1.2|Tolerance=kLimitsFitsShowTolerance|Hole=H7|Shaft=
@@ -22,11 +22,15 @@ namespace Inventor
         internal DrawingDocument() : base(DocumentTypeEnum.kDrawingDocumentObject)
         {
             ActiveSheet = new Sheet(this, 42, 29.7);
+            Sheets.items.Add(ActiveSheet);
             StylesManager = new DrawingStylesManager(this);
             SketchedSymbolDefinitions = new SketchedSymbolDefinitions(this);
         }
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
-        public Sheet ActiveSheet { get; }
+        public Sheet ActiveSheet { get; internal set; }
+        /// <summary>Each Sheet line of the file after the first adds a sheet; the lines after it are its objects.</summary>
+        public Sheets Sheets { get; } = new Sheets();
+        private Sheet reading;
         public DrawingStylesManager StylesManager { get; }
         public SketchedSymbolDefinitions SketchedSymbolDefinitions { get; }
         /// <summary>True while the sheets do not show the models' latest state; Update2 brings them up to date.</summary>
@@ -41,13 +45,15 @@ namespace Inventor
         {
             var fields = rest.Split('|');
             var f = fields.Where(x => x.Contains("=")).ToDictionary(x => x.Substring(0, x.IndexOf('=')), x => x.Substring(x.IndexOf('=') + 1));
-            var sheet = ActiveSheet;
+            var sheet = reading ?? ActiveSheet;
             switch (kind)
             {
                 case "View":
                     sheet.DrawingViews.items.Add(new DrawingView(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)));
                     return false; // kept as it is and written back
                 case "Sheet":
+                    if (reading != null) Sheets.items.Add(sheet = new Sheet(this, sheet.Width, sheet.Height) { Name = "Blatt:" + (Sheets.Count + 1) });
+                    reading = sheet;
                     sheet.Name = f.TryGetValue("Name", out var name) ? name : sheet.Name;
                     sheet.Width = Number(f, "Width", sheet.Width);
                     sheet.Height = Number(f, "Height", sheet.Height);
@@ -88,7 +94,13 @@ namespace Inventor
 
         internal override IEnumerable<string> WriteLines()
         {
-            var sheet = ActiveSheet;
+            foreach (Sheet sheet in Sheets)
+                foreach (var l in WriteLines(sheet)) yield return l;
+            foreach (var l in base.WriteLines()) yield return l;
+        }
+
+        private IEnumerable<string> WriteLines(Sheet sheet)
+        {
             yield return "Sheet|Name=" + sheet.Name + "|Width=" + Text(sheet.Width) + "|Height=" + Text(sheet.Height);
             if (sheet.TitleBlock != null)
             {
@@ -110,7 +122,6 @@ namespace Inventor
             }
             foreach (SketchedSymbol s in sheet.SketchedSymbols)
                 yield return "SketchedSymbol|Name=" + s.Name + "|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
-            foreach (var l in base.WriteLines()) yield return l;
         }
     }
 
@@ -167,6 +178,7 @@ namespace Inventor
         public DrawingDimensions DrawingDimensions { get; } = new DrawingDimensions();
         /// <summary>Null when the sheet has none.</summary>
         public TitleBlock TitleBlock { get; internal set; }
+        public void Activate() => Parent.ActiveSheet = this;
     }
 
     public class TitleBlock
@@ -182,6 +194,8 @@ namespace Inventor
         public T this[int index] => items[index - 1];
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
     }
+
+    public class Sheets : DrawingItems<Sheet> { }
 
     public class DrawingDimensions : DrawingItems<DrawingDimension> { }
 

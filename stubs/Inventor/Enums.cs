@@ -39,6 +39,12 @@ namespace Inventor
 
     public enum SelectionDeviceEnum { }
 
+    public enum IOMechanismEnum { kFileBrowseIOMechanism }
+
+    public enum PrintRangeEnum { kPrintAllSheets, kPrintCurrentSheet }
+
+    public enum AccuracyEnum { kHigh }
+
     /// <summary>Only the document's length unit for display (here mm, see UnitsOfMeasure).</summary>
     public enum UnitsTypeEnum { kDefaultDisplayLengthUnits }
 

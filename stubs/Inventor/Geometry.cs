@@ -29,6 +29,21 @@ namespace Inventor
     public class TransientObjects
     {
         public ObjectCollection CreateObjectCollection(object Collection = null) => new ObjectCollection();
+        public NameValueMap CreateNameValueMap() => new NameValueMap();
+        public TranslationContext CreateTranslationContext() => new TranslationContext();
+        public DataMedium CreateDataMedium() => new DataMedium();
+    }
+
+    /// <summary>How a translator is asked to work (here only through a file).</summary>
+    public class TranslationContext
+    {
+        public IOMechanismEnum Type { get; set; }
+    }
+
+    /// <summary>Where a translator writes: a file.</summary>
+    public class DataMedium
+    {
+        public string FileName { get; set; }
     }
 
     /// <summary>A list of objects, 1-based.</summary>

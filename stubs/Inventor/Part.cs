@@ -1,10 +1,9 @@
-// Stand-in of Inventor's API (the host program is not rebuilt): the definition of a part or an
-// assembly. No geometry is modelled; here only its attribute sets, and the feature types the code tests for.
 // Stand-in of Inventor's API (the host program is not rebuilt): parts, the definition of a part or an
 // assembly, materials and appearances (assets) and their libraries. No geometry is modelled: what the host
 // would compute from it (range box, volume, surface area) is read from the document file:
 //   Model|RangeBox=x0,y0,z0,x1,y1,z1  Model|Volume=<cm³>  Model|Area=<cm²>   (lengths in cm)
 //   Part|Material=<name>              the active material; Part|Appearance=<name> an appearance override
+//   Part|SubType=<id>                 the kind of part (sheet metal: a SheetMetalComponentDefinition); Part|Bends=<n>
 //   Material|<name>=<density g/cm³>   Appearance|<name>=<r,g,b>   assets kept in the document
 //   Parameter|<name>=<value>          a model parameter
 // An asset library file (AssetLibraries.Open) holds Material| and Appearance| lines the same way.
@@ -26,6 +25,30 @@ namespace Inventor
         public MassProperties MassProperties => new MassProperties(Document);
         /// <summary>The box around the model, as the document file gives it.</summary>
         public Box RangeBox => Document.rangeBox;
+        public Application Application => Document.Application;
+        public DataIO DataIO => new DataIO(Document);
+    }
+
+    /// <summary>Writes data of the model to a file; nothing is computed: the file names the document and the format asked for.</summary>
+    public class DataIO
+    {
+        private readonly Document document;
+        internal DataIO(Document document) { this.document = document; }
+        public void WriteDataToFile(string Format, string FileName) =>
+            System.IO.File.WriteAllLines(FileName, new[] { "Source=" + document.FullFileName, "Format=" + Format });
+    }
+
+    /// <summary>The definition of a sheet metal part (SubType below); its bends are counted in the file: Part|Bends=n.</summary>
+    public class SheetMetalComponentDefinition : PartComponentDefinition
+    {
+        internal const string SubTypeId = "{9C464203-9BAE-11D3-8BAD-0060B0CE6BB4}";
+        internal SheetMetalComponentDefinition(PartDocument document) : base(document) { }
+        public Bends Bends { get; } = new Bends();
+    }
+
+    public class Bends
+    {
+        public int Count { get; internal set; }
     }
 
     public class PartComponentDefinition : ComponentDefinition
@@ -69,8 +92,19 @@ namespace Inventor
         internal PartDocument() : base(DocumentTypeEnum.kPartDocumentObject) { ComponentDefinition = new PartComponentDefinition(this); }
         private Asset activeMaterial, appearanceOverride;
 
-        public PartComponentDefinition ComponentDefinition { get; }
-        public string SubType { get; set; } = "{4D29B490-49B2-11D0-93C3-7E0706000000}";
+        public PartComponentDefinition ComponentDefinition { get; private set; }
+        private string subType = "{4D29B490-49B2-11D0-93C3-7E0706000000}";
+        /// <summary>The kind of part; a sheet metal part has a SheetMetalComponentDefinition.</summary>
+        public string SubType
+        {
+            get => subType;
+            set
+            {
+                subType = value;
+                if ((value == SheetMetalComponentDefinition.SubTypeId) != (ComponentDefinition is SheetMetalComponentDefinition))
+                    ComponentDefinition = value == SheetMetalComponentDefinition.SubTypeId ? new SheetMetalComponentDefinition(this) : new PartComponentDefinition(this);
+            }
+        }
         public AssetsEnumerator MaterialAssets => new AssetsEnumerator(assets.items.Where(a => a.IsMaterial));
         public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(assets.items.Where(a => !a.IsMaterial));
         public Assets Assets => assets;
@@ -114,6 +148,7 @@ namespace Inventor
                 if (key == "Material") activeMaterial = assets.Find(value, true) ?? Session.MaterialLibrary.MaterialAssets.Find(value)?.CopyTo(this);
                 else if (key == "Appearance") appearanceOverride = assets.Find(value, false) ?? Session.AppearanceLibrary.AppearanceAssets.Find(value)?.CopyTo(this);
                 else if (key == "SubType") SubType = value;
+                else if (key == "Bends" && ComponentDefinition is SheetMetalComponentDefinition sheetMetal) sheetMetal.Bends.Count = int.Parse(value);
                 else return base.ReadLine(kind, rest);
                 return true;
             }

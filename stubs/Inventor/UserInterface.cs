@@ -30,10 +30,19 @@ namespace Inventor
     /// <summary>Names and values handed to and from events and commands.</summary>
     public class NameValueMap
     {
-        private readonly List<KeyValuePair<string, object>> items = new List<KeyValuePair<string, object>>();
+        internal readonly List<KeyValuePair<string, object>> items = new List<KeyValuePair<string, object>>();
         public int Count => items.Count;
         public void Add(string Name, object Value) => items.Add(new KeyValuePair<string, object>(Name, Value));
         public object this[string name] => items.FirstOrDefault(i => i.Key == name).Value;
+        public object get_Value(string Name) => this[Name];
+        /// <summary>Sets the value of a name, adding the name if it is not there.</summary>
+        public void set_Value(string Name, object Value)
+        {
+            var i = items.FindIndex(x => x.Key == Name);
+            if (i < 0) Add(Name, Value);
+            else items[i] = new KeyValuePair<string, object>(Name, Value);
+        }
+        public Indexer<string, object> Value => new Indexer<string, object>(get_Value, set_Value);
     }
 
     public delegate void CommandNameEventHandler(string CommandName, NameValueMap Context);

@@ -1,3 +1,4 @@
+using DalroTor.ITExport;
 using Inventor;
 using ITLib;
 using Microsoft.Win32;
@@ -327,43 +328,45 @@ namespace InventorTools
             DataTable table = DataBaseConnection.ReadCSV("Settings", pfad);
 
             string result = "";
-            try { result = DataBaseConnection.ReadValue(table, pfad + dxfRahmen + "AktuellerUserKonfig"); } catch { }
+            try { result = cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "AktuellerUserKonfig"); } catch { }
             keyValuePairs["AktuellerUserKonfig"] = result;
 
             bool isBiegeungenDXF_Datei = false;
-            try { isBiegeungenDXF_Datei = Boolean.Parse(DataBaseConnection.ReadValue(table, pfad + dxfRahmen + "Biegungen DXF_Datei")); } catch { }
+            try { isBiegeungenDXF_Datei = Boolean.Parse(cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "Biegungen DXF_Datei")); } catch { }
             keyValuePairs["Biegungen DXF_Datei"] = isBiegeungenDXF_Datei.ToString();
             bool BiegeungenUebrnehmen = false;
-            try { BiegeungenUebrnehmen = Boolean.Parse(DataBaseConnection.ReadValue(table, pfad + dxfRahmen + "Biegungen übrnehmen")); } catch { }
+            try { BiegeungenUebrnehmen = Boolean.Parse(cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "Biegungen übrnehmen")); } catch { }
             keyValuePairs["Biegungen übrnehmen"] = BiegeungenUebrnehmen.ToString();
             bool isBiegeungenZeichnugnen = false;
-            try { isBiegeungenZeichnugnen = Boolean.Parse(DataBaseConnection.ReadValue(table, pfad + dxfRahmen + "Biegungen Zeichnugnen")); } catch { }
+            try { isBiegeungenZeichnugnen = Boolean.Parse(cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "Biegungen Zeichnugnen")); } catch { }
             keyValuePairs["Biegungen Zeichnugnen"] = isBiegeungenZeichnugnen.ToString();
             bool isBiegeungenEinsBiegungprojiziert = false;
-            try { isBiegeungenEinsBiegungprojiziert = Boolean.Parse(DataBaseConnection.ReadValue(table, pfad + dxfRahmen + "Biegungen 1*Biegung projiziert")); } catch { }
+            try { isBiegeungenEinsBiegungprojiziert = Boolean.Parse(cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "Biegungen 1*Biegung projiziert")); } catch { }
             keyValuePairs["Biegungen 1*Biegung projiziert"] = isBiegeungenEinsBiegungprojiziert.ToString();
             bool isBiegeungenLinksBiegen = false;
-            try { isBiegeungenLinksBiegen = Boolean.Parse(DataBaseConnection.ReadValue(table, pfad + dxfRahmen + "Biegungen links biegen")); } catch { }
+            try { isBiegeungenLinksBiegen = Boolean.Parse(cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "Biegungen links biegen")); } catch { }
             keyValuePairs["Biegungen links biegen"] = isBiegeungenLinksBiegen.ToString();
             bool isBiegeungenRechtsBiegen = false;
-            try { isBiegeungenRechtsBiegen = Boolean.Parse(DataBaseConnection.ReadValue(table, pfad + dxfRahmen + "Biegungen rechts biegen")); } catch { }
+            try { isBiegeungenRechtsBiegen = Boolean.Parse(cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "Biegungen rechts biegen")); } catch { }
             keyValuePairs["Biegungen rechts biegen"] = isBiegeungenRechtsBiegen.ToString();
 
             string Biegungen_Werkstoffdikke = "0";
             // Unlike the flags, this read has no try/catch, so an exception from ReadValue
             // propagates. An empty value falls back to "0".
-            string werkstoffdikke = DataBaseConnection.ReadValue(table, pfad + dxfRahmen + "Biegungen Fixe Kdikke");
+            string werkstoffdikke = cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "Biegungen Fixe Kdikke");
             if (werkstoffdikke.Length > 0)
                 Biegungen_Werkstoffdikke = werkstoffdikke;
             keyValuePairs["Biegungen Fixe Kdikke"] = Biegungen_Werkstoffdikke;
 
             bool isBiegeungenKeinAufmass = false;
-            try { isBiegeungenKeinAufmass = Boolean.Parse(DataBaseConnection.ReadValue(table, pfad + dxfRahmen + "Biegungen kein Aufmaß")); } catch { }
+            try { isBiegeungenKeinAufmass = Boolean.Parse(cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "Biegungen kein Aufmaß")); } catch { }
             keyValuePairs["Biegungen kein Aufmaß"] = isBiegeungenKeinAufmass.ToString();
 
             // This final read is also unguarded.
-            string letzterWert = DataBaseConnection.ReadValue(table, pfad + dxfRahmen + ResourceStringLoader.GetString(24753));
+            string letzterWert = cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + ResourceStringLoader.GetString(24753));
             keyValuePairs[ResourceStringLoader.GetString(24753)] = letzterWert;
+            keyValuePairs["#SMFlatName"] = cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "#SMFlatName");
+            keyValuePairs["#PathProduse"] = cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "#PathProduse");
             return keyValuePairs;
         }
 
@@ -377,14 +380,13 @@ namespace InventorTools
             Inventor.Application oApp = (Inventor.Application)_oPartDoc.ComponentDefinition.Application;
             Inventor.SheetMetalComponentDefinition oPartSMDef = (Inventor.SheetMetalComponentDefinition)_oPartDoc.ComponentDefinition;
             string oModelFullName = _oPartDoc.FullFileName;
-            // Throws KeyNotFoundException if the dictionary lacks "#SMFlatName". The dictionary
-            // from SheetMetalConfig does not add this key.
-            string _oDXFFlatName = IToolkit.ReplaceParameters(keyValuePairs["#SMFlatName"], oApp, (Document)_oPartDoc);
+            // Throws KeyNotFoundException if the dictionary lacks "#SMFlatName".
+            string _oDXFFlatName = cUmgebungsvariable.Auflösen(keyValuePairs["#SMFlatName"], oApp, (Document)_oPartDoc);
             string _oDXFPath = "";
 
             //<< Determine path and filename
             if (keyValuePairs[ResourceStringLoader.GetString(24956)] == true.ToString())
-                _oDXFPath = IToolkit.ReplaceParameters(keyValuePairs["#PathProduse"], oApp, (Document)_oPartDoc);
+                _oDXFPath = cUmgebungsvariable.Auflösen(keyValuePairs["#PathProduse"], oApp, (Document)_oPartDoc);
             // Without a configured path, the folder of the model is used. The path is then forced
             // to end with a backslash before the flat name is appended.
             if (_oDXFPath == "")
