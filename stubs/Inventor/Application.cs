@@ -45,6 +45,18 @@ namespace Inventor
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
+        /// <summary>The main window's screen position (the stand-in has no window: its corner).</summary>
+        public int Left => 0;
+        public int Top => 0;
+        public FileLocations FileLocations { get; } = new FileLocations();
+        public FileManager FileManager { get; } = new FileManager();
+        public void CreateFileDialog(out FileDialog dialog) { dialog = new FileDialog(); }
+    }
+
+    public class FileLocations
+    {
+        /// <summary>The active project's workspace.</summary>
+        public string Workspace => Session.DesignProjectManager.ActiveDesignProject.WorkspacePath;
     }
 
     /// <summary>Transactions group changes into one undo step; ended ones are kept, newest last (undo itself is not modelled).</summary>

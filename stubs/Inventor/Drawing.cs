@@ -31,6 +31,8 @@ namespace Inventor
         /// <summary>Each Sheet line of the file after the first adds a sheet; the lines after it are its objects.</summary>
         public Sheets Sheets { get; } = new Sheets();
         private Sheet reading;
+        public Sheet ActiveSheet { get; }
+        public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
         public DrawingStylesManager StylesManager { get; }
         public SketchedSymbolDefinitions SketchedSymbolDefinitions { get; }
         /// <summary>True while the sheets do not show the models' latest state; Update2 brings them up to date.</summary>
@@ -123,6 +125,12 @@ namespace Inventor
             foreach (SketchedSymbol s in sheet.SketchedSymbols)
                 yield return "SketchedSymbol|Name=" + s.Name + "|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
         }
+    }
+
+    public class DrawingSettings
+    {
+        /// <summary>Set: the drawing's views are not brought up to date with their models.</summary>
+        public bool DeferUpdates { get; set; }
     }
 
     public class DrawingViews
