@@ -31,7 +31,6 @@ namespace Inventor
         /// <summary>Each Sheet line of the file after the first adds a sheet; the lines after it are its objects.</summary>
         public Sheets Sheets { get; } = new Sheets();
         private Sheet reading;
-        public Sheet ActiveSheet { get; }
         public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
         public DrawingStylesManager StylesManager { get; }
         public SketchedSymbolDefinitions SketchedSymbolDefinitions { get; }
