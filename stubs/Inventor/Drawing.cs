@@ -9,6 +9,7 @@
 //   SurfaceTextureSymbol|X=10|Y=12|MaximumRoughness=Rz 6,3|Lay=kParallelLayDirection|Attribute:<set>:<name>=<value>
 //     (any text, yes/no or lay field of SurfaceTextureSymbol by its name)
 //   SketchedSymbol|Name=KlammerAuf|X=10|Y=12
+//   TitleBlockDefinition|DIN-Schriftfeld      BorderDefinition|Rahmen A3       (the definitions the drawing holds)
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -34,6 +35,8 @@ namespace Inventor
         public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
         public DrawingStylesManager StylesManager { get; }
         public SketchedSymbolDefinitions SketchedSymbolDefinitions { get; }
+        public DrawingItems<TitleBlockDefinition> TitleBlockDefinitions { get; } = new DrawingItems<TitleBlockDefinition>();
+        public DrawingItems<BorderDefinition> BorderDefinitions { get; } = new DrawingItems<BorderDefinition>();
         /// <summary>True while the sheets do not show the models' latest state; Update2 brings them up to date.</summary>
         public bool RequiresUpdate { get; internal set; }
         public void Update2(bool acceptErrorsAndContinue = false) => RequiresUpdate = false;
@@ -59,6 +62,12 @@ namespace Inventor
                     sheet.Width = Number(f, "Width", sheet.Width);
                     sheet.Height = Number(f, "Height", sheet.Height);
                     return true;
+                case "TitleBlockDefinition":
+                    TitleBlockDefinitions.items.Add(new TitleBlockDefinition { Name = rest });
+                    return false;
+                case "BorderDefinition":
+                    BorderDefinitions.items.Add(new BorderDefinition { Name = rest });
+                    return false;
                 case "TitleBlock":
                     sheet.TitleBlock = new TitleBlock { RangeBox = new Box2d(Number(f, "MinX", 0), Number(f, "MinY", 0), Number(f, "MaxX", 0), Number(f, "MaxY", 0)) };
                     return true;
@@ -191,6 +200,17 @@ namespace Inventor
     public class TitleBlock
     {
         public Box2d RangeBox { get; internal set; }
+    }
+
+    public class TitleBlockDefinition
+    {
+        public string Name { get; internal set; }
+        public DrawingSketch Sketch { get; } = new DrawingSketches().Add();
+    }
+
+    public class BorderDefinition
+    {
+        public string Name { get; internal set; }
     }
 
     /// <summary>A list of a drawing's objects, 1-based; enumerating takes a copy, so items may be deleted meanwhile.</summary>
@@ -462,6 +482,7 @@ namespace Inventor
         public SketchLines SketchLines { get; } = new SketchLines();
         public SketchArcs SketchArcs { get; } = new SketchArcs();
         public SketchPoints SketchPoints { get; } = new SketchPoints();
+        public DrawingItems<SketchImage> SketchImages { get; } = new DrawingItems<SketchImage>();
         public void Edit() => IsEditing = true;
         public void ExitEdit() => IsEditing = false;
         public void Delete() => parentList.items.Remove(this);
@@ -481,6 +502,17 @@ namespace Inventor
     {
         public Point2d StartPoint { get; internal set; }
         public Point2d EndPoint { get; internal set; }
+        public double Length => Math.Sqrt(Math.Pow(EndPoint.X - StartPoint.X, 2) + Math.Pow(EndPoint.Y - StartPoint.Y, 2));
+        public Box2d RangeBox => new Box2d(Math.Min(StartPoint.X, EndPoint.X), Math.Min(StartPoint.Y, EndPoint.Y), Math.Max(StartPoint.X, EndPoint.X), Math.Max(StartPoint.Y, EndPoint.Y));
+        public double LineWeight { get; set; }
+        public LineTypeEnum LineType { get; set; } = LineTypeEnum.kDefaultLineType;
+        public bool Construction { get; set; }
+    }
+
+    public class SketchImage
+    {
+        public Point2d Position { get; internal set; }
+        public string FileName { get; internal set; }
     }
 
     public class SketchArcs : DrawingItems<SketchArc>
@@ -551,5 +583,7 @@ namespace Inventor
         public double Rotation { get; set; }
         public HorizontalTextAlignmentEnum HorizontalJustification { get; set; } = HorizontalTextAlignmentEnum.kAlignTextLeft;
         public VerticalTextAlignmentEnum VerticalJustification { get; set; } = VerticalTextAlignmentEnum.kAlignTextUpper;
+        /// <summary>The text is not measured: its box is its place (and far corner where given).</summary>
+        public Box2d RangeBox => new Box2d(Position.X, Position.Y, (Corner ?? Position).X, (Corner ?? Position).Y);
     }
 }

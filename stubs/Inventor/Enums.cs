@@ -16,6 +16,8 @@ namespace Inventor
 
     public enum PrivateEventTypeEnum { kFileNameEvent = 1 }
 
+    public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2 }
+
     public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }
 
     public enum VerticalTextAlignmentEnum { kAlignTextUpper = 25601, kAlignTextMiddle = 25602, kAlignTextLower = 25603 }
