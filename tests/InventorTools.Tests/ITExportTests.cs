@@ -78,11 +78,17 @@ public class ITExportTests
     [Fact]
     public void Blechteil_Export_liest_Namen_und_Pfad_aus_den_Einstellungen()
     {
+        // The settings of the current configuration "K": rows "K" + "Rahmen_SheetMetal" + setting.
         cITKonfig.AdminPfad = ordner;
-        string rahmen = ordner + "Rahmen_SheetMetal";
-        File.WriteAllLines(ordner + "Settings.csv", new[] {
-            rahmen + "Biegungen DXF_Datei;True", rahmen + "Biegungen Fixe Kdikke;2",
-            rahmen + "#SMFlatName;Abwicklung_%iProperty.Author%", rahmen + "#PathProduse;" + ordner + "aus\\" });
+        var tabelle = new System.Data.DataTable("Konfiguration");
+        tabelle.Columns.Add("Name");
+        tabelle.Columns.Add("Value");
+        tabelle.Rows.Add("CurrentProjektname", "K");
+        tabelle.Rows.Add("KRahmen_SheetMetalBiegungen DXF_Datei", "True");
+        tabelle.Rows.Add("KRahmen_SheetMetalBiegungen Fixe Kdikke", "2");
+        tabelle.Rows.Add("KRahmen_SheetMetal#SMFlatName", "Abwicklung_%iProperty.Author%");
+        tabelle.Rows.Add("KRahmen_SheetMetal#PathProduse", ordner + "aus\\");
+        cITKonfig.SchreibeTabelle("Settings", tabelle);
         Directory.CreateDirectory(ordner + "aus");
         var teil = (PartDocument)Oeffne("blech.ipt", "Part|SubType={9C464203-9BAE-11D3-8BAD-0060B0CE6BB4}", "Part|Bends=2",
             "Inventor Summary Information|Author=Meier");

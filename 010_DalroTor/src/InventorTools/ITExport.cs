@@ -305,8 +305,8 @@ namespace InventorTools
         }
 
         /// <summary>
-        /// Reads the sheet-metal export settings from the settings CSV. Keys are the settings path
-        /// + "Rahmen_SheetMetal" + the setting name. Flags that are missing or unparsable become
+        /// Reads the sheet-metal export settings from the table "Settings" of the configuration
+        /// folder. Keys are the current configuration's name + "Rahmen_SheetMetal" + the setting name. Flags that are missing or unparsable become
         /// "False".
         /// </summary>
         public static Dictionary<string, string> SheetMetalConfig(Inventor.Application oApp)
@@ -324,8 +324,8 @@ namespace InventorTools
             keyValuePairs.Add("Biegungen kein Aufmaß", "");
             keyValuePairs.Add(ResourceStringLoader.GetString(24753), "");
 
-            string pfad = IToolkit.GetSettingsPath(oApp, "Settings");
-            DataTable table = DataBaseConnection.ReadCSV("Settings", pfad);
+            string pfad = cITKonfig.AktuellerKonfigurationsnameEinlesen(oApp, "Settings");
+            DataTable table = cITKonfig.LeseTabelle("Settings");
 
             string result = "";
             try { result = cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "AktuellerUserKonfig"); } catch { }

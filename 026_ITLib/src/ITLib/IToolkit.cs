@@ -1,5 +1,4 @@
-// Die Werkzeuge, die 010 ITExport aus ITLib ruft: die Inventor-Anwendung, das Alter des Modells in Tagen
-// und der Ordner der Einstellungen.
+// Die Werkzeuge, die 010 ITExport aus ITLib ruft: die Inventor-Anwendung und das Alter des Modells in Tagen.
 using System;
 using System.IO;
 
@@ -19,12 +18,6 @@ namespace ITLib
             if (string.IsNullOrEmpty(doc.FullFileName) || !File.Exists(doc.FullFileName))
                 return -1;
             return (DateTime.Today - File.GetLastWriteTime(doc.FullFileName).Date).Days;
-        }
-
-        /// <summary>Der Ordner, in dem die Einstellungen liegen: der Konfigurationsordner (IT_TOOLS_KONFIG).</summary>
-        public static string GetSettingsPath(Inventor.Application app, string name)
-        {
-            return InventorTools.cITKonfig.CFG_Pfad();
         }
     }
 }
