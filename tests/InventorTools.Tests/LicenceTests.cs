@@ -74,6 +74,16 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
         return dialogs;
     }
 
+    // Types the file name into a file dialog and presses its button ("Open", "Save").
+    internal static void AnswerFileDialog(Form dialog, string file, string button)
+    {
+        var controls = new List<Control>();
+        void Walk(Control c) { foreach (Control child in c.Controls) { controls.Add(child); Walk(child); } }
+        Walk(dialog);
+        controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+        controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+    }
+
     private static string RunChecker(out List<string> dialogs, params string[] args)
     {
         var main = Assembly.Load("LicenseChecker").GetType("LicenseChecker").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
@@ -161,15 +171,7 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
         table.Columns.Add("Lizenz");
         table.Columns.Add("Email");
         table.Rows.Add("ABC-123", "max@firma.example");
-        RunWithDialogs(() => Click(new LicenceApiClient.frmLizenzenTabelle(table), "btnSaveAs_Click"), dialog =>
-        {
-            // Types the file name into the save dialog and presses Save.
-            var controls = new List<Control>();
-            void Walk(Control c) { foreach (Control child in c.Controls) { controls.Add(child); Walk(child); } }
-            Walk(dialog);
-            controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-            controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-        });
+        RunWithDialogs(() => Click(new LicenceApiClient.frmLizenzenTabelle(table), "btnSaveAs_Click"), dialog => AnswerFileDialog(dialog, file, "Save"));
         Assert.Equal("Lizenz,Email\nABC-123,max@firma.example\n", File.ReadAllText(file).Replace("\r", ""));
     }
 }

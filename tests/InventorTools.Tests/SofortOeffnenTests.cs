@@ -61,6 +61,7 @@ public class SofortOeffnenTests : IDisposable
             liste.SelectedItem = "Vereinfacht";
             ((Button)Feld(dialog, "btnOK")).PerformClick();
         }
+        else if (dialog.Text == "Bauteile öffnen") LicenceTests.AnswerFileDialog(dialog, Path.Combine(ordner, "47", "4711.ipt"), "Open"); // the host's file dialog
         else dialog.DialogResult = DialogResult.Yes;
     });
 
@@ -94,6 +95,20 @@ public class SofortOeffnenTests : IDisposable
         Assert.True(aufgeschoben);
         Assert.Equal("4711", gemerkt); // Beenden keeps the number for the next start
         Assert.True(button.Enabled);
+    }
+
+    [Fact]
+    public void Ohne_Nummer_oeffnet_die_im_Dateidialog_gewaehlte_Datei()
+    {
+        string geöffnet = null;
+        Ausführen("", form =>
+        {
+            Klick(form, "btnIPTöffnen");
+            geöffnet = app.ActiveDocument?.FullFileName;
+            form.Close();
+        });
+
+        Assert.Equal(Path.Combine(ordner, "47", "4711.ipt"), geöffnet);
     }
 
     [Fact]
