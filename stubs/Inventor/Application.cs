@@ -48,6 +48,8 @@ namespace Inventor
         /// <summary>The main window's screen position (the stand-in has no window: its corner).</summary>
         public int Left => 0;
         public int Top => 0;
+        public int WindowLeft => 0;
+        public int WindowTop => 0;
         public FileLocations FileLocations { get; } = new FileLocations();
         public FileManager FileManager { get; } = new FileManager();
         public void CreateFileDialog(out FileDialog dialog) { dialog = new FileDialog(); }
@@ -57,6 +59,8 @@ namespace Inventor
     {
         /// <summary>The active project's workspace.</summary>
         public string Workspace => Session.DesignProjectManager.ActiveDesignProject.WorkspacePath;
+        /// <summary>The active project's file.</summary>
+        public string FileLocationsFile => Session.DesignProjectManager.ActiveDesignProject.FullFileName;
     }
 
     /// <summary>Transactions group changes into one undo step; ended ones are kept, newest last (undo itself is not modelled).</summary>
@@ -83,7 +87,9 @@ namespace Inventor
 
     public class DesignProject
     {
+        public string FullFileName { get; set; } = "";
         public string WorkspacePath { get; set; } = "";
+        public string TemplatesPath { get; set; } = "";
         public List<ProjectAssetLibrary> ProjectAssetLibraries { get; } = new List<ProjectAssetLibrary>();
         public List<ProjectAssetLibrary> ExternalAssetLibraries { get; } = new List<ProjectAssetLibrary>();
     }
