@@ -169,9 +169,9 @@ namespace InventorTools
                 Inventor.DrawingDocument oDrawDoc = (Inventor.DrawingDocument)oApp.ActiveDocument;
                 Inventor.Sheet oSheet = oDrawDoc.ActiveSheet;
                 // The symbol name includes the sheet name, so each sheet gets its own definition,
-                // e.g. "Passungstabelle\Sheet:1". The create step looks up the same name to
-                // replace that definition.
-                sNameSymbol = txtNameTP.Text + "\\" + oSheet.Name;
+                // e.g. "Passungsliste\Sheet:1", from the name setting that the name field shows.
+                // The create step takes the name from the field again to replace that definition.
+                sNameSymbol = global::InventorTools.Properties.Settings.Default.NameSymbol + "\\" + oSheet.Name;
 
                 //eingebettetes Passungssymbol in der Zeichnung vorhanden?
                 bool SchmittMitSymboldefinition = false;
@@ -329,6 +329,7 @@ namespace InventorTools
         {
             Inventor.DrawingDocument oDrawDoc = (Inventor.DrawingDocument)oApp.ActiveDocument;
             Inventor.Sheet oSheet = oDrawDoc.ActiveSheet;
+            sNameSymbol = txtNameTP.Text + "\\" + oSheet.Name;
 
             List<DimensionRow> oPositionen = new List<DimensionRow>();
             string sKennung = "<DimensionValue/>";
@@ -382,7 +383,7 @@ namespace InventorTools
                         // formatted text and trims it, e.g. " H7". Any exception here, such as a
                         // bad substring index, is swallowed by the catch around the loop body, so
                         // that dimension is left out.
-                        sPassungsText = sPassungsText.Substring(sPassungsText.IndexOf(sKennung) - 1 + iKennungLaenge);
+                        sPassungsText = sPassungsText.Substring(sPassungsText.IndexOf(sKennung) + iKennungLaenge);
                         sPassungsText = sPassungsText.Trim();
                         if (ToleranceTable.TryGetTolerance(oDimWert, sPassungsText, out oOben, out oUnten))
                         {
@@ -687,18 +688,18 @@ namespace InventorTools
 
         private void frmPassungsliste_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            new frmHilfe(this).Show();
+            ITHilfe.Anzeigen(Text);
         }
 
         private void frmPassungsliste_HelpButtonClicked(object sender, CancelEventArgs e)
         {
-            new frmHilfe(this).Show();
+            ITHilfe.Anzeigen(Text);
             e.Cancel = true;
         }
 
         private void btnHilfe_Click(object sender, EventArgs e)
         {
-            new frmHilfe(this).Show();
+            ITHilfe.Anzeigen(Text);
         }
 
         protected override void Dispose(bool disposing)
