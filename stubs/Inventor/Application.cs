@@ -45,27 +45,6 @@ namespace Inventor
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
-        public void CreateFileDialog(out FileDialog dialog) => dialog = new FileDialog();
-    }
-
-    /// <summary>The host's file dialog; here the platform's open-file dialog.</summary>
-    public class FileDialog
-    {
-        public string Filter { get; set; } = "";
-        public string DialogTitle { get; set; } = "";
-        public bool CancelError { get; set; }
-        public string FileName { get; set; } = "";
-        /// <summary>Cancel leaves FileName empty, or throws where CancelError is set. A filter without a
-        /// pattern ("description|pattern") shows all files.</summary>
-        public void ShowOpen()
-        {
-            using (var dialog = new System.Windows.Forms.OpenFileDialog { Filter = Filter.Contains("|") ? Filter : "", Title = DialogTitle, FileName = FileName })
-            {
-                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) FileName = dialog.FileName;
-                else if (CancelError) throw new COMException("The dialog was cancelled.");
-                else FileName = "";
-            }
-        }
         /// <summary>The main window's screen position (the stand-in has no window: its corner).</summary>
         public int Left => 0;
         public int Top => 0;

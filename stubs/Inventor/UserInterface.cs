@@ -245,9 +245,10 @@ namespace Inventor
         /// <summary>When set, a cancelled dialog throws, as the host does.</summary>
         public bool CancelError { get; set; }
 
+        /// <summary>A filter with no pattern part ("description|pattern") shows all files.</summary>
         public void ShowOpen()
         {
-            using (var dialog = new System.Windows.Forms.OpenFileDialog { FileName = FileName, Filter = Filter, Title = DialogTitle, InitialDirectory = InitialDirectory })
+            using (var dialog = new System.Windows.Forms.OpenFileDialog { FileName = FileName, Filter = Filter.Contains("|") ? Filter : "", Title = DialogTitle, InitialDirectory = InitialDirectory })
             {
                 if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) FileName = dialog.FileName;
                 else if (CancelError) throw new System.Runtime.InteropServices.COMException("Cancelled");
