@@ -5,12 +5,6 @@ using System.Windows.Forms;
 
 using System.Data;
 
-using GGT = GemeinsameKlassen;
-using ITLib = GemeinsamDBTools;
-using ITKH = ITKonfigHelper;
-using ITH = InventorTools.ITHilfe;
-using ITA = InventorTools.ITAut;
-using stdole;
 using log4net;
 
 namespace InventorTools
@@ -43,7 +37,7 @@ namespace InventorTools
             // The caller must set dtFarbzuweisungen before showing the form; without it the dialog
             // reports this and closes at once.
             if (dtFarbzuweisungen == null) {
-                ITK.MessageBox1("Bitte Farben erst importieren.", "Nachricht");
+                MessageBox.Show("Bitte Farben erst importieren.", "Nachricht");
                 this.Close();
                 return;
             }
@@ -66,6 +60,9 @@ namespace InventorTools
             dgvcBUTTON.Name = "Neue Farbe";
             dgvcBUTTON.ReadOnly = true;
             this.dgvFarben.Columns.Add(dgvcBUTTON);
+            // Sized once the columns are there: Mono's grid would size the new-row line before it has a
+            // cell for the column being added.
+            this.dgvFarben.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 
             foreach (DataRow r in dtFarbzuweisungen.Rows)
             {
@@ -151,7 +148,7 @@ namespace InventorTools
         /// </summary>
         public static DataTable FarbzuweisungenImportieren()
         {
-            System.String dataExeFolder = GGT.clsDirectoryHandling.GIT_ExectuingDirectory();
+            System.String dataExeFolder = Path.GetDirectoryName(typeof(frmBohrungsFavFarbenVerwalten).Assembly.Location);
             System.String dataExeDataFile = System.IO.Path.Combine(dataExeFolder, "FarbzuweisungenConfig.xml");
 
             // Create a new DataTable.
@@ -297,7 +294,7 @@ namespace InventorTools
 
         public static void FarbzuweisungenExportieren(DataTable dtFarbzuweisungen)
         { 
-            String ExeFolder = GGT.clsDirectoryHandling.GIT_ExectuingDirectory();
+            String ExeFolder = Path.GetDirectoryName(typeof(frmBohrungsFavFarbenVerwalten).Assembly.Location);
 
             String knstrcFarbconfigUserPath = System.IO.Path.Combine(ExeFolder, "FarbzuweisungenConfig.xml");
 
@@ -308,12 +305,12 @@ namespace InventorTools
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ITKH.ShowHelp(this);
+            ITHilfe.Anzeigen(this.Text);
         }
 
         private void frmFILookup_HelpRequested(object sender, HelpEventArgs e)
         {
-            ITKH.ShowHelp(this);
+            ITHilfe.Anzeigen(this.Text);
         }
 
         private void btnFarbenExportieren_Click(object sender, EventArgs e)
@@ -415,7 +412,6 @@ namespace InventorTools
             // dgvFarben
             // 
             this.dgvFarben.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.dgvFarben.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvFarben.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dgvFarben.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvFarben.Location = new System.Drawing.Point(12, 12);

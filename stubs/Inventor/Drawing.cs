@@ -2,13 +2,14 @@
 // drawn; sheets, sketches and symbols keep what the project and the document file put in them.
 // A drawing file holds, besides the lines every document has, one line per object on its sheet
 // (numbers in cm, as the API gives them; fields in any order, all but the first optional):
-//   Sheet|Name=Blatt:1|Width=42|Height=29.7
+//   Sheet|Name=Blatt:1|Width=42|Height=29.7   (a further Sheet line adds a sheet; the lines after it are its own)
 //   TitleBlock|MinX=24|MinY=0|MaxX=42|MaxY=5.6
 //   Dimension|Linear|Value=2.5|Text=<DimensionValue/> H7        (Linear, Diameter or Other)
 //   Dimension|Diameter|Value=1.2|Tolerance=kLimitsFitsShowTolerance|Hole=H7|Shaft=
 //   SurfaceTextureSymbol|X=10|Y=12|MaximumRoughness=Rz 6,3|Lay=kParallelLayDirection|Attribute:<set>:<name>=<value>
 //     (any text, yes/no or lay field of SurfaceTextureSymbol by its name)
 //   SketchedSymbol|Name=KlammerAuf|X=10|Y=12
+//   TitleBlockDefinition|DIN-Schriftfeld      BorderDefinition|Rahmen A3       (the definitions the drawing holds)
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -22,14 +23,20 @@ namespace Inventor
         internal DrawingDocument() : base(DocumentTypeEnum.kDrawingDocumentObject)
         {
             ActiveSheet = new Sheet(this, 42, 29.7);
+            Sheets.items.Add(ActiveSheet);
             StylesManager = new DrawingStylesManager(this);
             SketchedSymbolDefinitions = new SketchedSymbolDefinitions(this);
         }
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
-        public Sheet ActiveSheet { get; }
+        public Sheet ActiveSheet { get; internal set; }
+        /// <summary>Each Sheet line of the file after the first adds a sheet; the lines after it are its objects.</summary>
+        public Sheets Sheets { get; } = new Sheets();
+        private Sheet reading;
         public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
         public DrawingStylesManager StylesManager { get; }
         public SketchedSymbolDefinitions SketchedSymbolDefinitions { get; }
+        public DrawingItems<TitleBlockDefinition> TitleBlockDefinitions { get; } = new DrawingItems<TitleBlockDefinition>();
+        public DrawingItems<BorderDefinition> BorderDefinitions { get; } = new DrawingItems<BorderDefinition>();
         /// <summary>True while the sheets do not show the models' latest state; Update2 brings them up to date.</summary>
         public bool RequiresUpdate { get; internal set; }
         public void Update2(bool acceptErrorsAndContinue = false) => RequiresUpdate = false;
@@ -42,17 +49,25 @@ namespace Inventor
         {
             var fields = rest.Split('|');
             var f = fields.Where(x => x.Contains("=")).ToDictionary(x => x.Substring(0, x.IndexOf('=')), x => x.Substring(x.IndexOf('=') + 1));
-            var sheet = ActiveSheet;
+            var sheet = reading ?? ActiveSheet;
             switch (kind)
             {
                 case "View":
                     sheet.DrawingViews.items.Add(new DrawingView(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)));
                     return false; // kept as it is and written back
                 case "Sheet":
+                    if (reading != null) Sheets.items.Add(sheet = new Sheet(this, sheet.Width, sheet.Height) { Name = "Blatt:" + (Sheets.Count + 1) });
+                    reading = sheet;
                     sheet.Name = f.TryGetValue("Name", out var name) ? name : sheet.Name;
                     sheet.Width = Number(f, "Width", sheet.Width);
                     sheet.Height = Number(f, "Height", sheet.Height);
                     return true;
+                case "TitleBlockDefinition":
+                    TitleBlockDefinitions.items.Add(new TitleBlockDefinition { Name = rest });
+                    return false;
+                case "BorderDefinition":
+                    BorderDefinitions.items.Add(new BorderDefinition { Name = rest });
+                    return false;
                 case "TitleBlock":
                     sheet.TitleBlock = new TitleBlock { RangeBox = new Box2d(Number(f, "MinX", 0), Number(f, "MinY", 0), Number(f, "MaxX", 0), Number(f, "MaxY", 0)) };
                     return true;
@@ -89,7 +104,13 @@ namespace Inventor
 
         internal override IEnumerable<string> WriteLines()
         {
-            var sheet = ActiveSheet;
+            foreach (Sheet sheet in Sheets)
+                foreach (var l in WriteLines(sheet)) yield return l;
+            foreach (var l in base.WriteLines()) yield return l;
+        }
+
+        private IEnumerable<string> WriteLines(Sheet sheet)
+        {
             yield return "Sheet|Name=" + sheet.Name + "|Width=" + Text(sheet.Width) + "|Height=" + Text(sheet.Height);
             if (sheet.TitleBlock != null)
             {
@@ -111,7 +132,6 @@ namespace Inventor
             }
             foreach (SketchedSymbol s in sheet.SketchedSymbols)
                 yield return "SketchedSymbol|Name=" + s.Name + "|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
-            foreach (var l in base.WriteLines()) yield return l;
         }
     }
 
@@ -179,11 +199,23 @@ namespace Inventor
         public DrawingDimensions DrawingDimensions { get; } = new DrawingDimensions();
         /// <summary>Null when the sheet has none.</summary>
         public TitleBlock TitleBlock { get; internal set; }
+        public void Activate() => Parent.ActiveSheet = this;
     }
 
     public class TitleBlock
     {
         public Box2d RangeBox { get; internal set; }
+    }
+
+    public class TitleBlockDefinition
+    {
+        public string Name { get; internal set; }
+        public DrawingSketch Sketch { get; } = new DrawingSketches().Add();
+    }
+
+    public class BorderDefinition
+    {
+        public string Name { get; internal set; }
     }
 
     /// <summary>A list of a drawing's objects, 1-based; enumerating takes a copy, so items may be deleted meanwhile.</summary>
@@ -194,6 +226,8 @@ namespace Inventor
         public T this[int index] => items[index - 1];
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
     }
+
+    public class Sheets : DrawingItems<Sheet> { }
 
     public class DrawingDimensions : DrawingItems<DrawingDimension> { }
 
@@ -453,6 +487,7 @@ namespace Inventor
         public SketchLines SketchLines { get; } = new SketchLines();
         public SketchArcs SketchArcs { get; } = new SketchArcs();
         public SketchPoints SketchPoints { get; } = new SketchPoints();
+        public DrawingItems<SketchImage> SketchImages { get; } = new DrawingItems<SketchImage>();
         public void Edit() => IsEditing = true;
         public void ExitEdit() => IsEditing = false;
         public void Delete() => parentList.items.Remove(this);
@@ -472,6 +507,17 @@ namespace Inventor
     {
         public Point2d StartPoint { get; internal set; }
         public Point2d EndPoint { get; internal set; }
+        public double Length => Math.Sqrt(Math.Pow(EndPoint.X - StartPoint.X, 2) + Math.Pow(EndPoint.Y - StartPoint.Y, 2));
+        public Box2d RangeBox => new Box2d(Math.Min(StartPoint.X, EndPoint.X), Math.Min(StartPoint.Y, EndPoint.Y), Math.Max(StartPoint.X, EndPoint.X), Math.Max(StartPoint.Y, EndPoint.Y));
+        public double LineWeight { get; set; }
+        public LineTypeEnum LineType { get; set; } = LineTypeEnum.kDefaultLineType;
+        public bool Construction { get; set; }
+    }
+
+    public class SketchImage
+    {
+        public Point2d Position { get; internal set; }
+        public string FileName { get; internal set; }
     }
 
     public class SketchArcs : DrawingItems<SketchArc>
@@ -542,5 +588,7 @@ namespace Inventor
         public double Rotation { get; set; }
         public HorizontalTextAlignmentEnum HorizontalJustification { get; set; } = HorizontalTextAlignmentEnum.kAlignTextLeft;
         public VerticalTextAlignmentEnum VerticalJustification { get; set; } = VerticalTextAlignmentEnum.kAlignTextUpper;
+        /// <summary>The text is not measured: its box is its place (and far corner where given).</summary>
+        public Box2d RangeBox => new Box2d(Position.X, Position.Y, (Corner ?? Position).X, (Corner ?? Position).Y);
     }
 }

@@ -31,10 +31,19 @@ namespace Inventor
     /// <summary>Names and values handed to and from events and commands.</summary>
     public class NameValueMap
     {
-        private readonly List<KeyValuePair<string, object>> items = new List<KeyValuePair<string, object>>();
+        internal readonly List<KeyValuePair<string, object>> items = new List<KeyValuePair<string, object>>();
         public int Count => items.Count;
         public void Add(string Name, object Value) => items.Add(new KeyValuePair<string, object>(Name, Value));
         public object this[string name] => items.FirstOrDefault(i => i.Key == name).Value;
+        public object get_Value(string Name) => this[Name];
+        /// <summary>Sets the value of a name, adding the name if it is not there.</summary>
+        public void set_Value(string Name, object Value)
+        {
+            var i = items.FindIndex(x => x.Key == Name);
+            if (i < 0) Add(Name, Value);
+            else items[i] = new KeyValuePair<string, object>(Name, Value);
+        }
+        public Indexer<string, object> Value => new Indexer<string, object>(get_Value, set_Value);
     }
 
     public delegate void CommandNameEventHandler(string CommandName, NameValueMap Context);
@@ -148,6 +157,9 @@ namespace Inventor
     public class UserInterfaceManager
     {
         public Ribbons Ribbons { get; } = new Ribbons();
+        /// <summary>Where the host suggests placing a dialog (pixels); the host side sets it.</summary>
+        public int DialogLeft { get; set; }
+        public int DialogTop { get; set; }
     }
 
     /// <summary>The host's ribbons by environment: ZeroDoc (no document open), Part, Assembly, Drawing, Presentation.</summary>
@@ -233,9 +245,10 @@ namespace Inventor
         /// <summary>When set, a cancelled dialog throws, as the host does.</summary>
         public bool CancelError { get; set; }
 
+        /// <summary>A filter with no pattern part ("description|pattern") shows all files.</summary>
         public void ShowOpen()
         {
-            using (var dialog = new System.Windows.Forms.OpenFileDialog { FileName = FileName, Filter = Filter, Title = DialogTitle, InitialDirectory = InitialDirectory })
+            using (var dialog = new System.Windows.Forms.OpenFileDialog { FileName = FileName, Filter = Filter.Contains("|") ? Filter : "", Title = DialogTitle, InitialDirectory = InitialDirectory })
             {
                 if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) FileName = dialog.FileName;
                 else if (CancelError) throw new System.Runtime.InteropServices.COMException("Cancelled");
