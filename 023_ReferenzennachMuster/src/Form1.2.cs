@@ -1,6 +1,5 @@
 using Inventor;
 using ITLib;
-using ITReferenzenAusAnzeigen.Classes;
 using System;
 using System.Collections.Generic;
 using System.Data;

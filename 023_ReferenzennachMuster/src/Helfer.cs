@@ -3,19 +3,6 @@ using System;
 using System.Configuration;
 using System.Data;
 
-namespace ITReferenzenAusAnzeigen.Classes
-{
-    /// <summary>Texte der Eingabeprüfung</summary>
-    public static class Language
-    {
-        public static string l_P10 = "Das Quellverzeichnis existiert nicht.\r\n";
-        public static string l_P15 = "Es ist kein Zielverzeichnis angegeben.\r\n";
-        public static string l_P16 = "Das Zielverzeichnis existiert nicht. Soll es angelegt werden?";
-        public static string l_P17 = "Das Zielverzeichnis konnte nicht angelegt werden.";
-        public static string l_P18 = "Das Zielverzeichnis existiert nicht.\r\n";
-    }
-}
-
 namespace InventorHelpers
 {
     public static class helper

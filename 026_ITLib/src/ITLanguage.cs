@@ -10,6 +10,13 @@ namespace ITLib
         {
             { 'ä', "ae" }, { 'ö', "oe" }, { 'ü', "ue" }, { 'Ä', "Ae" }, { 'Ö', "Oe" }, { 'Ü', "Ue" }, { 'ß', "ss" }
         };
+
+        // Texts of 023's check of the folders.
+        public static string l_P10 = "Das Quellverzeichnis existiert nicht.\r\n";
+        public static string l_P15 = "Es ist kein Zielverzeichnis angegeben.\r\n";
+        public static string l_P16 = "Das Zielverzeichnis existiert nicht. Soll es angelegt werden?";
+        public static string l_P17 = "Das Zielverzeichnis konnte nicht angelegt werden.";
+        public static string l_P18 = "Das Zielverzeichnis existiert nicht.\r\n";
     }
 }
 

@@ -47,16 +47,7 @@ namespace Inventor
     public class ApprenticeServerDrawingDocument : ApprenticeServerDocument
     {
         internal ApprenticeServerDrawingDocument(DrawingDocument drawing) : base(drawing) { }
-        public Sheets Sheets => new Sheets(((DrawingDocument)document).ActiveSheet);
-    }
-
-    /// <summary>A drawing's sheets, 1-based (a drawing here has one).</summary>
-    public class Sheets
-    {
-        private readonly List<Sheet> items;
-        internal Sheets(params Sheet[] sheets) { items = new List<Sheet>(sheets); }
-        public int Count => items.Count;
-        public Sheet this[int index] => items[index - 1];
+        public Sheets Sheets => ((DrawingDocument)document).Sheets;
     }
 
     public class DocumentInterest
