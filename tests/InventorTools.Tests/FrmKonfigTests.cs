@@ -264,4 +264,46 @@ public class FrmKonfigTests : IDisposable
         Assert.False(Feld<CheckBox>(form, "checkBox524").Checked);
         Assert.True(Feld<bool>(form, "isDirty"));
     }
+
+    [Fact]
+    public void Zeichnungsvorlage_bietet_ihre_Schriftfelder_und_Rahmen_zur_Auswahl()
+    {
+        string idw = Path.Combine(ordner, "Vorlage.idw");
+        File.WriteAllLines(idw, new[] { "TitleBlockDefinition|DIN", "TitleBlockDefinition|ISO", "BorderDefinition|Rahmen A3" });
+        var form = Öffnen("BeimOeffnen");
+        typeof(frmKonfig).GetMethod("ImportSettingsFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { idw });
+        var vorlage = (Inventor.DrawingDocument)Feld<ComboBox>(form, "comboBox487").Tag;
+        try
+        {
+            Assert.Equal(new[] { "DIN", "ISO" }, Feld<ComboBox>(form, "comboBox487").Items.Cast<string>());
+            Assert.Equal(new[] { "Rahmen A3" }, Feld<ComboBox>(form, "comboBox506").Items.Cast<string>());
+            Assert.Equal(new[] { "Rahmen A3" }, Feld<ComboBox>(form, "comboBox510").Items.Cast<string>());
+        }
+        finally { vorlage.Close(true); }
+    }
+
+    [Fact]
+    public void Bilddateizaehler_beginnen_beim_gewaehlten_Startwert()
+    {
+        var teil = app.Documents.Add(Inventor.DocumentTypeEnum.kPartDocumentObject);
+        try
+        {
+            var form = Öffnen("Benutzerbefehle");
+            MitDialogen(Feld<Button>(form, "button202").PerformClick, f =>
+            {
+                if (f.GetType().Name != "frmBilddateiZählerNeu") return false;
+                var zähler = f.Controls.OfType<CheckBox>().ToList();
+                zähler[0].Checked = true;
+                zähler[3].Checked = true;
+                f.Controls.OfType<NumericUpDown>().Single().Value = 7;
+                f.DialogResult = DialogResult.OK;
+                return true;
+            });
+            var benutzer = teil.PropertySets["Inventor User Defined Properties"];
+            Assert.Equal(7, benutzer["#233"].Value);
+            Assert.Equal(7, benutzer["#244"].Value);
+            Assert.Throws<ArgumentException>(() => benutzer["#237"]);
+        }
+        finally { teil.Close(true); }
+    }
 }
