@@ -361,7 +361,7 @@ namespace InventorTools
             mainTabs.Dock = DockStyle.Fill;
             mainTabs.Multiline = true;
             mainTabs.SizeMode = TabSizeMode.Fixed;
-            mainTabs.ItemSize = new Size(116, 20);
+            mainTabs.ItemSize = new Size(139, 20);
             panel625.Dock = DockStyle.Top;
             panel631.Dock = DockStyle.Top;
             panel632.Dock = DockStyle.Bottom;
@@ -564,9 +564,10 @@ namespace InventorTools
             foreach (Control c in elemente)
             {
                 c.Location = new Point(x, y);
-                if (nebeneinander) x += c.Width + 6; else y += c.Height + 4;
-                breite = Math.Max(breite, c.Right);
-                höhe = Math.Max(höhe, c.Bottom);
+                Size größe = c.AutoSize ? c.PreferredSize : c.Size;
+                if (nebeneinander) x += größe.Width + 6; else y += größe.Height + 4;
+                breite = Math.Max(breite, c.Left + größe.Width);
+                höhe = Math.Max(höhe, c.Top + größe.Height);
             }
             behälter.Controls.AddRange(elemente);
             behälter.Size = new Size(breite + 6, höhe + 6);
