@@ -30,4 +30,9 @@ public static partial class MessageBoxEx
     {
         return MessageBox.Show(owner, text, caption, buttons, icon);
     }
+
+    public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+    {
+        return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+    }
 }
