@@ -16,8 +16,12 @@ namespace Inventor
         internal static readonly ApplicationAddIns ApplicationAddIns = new ApplicationAddIns();
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
-        internal static readonly FileOptions FileOptions = new FileOptions();
-        internal static bool SilentOperation;
+        internal static readonly TransactionManager TransactionManager = new TransactionManager();
+        internal static readonly AssetLibraries AssetLibraries = new AssetLibraries();
+        internal static AssetLibrary MaterialLibrary = AssetLibraries.items[0], AppearanceLibrary = AssetLibraries.items[0];
+        internal static readonly DesignProjectManager DesignProjectManager = new DesignProjectManager();
+        internal static readonly ApplicationEvents ApplicationEvents = new ApplicationEvents();
+        internal static readonly UserInterfaceManager UserInterfaceManager = new UserInterfaceManager();
     }
 
     [ProgId("Inventor.Application")]
@@ -26,54 +30,87 @@ namespace Inventor
     {
         public Documents Documents { get; } = new Documents();
         public Document ActiveDocument => Session.Active;
+        public DocumentTypeEnum ActiveDocumentType => Session.Active?.DocumentType ?? DocumentTypeEnum.kUnknownDocumentObject;
+        public TransactionManager TransactionManager => Session.TransactionManager;
+        public AssetLibraries AssetLibraries => Session.AssetLibraries;
+        public AssetLibrary ActiveMaterialLibrary { get => Session.MaterialLibrary; set => Session.MaterialLibrary = value; }
+        public AssetLibrary ActiveAppearanceLibrary { get => Session.AppearanceLibrary; set => Session.AppearanceLibrary = value; }
+        public DesignProjectManager DesignProjectManager => Session.DesignProjectManager;
         public int MainFrameHWND => 0;
         public TransientGeometry TransientGeometry { get; } = new TransientGeometry();
+        public TransientObjects TransientObjects { get; } = new TransientObjects();
+        public ApplicationEvents ApplicationEvents => Session.ApplicationEvents;
+        public UserInterfaceManager UserInterfaceManager => Session.UserInterfaceManager;
         public CommandManager CommandManager => Session.CommandManager;
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
-        public FileOptions FileOptions => Session.FileOptions;
-        /// <summary>True keeps the host from asking the user (e.g. before migrating an old file).</summary>
-        public bool SilentOperation { get => Session.SilentOperation; set => Session.SilentOperation = value; }
-        /// <summary>The host shows no window here: its frame and view stand at the screen's origin.</summary>
+        /// <summary>The main window's screen position (the stand-in has no window: its corner).</summary>
         public int Left => 0;
         public int Top => 0;
-        public int MainFrameLeft => Left;
-        public int MainFrameTop => Top;
+        public int WindowLeft => 0;
+        public int WindowTop => 0;
+        public int MainFrameLeft => 0;
+        public int MainFrameTop => 0;
+        /// <summary>The view of the active document; none without one.</summary>
         public View ActiveView => Session.Active == null ? null : new View();
-        public void CreateFileDialog(out FileDialog dialog) => dialog = new FileDialog();
+        public FileLocations FileLocations { get; } = new FileLocations();
+        public FileManager FileManager { get; } = new FileManager();
+        /// <summary>Set: the host asks nothing and shows no dialog.</summary>
+        public bool SilentOperation { get; set; }
+        public void CreateFileDialog(out FileDialog dialog) { dialog = new FileDialog(); }
     }
 
-    public class FileOptions
+    public class FileLocations
     {
-        /// <summary>Host side: the folder of the document templates.</summary>
+        /// <summary>The active project's workspace.</summary>
+        public string Workspace => Session.DesignProjectManager.ActiveDesignProject.WorkspacePath;
+        /// <summary>The active project's file.</summary>
+        public string FileLocationsFile => Session.DesignProjectManager.ActiveDesignProject.FullFileName;
+    }
+
+    /// <summary>Transactions group changes into one undo step; ended ones are kept, newest last (undo itself is not modelled).</summary>
+    public class TransactionManager
+    {
+        public List<Transaction> UndoTransactions { get; } = new List<Transaction>();
+        public Transaction StartTransaction(object DocumentObject, string DisplayName) => new Transaction(this, DocumentObject, DisplayName);
+    }
+
+    public class Transaction
+    {
+        private readonly TransactionManager manager;
+        internal Transaction(TransactionManager manager, object document, string displayName) { this.manager = manager; Document = document; DisplayName = displayName; }
+        public object Document { get; }
+        public string DisplayName { get; }
+        public void End() => manager.UndoTransactions.Add(this);
+    }
+
+    /// <summary>The active project: its workspace folder and the asset libraries it names (host side sets them).</summary>
+    public class DesignProjectManager
+    {
+        public DesignProject ActiveDesignProject { get; } = new DesignProject();
+    }
+
+    public class DesignProject
+    {
+        public string FullFileName { get; set; } = "";
+        public string WorkspacePath { get; set; } = "";
         public string TemplatesPath { get; set; } = "";
+        public List<ProjectAssetLibrary> ProjectAssetLibraries { get; } = new List<ProjectAssetLibrary>();
+        public List<ProjectAssetLibrary> ExternalAssetLibraries { get; } = new List<ProjectAssetLibrary>();
     }
 
-    /// <summary>The view of the active document (no window here).</summary>
-    public class View
+    public class ProjectAssetLibrary
     {
-        public int HWND => 0;
-        public int Left => 0;
-        public int Top => 0;
-    }
-
-    /// <summary>Named values, 1-based, as the host hands them to event handlers.</summary>
-    public class NameValueMap
-    {
-        private readonly List<KeyValuePair<string, object>> items = new List<KeyValuePair<string, object>>();
-        public int Count => items.Count;
-        public void Add(string name, object value) => items.Add(new KeyValuePair<string, object>(name, value));
-        public string get_Name(int index) => items[index - 1].Key;
-        public object get_Value(string name) => items.Find(i => i.Key == name).Value;
-        public Indexer<int, string> Name => new Indexer<int, string>(get_Name);
-        public Indexer<string, object> Value => new Indexer<string, object>(get_Value);
+        public string FullFileName { get; set; }
     }
 
     public class SoftwareVersion
     {
         /// <summary>Host side: the version the session reports can be set (27 = 2023).</summary>
         public int Major { get; set; } = 27;
+        /// <summary>The release year the version is sold as (27 = 2023).</summary>
+        public string DisplayVersion => (1996 + Major).ToString();
     }
 
     public class GeneralOptions
@@ -98,6 +135,13 @@ namespace Inventor
             items[id] = addIn;
             return addIn;
         }
+        /// <summary>Host side: makes a translator add-in (STL, PDF, ...) known by its class id.</summary>
+        public TranslatorAddIn RegisterTranslator(string id)
+        {
+            var addIn = new TranslatorAddIn { ClassIdString = id };
+            items[id] = addIn;
+            return addIn;
+        }
         public IEnumerator<ApplicationAddIn> GetEnumerator() => items.Values.GetEnumerator();
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -110,11 +154,33 @@ namespace Inventor
         public void Activate() { Activated = true; }
     }
 
-    /// <summary>The object behind a COM indexed property, such as X.ItemById["id"].</summary>
+    /// <summary>
+    /// A translator add-in. It renders nothing: the copy it saves is a text file that names the document (and a
+    /// drawing's active sheet) and lists the options it was given, one "name=value" a line. Its automation
+    /// object is itself (a 3D PDF is saved through it, the file named by the option PDFFilename).
+    /// </summary>
+    public class TranslatorAddIn : ApplicationAddIn
+    {
+        public TranslatorAddIn() { Automation = this; }
+        public bool get_HasSaveCopyAsOptions(object SourceObject, TranslationContext Context, NameValueMap Options) => SourceObject is Document;
+        public void SaveCopyAs(object SourceObject, TranslationContext Context, NameValueMap Options, DataMedium TargetData) =>
+            Write((Document)SourceObject, Options, TargetData.FileName);
+        public void SaveCopyAs(Document SourceObject, NameValueMap Options) => Write(SourceObject, Options, Convert.ToString(Options["PDFFilename"]));
+        private static void Write(Document document, NameValueMap options, string fileName)
+        {
+            var lines = new List<string> { "Source=" + document.FullFileName };
+            if (document is DrawingDocument drawing) lines.Add("Sheet=" + drawing.ActiveSheet.Name);
+            foreach (var option in options.items) lines.Add(option.Key + "=" + Convert.ToString(option.Value, System.Globalization.CultureInfo.InvariantCulture));
+            System.IO.File.WriteAllLines(fileName, lines);
+        }
+    }
+
+    /// <summary>The object behind a COM indexed property, such as X.ItemById["id"] (settable where the property is).</summary>
     public class Indexer<TKey, TValue>
     {
         private readonly Func<TKey, TValue> get;
-        public Indexer(Func<TKey, TValue> get) { this.get = get; }
-        public TValue this[TKey key] => get(key);
+        private readonly Action<TKey, TValue> set;
+        public Indexer(Func<TKey, TValue> get, Action<TKey, TValue> set = null) { this.get = get; this.set = set; }
+        public TValue this[TKey key] { get => get(key); set => set(key, value); }
     }
 }

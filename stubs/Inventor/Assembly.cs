@@ -1,8 +1,10 @@
 // Stand-in of Inventor's API (the host program is not rebuilt): assemblies and their occurrences.
-// In the document file of an assembly each occurrence is one line:
+// Each occurrence is one line of the assembly file:
 //   Occurrence|<name>|<referenced file>[|Visible=False][|Enabled=False][|Suppressed=True]
-// The referenced document is opened (invisibly) when the occurrence's definition is first asked for.
-// No geometry or placement is modelled.
+// The referenced document is opened (invisibly) when the occurrence's definition is first asked for;
+// no placement is modelled. Their levels of detail stand in the assembly file as lines "LevelOfDetail|<name>"; the one last
+// active is marked "LevelOfDetail|<name>|LastActive". The file manager reads them from the file, as
+// the host does without opening the document.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,13 +16,15 @@ namespace Inventor
     {
         internal AssemblyDocument() : base(DocumentTypeEnum.kAssemblyDocumentObject) { ComponentDefinition = new AssemblyComponentDefinition(this); }
         public AssemblyComponentDefinition ComponentDefinition { get; }
+        public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(System.Linq.Enumerable.Where(assets.items, a => !a.IsMaterial));
+        public Assets Assets => assets;
 
         internal override bool ReadLine(string kind, string rest)
         {
             if (kind != "Occurrence") return base.ReadLine(kind, rest);
             var parts = rest.Split('|');
             if (parts.Length < 2) return false;
-            var occ = new ComponentOccurrence(ComponentDefinition.Occurrences, Reference(parts[1])) { Name = parts[0] };
+            var occ = new ComponentOccurrence(ComponentDefinition.Occurrences, Path.GetFullPath(parts[1])) { Name = parts[0] };
             foreach (var flag in parts.Skip(2).Select(p => p.Split('=')).Where(f => f.Length == 2))
             {
                 bool value = bool.Parse(flag[1]);
@@ -33,11 +37,8 @@ namespace Inventor
         }
 
         internal override IEnumerable<string> WriteLines() => base.WriteLines().Concat(ComponentDefinition.Occurrences.items.Select(o =>
-            "Occurrence|" + o.Name + "|" + o.ReferencedDocumentDescriptor.FullDocumentName + (o.Visible ? "" : "|Visible=False")
+            "Occurrence|" + o.Name + "|" + o.fileName + (o.Visible ? "" : "|Visible=False")
             + (o.Enabled ? "" : "|Enabled=False") + (o.Suppressed ? "|Suppressed=True" : "")));
-
-        /// <summary>An assembly refers to the files its occurrences use.</summary>
-        internal override IEnumerable<FileDescriptor> ReferencedFiles => ComponentDefinition.Occurrences.items.Select(o => o.Descriptor).Distinct();
     }
 
     public class AssemblyComponentDefinition : ComponentDefinition
@@ -62,13 +63,16 @@ namespace Inventor
         public AssemblyComponentDefinition Parent { get; }
     }
 
+    /// <summary>A component placed in an assembly; its appearance overrides the part's.</summary>
     public class ComponentOccurrence
     {
         private readonly ComponentOccurrences owner;
         private string name;
 
-        internal ComponentOccurrence(ComponentOccurrences owner, FileDescriptor descriptor) { this.owner = owner; Descriptor = descriptor; }
-        internal FileDescriptor Descriptor { get; set; }
+        internal ComponentOccurrence(ComponentOccurrences owner, string fileName) { this.owner = owner; this.fileName = fileName; }
+        internal string fileName;
+        public Application Application => new Application();
+        public Asset Appearance { get; set; }
 
         /// <summary>An empty name gives the default one: the file name and the first free ":n".</summary>
         public string Name
@@ -78,7 +82,7 @@ namespace Inventor
             {
                 name = value;
                 if (value.Length > 0) return;
-                var stem = Path.GetFileNameWithoutExtension(Descriptor.FullFileName) + ":";
+                var stem = Path.GetFileNameWithoutExtension(fileName) + ":";
                 int n = 1;
                 while (owner.items.Any(o => o != this && o.name == stem + n)) n++;
                 name = stem + n;
@@ -89,14 +93,14 @@ namespace Inventor
         public bool Suppressed { get; set; }
         /// <summary>The occurrence whose sub-assembly holds this one, or null when it stands in the document's assembly.</summary>
         public virtual ComponentOccurrence ParentOccurrence => null;
-        public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(Descriptor.FullFileName);
+        public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(new ReferencedFileDescriptor(fileName));
 
         public ComponentDefinition Definition
         {
             get
             {
-                var doc = new Documents().Open(Descriptor.FullFileName, false);
-                return (doc as AssemblyDocument)?.ComponentDefinition ?? doc.Definition;
+                var doc = new Documents().Open(fileName, false);
+                return (doc as AssemblyDocument)?.ComponentDefinition ?? (doc as PartDocument)?.ComponentDefinition ?? new ComponentDefinition(doc);
             }
         }
 
@@ -117,10 +121,9 @@ namespace Inventor
         {
             var path = Path.GetFullPath(fileName);
             if (!System.IO.File.Exists(path)) throw new FileNotFoundException("Document file not found", path);
-            var old = Descriptor;
-            var descriptor = owner.Parent.Document.Reference(path);
-            foreach (var o in owner.items.Where(o => o == this || (replaceAll && o.Descriptor == old)).ToList())
-                o.Descriptor = descriptor;
+            var old = this.fileName;
+            foreach (var o in owner.items.Where(o => o == this || (replaceAll && o.fileName == old)).ToList())
+                o.fileName = path;
         }
 
         /// <summary>The given occurrence of this occurrence's sub-assembly as seen from this occurrence.</summary>
@@ -137,7 +140,7 @@ namespace Inventor
     {
         private readonly ComponentOccurrence containing;
         internal ComponentOccurrenceProxy(ComponentOccurrence native, ComponentOccurrence containing)
-            : base(new ComponentOccurrences(null), native.Descriptor)
+            : base(new ComponentOccurrences(null), native.fileName)
         {
             NativeObject = native;
             this.containing = containing;
@@ -153,13 +156,38 @@ namespace Inventor
         public override void Replace(string fileName, bool replaceAll)
         {
             NativeObject.Replace(fileName, replaceAll);
-            Descriptor = NativeObject.Descriptor;
+            this.fileName = NativeObject.fileName;
         }
     }
 
-    public class DocumentDescriptor
+    public class FileManager
     {
-        internal DocumentDescriptor(string fullDocumentName) { FullDocumentName = fullDocumentName; }
-        public string FullDocumentName { get; }
+        public string[] GetLevelOfDetailRepresentations(string fullFileName) =>
+            LevelOfDetailLines(fullFileName).Select(l => l[0]).ToArray();
+
+        /// <summary>The level of detail marked last active, else the first one; "" if the file has none.</summary>
+        public string GetLastActiveLevelOfDetailRepresentation(string fullFileName)
+        {
+            var lines = LevelOfDetailLines(fullFileName);
+            return (lines.FirstOrDefault(l => l.Length > 1 && l[1] == "LastActive") ?? lines.FirstOrDefault())?[0] ?? "";
+        }
+
+        /// <summary>"path&lt;level of detail&gt;", or the path alone for an empty name.</summary>
+        public string GetFullDocumentName(string fullFileName, string representationName) =>
+            string.IsNullOrEmpty(representationName) ? fullFileName : fullFileName + "<" + representationName + ">";
+
+        /// <summary>The file name of a full document name, and the level of detail named in it (null if none).</summary>
+        internal static string FileNameOf(string fullDocumentName, out string levelOfDetail)
+        {
+            levelOfDetail = null;
+            var open = fullDocumentName.LastIndexOf('<');
+            if (open < 0 || !fullDocumentName.EndsWith(">")) return fullDocumentName;
+            levelOfDetail = fullDocumentName.Substring(open + 1, fullDocumentName.Length - open - 2);
+            return fullDocumentName.Substring(0, open);
+        }
+
+        private static string[][] LevelOfDetailLines(string fullFileName) =>
+            System.IO.File.ReadAllLines(fullFileName).Select(l => l.Trim().Split('|'))
+                .Where(p => p.Length > 1 && p[0] == "LevelOfDetail").Select(p => p.Skip(1).ToArray()).ToArray();
     }
 }

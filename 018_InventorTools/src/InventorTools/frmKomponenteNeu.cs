@@ -127,7 +127,7 @@ namespace InventorTools
         /// </summary>
         private void frmKomponenteNeu_Load(object sender, EventArgs e)
         {
-            vorlagenVerzeichnis = invApp.FileOptions.TemplatesPath;
+            vorlagenVerzeichnis = invApp.DesignProjectManager.ActiveDesignProject.TemplatesPath;
             if (Directory.Exists(vorlagenVerzeichnis))
             {
                 foreach (string vorlage in Directory.GetFiles(vorlagenVerzeichnis, "*.*", SearchOption.AllDirectories))
