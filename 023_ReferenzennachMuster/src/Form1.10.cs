@@ -21,7 +21,7 @@ namespace Referenzen_nach_Muster
         /// </summary>
         private string GetDatabasePath(Inventor.Application app, string name)
         {
-            return Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "Referenzen_nach_Muster_" + name + ".db");
+            return Path.Combine(Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath), "Referenzen_nach_Muster_" + name + ".db");
         }
 
         /// <summary>

@@ -175,11 +175,11 @@ namespace Referenzen_nach_Muster
                                     string before = work.Substring(0, index);
                                     string after = work.Substring(index + compareSearch.Length);
                                     work = before + replacement + after;
-                                    index += replacement.Length;
+                                    index += replacement.Length - Math.Min(compareSearch.Length, 1);
                                 }
-                                // After a hit, index skips past the inserted text and one more
-                                // character. Example: "a_b_c" with "_" replaced by "-" gives a hit
-                                // at 1, then the next check is at 3, giving "a-b-c".
+                                // After a hit, the next check starts right after the inserted text
+                                // (one further for an empty search text, so that the loop ends).
+                                // Example: "a__b" with "_" replaced by "-" gives hits at 1 and 2, "a--b".
                                 index++;
                             } while (index <= work.Length - compareSearch.Length);
                             txt = txt + work;

@@ -74,9 +74,11 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
         return dialogs;
     }
 
-    // Types the file name into a file dialog and presses its button ("Open", "Save").
+    // Types the file name into a file dialog and presses its button ("Open", "Save"). Mono's dialog, started in a
+    // folder that is gone (the desktop folder where it has not been used), refuses any name: the desktop is made.
     internal static void AnswerFileDialog(Form dialog, string file, string button)
     {
+        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
         var controls = new List<Control>();
         void Walk(Control c) { foreach (Control child in c.Controls) { controls.Add(child); Walk(child); } }
         Walk(dialog);

@@ -52,11 +52,7 @@ public class ReferenzenNachMusterTests
             finally { form.Close(); }
         }, f =>
         {
-            if (f.GetType().Name == "DialogForm")
-            {
-                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = datei;
-                ((Button)f.AcceptButton).PerformClick();
-            }
+            if (f.GetType().Name == "DialogForm") LicenceTests.AnswerFileDialog(f, datei, ((Button)f.AcceptButton).Text);
             else if (answer != null) answer(f);
             else f.Close();
         });
@@ -84,5 +80,107 @@ public class ReferenzenNachMusterTests
         Assert.Equal(new[] { "#7559", "", "", "teil", "n", "bolzen", "n", "" }, gespeichert[0]);
         Assert.Equal(new[] { "#7493", "", "", "", "", "_neu", "n", "" }, gespeichert[1]);
         Assert.True(File.Exists(datei));
+    }
+
+    [Fact]
+    public void Das_Testfenster_zeigt_die_neuen_Namen_der_Testzeilen()
+    {
+        string ergebnis = null;
+        Fenster(form =>
+        {
+            // Replaces every "l", also where two stand together.
+            Regel(form, "#7669", "l", "L");
+            Klick(form, "ConfirmButton");
+        }, f =>
+        {
+            if (f is frmRegelnTesten)
+            {
+                Feld<TextBox>(f, "textBoxTestregel").Lines = new[] { "welle", "", "teil" };
+                Klick(f, "buttonTestregelUmwandlung");
+                ergebnis = Feld<TextBox>(f, "textBoxTestUmwandlungErgebnis").Text;
+            }
+            f.Close();
+        });
+        // Each line is tested as "R/<line>#".
+        Assert.Equal("#7592R/weLLe#\r\n#7592R/teiL#\r\n", ergebnis);
+    }
+
+    [Fact]
+    public void Die_Vorschau_zeigt_alte_und_neue_Namen_des_Quellverzeichnisses()
+    {
+        var quelle = Ordner("quelle") + "/";
+        File.WriteAllText(quelle + "teil.ipt", "");
+        File.WriteAllText(quelle + "welle.ipt", "");
+        string[] vorschau = null;
+        bool start = false;
+        Fenster(form =>
+        {
+            Regel(form, "#7493", "", "_neu");
+            Feld<TextBox>(form, "oldNameBox").Text = quelle;
+            Feld<TextBox>(form, "newNameBox").Text = Ordner("ziel");
+            Klick(form, "ExportButton");
+            start = Feld<Button>(form, "RunButton").Enabled;
+        }, f =>
+        {
+            vorschau = Feld<ListView>(f, "listViewVorschau").Items.Cast<ListViewItem>().Select(i => i.Text + " -> " + i.SubItems[1].Text).ToArray();
+            Klick(f, "buttonOK");
+        });
+        Assert.Equal(new[] { "teil.ipt -> #7592teil_neu.ipt", "welle.ipt -> #7592welle_neu.ipt" }, vorschau);
+        Assert.True(start);
+    }
+
+    [Fact]
+    public void Ein_Ziel_im_Quellverzeichnis_wird_abgelehnt()
+    {
+        var quelle = Ordner("quelle").Replace('/', '\\');
+        bool start = true;
+        var dialoge = Fenster(form =>
+        {
+            Regel(form, "#7493", "", "_neu");
+            Feld<TextBox>(form, "oldNameBox").Text = quelle;
+            Feld<TextBox>(form, "newNameBox").Text = quelle + "\\ziel";
+            Klick(form, "ExportButton");
+            start = Feld<Button>(form, "RunButton").Enabled;
+        });
+        Assert.Contains("Das Zielverzeichnis darf nicht im Quellverzeichnis liegen.", Assert.Single(dialoge));
+        Assert.False(start);
+    }
+
+    [Fact]
+    public void Der_Lauf_kopiert_benennt_um_ersetzt_Referenzen_und_schreibt_iProperties_und_Protokoll()
+    {
+        KonfigTests.NeuerKonfigOrdner();
+        var quelle = Ordner("quelle") + "/";
+        var ziel = Ordner("ziel") + "\\";
+        File.WriteAllText(quelle + "teil.ipt", "Inventor Summary Information|Title=Teil\n");
+        // The kind of file whose references the run re-points has a hidden extension (#6179); so have the
+        // names of the summary and design properties it stamps (#6163, #6170).
+        File.WriteAllText(quelle + "baugruppe.#6179", "Reference|" + quelle + "teil.ipt\nInventor Summary Information|#6163=alt\nDesign Tracking Properties|#6170=alt\n");
+        var dialoge = Fenster(form =>
+        {
+            Regel(form, "#7493", "", "_neu");
+            Feld<TextBox>(form, "oldNameBox").Text = quelle;
+            Feld<TextBox>(form, "newNameBox").Text = ziel;
+            Feld<CheckBox>(form, "PartNumberCheck").Checked = true;
+            Klick(form, "ExportButton");
+            Klick(form, "RunButton");
+            var ende = DateTime.Now.AddSeconds(30);
+            while (Feld<Button>(form, "CancelButton").Text != "#3478" && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }, f => { if (f is Vorschau) Klick(f, "buttonOK"); else f.Close(); });
+        var neu = ziel.TrimEnd('\\') + "/";
+        Assert.True(File.Exists(neu + "#7592teil_neu.ipt"));
+        var baugruppe = File.ReadAllLines(neu + "#7592baugruppe_neu.#6179");
+        Assert.Contains("Reference|" + neu + "#7592teil_neu.ipt", baugruppe);
+        Assert.Contains("Inventor User Defined Properties|#6254=" + quelle + "baugruppe.#6179", baugruppe);
+        Assert.Contains("Inventor User Defined Properties|#6236=" + ziel + "#7592baugruppe_neu.#6179", baugruppe);
+        Assert.Contains(baugruppe, z => z.StartsWith("Design Tracking Properties|Part Number=") && z.EndsWith("#7592baugruppe_neu.#"));
+        Assert.Contains(File.ReadAllLines(neu + "#7592teil_neu.ipt"), z => z.StartsWith("Design Tracking Properties|Part Number=") && z.EndsWith("#7592teil_neu"));
+        // The protocol is the target's path with ".txt"; the summary closes the run.
+        Assert.Contains("#6583", File.ReadAllText(neu + ".txt"));
+        Assert.Contains(dialoge, d => d.Contains("#2445"));
     }
 }
