@@ -53,8 +53,8 @@ namespace Inventor
             switch (kind)
             {
                 case "View":
-                    sheet.DrawingViews.items.Add(new DrawingView(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)));
-                    return false; // kept as it is and written back
+                    sheet.DrawingViews.items.Add(new DrawingView(File.ReferencedFileDescriptors.Add(System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)))));
+                    return true;
                 case "Sheet":
                     if (reading != null) Sheets.items.Add(sheet = new Sheet(this, sheet.Width, sheet.Height) { Name = "Blatt:" + (Sheets.Count + 1) });
                     reading = sheet;
@@ -112,6 +112,7 @@ namespace Inventor
         private IEnumerable<string> WriteLines(Sheet sheet)
         {
             yield return "Sheet|Name=" + sheet.Name + "|Width=" + Text(sheet.Width) + "|Height=" + Text(sheet.Height);
+            foreach (var view in sheet.DrawingViews.items) yield return "View|" + view.ReferencedFile.FullFileName;
             if (sheet.TitleBlock != null)
             {
                 var box = sheet.TitleBlock.RangeBox;
@@ -148,11 +149,13 @@ namespace Inventor
         public DrawingView this[int index] => items[index - 1];
     }
 
-    /// <summary>A view of a model file ("View|model file" in the drawing file, relative to its folder); the model is opened (not shown) when it is asked for.</summary>
+    /// <summary>A view of a model file ("View|model file" in the drawing file, relative to its folder), one of the
+    /// drawing's referenced files; the model is opened (not shown) when it is asked for.</summary>
     public class DrawingView
     {
-        internal DrawingView(string modelFile) { ReferencedFile = new ReferencedFileDescriptor(modelFile); }
-        public ReferencedFileDescriptor ReferencedFile { get; }
+        private readonly FileDescriptor model;
+        internal DrawingView(FileDescriptor model) { this.model = model; }
+        public ReferencedFileDescriptor ReferencedFile => new ReferencedFileDescriptor(model.FullFileName);
         public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(ReferencedFile);
     }
 
@@ -168,6 +171,7 @@ namespace Inventor
         private readonly ReferencedFileDescriptor file;
         internal DocumentDescriptor(ReferencedFileDescriptor file) { this.file = file; }
         public DocumentTypeEnum ReferencedDocumentType => file.ReferencedDocumentType;
+        public string FullDocumentName => file.FullFileName;
         /// <summary>The model, opened when its file is there; null when it is missing.</summary>
         public Document ReferencedDocument => System.IO.File.Exists(file.FullFileName) ? new Documents().Open(file.FullFileName, false) : null;
     }

@@ -20,7 +20,7 @@ namespace Inventor
     public class ComponentDefinition
     {
         internal ComponentDefinition(Document document) { AttributeSets = new AttributeSets(document); Document = document; }
-        internal readonly Document Document;
+        public Document Document { get; }
         public AttributeSets AttributeSets { get; }
         public Parameters Parameters => Document.parameters;
         public MassProperties MassProperties => new MassProperties(Document);

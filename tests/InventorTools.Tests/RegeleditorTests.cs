@@ -46,21 +46,16 @@ internal static class Benutzer
     internal static void Klick(object form, string knopf) => Feld<Button>(form, knopf).PerformClick();
 }
 
-public class RegeleditorTests : IDisposable
+public class RegeleditorTests
 {
     // The engine reads a rule's fields by hidden column names, and rule types, the yes value and the path
     // separator are hidden strings too: a rule set holds them as their placeholders.
     static readonly string[] Spalten = { "#14272", "#14314", "#14326", "#14305", "#14328", "#14225", "#14234", "#14222" };
     const string Ja = "#14308", Trenner = "#14254";
-    readonly string ordner = Path.Combine(Path.GetTempPath(), "regeleditor-" + Guid.NewGuid().ToString("N"));
+    // The folder stays: the platform's file dialog opens next time in the folder it was last shown.
+    readonly string ordner = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "regeleditor")).FullName;
 
-    public RegeleditorTests()
-    {
-        Directory.CreateDirectory(ordner);
-        Einstellung = "";
-    }
-
-    public void Dispose() => Directory.Delete(ordner, true);
+    public RegeleditorTests() => Einstellung = "";
 
     internal static string Einstellung
     {

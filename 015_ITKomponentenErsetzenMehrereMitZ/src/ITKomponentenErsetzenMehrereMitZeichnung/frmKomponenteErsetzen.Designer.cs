@@ -290,7 +290,7 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
             | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvKomp.BackgroundColor = System.Drawing.Color.White;
             this.dgvKomp.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.dgvKomp.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+            this.dgvKomp.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.dgvKomp.ImageList = null;
             this.dgvKomp.Location = new System.Drawing.Point(3, 41);
             this.dgvKomp.Name = "dgvKomp";
@@ -302,6 +302,7 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
             this.dgvKomp.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvKomp_CellEndEdit);
             this.dgvKomp.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvKomp_CellValueValidating);
             this.dgvKomp.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvKomp_CellValueChanged);
+            this.dgvKomp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvKomp_KeyDown);
             // 
             // txtHinweis
             // 

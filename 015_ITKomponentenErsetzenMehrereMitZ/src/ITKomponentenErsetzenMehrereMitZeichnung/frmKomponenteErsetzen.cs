@@ -1,6 +1,4 @@
 using AdvancedDataGridView;
-using DalroTor.ITAut;
-using DalroTor.ITHilfe;
 using ITKomponentenErsetzenMehrereRegeleditor;
 using ITKonfigHelperGDK1;
 using System;
@@ -240,8 +238,16 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
                 Close();
                 return;
             }
+            FensterAufbauen();
+        }
 
-            string sRegelDatei = clsRegelkatalog.Standard.Dateiname;
+        /// <summary>
+        /// Everything after the license check: grid columns, selection check, tree build and drawing
+        /// discovery.
+        /// </summary>
+        private void FensterAufbauen()
+        {
+            string sRegelDatei = ITKomponentenErsetzenMehrereRegeleditor.Properties.Settings.Default.ZuletztVerwendetesRegelwerk;
             if (File.Exists(sRegelDatei))
             {
                 System.IO.FileInfo ff = new System.IO.FileInfo(sRegelDatei);
@@ -514,6 +520,43 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
         }
 
         /// <summary>
+        /// This method adds one row for each component of the bill of materials and recurses into the
+        /// rows of each subassembly. Unlike the rows of searchNextTreeStep, these rows are not marked,
+        /// so the rule button handles them.
+        /// </summary>
+        private void createBomTree(TreeGridNode tgNodeParent, Inventor.BOMRowsEnumerator oBomRows)
+        {
+            foreach (Inventor.BOMRow oBomRow in oBomRows)
+            {
+                Inventor.Document oDoc = (Inventor.Document)oBomRow.ComponentDefinitions[1].Document;
+                TreeGridNode pNode = tgNodeParent.Nodes.Add(Path.GetFileName(oDoc.FullFileName));
+                pNode.Tag = oDoc;
+                pNode.Cells[1].Value = Path.GetDirectoryName(oDoc.FullFileName);
+                pNode.Cells[2].Value = Path.GetFileName(oDoc.FullFileName);
+                pNode.Cells[2].Tag = pNode.Cells[2].Value;
+                pNode.Cells[3].Value = Path.GetDirectoryName(oDoc.FullFileName);
+                pNode.Cells[3].Tag = pNode.Cells[3].Value;
+                if (oDoc.DocumentType == Inventor.DocumentTypeEnum.kPartDocumentObject)
+                {
+                    pNode.Image = Properties.Resources.ICO_Ipt;
+                }
+                else if (oDoc.DocumentType == Inventor.DocumentTypeEnum.kAssemblyDocumentObject)
+                {
+                    pNode.Image = Properties.Resources.ICO_Iam;
+                }
+                else
+                {
+                    pNode.Image = Properties.Resources.ICO_UnkownDoucmentIcon;
+                }
+                // Part rows have no child rows.
+                if (oBomRow.ChildRows != null)
+                {
+                    createBomTree(pNode, oBomRow.ChildRows);
+                }
+            }
+        }
+
+        /// <summary>
         /// This method adds only .ipt and .iam references and recurses into each added child.
         /// </summary>
         private void searchNextTreeStep(TreeGridNode tgNodeParent)
@@ -629,7 +672,7 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
 
         private void regelDateiStatusAnzeigen(object sender, EventArgs e)
         {
-            string sRegelDatei = clsRegelkatalog.Standard.Dateiname;
+            string sRegelDatei = ITKomponentenErsetzenMehrereRegeleditor.Properties.Settings.Default.ZuletztVerwendetesRegelwerk;
             if (File.Exists(sRegelDatei))
             {
                 System.IO.FileInfo ff = new System.IO.FileInfo(sRegelDatei);
@@ -648,6 +691,27 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
         private void frmRegeleditor_FormClosing(object sender, FormClosingEventArgs e)
         {
             m_frmRegeleditor = null;
+        }
+
+        /// <summary>
+        /// Opens the rule editor beside this form, or brings the open one to the front. A rule set saved
+        /// there is shown in the status line.
+        /// </summary>
+        private void btQuitt_Click(object sender, EventArgs e)
+        {
+            if (m_frmRegeleditor == null)
+            {
+                m_frmRegeleditor = new frmKompErsetzMehrfachRegeleditor(lblStatus, m_inventorApplication);
+                m_frmRegeleditor.FormClosing += new FormClosingEventHandler(frmRegeleditor_FormClosing);
+                m_frmRegeleditor.XlsxChanged += new EventHandler(regelDateiStatusAnzeigen);
+                m_frmRegeleditor.Show(this);
+            }
+            m_frmRegeleditor.BringToFront();
+        }
+
+        private void btn_Bauen_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         /// <summary>
@@ -676,6 +740,36 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
                 _gridEditor.ShowAtRow(e.RowIndex);
                 _gridEditor.EditBox.Focus();
                 _gridEditor.BringToFront();
+            }
+        }
+
+        /// <summary>
+        /// Ending the edit of the new-path column takes the overlay's text into the cell, which starts the
+        /// cascade in dgvKomp_CellValueChanged.
+        /// </summary>
+        private void dgvKomp_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == _gridEditor.ColumnIndex && _gridEditor.Visible)
+            {
+                _gridEditor.Visible = false;
+                dgvKomp[e.ColumnIndex, e.RowIndex].Value = _gridEditor.EditBox.Text;
+            }
+        }
+
+        /// <summary>
+        /// A new name with characters a file name cannot hold, or a new folder with characters a path
+        /// cannot hold, keeps the cell in edit mode. An empty value passes and falls back to the old one.
+        /// </summary>
+        private void dgvKomp_CellValueValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            if (!dgvKomp.IsCurrentCellInEditMode)
+                return;
+            string sWert = e.ColumnIndex == _gridEditor.ColumnIndex ? _gridEditor.EditBox.Text : Convert.ToString(e.FormattedValue);
+            if (sWert.Length == 0)
+                return;
+            if ((e.ColumnIndex == 2 && !isValidFileName(sWert)) || (e.ColumnIndex == 3 && !isValidPath(sWert)))
+            {
+                e.Cancel = true;
             }
         }
 
@@ -1023,12 +1117,12 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
             }
 
             DataTable dtRegeln = null;
-            string sRegelDatei = clsRegelkatalog.Standard.Dateiname;
+            string sRegelDatei = ITKomponentenErsetzenMehrereRegeleditor.Properties.Settings.Default.ZuletztVerwendetesRegelwerk;
             if (File.Exists(sRegelDatei))
             {
                 try
                 {
-                    dtRegeln = clsRegelkatalog.Laden(sRegelDatei);
+                    dtRegeln = frmKompErsetzMehrfachRegeleditor.ErsetzungsregelnImportieren(sRegelDatei);
                 }
                 catch (Exception ex)
                 {
@@ -1067,7 +1161,7 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
                 {
                     sAlt = sAlt + "\\" + (string)row.Cells[2].Tag;
                 }
-                string sNeu = clsRegelkatalog.NeuenPfadSuchen(dtRegeln, sAlt);
+                string sNeu = frmKompErsetzMehrfachRegeleditor.AusAltMachNeu(dtRegeln, sAlt);
                 // The first row without a rule match ends the whole loop, so later rows keep their
                 // current values.
                 if (string.Equals(sNeu, ""))
@@ -1189,7 +1283,7 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
                                 // cannot be reached through the API.
                                 if (occ.Suppressed)
                                     continue;
-                                if (string.Equals(((Inventor.Document)occ.Definition.Document).FullFileName, sNeu))
+                                if (string.Equals(Path.GetFullPath(((Inventor.Document)occ.Definition.Document).FullFileName), Path.GetFullPath(sNeu)))
                                 {
                                     if (cb_Markieren.Checked)
                                     {
@@ -1769,8 +1863,7 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
 
         private void frmKomponenteErsetzen_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            clsHelpopener hoffen = new clsHelpopener(this);
-            hoffen.Help();
+            InventorTools.ITHilfe.Anzeigen(this.Name);
         }
 
         /// <summary>
@@ -1779,15 +1872,13 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
         /// </summary>
         private void frmKomponenteErsetzen_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            clsHelpopener hoffen = new clsHelpopener(this);
-            hoffen.Help();
+            InventorTools.ITHilfe.Anzeigen(this.Name);
             e.Cancel = true;
         }
 
         private void btn_Config_Click(object sender, EventArgs e)
         {
-            clsHelpopener hoffen = new clsHelpopener(this);
-            hoffen.Help();
+            InventorTools.ITHilfe.Anzeigen(this.Name);
         }
 
         protected override void Dispose(bool disposing)
