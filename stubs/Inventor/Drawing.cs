@@ -159,11 +159,15 @@ namespace Inventor
         public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(ReferencedFile);
     }
 
+    /// <summary>A file that a view shows or (Apprentice) that a document references.</summary>
     public class ReferencedFileDescriptor
     {
-        internal ReferencedFileDescriptor(string fullFileName) { FullFileName = System.IO.Path.GetFullPath(fullFileName); }
-        public string FullFileName { get; }
+        private readonly FileDescriptor file;
+        internal ReferencedFileDescriptor(FileDescriptor file) { this.file = file; }
+        internal ReferencedFileDescriptor(string fullFileName) : this(new FileDescriptor(System.IO.Path.GetFullPath(fullFileName))) { }
+        public string FullFileName => file.FullFileName;
         public DocumentTypeEnum ReferencedDocumentType => Document.TypeOfFile(FullFileName);
+        public void ReplaceReference(string FullFileName) => file.ReplaceReference(FullFileName);
     }
 
     public class DocumentDescriptor
