@@ -52,7 +52,6 @@ namespace Inventor
         public int WindowTop => 0;
         public FileLocations FileLocations { get; } = new FileLocations();
         public FileManager FileManager { get; } = new FileManager();
-        /// <summary>Set: the host shows no dialogs of its own.</summary>
         /// <summary>Set: the host asks nothing and shows no dialog.</summary>
         public bool SilentOperation { get; set; }
         public void CreateFileDialog(out FileDialog dialog) { dialog = new FileDialog(); }

@@ -155,7 +155,7 @@ namespace Inventor
     {
         private readonly FileDescriptor model;
         internal DrawingView(FileDescriptor model) { this.model = model; }
-        public ReferencedFileDescriptor ReferencedFile => new ReferencedFileDescriptor(model.FullFileName);
+        public ReferencedFileDescriptor ReferencedFile => new ReferencedFileDescriptor(model);
         public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(ReferencedFile);
     }
 
