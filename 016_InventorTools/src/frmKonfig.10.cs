@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Web;
 using Inventor;
+using Color = System.Drawing.Color;
 namespace InventorTools
 {
     public partial class frmKonfig

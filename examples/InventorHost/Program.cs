@@ -7,6 +7,9 @@
 //   --program <program.exe> [args...]
 //     runs that program's entry point in this process, so that it reaches the same session;
 // then it runs the message loop until the last form is closed.
+// The host has no graphics window: when a command waits for picks in the model, the user types them,
+// one per line: the path of an edge, face or work plane of the active assembly ("Platte:1/Edge2"), or a
+// command's internal name to click it (e.g. AppUndoCmd); an empty line is Escape.
 using System;
 using System.IO;
 using System.Linq;
@@ -20,6 +23,7 @@ static class InventorHost
     static int Main(string[] args)
     {
         var app = new Inventor.Application();
+        app.CommandManager.InteractionStarted += Picks;
         int i = 0;
         for (; i < args.Length && !args[i].StartsWith("--"); i++)
             app.Documents.Open(args[i]);
@@ -53,6 +57,23 @@ static class InventorHost
             Forms.Application.Run();
         }
         return exitCode;
+    }
+
+    static void Picks(InteractionEvents interaction)
+    {
+        var app = new Inventor.Application();
+        while (interaction.Running)
+        {
+            Console.Write(interaction.StatusBarText + "> ");
+            var line = Console.ReadLine();
+            try
+            {
+                if (string.IsNullOrEmpty(line)) interaction.Stop();
+                else if (!line.Contains("/")) ((ButtonDefinition)app.CommandManager.ControlDefinitions[line]).Execute();
+                else if (!interaction.SelectEvents.Pick(((AssemblyDocument)app.ActiveDocument).GetEntity(line))) Console.WriteLine("(not taken)");
+            }
+            catch (Exception e) { Console.WriteLine(e.Message); }
+        }
     }
 
     /// <summary>Where the command's buttons are: "ribbon > tab > panel", several joined by ", ".</summary>

@@ -45,6 +45,14 @@ internal static class StringResolver
     internal static string Lookup(int id) => HiddenStringTable.Text(id);
 }
 
+// 017's second step on a looked-up text (text and key): it decodes nothing and gives the text as it is.
+internal static class ErrorReporter
+{
+    internal static string Resolve(string text, int key) => text;
+    internal static string Format(string text, int key) => text;
+    internal static string GetMessage(string text, int key) => text;
+}
+
 internal static class StringLookup
 {
     internal static string Lookup(int id) => HiddenStringTable.Text(id);

@@ -37,6 +37,14 @@ namespace Inventor
         public AssetLibrary ActiveAppearanceLibrary { get => Session.AppearanceLibrary; set => Session.AppearanceLibrary = value; }
         public DesignProjectManager DesignProjectManager => Session.DesignProjectManager;
         public int MainFrameHWND => 0;
+        /// <summary>The main window's place and size (the stand-in has no window: empty, at the corner).</summary>
+        public System.Drawing.Rectangle MainFrameWindowRectangle => System.Drawing.Rectangle.Empty;
+        public int MainFrameHeight => 0;
+        public int MainFrameWidth => 0;
+        /// <summary>The document being edited: the active one (editing a component in place is not modelled).</summary>
+        public Document ActiveEditDocument => Session.Active;
+        public View ActiveView { get; } = new View();
+        public TransientBRep TransientBRep { get; } = new TransientBRep();
         public TransientGeometry TransientGeometry { get; } = new TransientGeometry();
         public TransientObjects TransientObjects { get; } = new TransientObjects();
         public ApplicationEvents ApplicationEvents => Session.ApplicationEvents;

@@ -2,6 +2,18 @@
 // Their levels of detail stand in the assembly file as lines "LevelOfDetail|<name>"; the one last
 // active is marked "LevelOfDetail|<name>|LastActive". The file manager reads them from the file, as
 // the host does without opening the document.
+// An assembly file holds its components and constraints, in this order:
+//   Occurrence|<name>|<part or assembly file>[|<x,y,z>]   a placed component (file relative to the assembly)
+//   Constraint|<Insert|Mate|Flush|Angle>|<name>|<entity>|<entity>|<value in cm or rad>[|<axes opposed: True/False>]
+//   BrowserFolder|<folder>|<occurrence name>|...          a folder of the model pane and what is filed in it
+// An entity is "<occurrence>/<Edge|Face|WorkPlane><number>"; in a subassembly "<occurrence>/<sub-occurrence>/Edge2".
+// Nothing is solved: constraints are kept as added (up to date) and components stay where they were placed.
+// Client graphics (highlights) are kept as added; nothing is drawn.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 
 namespace Inventor
@@ -12,19 +24,406 @@ namespace Inventor
         public AssemblyComponentDefinition ComponentDefinition { get; }
         public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(System.Linq.Enumerable.Where(assets.items, a => !a.IsMaterial));
         public Assets Assets => assets;
+        public GraphicsDataSetsCollection GraphicsDataSetsCollection { get; } = new GraphicsDataSetsCollection();
+
+        internal override bool ReadLine(string kind, string rest)
+        {
+            var f = rest.Split('|');
+            var definition = ComponentDefinition;
+            switch (kind)
+            {
+                case "Occurrence":
+                    var document = new Documents().Open(Path.Combine(Path.GetDirectoryName(FullFileName), f[1]), false);
+                    var position = new Matrix();
+                    if (f.Length > 2) position.Translation = Vector.Parse(f[2]);
+                    definition.Occurrences.AddByComponentDefinition(document is PartDocument part ? part.ComponentDefinition
+                        : (ComponentDefinition)((AssemblyDocument)document).ComponentDefinition, position).Name = f[0];
+                    return true;
+                case "Constraint":
+                    object one = GetEntity(f[2]), two = GetEntity(f[3]), value = double.Parse(f[4], CultureInfo.InvariantCulture);
+                    var constraints = definition.Constraints;
+                    (f[0] == "Insert" ? constraints.AddInsert(one, two, bool.Parse(f[5]), value) : f[0] == "Mate" ? constraints.AddMate(one, two, value)
+                        : f[0] == "Flush" ? constraints.AddFlush(one, two, value) : (AssemblyConstraint)constraints.AddAngle(one, two, value)).Name = f[1];
+                    return true;
+                case "BrowserFolder":
+                    var folder = BrowserPanes[0].AddBrowserFolder(f[0]);
+                    foreach (var name in f.Skip(1)) folder.Add(BrowserPanes[0].GetBrowserNodeFromObject(definition.Occurrences.ItemByName[name]));
+                    return true;
+            }
+            return base.ReadLine(kind, rest);
+        }
+
+        /// <summary>Host side: the edge, face or work plane the path names ("Platte:1/Edge2"), as seen in the assembly (as a pick gives it).</summary>
+        public object GetEntity(string path)
+        {
+            var names = path.Split('/');
+            ComponentOccurrence occurrence = ComponentDefinition.Occurrences.ItemByName[names[0]];
+            foreach (var name in names.Skip(1).Take(names.Length - 2))
+                occurrence = occurrence.SubOccurrences.items.First(o => o.Name == name);
+            var entity = names[names.Length - 1];
+            var number = int.Parse(new string(entity.Where(char.IsDigit).ToArray()));
+            var native = entity.StartsWith("Edge") ? ((PartComponentDefinition)occurrence.Definition).body.edges.First(e => e.TransientKey == number)
+                : entity.StartsWith("Face") ? ((PartComponentDefinition)occurrence.Definition).body.faces[number - 1] : (object)occurrence.Definition.WorkPlanes[number];
+            occurrence.CreateGeometryProxy(native, out var proxy);
+            return proxy;
+        }
+
+        internal override IEnumerable<string> WriteLines()
+        {
+            string Number(double d) => d.ToString("R", CultureInfo.InvariantCulture);
+            string EntityPath(object entity)
+            {
+                var occurrence = AssemblyConstraint.OccurrenceOf(entity);
+                var path = "";
+                for (var o = occurrence; o != null; o = (o as ComponentOccurrenceProxy)?.ContainingOccurrence) path = o.Name + "/" + path;
+                return path + (entity is Edge edge ? "Edge" + edge.TransientKey : entity is Face face ? "Face" + face.Number
+                    : "WorkPlane" + (occurrence.Definition.WorkPlanes.items.FindIndex(w => w.Name == ((WorkPlane)entity).Name) + 1));
+            }
+            foreach (var l in base.WriteLines()) yield return l;
+            foreach (var o in ComponentDefinition.Occurrences.items)
+                yield return "Occurrence|" + o.Name + "|" + o.Definition.Document.FullFileName + "|" + o.Transformation.Translation;
+            foreach (var c in ComponentDefinition.Constraints.items)
+                yield return "Constraint|" + c.Type.ToString().Substring(1).Replace("ConstraintObject", "") + "|" + c.Name + "|" + EntityPath(c.EntityOne) + "|" + EntityPath(c.EntityTwo)
+                    + "|" + Number(c.value) + (c is InsertConstraint insert ? "|" + insert.AxesOpposed : "");
+            foreach (var folder in BrowserPanes[0].TopNode.folders)
+                yield return string.Join("|", new[] { "BrowserFolder", folder.Name }.Concat(folder.BrowserNode.children.Select(n => ((ComponentOccurrence)n.NativeObject).Name)));
+        }
     }
 
     public class AssemblyComponentDefinition : ComponentDefinition
     {
-        internal AssemblyComponentDefinition(AssemblyDocument document) : base(document) { }
+        internal AssemblyComponentDefinition(AssemblyDocument document) : base(document) { Constraints = new AssemblyConstraints(this); }
+        public AssemblyConstraints Constraints { get; }
+        public ClientGraphicsCollection ClientGraphicsCollection { get; } = new ClientGraphicsCollection();
+
+        /// <summary>The faces of the kinds asked for (planes, cylinders) that pass within the tolerance of the point.</summary>
+        public ObjectsEnumerator FindUsingPoint(Point Point, ref SelectionFilterEnum[] ObjectTypes, object ProximityTolerance = null, bool VisibleObjectsOnly = true)
+        {
+            var tolerance = Convert.ToDouble(ProximityTolerance ?? 1e-6);
+            var p = new Vector(Point.X, Point.Y, Point.Z);
+            Vector From(Point root) { var v = new Vector(p.X, p.Y, p.Z); v.AddVector(new Vector(-root.X, -root.Y, -root.Z)); return v; }
+            double Distance(Face face) => face.Geometry is Plane plane ? Math.Abs(Dot(From(plane.RootPoint), plane.Normal.AsVector()))
+                : face.Geometry is Cylinder c ? Math.Abs(From(c.BasePoint).Cross(c.AxisVector.AsVector()).Length - c.Radius) : double.MaxValue;
+            double Dot(Vector a, Vector b) => a.X * b.X + a.Y * b.Y + a.Z * b.Z;
+            var types = ObjectTypes;
+            bool Wanted(Face face) => types.Any(t => t == SelectionFilterEnum.kPartFaceFilter || (t == SelectionFilterEnum.kPartFacePlanarFilter && face.Geometry is Plane)
+                || (t == SelectionFilterEnum.kPartFaceCylindricalFilter && face.Geometry is Cylinder));
+            return new ObjectsEnumerator(from occurrence in Occurrences.items
+                                         let part = occurrence.Definition as PartComponentDefinition
+                                         where part != null
+                                         from face in part.body.faces
+                                         where Wanted(face) && Distance(face) <= tolerance
+                                         select (object)new FaceProxy(face, occurrence));
+        }
+    }
+
+    /// <summary>The components placed in an assembly, 1-based, in the order they were placed.</summary>
+    public class ComponentOccurrences : IEnumerable
+    {
+        internal readonly List<ComponentOccurrence> items = new List<ComponentOccurrence>();
+        private readonly ComponentDefinition owner;
+        internal ComponentOccurrences(ComponentDefinition owner) { this.owner = owner; }
+        public int Count => items.Count;
+        public ComponentOccurrence this[int index] => items[index - 1];
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+        public Indexer<string, ComponentOccurrence> ItemByName => new Indexer<string, ComponentOccurrence>(name =>
+            items.FirstOrDefault(o => o.Name == name) ?? throw new ArgumentException("No occurrence " + name));
+
+        /// <summary>Places the part or assembly; it is named after its document and the next free number ("Schraube:2").</summary>
+        public ComponentOccurrence AddByComponentDefinition(ComponentDefinition CompDef, Matrix Position)
+        {
+            if (!(owner is AssemblyComponentDefinition)) throw new InvalidOperationException("Only an assembly holds components");
+            var baseName = Path.GetFileNameWithoutExtension(CompDef.Document.DisplayName);
+            int n = 1;
+            while (items.Any(o => o.Name == baseName + ":" + n)) n++;
+            var occurrence = new ComponentOccurrence { Name = baseName + ":" + n, Definition = CompDef, Owner = (AssemblyComponentDefinition)owner, Transformation = Position };
+            items.Add(occurrence);
+            return occurrence;
+        }
+    }
+
+    public class ComponentOccurrencesEnumerator : ObjectList<ComponentOccurrence>
+    {
+        internal ComponentOccurrencesEnumerator(IEnumerable<ComponentOccurrence> items) : base(items) { }
     }
 
     /// <summary>A component placed in an assembly; its appearance overrides the part's.</summary>
     public class ComponentOccurrence
     {
+        private Matrix transformation = new Matrix();
+        internal ComponentOccurrence() { }
+        internal AssemblyComponentDefinition Owner;
+        /// <summary>The occurrence itself in the assembly that holds it (a proxy gives the one it stands for).</summary>
+        internal virtual ComponentOccurrence Native => this;
         public string Name { get; set; }
         public Application Application => new Application();
         public Asset Appearance { get; set; }
+        public ComponentDefinition Definition { get; internal set; }
+        public bool Grounded { get; set; }
+        /// <summary>Where it is placed; reading gives a copy.</summary>
+        public Matrix Transformation { get => transformation.Copy(); set => transformation = value.Copy(); }
+        /// <summary>The subassembly occurrence it lies in (none at the top).</summary>
+        public virtual ComponentOccurrence ParentOccurrence => null;
+        /// <summary>The components of a placed subassembly, seen through this occurrence.</summary>
+        public ComponentOccurrencesEnumerator SubOccurrences => new ComponentOccurrencesEnumerator(Definition.Occurrences.items.Select(o => new ComponentOccurrenceProxy(o, this)));
+        public SurfaceBodies SurfaceBodies => new SurfaceBodies((Definition as PartComponentDefinition)?.SurfaceBodies.items.Select(b => new SurfaceBodyProxy(b, this)) ?? Enumerable.Empty<SurfaceBody>());
+        /// <summary>The constraints of its assembly that hold it.</summary>
+        public AssemblyConstraintsEnumerator Constraints => new AssemblyConstraintsEnumerator(Owner.Constraints.items.Where(c => c.OccurrenceOne?.Native == Native || c.OccurrenceTwo?.Native == Native));
+
+        /// <summary>The edge, face or work plane of its definition (or a proxy in one of its components) as seen through this occurrence.</summary>
+        public void CreateGeometryProxy(object Geometry, out object Result)
+        {
+            switch (Geometry)
+            {
+                case EdgeProxy p: Result = new EdgeProxy(p.NativeObject, new ComponentOccurrenceProxy(p.ContainingOccurrence, this)); break;
+                case FaceProxy p: Result = new FaceProxy(p.NativeObject, new ComponentOccurrenceProxy(p.ContainingOccurrence, this)); break;
+                case WorkPlaneProxy p: Result = new WorkPlaneProxy(p.NativeObject, new ComponentOccurrenceProxy(p.ContainingOccurrence, this)); break;
+                case Edge e: Result = new EdgeProxy(e, this); break;
+                case Face f: Result = new FaceProxy(f, this); break;
+                case WorkPlane w: Result = new WorkPlaneProxy(w, this); break;
+                default: throw new ArgumentException("No proxy for " + Geometry);
+            }
+        }
+
+        /// <summary>Removes it from its assembly with the constraints that hold it and its browser nodes.</summary>
+        public void Delete()
+        {
+            if (!Owner.Occurrences.items.Remove(Native)) throw new InvalidOperationException("Occurrence deleted already: " + Name);
+            foreach (AssemblyConstraint c in Constraints) c.Delete();
+            foreach (var pane in Owner.Document.BrowserPanes) pane.Remove(Native);
+        }
+
+        public override string ToString() => Name;
+    }
+
+    /// <summary>An occurrence of a subassembly's component as seen through the occurrence that places the subassembly.</summary>
+    public class ComponentOccurrenceProxy : ComponentOccurrence
+    {
+        internal ComponentOccurrenceProxy(ComponentOccurrence native, ComponentOccurrence containing)
+        {
+            NativeObject = native;
+            ContainingOccurrence = containing;
+            Name = native.Name;
+            Definition = native.Definition;
+            Owner = native.Owner;
+            Transformation = native.Transformation;
+        }
+        internal override ComponentOccurrence Native => NativeObject.Native;
+        public ComponentOccurrence NativeObject { get; }
+        public ComponentOccurrence ContainingOccurrence { get; }
+        public override ComponentOccurrence ParentOccurrence => ContainingOccurrence;
+    }
+
+    /// <summary>The constraints of an assembly; each is named after its kind and the next free number ("Insert:3").</summary>
+    public class AssemblyConstraints : IEnumerable
+    {
+        internal readonly List<AssemblyConstraint> items = new List<AssemblyConstraint>();
+        private readonly AssemblyComponentDefinition definition;
+        internal AssemblyConstraints(AssemblyComponentDefinition definition) { this.definition = definition; }
+        public int Count => items.Count;
+        public AssemblyConstraint this[int index] => items[index - 1];
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+
+        private T Add<T>(T constraint, object one, object two, object value) where T : AssemblyConstraint
+        {
+            if (AssemblyConstraint.OccurrenceOf(one) == null || AssemblyConstraint.OccurrenceOf(two) == null)
+                throw new ArgumentException("A constraint joins two objects of placed components");
+            var kind = constraint.Type.ToString().Substring(1).Replace("ConstraintObject", "");
+            int n = 1;
+            while (items.Any(c => c.Name == kind + ":" + n)) n++;
+            constraint.Name = kind + ":" + n;
+            constraint.owner = this;
+            constraint.EntityOne = one;
+            constraint.EntityTwo = two;
+            constraint.value = Convert.ToDouble(value, CultureInfo.InvariantCulture);
+            constraint.AttributeSets = new AttributeSets(definition.Document);
+            items.Add(constraint);
+            return constraint;
+        }
+
+        internal void Remove(AssemblyConstraint constraint)
+        {
+            items.Remove(constraint);
+            constraint.AttributeSets.Detach(definition.Document);
+        }
+
+        public MateConstraint AddMate(object EntityOne, object EntityTwo, object Offset, InferredTypeEnum EntityOneInferredType = InferredTypeEnum.kNoInference,
+            InferredTypeEnum EntityTwoInferredType = InferredTypeEnum.kNoInference, object BiasPointOne = null, object BiasPointTwo = null) =>
+            Add(new MateConstraint(), EntityOne, EntityTwo, Offset);
+
+        public FlushConstraint AddFlush(object EntityOne, object EntityTwo, object Offset, object BiasPointOne = null, object BiasPointTwo = null) =>
+            Add(new FlushConstraint(), EntityOne, EntityTwo, Offset);
+
+        public AngleConstraint AddAngle(object EntityOne, object EntityTwo, object Angle, AngleConstraintSolutionTypeEnum SolutionType = AngleConstraintSolutionTypeEnum.kDirectedSolution,
+            object ReferenceVectorEntity = null, object BiasPointOne = null, object BiasPointTwo = null) =>
+            Add(new AngleConstraint(), EntityOne, EntityTwo, Angle);
+
+        /// <summary>Joins two circular edges on one axis; the edges' planes lie Distance apart.</summary>
+        public InsertConstraint AddInsert(object EntityOne, object EntityTwo, bool AxesOpposed, object Distance, object BiasPointOne = null, object BiasPointTwo = null) =>
+            AddInsertConstraint2(EntityOne, EntityTwo, AxesOpposed, Distance, false, BiasPointOne, BiasPointTwo);
+
+        public InsertConstraint AddInsertConstraint(object EntityOne, object EntityTwo, bool AxesOpposed, object Distance, object BiasPointOne = null, object BiasPointTwo = null) =>
+            AddInsertConstraint2(EntityOne, EntityTwo, AxesOpposed, Distance, false, BiasPointOne, BiasPointTwo);
+
+        /// <summary>As AddInsert; with LockRotation the inserted part can't turn about the axis.</summary>
+        public InsertConstraint AddInsertConstraint2(object EntityOne, object EntityTwo, bool AxesOpposed, object Distance, bool LockRotation, object BiasPointOne = null, object BiasPointTwo = null)
+        {
+            if (!(EntityOne is Edge one) || one.CurveType == CurveTypeEnum.kLineSegmentCurve || !(EntityTwo is Edge two) || two.CurveType == CurveTypeEnum.kLineSegmentCurve)
+                throw new ArgumentException("An insert constraint joins two circular edges");
+            return Add(new InsertConstraint { AxesOpposed = AxesOpposed, LockRotation = LockRotation }, EntityOne, EntityTwo, Distance);
+        }
+    }
+
+    public class AssemblyConstraintsEnumerator : ObjectList<AssemblyConstraint>
+    {
+        internal AssemblyConstraintsEnumerator(IEnumerable<AssemblyConstraint> items) : base(items) { }
+    }
+
+    /// <summary>A constraint between two objects of placed components. Nothing is solved: it stands as added, up to date.</summary>
+    public class AssemblyConstraint
+    {
+        internal AssemblyConstraints owner;
+        internal double value;
+        public string Name { get; set; }
+        public ObjectTypeEnum Type => this is InsertConstraint ? ObjectTypeEnum.kInsertConstraintObject : this is MateConstraint ? ObjectTypeEnum.kMateConstraintObject
+            : this is FlushConstraint ? ObjectTypeEnum.kFlushConstraintObject : ObjectTypeEnum.kAngleConstraintObject;
+        public object EntityOne { get; internal set; }
+        public object EntityTwo { get; internal set; }
+        public ComponentOccurrence OccurrenceOne => OccurrenceOf(EntityOne);
+        public ComponentOccurrence OccurrenceTwo => OccurrenceOf(EntityTwo);
+        public HealthStatusEnum HealthStatus => HealthStatusEnum.kUpToDateHealth;
+        public AttributeSets AttributeSets { get; internal set; }
+        public void Delete() => owner.Remove(this);
+
+        internal static ComponentOccurrence OccurrenceOf(object entity) => entity is EdgeProxy e ? e.ContainingOccurrence
+            : entity is FaceProxy f ? f.ContainingOccurrence : (entity as WorkPlaneProxy)?.ContainingOccurrence;
+    }
+
+    public class InsertConstraint : AssemblyConstraint
+    {
+        public bool AxesOpposed { get; internal set; }
+        public bool LockRotation { get; internal set; }
+        public Parameter Distance => new Parameter { Name = Name, Value = value };
+    }
+
+    public class MateConstraint : AssemblyConstraint { }
+
+    public class FlushConstraint : AssemblyConstraint { }
+
+    public class AngleConstraint : AssemblyConstraint { }
+
+    /// <summary>Graphics an add-in shows in the model (highlights), by name; nothing is drawn, they are kept as added.</summary>
+    public class ClientGraphicsCollection
+    {
+        internal readonly List<ClientGraphics> items = new List<ClientGraphics>();
+        public ClientGraphics this[string name] => items.FirstOrDefault(g => g.Name == name) ?? throw new ArgumentException("No client graphics " + name);
+        public ClientGraphics Add(string ClientId)
+        {
+            if (items.Any(g => g.Name == ClientId)) throw new ArgumentException("Client graphics exist: " + ClientId);
+            var graphics = new ClientGraphics(this, ClientId);
+            items.Add(graphics);
+            return graphics;
+        }
+        /// <summary>As Add; the graphics take no part in undo.</summary>
+        public ClientGraphics AddNonTransacting(string ClientId) => Add(ClientId);
+    }
+
+    public class ClientGraphics : IEnumerable
+    {
+        private readonly ClientGraphicsCollection owner;
+        internal readonly List<GraphicsNode> nodes = new List<GraphicsNode>();
+        internal ClientGraphics(ClientGraphicsCollection owner, string name) { this.owner = owner; Name = name; }
+        public string Name { get; }
+        public int Count => nodes.Count;
+        public IEnumerator GetEnumerator() => nodes.ToList().GetEnumerator();
+        public GraphicsNode AddNode(int ID)
+        {
+            var node = new GraphicsNode(this) { Id = ID };
+            nodes.Add(node);
+            return node;
+        }
+        public void Delete() => owner.items.Remove(this);
+    }
+
+    public class GraphicsNode
+    {
+        private readonly ClientGraphics owner;
+        internal GraphicsNode(ClientGraphics owner) { this.owner = owner; }
+        public int Id { get; internal set; }
+        /// <summary>What the node shows, in the order added.</summary>
+        public List<GraphicsPrimitive> Primitives { get; } = new List<GraphicsPrimitive>();
+        public void Delete() => owner.nodes.Remove(this);
+        public SurfaceGraphics AddSurfaceGraphics(SurfaceBody Body) => Added(new SurfaceGraphics { Body = Body });
+        public CurveGraphics AddCurveGraphics(object Curve) => Added(new CurveGraphics { Curve = Curve });
+        public LineGraphics AddLineGraphics() => Added(new LineGraphics());
+        private T Added<T>(T primitive) where T : GraphicsPrimitive { Primitives.Add(primitive); return primitive; }
+    }
+
+    public class GraphicsPrimitive
+    {
+        public Color Color { get; set; }
+        public bool BurnThrough { get; set; }
+        public double LineWeight { get; set; }
+        public LineDefinitionSpaceEnum LineDefinitionSpace { get; set; }
+        public DisplayTransformBehaviorEnum TransformBehavior { get; private set; }
+        public void SetTransformBehavior(Point AnchorPoint, DisplayTransformBehaviorEnum Behavior, object PixelScale = null) => TransformBehavior = Behavior;
+    }
+
+    public class SurfaceGraphics : GraphicsPrimitive
+    {
+        public SurfaceBody Body { get; internal set; }
+    }
+
+    public class CurveGraphics : GraphicsPrimitive
+    {
+        public object Curve { get; internal set; }
+    }
+
+    public class LineGraphics : GraphicsPrimitive
+    {
+        public GraphicsCoordinateSet CoordinateSet { get; set; }
+        public GraphicsColorSet ColorSet { get; set; }
+        public LineTypeEnum LineType { get; set; }
+    }
+
+    /// <summary>Data sets of an add-in's graphics (coordinates, colours), by name.</summary>
+    public class GraphicsDataSetsCollection
+    {
+        internal readonly List<GraphicsDataSets> items = new List<GraphicsDataSets>();
+        public GraphicsDataSets this[string name] => items.FirstOrDefault(g => g.Name == name) ?? throw new ArgumentException("No graphics data sets " + name);
+        public GraphicsDataSets Add(string ClientId)
+        {
+            if (items.Any(g => g.Name == ClientId)) throw new ArgumentException("Graphics data sets exist: " + ClientId);
+            var sets = new GraphicsDataSets(this, ClientId);
+            items.Add(sets);
+            return sets;
+        }
+        public GraphicsDataSets AddNonTransacting(string ClientId) => Add(ClientId);
+    }
+
+    public class GraphicsDataSets
+    {
+        private readonly GraphicsDataSetsCollection owner;
+        private readonly List<object> sets = new List<object>();
+        internal GraphicsDataSets(GraphicsDataSetsCollection owner, string name) { this.owner = owner; Name = name; }
+        public string Name { get; }
+        public int Count => sets.Count;
+        public void Delete() => owner.items.Remove(this);
+        public GraphicsCoordinateSet CreateCoordinateSet(int Id) => Added(new GraphicsCoordinateSet());
+        public GraphicsColorSet CreateColorSet(int Id) => Added(new GraphicsColorSet());
+        private T Added<T>(T set) { sets.Add(set); return set; }
+    }
+
+    public class GraphicsCoordinateSet
+    {
+        public double[] Coordinates { get; private set; } = new double[0];
+        public void PutCoordinates(ref double[] Coordinates) => this.Coordinates = (double[])Coordinates.Clone();
+    }
+
+    public class GraphicsColorSet
+    {
+        public List<Color> Colors { get; } = new List<Color>();
+        public void Add(int Index, byte Red, byte Green, byte Blue) => Colors.Insert(Index - 1, new Color { Red = Red, Green = Green, Blue = Blue });
     }
 
     public class FileManager

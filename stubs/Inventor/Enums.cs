@@ -16,7 +16,7 @@ namespace Inventor
 
     public enum PrivateEventTypeEnum { kFileNameEvent = 1 }
 
-    public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2 }
+    public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2, kLongDashDoubleDotLineType = 3 }
 
     public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }
 
@@ -37,9 +37,27 @@ namespace Inventor
 
     public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
 
-    public enum SelectionFilterEnum { kPartFeatureFilter, kAssemblyFeatureFilter, kSketchPointFilter }
+    public enum SelectionFilterEnum
+    {
+        kPartFeatureFilter, kAssemblyFeatureFilter, kSketchPointFilter, kPartEdgeFilter, kPartEdgeCircularFilter,
+        kPartFaceFilter, kPartFacePlanarFilter, kPartFaceCylindricalFilter
+    }
 
-    public enum SelectionDeviceEnum { }
+    public enum SelectionDeviceEnum { kGraphicsWindowSelection = 1 }
+
+    public enum CurveTypeEnum { kLineSegmentCurve, kCircleCurve, kCircularArcCurve }
+
+    public enum ObjectTypeEnum { kInsertConstraintObject, kMateConstraintObject, kFlushConstraintObject, kAngleConstraintObject }
+
+    public enum InferredTypeEnum { kNoInference, kInferredPoint, kInferredLine }
+
+    public enum HealthStatusEnum { kUpToDateHealth, kOutOfDateHealth, kInconsistentHealth }
+
+    public enum AngleConstraintSolutionTypeEnum { kDirectedSolution, kUndirectedSolution }
+
+    public enum LineDefinitionSpaceEnum { kScreenSpace, kModelSpace }
+
+    public enum DisplayTransformBehaviorEnum { kNone, kPixelScaling, kFrontFacing }
 
     /// <summary>Only the document's length unit for display (here mm, see UnitsOfMeasure).</summary>
     public enum UnitsTypeEnum { kDefaultDisplayLengthUnits }

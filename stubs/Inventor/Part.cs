@@ -7,6 +7,12 @@
 //   Material|<name>=<density g/cm³>   Appearance|<name>=<r,g,b>   assets kept in the document
 //   Parameter|<name>=<value>          a model parameter
 // An asset library file (AssetLibraries.Open) holds Material| and Appearance| lines the same way.
+// A part's solid is given by its faces and edges (points and directions "x,y,z" in cm), numbered from 1
+// in the order of their lines; an edge's number is its transient key:
+//   Face|Plane|<point>|<normal>            Face|Cylinder|<point on the axis>|<axis>|<radius>
+//   Edge|Circle|<centre>|<normal>|<radius>|<face numbers, comma-separated>
+//   Edge|Arc|<centre>|<normal>|<radius>|<face numbers>      Edge|Line|<start>|<end>|<face numbers>
+// Every part and assembly has the three origin work planes (YZ, XZ, XY).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -25,11 +31,23 @@ namespace Inventor
         public MassProperties MassProperties => new MassProperties(Document);
         /// <summary>The box around the model, as the document file gives it.</summary>
         public Box RangeBox => Document.rangeBox;
+        /// <summary>The components placed in it (an assembly's; a part's stays empty).</summary>
+        public ComponentOccurrences Occurrences => occurrences ?? (occurrences = new ComponentOccurrences(this));
+        private ComponentOccurrences occurrences;
+        public WorkPlanes WorkPlanes { get; } = new WorkPlanes(new[]
+        {
+            new WorkPlane("YZ Plane", new Plane(new Point(0, 0, 0), new Vector(1, 0, 0))),
+            new WorkPlane("XZ Plane", new Plane(new Point(0, 0, 0), new Vector(0, 1, 0))),
+            new WorkPlane("XY Plane", new Plane(new Point(0, 0, 0), new Vector(0, 0, 1)))
+        });
     }
 
     public class PartComponentDefinition : ComponentDefinition
     {
         internal PartComponentDefinition(PartDocument document) : base(document) { }
+        internal readonly SurfaceBody body = new SurfaceBody(new List<Face>(), new List<Edge>());
+        /// <summary>The part's solid (none while the file gives no faces or edges).</summary>
+        public SurfaceBodies SurfaceBodies => new SurfaceBodies(body.faces.Count + body.edges.Count > 0 ? new[] { body } : new SurfaceBody[0]);
         /// <summary>The part's material; setting it copies a library material into the part.</summary>
         public Material Material
         {
@@ -61,6 +79,8 @@ namespace Inventor
     {
         public string Name { get; internal set; }
         public string Expression { get; set; }
+        /// <summary>The value in the API's units (cm, rad).</summary>
+        public object Value { get; set; }
     }
 
     public class PartDocument : Document
@@ -74,7 +94,6 @@ namespace Inventor
         public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(assets.items.Where(a => !a.IsMaterial));
         public Assets Assets => assets;
         public Materials Materials => new Materials(this);
-        public List<BrowserPane> BrowserPanes { get; } = new List<BrowserPane> { new BrowserPane { Name = "Model" } };
 
         public Asset ActiveMaterial
         {
@@ -106,6 +125,12 @@ namespace Inventor
 
         internal override bool ReadLine(string kind, string rest)
         {
+            // The solid's lines are read and kept as they are, to be written back unchanged.
+            if (kind == "Face" || kind == "Edge")
+            {
+                ComponentDefinition.body.ReadLine(kind, rest.Split('|'));
+                return false;
+            }
             var e = rest.IndexOf('=');
             if (kind == "Part" && e > 0)
             {
@@ -243,16 +268,200 @@ namespace Inventor
         }
     }
 
+    /// <summary>A pane of the model browser; its top node holds the folders, a folder the nodes filed in it.</summary>
     public class BrowserPane
     {
+        internal readonly List<BrowserNode> nodes = new List<BrowserNode>();
         public string Name { get; internal set; }
+        public string InternalName { get; internal set; }
         public BrowserNode TopNode { get; } = new BrowserNode();
+
+        /// <summary>A new folder in the top node (a name in use is refused), holding the nodes given.</summary>
+        public BrowserFolder AddBrowserFolder(string Name, ObjectCollection BrowserNodesCollection = null)
+        {
+            if (TopNode.folders.Any(f => f.Name == Name)) throw new ArgumentException("Browser folder exists: " + Name);
+            var folder = new BrowserFolder(this, Name);
+            TopNode.folders.Add(folder);
+            if (BrowserNodesCollection != null)
+                foreach (BrowserNode node in BrowserNodesCollection) folder.Add(node);
+            return folder;
+        }
+
+        /// <summary>The node that shows the object, the same one each time.</summary>
+        public BrowserNode GetBrowserNodeFromObject(object NativeObject)
+        {
+            var node = nodes.FirstOrDefault(n => n.NativeObject == NativeObject);
+            if (node == null) nodes.Add(node = new BrowserNode { NativeObject = NativeObject });
+            return node;
+        }
+
+        /// <summary>The object is gone: its node leaves the pane and its folder.</summary>
+        internal void Remove(object nativeObject)
+        {
+            nodes.RemoveAll(n => n.NativeObject == nativeObject);
+            foreach (var folder in TopNode.folders) folder.BrowserNode.children.RemoveAll(n => n.NativeObject == nativeObject);
+        }
     }
 
     public class BrowserNode
     {
+        internal readonly List<BrowserFolder> folders = new List<BrowserFolder>();
+        internal readonly List<BrowserNode> children = new List<BrowserNode>();
         public bool Selected { get; private set; }
         public void DoSelect() => Selected = true;
+        public object NativeObject { get; internal set; }
+        public BrowserFolders BrowserFolders => new BrowserFolders(folders);
+        public BrowserNodesEnumerator BrowserNodes => new BrowserNodesEnumerator(children);
+    }
+
+    public class BrowserFolder
+    {
+        private readonly BrowserPane pane;
+        internal BrowserFolder(BrowserPane pane, string name) { this.pane = pane; Name = name; }
+        public string Name { get; }
+        public BrowserNode BrowserNode { get; } = new BrowserNode();
+
+        /// <summary>Files the node in this folder (out of any other), after the target node or at the end.</summary>
+        public void Add(BrowserNode BrowserNode, BrowserNode TargetNode = null, bool InsertBefore = false)
+        {
+            foreach (var folder in pane.TopNode.folders) folder.BrowserNode.children.Remove(BrowserNode);
+            var children = this.BrowserNode.children;
+            var target = TargetNode == null ? -1 : children.IndexOf(TargetNode);
+            children.Insert(target < 0 ? children.Count : InsertBefore ? target : target + 1, BrowserNode);
+        }
+    }
+
+    public class BrowserFolders : ObjectList<BrowserFolder>
+    {
+        internal BrowserFolders(IEnumerable<BrowserFolder> items) : base(items) { }
+        public BrowserFolder this[string name] => items.FirstOrDefault(f => f.Name == name) ?? throw new ArgumentException("No browser folder " + name);
+    }
+
+    public class BrowserNodesEnumerator : ObjectList<BrowserNode>
+    {
+        internal BrowserNodesEnumerator(IEnumerable<BrowserNode> items) : base(items) { }
+    }
+
+    /// <summary>A solid: its faces and edges (a part file's Face| and Edge| lines); a transient copy keeps where it was moved.</summary>
+    public class SurfaceBody
+    {
+        internal readonly List<Face> faces;
+        internal readonly List<Edge> edges;
+        internal SurfaceBody(List<Face> faces, List<Edge> edges) { this.faces = faces; this.edges = edges; }
+        public Faces Faces => new Faces(faces);
+        public Edges Edges => new Edges(edges);
+        internal Matrix Transformation;
+
+        internal void ReadLine(string kind, string[] f)
+        {
+            double Number(string t) => double.Parse(t, CultureInfo.InvariantCulture);
+            int[] FaceNumbers(string t) => t.Split(',').Select(int.Parse).ToArray();
+            if (kind == "Face")
+                faces.Add(new Face(this, faces.Count + 1, f[0] == "Plane" ? new Plane(Point.Parse(f[1]), Vector.Parse(f[2]))
+                    : (object)new Cylinder(Point.Parse(f[1]), Vector.Parse(f[2]), Number(f[3]))));
+            else if (f[0] == "Line")
+                edges.Add(new Edge(this, edges.Count + 1, new LineSegment(Point.Parse(f[1]), Point.Parse(f[2])), FaceNumbers(f[3])));
+            else
+                edges.Add(new Edge(this, edges.Count + 1, f[0] == "Circle" ? new Circle(Point.Parse(f[1]), Vector.Parse(f[2]), Number(f[3]))
+                    : (object)new Arc3d(Point.Parse(f[1]), Vector.Parse(f[2]), Number(f[3])), FaceNumbers(f[4])));
+        }
+    }
+
+    /// <summary>A part's solid as seen in an assembly, through the occurrence that places it.</summary>
+    public class SurfaceBodyProxy : SurfaceBody
+    {
+        internal SurfaceBodyProxy(SurfaceBody native, ComponentOccurrence occurrence) : base(native.faces, native.edges) { NativeObject = native; ContainingOccurrence = occurrence; }
+        public SurfaceBody NativeObject { get; }
+        public ComponentOccurrence ContainingOccurrence { get; }
+        public ComponentOccurrence Parent => ContainingOccurrence;
+    }
+
+    public class SurfaceBodies : ObjectList<SurfaceBody>
+    {
+        internal SurfaceBodies(IEnumerable<SurfaceBody> items) : base(items) { }
+    }
+
+    public class Face
+    {
+        internal readonly int Number;
+        internal Face(SurfaceBody parent, int number, object geometry) { Parent = parent; Number = number; Geometry = geometry; }
+        public SurfaceBody Parent { get; }
+        public object Geometry { get; }
+        public virtual Edges Edges => new Edges(Parent.edges.Where(e => e.faceNumbers.Contains(Number)));
+        public SurfaceEvaluator Evaluator => new SurfaceEvaluator(Geometry);
+    }
+
+    public class FaceProxy : Face
+    {
+        internal FaceProxy(Face native, ComponentOccurrence occurrence) : base(native.Parent, native.Number, native.Geometry) { NativeObject = native; ContainingOccurrence = occurrence; }
+        public Face NativeObject { get; }
+        public ComponentOccurrence ContainingOccurrence { get; }
+        public override Edges Edges => new Edges(NativeObject.Edges.items.Select(e => new EdgeProxy(e, ContainingOccurrence)));
+    }
+
+    public class Faces : ObjectList<Face>
+    {
+        internal Faces(IEnumerable<Face> items) : base(items) { }
+    }
+
+    public class Edge
+    {
+        internal readonly int[] faceNumbers;
+        internal Edge(SurfaceBody parent, int transientKey, object geometry, int[] faceNumbers) { Parent = parent; TransientKey = transientKey; Geometry = geometry; this.faceNumbers = faceNumbers; }
+        public SurfaceBody Parent { get; }
+        /// <summary>The same for the edge in every placement of the part.</summary>
+        public int TransientKey { get; }
+        public object Geometry { get; }
+        public CurveTypeEnum CurveType => Geometry is Circle ? CurveTypeEnum.kCircleCurve : Geometry is Arc3d ? CurveTypeEnum.kCircularArcCurve : CurveTypeEnum.kLineSegmentCurve;
+        public CurveTypeEnum GeometryType => CurveType;
+        public virtual Faces Faces => new Faces(faceNumbers.Select(n => Parent.faces[n - 1]));
+    }
+
+    /// <summary>An edge of a part as seen in an assembly (the stand-in keeps the part's coordinates).</summary>
+    public class EdgeProxy : Edge
+    {
+        internal EdgeProxy(Edge native, ComponentOccurrence occurrence) : base(native.Parent, native.TransientKey, native.Geometry, native.faceNumbers) { NativeObject = native; ContainingOccurrence = occurrence; }
+        public Edge NativeObject { get; }
+        public ComponentOccurrence ContainingOccurrence { get; }
+        public new SurfaceBodyProxy Parent => new SurfaceBodyProxy(NativeObject.Parent, ContainingOccurrence);
+        public override Faces Faces => new Faces(NativeObject.Faces.items.Select(f => new FaceProxy(f, ContainingOccurrence)));
+    }
+
+    public class Edges : ObjectList<Edge>
+    {
+        internal Edges(IEnumerable<Edge> items) : base(items) { }
+    }
+
+    /// <summary>Evaluates a face's surface; the stand-in has the normal of a plane only, and no extent.</summary>
+    public class SurfaceEvaluator
+    {
+        private readonly object surface;
+        internal SurfaceEvaluator(object surface) { this.surface = surface; }
+        public Box2d ParamRangeRect => new Box2d(0, 0, 0, 0);
+        public void GetNormal(ref double[] Params, ref double[] Normals)
+        {
+            var normal = (surface as Plane)?.Normal ?? throw new NotSupportedException("The stand-in evaluates planes only");
+            for (int i = 0; i < Params.Length / 2; i++) { Normals[3 * i] = normal.X; Normals[3 * i + 1] = normal.Y; Normals[3 * i + 2] = normal.Z; }
+        }
+    }
+
+    public class WorkPlane
+    {
+        internal WorkPlane(string name, Plane plane) { Name = name; Plane = plane; }
+        public string Name { get; }
+        public Plane Plane { get; }
+    }
+
+    public class WorkPlaneProxy : WorkPlane
+    {
+        internal WorkPlaneProxy(WorkPlane native, ComponentOccurrence occurrence) : base(native.Name, native.Plane) { NativeObject = native; ContainingOccurrence = occurrence; }
+        public WorkPlane NativeObject { get; }
+        public ComponentOccurrence ContainingOccurrence { get; }
+    }
+
+    public class WorkPlanes : ObjectList<WorkPlane>
+    {
+        internal WorkPlanes(IEnumerable<WorkPlane> items) : base(items) { }
     }
 
     public class HoleFeature { }

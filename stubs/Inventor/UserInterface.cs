@@ -5,6 +5,11 @@
 // ApplicationEvents.OnExecuteCommand, UserInputEvents.OnActivateCommand, OnCommandExecution
 // (before), the definition's own OnExecute, OnCommandExecution (after). The host's file dialog is
 // shown as a Windows Forms open dialog.
+// The host's own commands that the project runs (undo, constraint visibility) are found by name; they
+// raise the command events and change nothing (undo and display are not modelled).
+// Picking: there is no graphics window, so when a command starts an interaction the host side is told
+// (CommandManager.InteractionStarted) and answers as the user would: SelectEvents.Pick(object) for a
+// click on an object, InteractionEvents.Stop() for Escape.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -71,6 +76,13 @@ namespace Inventor
     public class CommandManager
     {
         private readonly Queue<KeyValuePair<PrivateEventTypeEnum, object>> privateEvents = new Queue<KeyValuePair<PrivateEventTypeEnum, object>>();
+        internal InteractionEvents activeInteraction;
+        /// <summary>Host side: an interaction has started and waits for the user's picks.</summary>
+        public event Action<InteractionEvents> InteractionStarted;
+        internal void RaiseInteractionStarted(InteractionEvents interaction) => InteractionStarted?.Invoke(interaction);
+        public InteractionEvents CreateInteractionEvents() => new InteractionEvents(this);
+        /// <summary>Ends what runs now: the running interaction is stopped.</summary>
+        public void StopActiveCommand() => activeInteraction?.Stop();
         public ControlDefinitions ControlDefinitions { get; } = new ControlDefinitions();
         public UserInputEvents UserInputEvents { get; } = new UserInputEvents();
         public void PostPrivateEvent(PrivateEventTypeEnum EventType, object EventData) =>
@@ -84,14 +96,14 @@ namespace Inventor
         }
 
         /// <summary>Runs a command with its events around it.</summary>
-        internal void Run(ButtonDefinition command)
+        internal void Run(ControlDefinition command)
         {
             var context = new NameValueMap();
             context.Add("CommandName", command.InternalName);
             Session.ApplicationEvents.RaiseExecuteCommand(command.InternalName, context);
             UserInputEvents.RaiseActivateCommand(command.InternalName, context);
             UserInputEvents.RaiseCommandExecution(command.Classification, EventTimingEnum.kBefore, context);
-            command.RaiseExecute(context);
+            (command as ButtonDefinition)?.RaiseExecute(context);
             UserInputEvents.RaiseCommandExecution(command.Classification, EventTimingEnum.kAfter, context);
         }
     }
@@ -100,10 +112,13 @@ namespace Inventor
     public class ControlDefinitions : IEnumerable
     {
         private readonly List<ControlDefinition> items = new List<ControlDefinition>();
+        /// <summary>The host's own commands the project runs; found by name, not listed with the add-ins' commands.</summary>
+        private readonly List<ControlDefinition> hostCommands = new[] { "AppUndoCmd", "AssemblyConstraintVisibilityCmd" }
+            .Select(name => (ControlDefinition)new ButtonDefinition { DisplayName = name, InternalName = name, Classification = CommandTypesEnum.kNonShapeEditCmdType }).ToList();
         public int Count => items.Count;
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         public ControlDefinition this[object indexOrInternalName] => indexOrInternalName is int i ? items[i - 1]
-            : items.FirstOrDefault(d => d.InternalName == Convert.ToString(indexOrInternalName)) ?? throw new ArgumentException("No control definition " + indexOrInternalName);
+            : items.Concat(hostCommands).FirstOrDefault(d => d.InternalName == Convert.ToString(indexOrInternalName)) ?? throw new ArgumentException("No control definition " + indexOrInternalName);
 
         public ButtonDefinition AddButtonDefinition(string DisplayName, string InternalName, CommandTypesEnum Classification, object ClientId = null,
             string DescriptionText = "", string ToolTipText = "", object StandardIcon = null, object LargeIcon = null)
@@ -131,6 +146,11 @@ namespace Inventor
         public object LargeIcon { get; set; }
         /// <summary>A disabled command can't be run.</summary>
         public bool Enabled { get; set; } = true;
+        /// <summary>Runs the command as a click on its button does.</summary>
+        public void Execute2(bool Synchronous)
+        {
+            if (Enabled) Session.CommandManager.Run(this);
+        }
     }
 
     public class ButtonDefinition : ControlDefinition
@@ -248,8 +268,62 @@ namespace Inventor
     /// <summary>A command bar (toolbar) of the older user interface.</summary>
     public class CommandBar { }
 
-    /// <summary>The events of an interaction a command starts (picking objects); none is raised here.</summary>
-    public class InteractionEvents { }
+    public delegate void InteractionEventsSink_OnTerminateEventHandler();
+    public delegate void SelectEventsSink_OnPreSelectEventHandler(ref object PreSelectEntity, out bool DoHighlight, ref ObjectCollection MorePreSelectEntities,
+        SelectionDeviceEnum SelectionDevice, Point ModelPosition, Point2d ViewPosition, View View);
+    public delegate void SelectEventsSink_OnSelectEventHandler(ObjectsEnumerator JustSelectedEntities, SelectionDeviceEnum SelectionDevice, Point ModelPosition, Point2d ViewPosition, View View);
 
-    public class SelectEvents { }
+    /// <summary>An interaction a command starts to let the user pick objects; Start tells the host side, Stop (Escape) ends it.</summary>
+    public class InteractionEvents
+    {
+        private readonly CommandManager manager;
+        internal InteractionEvents(CommandManager manager) { this.manager = manager; }
+        public SelectEvents SelectEvents { get; } = new SelectEvents();
+        public string StatusBarText { get; set; }
+        public bool Running { get; private set; }
+        public event InteractionEventsSink_OnTerminateEventHandler OnTerminate;
+
+        public void Start()
+        {
+            manager.activeInteraction?.Stop();
+            manager.activeInteraction = this;
+            Running = true;
+            manager.RaiseInteractionStarted(this);
+        }
+
+        /// <summary>Ends the interaction; OnTerminate is raised once.</summary>
+        public void Stop()
+        {
+            if (!Running) return;
+            Running = false;
+            if (manager.activeInteraction == this) manager.activeInteraction = null;
+            OnTerminate?.Invoke();
+        }
+    }
+
+    /// <summary>The picks of an interaction. The filters are kept; whether an object may be picked is decided by the OnPreSelect handlers.</summary>
+    public class SelectEvents
+    {
+        private readonly List<object> selected = new List<object>();
+        public List<SelectionFilterEnum> Filters { get; } = new List<SelectionFilterEnum>();
+        public bool SingleSelectEnabled { get; set; }
+        public event SelectEventsSink_OnPreSelectEventHandler OnPreSelect;
+        public event SelectEventsSink_OnSelectEventHandler OnSelect;
+        public void AddSelectionFilter(SelectionFilterEnum Filter) => Filters.Add(Filter);
+        public void ResetSelections() => selected.Clear();
+        public ObjectsEnumerator SelectedEntities => new ObjectsEnumerator(selected);
+
+        /// <summary>Host side: the user clicks the object. It is picked unless OnPreSelect refuses to highlight it; false if refused.</summary>
+        public bool Pick(object entity)
+        {
+            bool highlight = true;
+            ObjectCollection more = null;
+            OnPreSelect?.Invoke(ref entity, out highlight, ref more, SelectionDeviceEnum.kGraphicsWindowSelection, null, null, null);
+            if (!highlight) return false;
+            if (SingleSelectEnabled) selected.Clear();
+            selected.Add(entity);
+            OnSelect?.Invoke(new ObjectsEnumerator(new[] { entity }), SelectionDeviceEnum.kGraphicsWindowSelection, null, null, null);
+            return true;
+        }
+    }
 }

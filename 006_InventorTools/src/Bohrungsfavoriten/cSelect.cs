@@ -12,6 +12,85 @@ namespace Bohrungsfavoriten
     /// <summary> Fügt das Toolbarbutton und das rechte Menü hinzu</summary>
     public class cSelect
     {
+        /// <summary>What the user is asked to pick; each context has its filters and the number of picks that ends a click selection.</summary>
+        public enum SelectionContextEnum { SourceEdge, TargetFace, HoleDiameter, TargetEdge, TargetSlot }
+
+        /// <summary>True when the user asked for undo while picking (the host's undo command) and there was a placement of this run to undo.</summary>
+        public bool undo;
+        /// <summary>The number of components the assembly had before the run; undo is taken only above it.</summary>
+        public int undoUntergrenze;
+        int anzahlObjekte;
+
+        /// <summary>
+        /// Lets the user pick in the model and returns the picks. With finishOnClick a click ends the selection once the
+        /// context's number of objects is picked; otherwise "Weiter" (the command cSelect:Weiter) ends it. Escape or another
+        /// command ends it with nothing picked, and so does an undo request (then undo is set). The interaction stops as
+        /// soon as the selection ends.
+        /// </summary>
+        public ObjectsEnumerator DoSelection(SelectionContextEnum context, Inventor.Application app, bool finishOnClick, string prompt, ComponentOccurrence occurrence)
+        {
+            invApp = app;
+            bFinishOnClick = finishOnClick;
+            anzahlObjekte = context == SelectionContextEnum.TargetSlot ? 4 : 1;
+            selectionFilters = new List<SelectionFilterEnum>();
+            if (context == SelectionContextEnum.TargetSlot)
+                selectionFilters.Add(SelectionFilterEnum.kPartEdgeFilter);
+            else
+                selectionFilters.Add(SelectionFilterEnum.kPartEdgeCircularFilter);
+            if (context == SelectionContextEnum.TargetFace)
+                selectionFilters.Add(SelectionFilterEnum.kPartFacePlanarFilter);
+
+            interactionEvents = app.CommandManager.CreateInteractionEvents();
+            interactionEvents.StatusBarText = prompt;
+            selectEvents = interactionEvents.SelectEvents;
+            foreach (SelectionFilterEnum filter in selectionFilters)
+                selectEvents.AddSelectionFilter(filter);
+            try
+            {
+                buttonDefinition = (ButtonDefinition)app.CommandManager.ControlDefinitions["cSelect:Weiter"];
+            }
+            catch
+            {
+                buttonDefinition = app.CommandManager.ControlDefinitions.AddButtonDefinition("Weiter", "cSelect:Weiter", CommandTypesEnum.kQueryOnlyCmdType);
+            }
+            userInputEvents = app.CommandManager.UserInputEvents;
+            selectEvents.OnPreSelect += ICommandEventsInterceptor3_PreSelect;
+            selectEvents.OnSelect += ProcessClick;
+            interactionEvents.OnTerminate += EndSelection;
+            buttonDefinition.OnExecute += Button_OnExecute2;
+            userInputEvents.OnActivateCommand += UndoAbfangen;
+
+            undo = false;
+            buttonWeiterGeklickt = false;
+            bStillSelecting = true;
+            interactionEvents.Start();
+            while (bStillSelecting)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+
+            selectEvents.OnPreSelect -= ICommandEventsInterceptor3_PreSelect;
+            selectEvents.OnSelect -= ProcessClick;
+            interactionEvents.OnTerminate -= EndSelection;
+            buttonDefinition.OnExecute -= Button_OnExecute2;
+            userInputEvents.OnActivateCommand -= UndoAbfangen;
+            interactionEvents.Stop();
+            if (!buttonWeiterGeklickt)
+                selectEvents.ResetSelections();
+            return selectEvents.SelectedEntities;
+        }
+
+        /// <summary>The host's undo while picking ends the selection as an undo request, if the run has placed something.</summary>
+        private void UndoAbfangen(string CommandName, NameValueMap Context)
+        {
+            if (CommandName != "AppUndoCmd" || !(invApp.ActiveDocument is AssemblyDocument assembly))
+                return;
+            if (assembly.ComponentDefinition.Occurrences.Count <= undoUntergrenze)
+                return;
+            undo = true;
+            EndSelection();
+        }
 
         /// <summary>
         /// Decides while the user hovers whether the entity may be highlighted; any one of the
@@ -50,6 +129,18 @@ namespace Bohrungsfavoriten
                         if (!(Entity is SketchPointProxy) || invApp.ActiveDocument.DocumentType == DocumentTypeEnum.kPartDocumentObject)
                             DoHighlight = true;
                         break;
+                    case SelectionFilterEnum.kPartEdgeFilter:
+                        if (Entity is Edge)
+                            DoHighlight = true;
+                        break;
+                    case SelectionFilterEnum.kPartEdgeCircularFilter:
+                        if (Entity is Edge edge && edge.CurveType != CurveTypeEnum.kLineSegmentCurve)
+                            DoHighlight = true;
+                        break;
+                    case SelectionFilterEnum.kPartFacePlanarFilter:
+                        if (Entity is Face face && face.Geometry is Plane)
+                            DoHighlight = true;
+                        break;
                     default:
                         break;
                 }
@@ -59,8 +150,8 @@ namespace Bohrungsfavoriten
         private void ProcessClick(ObjectsEnumerator itemsEnum, SelectionDeviceEnum deviceEnum, Point modelPosition, Point2d modelViewPosition, Inventor.View viewObj)
         {
             // Without finish-on-click a click keeps the selection running until a button ends it.
-            if (bFinishOnClick == true)
-                bStillSelecting = false;
+            if (bFinishOnClick == true && selectEvents.SelectedEntities.Count >= anzahlObjekte)
+                Button_Weiter();
         }
 
         public Boolean buttonWeiterGeklickt = false;
@@ -70,6 +161,7 @@ namespace Bohrungsfavoriten
         void EndSelection()
         {
             bStillSelecting = false;
+            interactionEvents.Stop();
         }
 
 
@@ -79,7 +171,7 @@ namespace Bohrungsfavoriten
         {
             // Ending the selection and recording the choice belong together: bStillSelecting false
             // with buttonWeiterGeklickt true means continue, with false it means cancel.
-            bStillSelecting = false;
+            EndSelection();
             buttonWeiterGeklickt = true;
         }
 
@@ -87,13 +179,13 @@ namespace Bohrungsfavoriten
 
         private void Button_Abbruch()
         {
-            bStillSelecting = false;
+            EndSelection();
             buttonWeiterGeklickt = false;
         }
 
         private void Button_Weiter()
         {
-            bStillSelecting = false;
+            EndSelection();
             buttonWeiterGeklickt = true;
         }
 

@@ -133,22 +133,22 @@ namespace InventorTools
                         oCreateOccurrence = assemblyDefinition.Occurrences.AddByComponentDefinition(CurrentOccurrence.Definition, oMatrix);
                     }
                     // In component mode, the edge is searched in sub-occurrences. A nested
-                    // subassembly goes through FindEdgeInSubassembly and a part through
-                    // FindEdgeInPart. The first match wins.
+                    // subassembly goes through holeKanteAusUnterbaugruppe and a part through
+                    // suchKantenObj. The first match wins.
                     if (ComponentRadio.Checked && oCreateOccurrence.SubOccurrences.Count > 0)
                     {
                         foreach (Inventor.ComponentOccurrence item2 in oCreateOccurrence.SubOccurrences)
                         {
                             if (item2.SubOccurrences.Count > 0)
                             {
-                                edgetemp = FindEdgeInSubassembly(item2, edgeKey);
+                                edgetemp = holeKanteAusUnterbaugruppe(item2, edgeKey);
                                 if (edgetemp == null)
                                 {
                                     continue;
                                 }
                                 break;
                             }
-                            edgetemp = FindEdgeInPart(item2, edgeKey);
+                            edgetemp = suchKantenObj(item2, edgeKey);
                             if (edgetemp != null)
                             {
                                 break;
@@ -157,7 +157,7 @@ namespace InventorTools
                     }
                     else
                     {
-                        edgetemp = FindEdge(oCreateOccurrence, edgeKey);
+                        edgetemp = suchKante(oCreateOccurrence, edgeKey);
                     }
                     // When a copy has no matching edge, it is removed. Progress still advances so
                     // the bar ends at Maximum.
@@ -226,11 +226,11 @@ namespace InventorTools
 
                         continue;
                     }
-                    insertConstraint = assemblyDefinition.Constraints.AddInsertConstraint2(edgetemp, item,
+                    insertConstraint = assemblyDefinition.Constraints.AddInsertConstraint2(edge, item,
                         option, offset, TenthCheck.Checked, Achse, ReferenzAchse);
 
                     perfomanceTestAdd(StringResolver.Lookup(31588));
-                    MarkConstraint((AssemblyConstraint)insertConstraint, StringResolver.Lookup(31603));
+                    setContraintMetadata((AssemblyConstraint)insertConstraint, StringResolver.Lookup(31603));
                     if (FifteenCheck.Checked)
                     {
                         // The run identifier is stored only when FifteenCheck is set.
@@ -411,7 +411,7 @@ namespace InventorTools
                 insertConstraint.Delete();
                 insertConstraint = assemblyDefinition.Constraints.AddInsertConstraint(slave, target,
                     (!OffsetCheck.Checked), angle, axis_slave, axis_target1);
-                MarkConstraint((AssemblyConstraint)insertConstraint, StringResolver.Lookup(31727));
+                setContraintMetadata((AssemblyConstraint)insertConstraint, StringResolver.Lookup(31727));
                 inventorApp.ActiveView.Update();
             }
             catch { }

@@ -57,14 +57,14 @@ public partial class frmMeinfüg : System.Windows.Forms.Form
 		optionsGroup.Enabled = false;
 		ReportCheck.Enabled = false;
 		NameTextBox.Text = "Zu perforier.Naben";
-		selector = new Meinfüg.cSelect();
+		selector = new Bohrungsfavoriten.cSelect();
 		// Inventor's main window is brought to the front so the user can pick in it while the
 		// dialog waits in DoSelection.
 		SetForegroundWindow(new IntPtr(inventorApp.MainFrameHWND));
 		// The select-set state is switched off only for the length of the interactive pick and
 		// switched back on right after.
 		SelectionSetToggler.Apply(UploadHandler.Resolve(inventorApp), false);
-		ets = selector.DoSelection(Meinfüg.cSelect.SelectionContextEnum.TargetFace, inventorApp, false, "Zu perforier.Naben", TargetOccurrence);
+		ets = selector.DoSelection(Bohrungsfavoriten.cSelect.SelectionContextEnum.TargetFace, inventorApp, false, "Zu perforier.Naben", TargetOccurrence);
 		SelectionSetToggler.Apply(UploadHandler.Resolve(inventorApp), true);
 		optionsGroup.Enabled = true;
 		ReportCheck.Enabled = true;
@@ -165,10 +165,10 @@ public partial class frmMeinfüg : System.Windows.Forms.Form
 	private void OnPickHoleClicked(object sender, EventArgs e)
 	{
 		Inventor.Circle circle;
-		selector = new Meinfüg.cSelect();
+		selector = new Bohrungsfavoriten.cSelect();
 		SetForegroundWindow(new IntPtr(inventorApp.MainFrameHWND));
 		SelectionSetToggler.Apply(UploadHandler.Resolve(inventorApp), false);
-		ObjectsEnumerator collection = selector.DoSelection(Meinfüg.cSelect.SelectionContextEnum.HoleDiameter, inventorApp, true, "Lochdurchmesser wählen", TargetOccurrence);
+		ObjectsEnumerator collection = selector.DoSelection(Bohrungsfavoriten.cSelect.SelectionContextEnum.HoleDiameter, inventorApp, true, "Lochdurchmesser wählen", TargetOccurrence);
 		SelectionSetToggler.Apply(UploadHandler.Resolve(inventorApp), true);
 		// Inventor collections are 1-based, so index 1 is the first picked object. An empty
 		// selection makes this line throw.

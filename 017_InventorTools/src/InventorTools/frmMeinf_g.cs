@@ -29,7 +29,7 @@ namespace InventorTools
         private ObjectsEnumerator ObjectEnumerator;
         private List<ConstraintCache> ConstraintCaches;
         private ComponentOccurrence InsertedOccurrence;
-        private Meinfüg.cSelect selector;
+        private Bohrungsfavoriten.cSelect selector;
         private bool SelectionActive;
         private InsertConstraint insertConstraint;
         private IContainer Components;
@@ -285,14 +285,14 @@ namespace InventorTools
             }
             InsertedOccurrence = null;
 
-            selector = new Meinfüg.cSelect();
+            selector = new Bohrungsfavoriten.cSelect();
             // Constraint display is switched off during picking and restored right after, so
             // constraint glyphs do not interfere with the edge selection.
             inventorApp.CommandManager.ControlDefinitions["AssemblyConstraintVisibilityCmd"].Execute2(false);
             // The Inventor main window is brought to the front so the user can pick in the model
             // while this dialog is open.
             SetForegroundWindow((IntPtr)inventorApp.MainFrameHWND);
-            selection = selector.DoSelection(Meinfüg.cSelect.SelectionContextEnum.SourceEdge, inventorApp, true, ErrorReporter.Resolve(StringResolver.Lookup(32729), 26), TargetOccurrence);
+            selection = selector.DoSelection(Bohrungsfavoriten.cSelect.SelectionContextEnum.SourceEdge, inventorApp, true, ErrorReporter.Resolve(StringResolver.Lookup(32729), 26), TargetOccurrence);
             inventorApp.CommandManager.ControlDefinitions["AssemblyConstraintVisibilityCmd"].Execute2(true);
             // An empty selection, for example when picking is cancelled, closes the dialog instead
             // of returning to the options.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Inventor;
-using Meinfüg;
+using Bohrungsfavoriten;
 namespace InventorTools
 {
 	public partial class frmMeinfüg : Form
