@@ -19,6 +19,7 @@ namespace Inventor
     public enum LevelOfDetailEnum { kMasterLevelOfDetail = 1, kCustomLevelOfDetail = 2, kSubstituteLevelOfDetail = 3, kTransientLevelOfDetail = 4 }
 
     public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2 }
+    public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2, kLongDashDoubleDotLineType = 3 }
 
     public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }
 
@@ -39,9 +40,27 @@ namespace Inventor
 
     public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
 
-    public enum SelectionFilterEnum { kPartFeatureFilter, kAssemblyFeatureFilter, kSketchPointFilter }
+    public enum SelectionFilterEnum
+    {
+        kPartFeatureFilter, kAssemblyFeatureFilter, kSketchPointFilter, kPartEdgeFilter, kPartEdgeCircularFilter,
+        kPartFaceFilter, kPartFacePlanarFilter, kPartFaceCylindricalFilter
+    }
 
-    public enum SelectionDeviceEnum { }
+    public enum SelectionDeviceEnum { kGraphicsWindowSelection = 1 }
+
+    public enum CurveTypeEnum { kLineSegmentCurve, kCircleCurve, kCircularArcCurve }
+
+    public enum ObjectTypeEnum { kInsertConstraintObject, kMateConstraintObject, kFlushConstraintObject, kAngleConstraintObject }
+
+    public enum InferredTypeEnum { kNoInference, kInferredPoint, kInferredLine }
+
+    public enum HealthStatusEnum { kUpToDateHealth, kOutOfDateHealth, kInconsistentHealth }
+
+    public enum AngleConstraintSolutionTypeEnum { kDirectedSolution, kUndirectedSolution }
+
+    public enum LineDefinitionSpaceEnum { kScreenSpace, kModelSpace }
+
+    public enum DisplayTransformBehaviorEnum { kNone, kPixelScaling, kFrontFacing }
 
     public enum IOMechanismEnum { kFileBrowseIOMechanism }
 
