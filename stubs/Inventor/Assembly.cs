@@ -2,16 +2,15 @@
 // Their levels of detail stand in the assembly file as lines "LevelOfDetail|<name>"; the one last
 // active is marked "LevelOfDetail|<name>|LastActive". The file manager reads them from the file, as
 // the host does without opening the document.
-// An occurrence is a line "Occurrence|<name>=<file>" (relative to the assembly's folder), optionally
-// followed by "|Suppressed=true", "|Visible=false", "|Enabled=false". Its file is one of the assembly's
-// referenced files; the referenced document is opened (not shown) when the occurrence's definition is asked for.
-using System.Collections.Generic;
 // An assembly file holds its components and constraints, in this order:
 //   Occurrence|<name>|<part or assembly file>[|<x,y,z>]   a placed component (file relative to the assembly)
 //   Constraint|<Insert|Mate|Flush|Angle>|<name>|<entity>|<entity>|<value in cm or rad>[|<axes opposed: True/False>]
 //   BrowserFolder|<folder>|<occurrence name>|...          a folder of the model pane and what is filed in it
 // An entity is "<occurrence>/<Edge|Face|WorkPlane><number>"; in a subassembly "<occurrence>/<sub-occurrence>/Edge2".
 // Nothing is solved: constraints are kept as added (up to date) and components stay where they were placed.
+// The files of the components are among the assembly's referenced files: replacing one of them (ReplaceReference),
+// or replacing an occurrence's component (Replace), puts the other file's component in its place. The bill of
+// materials (one row a component) and the level of detail (the master, unless opened in a named one) follow from them.
 // Client graphics (highlights) are kept as added; nothing is drawn.
 using System;
 using System.Collections;
@@ -26,27 +25,19 @@ namespace Inventor
     {
         internal AssemblyDocument() : base(DocumentTypeEnum.kAssemblyDocumentObject) { ComponentDefinition = new AssemblyComponentDefinition(this); }
         public AssemblyComponentDefinition ComponentDefinition { get; }
-        /// <summary>Brings the assembly up to date; no geometry is computed here.</summary>
-        public void Update() { }
-
-        internal override bool ReadLine(string kind, string rest)
-        {
-            var fields = rest.Split('|');
-            var e = fields[0].IndexOf('=');
-            if (kind != "Occurrence" || e < 0) return base.ReadLine(kind, rest);
-            var occ = ComponentDefinition.Occurrences.Add(fields[0].Substring(0, e), Path.Combine(Path.GetDirectoryName(FullFileName), fields[0].Substring(e + 1)));
-            occ.Suppressed = fields.Contains("Suppressed=true");
-            occ.Visible = !fields.Contains("Visible=false");
-            occ.Enabled = !fields.Contains("Enabled=false");
-            return true;
-        }
-
-        internal override IEnumerable<string> WriteLines() =>
-            base.WriteLines().Concat(ComponentDefinition.Occurrences.Select(o => "Occurrence|" + o.Name + "=" + o.file.FullFileName
-                + (o.Suppressed ? "|Suppressed=true" : "") + (o.Visible ? "" : "|Visible=false") + (o.Enabled ? "" : "|Enabled=false")));
         public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(System.Linq.Enumerable.Where(assets.items, a => !a.IsMaterial));
         public Assets Assets => assets;
         public GraphicsDataSetsCollection GraphicsDataSetsCollection { get; } = new GraphicsDataSetsCollection();
+        /// <summary>Brings the assembly up to date; nothing is computed here.</summary>
+        public void Update() { }
+
+        /// <summary>The components placed from the old file now come from the new one.</summary>
+        internal void ReferenceReplaced(string oldFile, string newFile)
+        {
+            var definition = ComponentOccurrence.DefinitionOf(newFile);
+            foreach (var o in ComponentDefinition.Occurrences.items.Where(o => string.Equals(o.Definition.Document.FullFileName, oldFile, StringComparison.OrdinalIgnoreCase)))
+                o.Definition = definition;
+        }
 
         internal override bool ReadLine(string kind, string rest)
         {
@@ -114,67 +105,10 @@ namespace Inventor
 
     public class AssemblyComponentDefinition : ComponentDefinition
     {
-        internal AssemblyComponentDefinition(AssemblyDocument document) : base(document) { Occurrences = new ComponentOccurrences(document); }
-        public ComponentOccurrences Occurrences { get; }
-        public RepresentationsManager RepresentationsManager => new RepresentationsManager(Document);
-        public BOM BOM => new BOM(this);
-    }
-
-    /// <summary>The occurrences of one assembly, 1-based.</summary>
-    public class ComponentOccurrences : IEnumerable<ComponentOccurrence>
-    {
-        internal readonly AssemblyDocument document;
-        internal readonly List<ComponentOccurrence> items = new List<ComponentOccurrence>();
-        internal ComponentOccurrences(AssemblyDocument document) { this.document = document; }
-        public int Count => items.Count;
-        public ComponentOccurrence this[int index] => items[index - 1];
-        public IEnumerator<ComponentOccurrence> GetEnumerator() => items.ToList().GetEnumerator();
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
-
-        internal ComponentOccurrence Add(string name, string fullFileName)
-        {
-            var occ = new ComponentOccurrence(this, document.File.ReferencedFileDescriptors.Add(Path.GetFullPath(fullFileName)));
-            items.Add(occ);
-            occ.Name = name;
-            return occ;
-        }
-
-        /// <summary>Places the component of that definition's document; the position is not modelled.</summary>
-        public ComponentOccurrence AddByComponentDefinition(ComponentDefinition ComponentDefinition, Matrix Position) =>
-            Add(null, ComponentDefinition.Document.FullFileName);
-
-        /// <summary>The occurrences, at any depth, whose component is that document (or definition).</summary>
-        public ComponentOccurrencesEnumerator AllReferencedOccurrences(object DocumentOrDefinition)
-        {
-            var doc = DocumentOrDefinition as Document ?? ((ComponentDefinition)DocumentOrDefinition).Document;
-            var found = new List<ComponentOccurrence>();
-            foreach (var occ in items)
-            {
-                if (string.Equals(occ.file.FullFileName, doc.FullFileName, System.StringComparison.OrdinalIgnoreCase)) found.Add(occ);
-                else if (!occ.Suppressed && occ.Definition is AssemblyComponentDefinition sub) found.AddRange(sub.Occurrences.AllReferencedOccurrences(doc));
-            }
-            return new ComponentOccurrencesEnumerator(found);
-        }
-
-        /// <summary>"file name:n" with the first n not used yet.</summary>
-        internal string DefaultName(string fullFileName)
-        {
-            var n = 1;
-            while (items.Any(o => o.Name == Path.GetFileNameWithoutExtension(fullFileName) + ":" + n)) n++;
-            return Path.GetFileNameWithoutExtension(fullFileName) + ":" + n;
-        }
-    }
-
-    public class ComponentOccurrencesEnumerator : IEnumerable<ComponentOccurrence>
-    {
-        private readonly List<ComponentOccurrence> items;
-        internal ComponentOccurrencesEnumerator(List<ComponentOccurrence> items) { this.items = items; }
-        public int Count => items.Count;
-        public ComponentOccurrence this[int index] => items[index - 1];
-        public IEnumerator<ComponentOccurrence> GetEnumerator() => items.GetEnumerator();
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
         internal AssemblyComponentDefinition(AssemblyDocument document) : base(document) { Constraints = new AssemblyConstraints(this); }
         public AssemblyConstraints Constraints { get; }
+        public RepresentationsManager RepresentationsManager => new RepresentationsManager(Document);
+        public BOM BOM => new BOM(this);
         public ClientGraphicsCollection ClientGraphicsCollection { get; } = new ClientGraphicsCollection();
 
         /// <summary>The faces of the kinds asked for (planes, cylinders) that pass within the tolerance of the point.</summary>
@@ -214,12 +148,27 @@ namespace Inventor
         public ComponentOccurrence AddByComponentDefinition(ComponentDefinition CompDef, Matrix Position)
         {
             if (!(owner is AssemblyComponentDefinition)) throw new InvalidOperationException("Only an assembly holds components");
-            var baseName = Path.GetFileNameWithoutExtension(CompDef.Document.DisplayName);
+            var occurrence = new ComponentOccurrence { Name = FreeName(CompDef.Document), Definition = CompDef, Owner = (AssemblyComponentDefinition)owner, Transformation = Position };
+            items.Add(occurrence);
+            if (!string.IsNullOrEmpty(CompDef.Document.FullFileName)) owner.Document.File.ReferencedFileDescriptors.Add(CompDef.Document.FullFileName);
+            return occurrence;
+        }
+
+        internal string FreeName(Document document)
+        {
+            var baseName = Path.GetFileNameWithoutExtension(document.DisplayName);
             int n = 1;
             while (items.Any(o => o.Name == baseName + ":" + n)) n++;
-            var occurrence = new ComponentOccurrence { Name = baseName + ":" + n, Definition = CompDef, Owner = (AssemblyComponentDefinition)owner, Transformation = Position };
-            items.Add(occurrence);
-            return occurrence;
+            return baseName + ":" + n;
+        }
+
+        /// <summary>The occurrences, at any depth (seen from here), whose component is that document or definition.</summary>
+        public ComponentOccurrencesEnumerator AllReferencedOccurrences(object DocumentOrDefinition)
+        {
+            var document = DocumentOrDefinition as Document ?? ((ComponentDefinition)DocumentOrDefinition).Document;
+            IEnumerable<ComponentOccurrence> Find(IEnumerable<ComponentOccurrence> occurrences) => occurrences.SelectMany(o =>
+                o.Definition.Document == document ? new[] { o } : o.Suppressed ? Enumerable.Empty<ComponentOccurrence>() : Find(o.SubOccurrences.items));
+            return new ComponentOccurrencesEnumerator(Find(items).ToList());
         }
     }
 
@@ -231,146 +180,44 @@ namespace Inventor
     /// <summary>A component placed in an assembly; its appearance overrides the part's.</summary>
     public class ComponentOccurrence
     {
-        private readonly ComponentOccurrences parent;
-        internal FileDescriptor file;
-        private string name;
-        internal ComponentOccurrence(ComponentOccurrences parent, FileDescriptor file) { this.parent = parent; this.file = file; }
-
-        /// <summary>Setting it empty gives the default name of the component's file.</summary>
-        public string Name
-        {
-            get => name;
-            set => name = string.IsNullOrEmpty(value) ? parent.DefaultName(file.FullFileName) : value;
-        }
-        public Application Application => new Application();
-        public Asset Appearance { get; set; }
-        public bool Suppressed { get; internal set; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-
-        /// <summary>The definition of the component's document, which is opened (not shown) if it is not open.</summary>
-        public ComponentDefinition Definition
-        {
-            get
-            {
-                var doc = new Documents().Open(file.FullFileName, false);
-                return doc is AssemblyDocument a ? a.ComponentDefinition : (doc as PartDocument)?.ComponentDefinition;
-            }
-        }
-
-        /// <summary>Puts another file in this occurrence's place, or in the place of all occurrences of its
-        /// component in the same assembly.</summary>
-        public void Replace(string FileName, bool ReplaceAll)
-        {
-            var path = Path.GetFullPath(FileName);
-            if (!System.IO.File.Exists(path)) throw new FileNotFoundException("File not found", path);
-            var old = file;
-            var target = parent.document.File.ReferencedFileDescriptors.Add(path);
-            foreach (var occ in ReplaceAll ? parent.items.Where(o => o.file == old).ToList() : new List<ComponentOccurrence> { this })
-                occ.file = target;
-            if (!parent.items.Any(o => o.file == old)) parent.document.File.ReferencedFileDescriptors.Remove(old);
-        }
-    }
-
-    /// <summary>An occurrence seen from an assembly above the one it is placed in.</summary>
-    public class ComponentOccurrenceProxy : ComponentOccurrence
-    {
-        internal ComponentOccurrenceProxy(ComponentOccurrence native, ComponentOccurrence containing) : base(null, native.file)
-        {
-            NativeObject = native;
-            ContainingOccurrence = containing;
-        }
-        public ComponentOccurrence NativeObject { get; }
-        public ComponentOccurrence ContainingOccurrence { get; }
-    }
-
-    /// <summary>Representations of an assembly: no positional ones (the master is active); the level of
-    /// detail is the master one unless the document was opened in a named level of detail.</summary>
-    public class RepresentationsManager
-    {
-        private readonly Document document;
-        internal RepresentationsManager(Document document) { this.document = document; }
-        public PositionalRepresentation ActivePositionalRepresentation => new PositionalRepresentation();
-        public LevelOfDetailRepresentation ActiveLevelOfDetailRepresentation => new LevelOfDetailRepresentation
-        {
-            LevelOfDetail = document.LevelOfDetail == null ? LevelOfDetailEnum.kMasterLevelOfDetail : LevelOfDetailEnum.kCustomLevelOfDetail
-        };
-    }
-
-    public class PositionalRepresentation
-    {
-        public bool Master => true;
-    }
-
-    public class LevelOfDetailRepresentation
-    {
-        public LevelOfDetailEnum LevelOfDetail { get; internal set; }
-    }
-
-    /// <summary>The bill of materials: one (structured) view, one row per component, computed from the occurrences that are not suppressed.</summary>
-    public class BOM
-    {
-        private readonly AssemblyComponentDefinition definition;
-        internal BOM(AssemblyComponentDefinition definition) { this.definition = definition; }
-        public BOMViews BOMViews => new BOMViews(new BOMView(definition));
-    }
-
-    public class BOMViews
-    {
-        private readonly BOMView structured;
-        internal BOMViews(BOMView structured) { this.structured = structured; }
-        public int Count => 1;
-        public BOMView this[object index] => structured;
-    }
-
-    public class BOMView
-    {
-        private readonly AssemblyComponentDefinition definition;
-        internal BOMView(AssemblyComponentDefinition definition) { this.definition = definition; }
-        public BOMRowsEnumerator BOMRows => new BOMRowsEnumerator(definition.Occurrences.items.Where(o => !o.Suppressed)
-            .GroupBy(o => o.file).Select(g => new BOMRow(g.First().Definition, g.Count())).ToList());
-    }
-
-    public class BOMRowsEnumerator : IEnumerable<BOMRow>
-    {
-        private readonly List<BOMRow> items;
-        internal BOMRowsEnumerator(List<BOMRow> items) { this.items = items; }
-        public int Count => items.Count;
-        public BOMRow this[int index] => items[index - 1];
-        public IEnumerator<BOMRow> GetEnumerator() => items.GetEnumerator();
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
-    }
-
-    /// <summary>A component of the bill of materials; a subassembly's row has the rows of its components.</summary>
-    public class BOMRow
-    {
-        internal BOMRow(ComponentDefinition definition, int quantity)
-        {
-            ComponentDefinitions = new ComponentDefinitionsEnumerator(definition);
-            ItemQuantity = quantity;
-            if (definition is AssemblyComponentDefinition sub) ChildRows = new BOMView(sub).BOMRows;
-        }
-        public ComponentDefinitionsEnumerator ComponentDefinitions { get; }
-        public int ItemQuantity { get; }
-        /// <summary>Null for a part.</summary>
-        public BOMRowsEnumerator ChildRows { get; }
-    }
-
-    public class ComponentDefinitionsEnumerator
-    {
-        private readonly ComponentDefinition definition;
-        internal ComponentDefinitionsEnumerator(ComponentDefinition definition) { this.definition = definition; }
-        public int Count => 1;
-        public ComponentDefinition this[int index] => index == 1 ? definition : throw new System.ArgumentException("No definition " + index);
         private Matrix transformation = new Matrix();
         internal ComponentOccurrence() { }
         internal AssemblyComponentDefinition Owner;
         /// <summary>The occurrence itself in the assembly that holds it (a proxy gives the one it stands for).</summary>
         internal virtual ComponentOccurrence Native => this;
-        public string Name { get; set; }
+        private string name;
+        /// <summary>Set empty, it is named after its component again, with the next free number.</summary>
+        public string Name
+        {
+            get => name;
+            set => name = string.IsNullOrEmpty(value) && Owner != null ? Owner.Occurrences.FreeName(Definition.Document) : value;
+        }
         public Application Application => new Application();
         public Asset Appearance { get; set; }
         public ComponentDefinition Definition { get; internal set; }
+        public bool Suppressed { get; internal set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+
+        /// <summary>The definition of the document of that file, opened (not shown) if it is not open.</summary>
+        internal static ComponentDefinition DefinitionOf(string fullFileName)
+        {
+            var document = new Documents().Open(fullFileName, false);
+            return document is PartDocument part ? part.ComponentDefinition : (ComponentDefinition)((AssemblyDocument)document).ComponentDefinition;
+        }
+
+        /// <summary>Puts the component of another file in its place, or (ReplaceAll) in the place of every occurrence of
+        /// its component in the same assembly.</summary>
+        public void Replace(string FileName, bool ReplaceAll)
+        {
+            var definition = DefinitionOf(FileName);
+            var old = Native.Definition;
+            foreach (var o in ReplaceAll ? Owner.Occurrences.items.Where(o => o.Definition == old).ToList() : new List<ComponentOccurrence> { Native })
+                o.Definition = definition;
+            var files = Owner.Document.File.ReferencedFileDescriptors;
+            files.Add(definition.Document.FullFileName);
+            if (!Owner.Occurrences.items.Any(o => o.Definition == old)) files.Remove(old.Document.FullFileName);
+        }
         public bool Grounded { get; set; }
         /// <summary>Where it is placed; reading gives a copy.</summary>
         public Matrix Transformation { get => transformation.Copy(); set => transformation = value.Copy(); }
@@ -670,5 +517,77 @@ namespace Inventor
         private static string[][] LevelOfDetailLines(string fullFileName) =>
             System.IO.File.ReadAllLines(fullFileName).Select(l => l.Trim().Split('|'))
                 .Where(p => p.Length > 1 && p[0] == "LevelOfDetail").Select(p => p.Skip(1).ToArray()).ToArray();
+    }
+
+    /// <summary>Representations of an assembly: no positional ones (the master is active); the level of detail is the
+    /// master one unless the document was opened in a named level of detail.</summary>
+    public class RepresentationsManager
+    {
+        private readonly Document document;
+        internal RepresentationsManager(Document document) { this.document = document; }
+        public PositionalRepresentation ActivePositionalRepresentation => new PositionalRepresentation();
+        public LevelOfDetailRepresentation ActiveLevelOfDetailRepresentation => new LevelOfDetailRepresentation
+        {
+            LevelOfDetail = document.LevelOfDetail == null ? LevelOfDetailEnum.kMasterLevelOfDetail : LevelOfDetailEnum.kCustomLevelOfDetail
+        };
+    }
+
+    public class PositionalRepresentation
+    {
+        public bool Master => true;
+    }
+
+    public class LevelOfDetailRepresentation
+    {
+        public LevelOfDetailEnum LevelOfDetail { get; internal set; }
+    }
+
+    /// <summary>The bill of materials: one (structured) view, one row a component, from the occurrences that are not suppressed.</summary>
+    public class BOM
+    {
+        private readonly AssemblyComponentDefinition definition;
+        internal BOM(AssemblyComponentDefinition definition) { this.definition = definition; }
+        public BOMViews BOMViews => new BOMViews(new BOMView(definition));
+    }
+
+    public class BOMViews
+    {
+        private readonly BOMView structured;
+        internal BOMViews(BOMView structured) { this.structured = structured; }
+        public int Count => 1;
+        public BOMView this[object index] => structured;
+    }
+
+    public class BOMView
+    {
+        private readonly AssemblyComponentDefinition definition;
+        internal BOMView(AssemblyComponentDefinition definition) { this.definition = definition; }
+        public BOMRowsEnumerator BOMRows => new BOMRowsEnumerator(definition.Occurrences.items.Where(o => !o.Suppressed)
+            .GroupBy(o => o.Definition).Select(g => new BOMRow(g.Key, g.Count())));
+    }
+
+    public class BOMRowsEnumerator : ObjectList<BOMRow>
+    {
+        internal BOMRowsEnumerator(IEnumerable<BOMRow> items) : base(items) { }
+    }
+
+    /// <summary>A component of the bill of materials; a subassembly's row has the rows of its components.</summary>
+    public class BOMRow
+    {
+        internal BOMRow(ComponentDefinition definition, int quantity)
+        {
+            ComponentDefinitions = new ComponentDefinitionsEnumerator(new[] { definition });
+            ItemQuantity = quantity;
+            if (definition is AssemblyComponentDefinition sub) ChildRows = new BOMView(sub).BOMRows;
+        }
+        public ComponentDefinitionsEnumerator ComponentDefinitions { get; }
+        public int ItemQuantity { get; }
+        /// <summary>Null for a part.</summary>
+        public BOMRowsEnumerator ChildRows { get; }
+    }
+
+    public class ComponentDefinitionsEnumerator : ObjectList<ComponentDefinition>
+    {
+        internal ComponentDefinitionsEnumerator(IEnumerable<ComponentDefinition> items) : base(items) { }
     }
 }

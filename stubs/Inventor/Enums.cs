@@ -18,7 +18,6 @@ namespace Inventor
 
     public enum LevelOfDetailEnum { kMasterLevelOfDetail = 1, kCustomLevelOfDetail = 2, kSubstituteLevelOfDetail = 3, kTransientLevelOfDetail = 4 }
 
-    public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2 }
     public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2, kLongDashDoubleDotLineType = 3 }
 
     public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }

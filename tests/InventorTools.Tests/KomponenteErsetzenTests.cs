@@ -21,9 +21,9 @@ public class KomponenteErsetzenTests : IDisposable
     {
         Datei("Teil1.ipt", "Design Tracking Properties|Part Number=Teil1");
         Datei("Teil2.ipt", "Design Tracking Properties|Part Number=Teil2");
-        Datei("UG.iam", "Occurrence|Teil2:1=Teil2.ipt");
-        Datei("HG.iam", "Occurrence|Teil1:1=Teil1.ipt", "Occurrence|Teil1:2=Teil1.ipt", "Occurrence|UG:1=UG.iam");
-        Datei("Oben.iam", "Occurrence|HG:1=HG.iam", "Occurrence|HG:2=HG.iam");
+        Datei("UG.iam", "Occurrence|Teil2:1|Teil2.ipt");
+        Datei("HG.iam", "Occurrence|Teil1:1|Teil1.ipt", "Occurrence|Teil1:2|Teil1.ipt", "Occurrence|UG:1|UG.iam");
+        Datei("Oben.iam", "Occurrence|HG:1|HG.iam", "Occurrence|HG:2|HG.iam");
         Datei("Teil1.idw", "View|Teil1.ipt");
         Datei("UG.idw", "View|UG.iam");
         frmKompErsetzMehrfachRegeleditor.ÄnderungErfolgt = false;
@@ -124,12 +124,12 @@ public class KomponenteErsetzenTests : IDisposable
         // HG is placed twice: asked, and both replaced (marked invisible, named after the copy).
         Assert.Single(dialoge);
         var oben = (Inventor.AssemblyDocument)app.Documents.ItemByName[Pfad("Oben.iam")];
-        Assert.Equal(new[] { "HG_neu:1|False", "HG_neu:2|False" }, oben.ComponentDefinition.Occurrences.Select(o => o.Name + "|" + o.Visible));
-        Assert.All(oben.ComponentDefinition.Occurrences, o => Assert.Equal(Pfad("HG_neu.iam"), o.Definition.Document.FullFileName));
+        Assert.Equal(new[] { "HG_neu:1|False", "HG_neu:2|False" }, oben.ComponentDefinition.Occurrences.Cast<Inventor.ComponentOccurrence>().Select(o => o.Name + "|" + o.Visible));
+        Assert.All(oben.ComponentDefinition.Occurrences.Cast<Inventor.ComponentOccurrence>(), o => Assert.Equal(Pfad("HG_neu.iam"), o.Definition.Document.FullFileName));
 
         // The copy of HG uses the copy of Teil1; the copies carry the copy stamps.
         var hg = (Inventor.AssemblyDocument)app.Documents.ItemByName[Pfad("HG_neu.iam")];
-        Assert.Equal(new[] { Pfad("neu/Teil1_neu.ipt"), Pfad("neu/Teil1_neu.ipt"), Pfad("UG.iam") }, hg.ComponentDefinition.Occurrences.Select(o => o.Definition.Document.FullFileName));
+        Assert.Equal(new[] { Pfad("neu/Teil1_neu.ipt"), Pfad("neu/Teil1_neu.ipt"), Pfad("UG.iam") }, hg.ComponentDefinition.Occurrences.Cast<Inventor.ComponentOccurrence>().Select(o => o.Definition.Document.FullFileName));
         var teil = app.Documents.ItemByName[Pfad("neu/Teil1_neu.ipt")];
         Assert.Equal("Teil1_neu", teil.PropertySets[3]["Part Number"].Value);
         Assert.Equal(app.GeneralOptions.UserName, teil.PropertySets[4]["Kopiert von"].Value);
@@ -156,7 +156,7 @@ public class KomponenteErsetzenTests : IDisposable
         Assert.Single(dialoge);
         Assert.Equal(new[] { "# schon da" }, File.ReadAllLines(Pfad("HG_neu.iam")));
         var oben = (Inventor.AssemblyDocument)app.Documents.ItemByName[Pfad("Oben.iam")];
-        Assert.All(oben.ComponentDefinition.Occurrences, o => Assert.Equal(Pfad("HG.iam"), o.Definition.Document.FullFileName));
+        Assert.All(oben.ComponentDefinition.Occurrences.Cast<Inventor.ComponentOccurrence>(), o => Assert.Equal(Pfad("HG.iam"), o.Definition.Document.FullFileName));
     }
 
     [Fact]
