@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Referenzen_nach_Muster;
 using Xunit;
@@ -162,14 +163,20 @@ public class ReferenzenNachMusterTests
             Feld<TextBox>(form, "oldNameBox").Text = quelle;
             Feld<TextBox>(form, "newNameBox").Text = ziel;
             Feld<CheckBox>(form, "PartNumberCheck").Checked = true;
-            Klick(form, "ExportButton");
-            Klick(form, "RunButton");
-            var ende = DateTime.Now.AddSeconds(30);
-            while (Feld<Button>(form, "CancelButton").Text != "#3478" && DateTime.Now < ende)
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new FensterKontext(form));
+            try
             {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
+                Klick(form, "ExportButton");
+                Klick(form, "RunButton");
+                var ende = DateTime.Now.AddSeconds(30);
+                while (Feld<Button>(form, "CancelButton").Text != "#3478" && DateTime.Now < ende)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
             }
+            finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
         }, f => { if (f is Vorschau) Klick(f, "buttonOK"); else f.Close(); });
         var neu = ziel.TrimEnd('\\') + "/";
         Assert.True(File.Exists(neu + "#7592teil_neu.ipt"));
@@ -182,5 +189,15 @@ public class ReferenzenNachMusterTests
         // The protocol is the target's path with ".txt"; the summary closes the run.
         Assert.Contains("#6583", File.ReadAllText(neu + ".txt"));
         Assert.Contains(dialoge, d => d.Contains("#2445"));
+    }
+
+    // Mono's WindowsFormsSynchronizationContext posts to the first thread of the process that had a window; each
+    // test here has its window on a thread of its own, so the run's workers report back to that window instead.
+    sealed class FensterKontext : SynchronizationContext
+    {
+        private readonly Control fenster;
+        public FensterKontext(Control fenster) { this.fenster = fenster; }
+        public override void Post(SendOrPostCallback d, object state) => fenster.BeginInvoke(d, state);
+        public override void Send(SendOrPostCallback d, object state) => fenster.Invoke(d, state);
     }
 }
