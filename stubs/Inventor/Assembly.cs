@@ -214,10 +214,11 @@ namespace Inventor
         public override ComponentOccurrence ParentOccurrence => ContainingOccurrence;
     }
 
-    /// <summary>The constraints of an assembly; each is named after its kind and the next free number ("Insert:3").</summary>
+    /// <summary>The constraints of an assembly; each is named after its kind and a number not used before ("Insert:3").</summary>
     public class AssemblyConstraints : IEnumerable
     {
         internal readonly List<AssemblyConstraint> items = new List<AssemblyConstraint>();
+        private readonly Dictionary<string, int> numbers = new Dictionary<string, int>();
         private readonly AssemblyComponentDefinition definition;
         internal AssemblyConstraints(AssemblyComponentDefinition definition) { this.definition = definition; }
         public int Count => items.Count;
@@ -229,8 +230,9 @@ namespace Inventor
             if (AssemblyConstraint.OccurrenceOf(one) == null || AssemblyConstraint.OccurrenceOf(two) == null)
                 throw new ArgumentException("A constraint joins two objects of placed components");
             var kind = constraint.Type.ToString().Substring(1).Replace("ConstraintObject", "");
-            int n = 1;
-            while (items.Any(c => c.Name == kind + ":" + n)) n++;
+            numbers.TryGetValue(kind, out var n);
+            do n++; while (items.Any(c => c.Name == kind + ":" + n));
+            numbers[kind] = n;
             constraint.Name = kind + ":" + n;
             constraint.owner = this;
             constraint.EntityOne = one;

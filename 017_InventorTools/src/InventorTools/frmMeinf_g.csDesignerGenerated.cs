@@ -582,7 +582,7 @@ namespace InventorTools
 			// EleventhCheck
 			// 
 			EleventhCheck.Appearance = Appearance.Button;
-			EleventhCheck.AutoCheck = false;
+			EleventhCheck.AutoCheck = true;
 			EleventhCheck.Image = Resources.BitmapResource17;
 			EleventhCheck.Location = new System.Drawing.Point(138, 103);
 			EleventhCheck.Name = "EleventhCheck";
@@ -639,7 +639,7 @@ namespace InventorTools
 			// OffsetCheck
 			// 
 			OffsetCheck.Appearance = Appearance.Button;
-			OffsetCheck.AutoCheck = false;
+			OffsetCheck.AutoCheck = true;
 			OffsetCheck.Image = Resources.BitmapResource17;
 			OffsetCheck.Location = new System.Drawing.Point(138, 19);
 			OffsetCheck.Name = "OffsetCheck";
