@@ -8,6 +8,9 @@
 //   BrowserFolder|<folder>|<occurrence name>|...          a folder of the model pane and what is filed in it
 // An entity is "<occurrence>/<Edge|Face|WorkPlane><number>"; in a subassembly "<occurrence>/<sub-occurrence>/Edge2".
 // Nothing is solved: constraints are kept as added (up to date) and components stay where they were placed.
+// The files of the components are among the assembly's referenced files: replacing one of them (ReplaceReference),
+// or replacing an occurrence's component (Replace), puts the other file's component in its place. The bill of
+// materials (one row a component) and the level of detail (the master, unless opened in a named one) follow from them.
 // Client graphics (highlights) are kept as added; nothing is drawn.
 using System;
 using System.Collections;
@@ -25,6 +28,16 @@ namespace Inventor
         public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(System.Linq.Enumerable.Where(assets.items, a => !a.IsMaterial));
         public Assets Assets => assets;
         public GraphicsDataSetsCollection GraphicsDataSetsCollection { get; } = new GraphicsDataSetsCollection();
+        /// <summary>Brings the assembly up to date; nothing is computed here.</summary>
+        public void Update() { }
+
+        /// <summary>The components placed from the old file now come from the new one.</summary>
+        internal void ReferenceReplaced(string oldFile, string newFile)
+        {
+            var definition = ComponentOccurrence.DefinitionOf(newFile);
+            foreach (var o in ComponentDefinition.Occurrences.items.Where(o => string.Equals(o.Definition.Document.FullFileName, oldFile, StringComparison.OrdinalIgnoreCase)))
+                o.Definition = definition;
+        }
 
         internal override bool ReadLine(string kind, string rest)
         {
@@ -94,6 +107,8 @@ namespace Inventor
     {
         internal AssemblyComponentDefinition(AssemblyDocument document) : base(document) { Constraints = new AssemblyConstraints(this); }
         public AssemblyConstraints Constraints { get; }
+        public RepresentationsManager RepresentationsManager => new RepresentationsManager(Document);
+        public BOM BOM => new BOM(this);
         public ClientGraphicsCollection ClientGraphicsCollection { get; } = new ClientGraphicsCollection();
 
         /// <summary>The faces of the kinds asked for (planes, cylinders) that pass within the tolerance of the point.</summary>
@@ -133,12 +148,27 @@ namespace Inventor
         public ComponentOccurrence AddByComponentDefinition(ComponentDefinition CompDef, Matrix Position)
         {
             if (!(owner is AssemblyComponentDefinition)) throw new InvalidOperationException("Only an assembly holds components");
-            var baseName = Path.GetFileNameWithoutExtension(CompDef.Document.DisplayName);
+            var occurrence = new ComponentOccurrence { Name = FreeName(CompDef.Document), Definition = CompDef, Owner = (AssemblyComponentDefinition)owner, Transformation = Position };
+            items.Add(occurrence);
+            if (!string.IsNullOrEmpty(CompDef.Document.FullFileName)) owner.Document.File.ReferencedFileDescriptors.Add(CompDef.Document.FullFileName);
+            return occurrence;
+        }
+
+        internal string FreeName(Document document)
+        {
+            var baseName = Path.GetFileNameWithoutExtension(document.DisplayName);
             int n = 1;
             while (items.Any(o => o.Name == baseName + ":" + n)) n++;
-            var occurrence = new ComponentOccurrence { Name = baseName + ":" + n, Definition = CompDef, Owner = (AssemblyComponentDefinition)owner, Transformation = Position };
-            items.Add(occurrence);
-            return occurrence;
+            return baseName + ":" + n;
+        }
+
+        /// <summary>The occurrences, at any depth (seen from here), whose component is that document or definition.</summary>
+        public ComponentOccurrencesEnumerator AllReferencedOccurrences(object DocumentOrDefinition)
+        {
+            var document = DocumentOrDefinition as Document ?? ((ComponentDefinition)DocumentOrDefinition).Document;
+            IEnumerable<ComponentOccurrence> Find(IEnumerable<ComponentOccurrence> occurrences) => occurrences.SelectMany(o =>
+                o.Definition.Document == document ? new[] { o } : o.Suppressed ? Enumerable.Empty<ComponentOccurrence>() : Find(o.SubOccurrences.items));
+            return new ComponentOccurrencesEnumerator(Find(items).ToList());
         }
     }
 
@@ -155,10 +185,39 @@ namespace Inventor
         internal AssemblyComponentDefinition Owner;
         /// <summary>The occurrence itself in the assembly that holds it (a proxy gives the one it stands for).</summary>
         internal virtual ComponentOccurrence Native => this;
-        public string Name { get; set; }
+        private string name;
+        /// <summary>Set empty, it is named after its component again, with the next free number.</summary>
+        public string Name
+        {
+            get => name;
+            set => name = string.IsNullOrEmpty(value) && Owner != null ? Owner.Occurrences.FreeName(Definition.Document) : value;
+        }
         public Application Application => new Application();
         public Asset Appearance { get; set; }
         public ComponentDefinition Definition { get; internal set; }
+        public bool Suppressed { get; internal set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+
+        /// <summary>The definition of the document of that file, opened (not shown) if it is not open.</summary>
+        internal static ComponentDefinition DefinitionOf(string fullFileName)
+        {
+            var document = new Documents().Open(fullFileName, false);
+            return document is PartDocument part ? part.ComponentDefinition : (ComponentDefinition)((AssemblyDocument)document).ComponentDefinition;
+        }
+
+        /// <summary>Puts the component of another file in its place, or (ReplaceAll) in the place of every occurrence of
+        /// its component in the same assembly.</summary>
+        public void Replace(string FileName, bool ReplaceAll)
+        {
+            var definition = DefinitionOf(FileName);
+            var old = Native.Definition;
+            foreach (var o in ReplaceAll ? Owner.Occurrences.items.Where(o => o.Definition == old).ToList() : new List<ComponentOccurrence> { Native })
+                o.Definition = definition;
+            var files = Owner.Document.File.ReferencedFileDescriptors;
+            files.Add(definition.Document.FullFileName);
+            if (!Owner.Occurrences.items.Any(o => o.Definition == old)) files.Remove(old.Document.FullFileName);
+        }
         public bool Grounded { get; set; }
         /// <summary>Where it is placed; reading gives a copy.</summary>
         public Matrix Transformation { get => transformation.Copy(); set => transformation = value.Copy(); }
@@ -430,6 +489,9 @@ namespace Inventor
 
     public class FileManager
     {
+        /// <summary>The default template of that kind: the stand-in has none ("").</summary>
+        public string GetTemplateFile(DocumentTypeEnum DocumentType) => "";
+
         public string[] GetLevelOfDetailRepresentations(string fullFileName) =>
             LevelOfDetailLines(fullFileName).Select(l => l[0]).ToArray();
 
@@ -457,5 +519,77 @@ namespace Inventor
         private static string[][] LevelOfDetailLines(string fullFileName) =>
             System.IO.File.ReadAllLines(fullFileName).Select(l => l.Trim().Split('|'))
                 .Where(p => p.Length > 1 && p[0] == "LevelOfDetail").Select(p => p.Skip(1).ToArray()).ToArray();
+    }
+
+    /// <summary>Representations of an assembly: no positional ones (the master is active); the level of detail is the
+    /// master one unless the document was opened in a named level of detail.</summary>
+    public class RepresentationsManager
+    {
+        private readonly Document document;
+        internal RepresentationsManager(Document document) { this.document = document; }
+        public PositionalRepresentation ActivePositionalRepresentation => new PositionalRepresentation();
+        public LevelOfDetailRepresentation ActiveLevelOfDetailRepresentation => new LevelOfDetailRepresentation
+        {
+            LevelOfDetail = document.LevelOfDetail == null ? LevelOfDetailEnum.kMasterLevelOfDetail : LevelOfDetailEnum.kCustomLevelOfDetail
+        };
+    }
+
+    public class PositionalRepresentation
+    {
+        public bool Master => true;
+    }
+
+    public class LevelOfDetailRepresentation
+    {
+        public LevelOfDetailEnum LevelOfDetail { get; internal set; }
+    }
+
+    /// <summary>The bill of materials: one (structured) view, one row a component, from the occurrences that are not suppressed.</summary>
+    public class BOM
+    {
+        private readonly AssemblyComponentDefinition definition;
+        internal BOM(AssemblyComponentDefinition definition) { this.definition = definition; }
+        public BOMViews BOMViews => new BOMViews(new BOMView(definition));
+    }
+
+    public class BOMViews
+    {
+        private readonly BOMView structured;
+        internal BOMViews(BOMView structured) { this.structured = structured; }
+        public int Count => 1;
+        public BOMView this[object index] => structured;
+    }
+
+    public class BOMView
+    {
+        private readonly AssemblyComponentDefinition definition;
+        internal BOMView(AssemblyComponentDefinition definition) { this.definition = definition; }
+        public BOMRowsEnumerator BOMRows => new BOMRowsEnumerator(definition.Occurrences.items.Where(o => !o.Suppressed)
+            .GroupBy(o => o.Definition).Select(g => new BOMRow(g.Key, g.Count())));
+    }
+
+    public class BOMRowsEnumerator : ObjectList<BOMRow>
+    {
+        internal BOMRowsEnumerator(IEnumerable<BOMRow> items) : base(items) { }
+    }
+
+    /// <summary>A component of the bill of materials; a subassembly's row has the rows of its components.</summary>
+    public class BOMRow
+    {
+        internal BOMRow(ComponentDefinition definition, int quantity)
+        {
+            ComponentDefinitions = new ComponentDefinitionsEnumerator(new[] { definition });
+            ItemQuantity = quantity;
+            if (definition is AssemblyComponentDefinition sub) ChildRows = new BOMView(sub).BOMRows;
+        }
+        public ComponentDefinitionsEnumerator ComponentDefinitions { get; }
+        public int ItemQuantity { get; }
+        /// <summary>Null for a part.</summary>
+        public BOMRowsEnumerator ChildRows { get; }
+    }
+
+    public class ComponentDefinitionsEnumerator : ObjectList<ComponentDefinition>
+    {
+        internal ComponentDefinitionsEnumerator(IEnumerable<ComponentDefinition> items) : base(items) { }
     }
 }
