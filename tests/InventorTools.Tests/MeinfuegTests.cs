@@ -218,6 +218,26 @@ public class MeinfuegTests : IDisposable
     }
 
     [Fact]
+    public void Die_Unterbaugruppe_des_Bauteils_einfuegen()
+    {
+        // The screw sits with its washer in a subassembly: the parent level copies the whole subassembly.
+        File.WriteAllLines(Pfad("Satz.iam"), new[] { "Occurrence|Schraube:1|Schraube.ipt", "Occurrence|Scheibe:1|Scheibe.ipt" });
+        Öffnen("Occurrence|Satz:1|Satz.iam");
+        Ausführen(form =>
+        {
+            Pick("Satz:1/Schraube:1/Edge1");
+            Klicken(form, "ActiveCheck");
+            Assert.True(Feld<RadioButton>(form, "ComponentRadio").Visible);
+            Klicken(form, "ComponentRadio");
+            Pick("Platte:1/Edge2");
+            Klicken(form, "FirstRadio");
+        });
+        Assert.Equal("Satz:2", Vorkommen().Last());
+        Assert.Equal("Insert|#31603:Insert:2|Satz:2/Schraube:1/Edge1|Platte:1/Edge2|0|True", Gespeichert("Constraint").Last());
+        app.Documents.get_ItemByName(Pfad("Satz.iam")).Close(true);
+    }
+
+    [Fact]
     public void Auf_die_Bohrungen_ganzer_Bauteile_einfuegen()
     {
         // A picked face stands for its part: on each planar face the first hole of the diameter is taken.
