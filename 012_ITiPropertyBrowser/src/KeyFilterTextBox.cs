@@ -11,4 +11,16 @@ internal class KeyFilterTextBox : TextBox
     {
 
     }
+
+    /// <summary>
+    /// Will alle Tasten haben (auch Enter, Tab und Pfeile), damit sie im angedockten Fenster beim Textfeld ankommen.
+    /// </summary>
+    protected override void WndProc(ref Message m)
+    {
+        base.WndProc(ref m);
+        if (m.Msg == WM_GETDLGCODE)
+        {
+            m.Result = (System.IntPtr)((int)m.Result | DLGC_WANTALLKEYS);
+        }
+    }
 }

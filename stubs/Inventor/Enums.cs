@@ -47,8 +47,10 @@ namespace Inventor
 
     public enum AccuracyEnum { kHigh }
 
-    /// <summary>Only the document's length unit for display (here mm, see UnitsOfMeasure).</summary>
-    public enum UnitsTypeEnum { kDefaultDisplayLengthUnits }
+    /// <summary>Only the document's length and mass units for display (here mm and kg, see UnitsOfMeasure).</summary>
+    public enum UnitsTypeEnum { kDefaultDisplayLengthUnits, kDefaultDisplayMassUnits }
+
+    public enum DockingStateEnum { kFloat = 1, kDockTop = 2, kDockBottom = 3, kDockLeft = 4, kDockRight = 5 }
 
     /// <summary>The lay of a surface texture symbol; the default value is no lay.</summary>
     public enum LayDirectionTypeEnum

@@ -15,8 +15,12 @@ namespace Inventor
         public double Y { get; set; }
     }
 
-    /// <summary>A graphics window's view; nothing is shown.</summary>
-    public class View { }
+    /// <summary>A graphics window's view; nothing is shown, so its screen position is the corner.</summary>
+    public class View
+    {
+        public int Left => 0;
+        public int Top => 0;
+    }
 
     /// <summary>A rectangle on the sheet (cm).</summary>
     public class Box2d

@@ -112,7 +112,9 @@ namespace Inventor
         }
 
         public string Name { get; }
-        public string DisplayName => Name;
+        /// <summary>The name shown; the name itself unless set (kept in memory only).</summary>
+        public string DisplayName { get => displayName ?? Name; set => displayName = value; }
+        private string displayName;
         public object Value { get; set; }
         /// <summary>A formula ("=...<Name>...") is kept as given; without one it is the value's text.</summary>
         public string Expression

@@ -50,8 +50,13 @@ namespace Inventor
     public delegate void CommandExecutionEventHandler(CommandTypesEnum CommandType, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);
     public delegate void ButtonDefinitionExecuteEventHandler(NameValueMap Context);
 
+    public delegate void DocumentEventHandler(_Document DocumentObject, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);
+
     public class ApplicationEvents
     {
+        /// <summary>A document becomes the active one (opened visibly, activated, or left active by a close).</summary>
+        public event DocumentEventHandler OnActivateDocument;
+        internal void RaiseActivateDocument(Document document, EventTimingEnum timing) => OnActivateDocument?.Invoke(document, timing, new NameValueMap(), out _);
         /// <summary>A command is being executed (raised first).</summary>
         public event CommandNameEventHandler OnExecuteCommand;
         internal void RaiseExecuteCommand(string name, NameValueMap context) => OnExecuteCommand?.Invoke(name, context);
@@ -157,6 +162,7 @@ namespace Inventor
     public class UserInterfaceManager
     {
         public Ribbons Ribbons { get; } = new Ribbons();
+        public DockableWindows DockableWindows { get; } = new DockableWindows();
         /// <summary>Where the host suggests placing a dialog (pixels); the host side sets it.</summary>
         public int DialogLeft { get; set; }
         public int DialogTop { get; set; }
@@ -254,6 +260,45 @@ namespace Inventor
             }
         }
     }
+    /// <summary>The add-ins' dockable windows, by internal name.</summary>
+    public class DockableWindows : IEnumerable
+    {
+        private readonly List<DockableWindow> items = new List<DockableWindow>();
+        public int Count => items.Count;
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+        public DockableWindow Add(string ClientId, string InternalName, string Title)
+        {
+            if (items.Any(w => w.InternalName == InternalName)) throw new ArgumentException("Dockable window exists: " + InternalName);
+            var window = new DockableWindow { ClientId = ClientId, InternalName = InternalName, Title = Title };
+            items.Add(window);
+            return window;
+        }
+    }
+
+    /// <summary>
+    /// A window docked in the host's frame. Nothing is drawn: it keeps the child windows handed to it, where and how it
+    /// docks, and its size; the user has not customised it.
+    /// </summary>
+    public class DockableWindow
+    {
+        public string ClientId { get; internal set; }
+        public string InternalName { get; internal set; }
+        public string Title { get; internal set; }
+        public List<IntPtr> Children { get; } = new List<IntPtr>();
+        public bool IsCustomized => false;
+        public DockingStateEnum DockingState { get; set; } = DockingStateEnum.kFloat;
+        public bool ShowVisibilityCheckBox { get; set; }
+        public int Left { get; private set; }
+        public int Top { get; private set; }
+        public int Width { get; private set; }
+        public int Height { get; private set; }
+        public int MinimumHeight { get; private set; }
+        public int MinimumWidth { get; private set; }
+        public void AddChild(IntPtr HWND) => Children.Add(HWND);
+        public void Move(int Left, int Top, int Width, int Height) { this.Left = Left; this.Top = Top; this.Width = Width; this.Height = Height; }
+        public void SetMinimumSize(int Height, int Width) { MinimumHeight = Height; MinimumWidth = Width; }
+    }
+
     /// <summary>A command bar (toolbar) of the older user interface.</summary>
     public class CommandBar { }
 

@@ -18,6 +18,20 @@ internal class PropertyListMenu
     }
 
     /// <summary>
+    /// Hängt das Kontextmenü an SearchTextBox; das Mausrad blättert darin, solange es offen ist.
+    /// </summary>
+    public void ctlfrmLoad()
+    {
+        tmpContextMenuStrip = new ContextMenuStrip();
+        lblLength = new Label { AutoSize = true, Font = SearchTextBox.Font };
+        SearchTextBox.ContextMenuStrip = tmpContextMenuStrip;
+        tmpContextMenuStrip.Opening += ContextMenuStrip1_Opening;
+        tmpContextMenuStrip.Closed += ContextMenuStrip1_Closed;
+        SearchTextBox.MouseWheel += TxtBoxValue_MouseWheel;
+        SearchTextBox.FindForm().MouseWheel += FormIPropBrowser_MouseWheel;
+    }
+
+    /// <summary>
     /// While the context menu is open, each wheel step is turned into a simulated arrow key so that
     /// the menu selection moves; a positive Delta means scrolling up.
     /// </summary>

@@ -499,7 +499,7 @@ namespace ITiPropertyBrowser
 
     private object GetPropertyValue(PropertySets oPropertySets, string propertyName)
     {
-      Property oProperty = FindProperty(oPropertySets, propertyName);
+      Property oProperty = FindProperty(oPropertySets, propertyName, propertyName);
       if (oProperty == null)
       {
         return null;
