@@ -30,8 +30,6 @@ namespace Inventor
     {
         public Documents Documents { get; } = new Documents();
         public Document ActiveDocument => Session.Active;
-        /// <summary>The view of the active document (none without one).</summary>
-        public View ActiveView => Session.Active == null ? null : new View();
         public DocumentTypeEnum ActiveDocumentType => Session.Active?.DocumentType ?? DocumentTypeEnum.kUnknownDocumentObject;
         public TransactionManager TransactionManager => Session.TransactionManager;
         public AssetLibraries AssetLibraries => Session.AssetLibraries;

@@ -28,14 +28,11 @@ namespace Inventor
         public double Y { get; set; }
     }
 
-    /// <summary>A graphics window's view; nothing is shown, so its screen position is the corner.</summary>
+    /// <summary>A graphics window's view; nothing is shown, so an update draws nothing and its screen position is the corner.</summary>
     public class View
     {
         public int Left => 0;
         public int Top => 0;
-    /// <summary>A graphics window's view; nothing is shown, so an update draws nothing.</summary>
-    public class View
-    {
         public void Update() { }
     }
 
