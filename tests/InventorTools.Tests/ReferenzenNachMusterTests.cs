@@ -177,6 +177,7 @@ public class ReferenzenNachMusterTests
                 }
             }
             finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
+            foreach (var protokoll in Application.OpenForms.OfType<FormProtokollanzeige>().ToList()) protokoll.Close();
         }, f => { if (f is Vorschau) Klick(f, "buttonOK"); else f.Close(); });
         var neu = ziel.TrimEnd('\\') + "/";
         Assert.True(File.Exists(neu + "#7592teil_neu.ipt"));
