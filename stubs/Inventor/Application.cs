@@ -16,6 +16,7 @@ namespace Inventor
         internal static readonly ApplicationAddIns ApplicationAddIns = new ApplicationAddIns();
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
+        internal static readonly DesignProjectManager DesignProjectManager = new DesignProjectManager();
     }
 
     [ProgId("Inventor.Application")]
@@ -30,6 +31,18 @@ namespace Inventor
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
+        public DesignProjectManager DesignProjectManager => Session.DesignProjectManager;
+    }
+
+    public class DesignProjectManager
+    {
+        public DesignProject ActiveDesignProject { get; } = new DesignProject();
+    }
+
+    public class DesignProject
+    {
+        /// <summary>Host side: how the project is shared (a single user's by default).</summary>
+        public MultiUserModeEnum ProjectType { get; set; } = MultiUserModeEnum.kSingleUserMode;
     }
 
     public class SoftwareVersion

@@ -14,6 +14,8 @@ namespace Inventor
         kNonShapeEditCmdType = 256, kNoDocumentCmdType = 512
     }
 
+    public enum MultiUserModeEnum { kSingleUserMode = 54017 }
+
     public enum PrivateEventTypeEnum { kFileNameEvent = 1 }
 
     public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }

@@ -39,11 +39,14 @@ namespace Inventor
         }
 
         public IEnumerator GetEnumerator() => sets.ToList().GetEnumerator();
+        public int Count => sets.Count;
 
+        /// <summary>By 1-based index or by name.</summary>
         public PropertySet this[object name]
         {
             get
             {
+                if (name is int i) return sets[i - 1];
                 var key = Convert.ToString(name);
                 return sets.FirstOrDefault(s => s.Name == key) ?? throw new ArgumentException("No property set " + key);
             }

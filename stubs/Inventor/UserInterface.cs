@@ -4,6 +4,12 @@ using System.Collections.Generic;
 
 namespace Inventor
 {
+    /// <summary>A command's button in the ribbon; a command form disables it while it is open.</summary>
+    public class ButtonDefinition
+    {
+        public bool Enabled { get; set; } = true;
+    }
+
     public class CommandManager
     {
         private readonly Queue<KeyValuePair<PrivateEventTypeEnum, object>> privateEvents = new Queue<KeyValuePair<PrivateEventTypeEnum, object>>();

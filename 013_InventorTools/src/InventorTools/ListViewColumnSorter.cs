@@ -43,6 +43,20 @@ namespace InventorTools
         }
 
         /// <summary>
+        /// Vergleicht zwei Listenansichtselemente anhand des Textes der Sortierspalte; bei
+        /// absteigender Sortierung mit umgekehrtem Ergebnis, ohne Sortierung gleich.
+        /// </summary>
+        public int Compare(object x, object y)
+        {
+            int compareResult = objectCompare.Compare(((ListViewItem)x).SubItems[columnToSort].Text, ((ListViewItem)y).SubItems[columnToSort].Text);
+            if (orderOfSort == SortOrder.Ascending)
+                return compareResult;
+            if (orderOfSort == SortOrder.Descending)
+                return -compareResult;
+            return 0;
+        }
+
+        /// <summary>
         /// Ruft die Spalte ab, die für die Sortierung festgelegt wurde, oder legt diese fest.
         /// </summary>
         public int SortColumn

@@ -96,10 +96,10 @@ namespace InventorTools
         {
             Point psfrm = default(Point);
             int mainFrame = oApp.MainFrameHWND;
-            // When the handle of the Inventor main frame does not match ID, the dialog goes on
-            // only if the logging check returns true. Otherwise the constructor returns before
-            // InitializeComponent, so the form has no controls and the ribbon button stays
-            // enabled.
+            // When ID is the handle of the Inventor main frame (the add-in's handler passes it),
+            // the dialog goes on only if the licence check returns true. Otherwise the constructor
+            // returns before InitializeComponent, so the form has no controls and the ribbon
+            // button stays enabled.
             if (mainFrame.ToString() == ID)
             {
                 bool logging = false;
@@ -473,9 +473,8 @@ namespace InventorTools
         {
             CheckBox checkBox = (CheckBox)sender;
             Panel panel = (Panel)checkBox.Parent;
-            // Substring(3) assumes the check-box prefix is exactly three characters. Changing that
-            // prefix breaks the picker lookup, and the cast then fails on null.
-            string pickerName = checkBox.Name.Substring(3);
+            // The picker's name is the check box's name without the prefix AddPropertyControl gave it.
+            string pickerName = checkBox.Name.Substring(StringResourceCache.GetString(40728).Length);
             DateTimePicker picker = (DateTimePicker)panel.Controls[pickerName];
             picker.Enabled = checkBox.Checked;
             // The picker's Tag carries the value to write back. It is the current picker value
@@ -963,7 +962,7 @@ namespace InventorTools
 
         private void frmIpropManager_HelpButtonClicked(object sender, CancelEventArgs e)
         {
-            new cITHilfe(this).ShowHelp();
+            ITHilfe.Anzeigen(this.Name);
             // Cancelling stops WinForms from switching to the "what's this" help cursor after the
             // help has been shown.
             e.Cancel = true;
@@ -971,7 +970,7 @@ namespace InventorTools
 
         private void frmIpropManager_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            new cITHilfe(this).ShowHelp();
+            ITHilfe.Anzeigen(this.Name);
         }
 
         private void frmIpropManager_FormClosing(object sender, FormClosingEventArgs e)
@@ -984,7 +983,7 @@ namespace InventorTools
 
         private void cmdNeutraleDateisperren_Click(object sender, EventArgs e)
         {
-            new cITHilfe(this).ShowHelp();
+            ITHilfe.Anzeigen(this.Name);
         }
 
         protected override void Dispose(bool disposing)
