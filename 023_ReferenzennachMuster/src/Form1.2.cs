@@ -1,6 +1,5 @@
 using Inventor;
 using ITLib;
-using ITReferenzenAusAnzeigen.Classes;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -182,7 +181,7 @@ namespace Referenzen_nach_Muster
                         newDrawingName = entry.neuer_name;
 
                     // The entry is keyed by the drawing's full new path.
-                    cIDWExportEintrag exportEntry = new cIDWExportEintrag(newNameBox.Text + entry.neuer_name, pathTable, databasePath);
+                    cIDWExportEintrag exportEntry = new cIDWExportEintrag(newNameBox.Text + entry.neuer_name, pathTable, "IDW");
 
                     if (!IgnoreExportCheck.Checked)
                     {

@@ -6,6 +6,16 @@ using System.Windows.Forms;
 /// </summary>
 public static partial class MessageBoxEx
 {
+    public static DialogResult Show(string text, string caption)
+    {
+        return MessageBox.Show(text, caption);
+    }
+
+    public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options)
+    {
+        return MessageBox.Show(text, caption, buttons, icon, defaultButton, options);
+    }
+
     public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
     {
         return MessageBox.Show(text, caption, buttons, icon);
@@ -19,5 +29,10 @@ public static partial class MessageBoxEx
     public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
     {
         return MessageBox.Show(owner, text, caption, buttons, icon);
+    }
+
+    public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+    {
+        return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
     }
 }

@@ -45,6 +45,14 @@ internal static class StringResolver
     internal static string Lookup(int id) => HiddenStringTable.Text(id);
 }
 
+// 017's second step on a looked-up text (text and key): it decodes nothing and gives the text as it is.
+internal static class ErrorReporter
+{
+    internal static string Resolve(string text, int key) => text;
+    internal static string Format(string text, int key) => text;
+    internal static string GetMessage(string text, int key) => text;
+}
+
 internal static class StringLookup
 {
     internal static string Lookup(int id) => HiddenStringTable.Text(id);
@@ -53,4 +61,21 @@ internal static class StringLookup
 internal static class ResourceStringTable
 {
     internal static string Lookup(int id) => HiddenStringTable.Text(id);
+}
+
+// 009's language labels (frmEigenschaften) and language texts (AssetManager): tables of their own whose texts
+// are not in the source either; a lookup gives the same "#" + id placeholder.
+internal static class Helfer
+{
+    internal static string ReadLanguageLabel(int id) => HiddenStringTable.Text(id);
+}
+
+internal static class Spra
+{
+    internal static readonly HiddenTexts ache = new HiddenTexts();
+}
+
+internal sealed class HiddenTexts
+{
+    internal string this[int id] => HiddenStringTable.Text(id);
 }

@@ -18,7 +18,62 @@ namespace Inventor
 
     public enum PrivateEventTypeEnum { kFileNameEvent = 1 }
 
+    public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2, kLongDashDoubleDotLineType = 3 }
+
     public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }
 
     public enum VerticalTextAlignmentEnum { kAlignTextUpper = 25601, kAlignTextMiddle = 25602, kAlignTextLower = 25603 }
+
+    public enum AppearanceSourceTypeEnum { kPartAppearance = 84737, kMaterialAppearance = 84738, kOverrideAppearance = 84739 }
+
+    public enum AssetTypeEnum { kAssetTypeAppearance = 100609, kAssetTypeMaterial = 100610 }
+
+    public enum AssetCategoryTypeEnum { kAssetCategoryTypeAppearanceMaterialAsset = 1, kAssetCategoryTypeAppearanceStandaloneAsset = 2 }
+    public enum EventTimingEnum { kBefore, kAfter }
+
+    public enum HandlingCodeEnum { kEventNotHandled, kEventHandled, kEventCanceled }
+
+    public enum ValueTypeEnum { kStringType, kDoubleType, kIntegerType }
+
+    public enum ToleranceTypeEnum { kDefaultTolerance, kSymmetricTolerance, kDeviationTolerance, kLimitsFitsLinearTolerance, kLimitsFitsShowTolerance }
+
+    public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
+
+    public enum SelectionFilterEnum
+    {
+        kPartFeatureFilter, kAssemblyFeatureFilter, kSketchPointFilter, kPartEdgeFilter, kPartEdgeCircularFilter,
+        kPartFaceFilter, kPartFacePlanarFilter, kPartFaceCylindricalFilter
+    }
+
+    public enum SelectionDeviceEnum { kGraphicsWindowSelection = 1 }
+
+    public enum CurveTypeEnum { kLineSegmentCurve, kCircleCurve, kCircularArcCurve }
+
+    public enum ObjectTypeEnum { kInsertConstraintObject, kMateConstraintObject, kFlushConstraintObject, kAngleConstraintObject }
+
+    public enum InferredTypeEnum { kNoInference, kInferredPoint, kInferredLine }
+
+    public enum HealthStatusEnum { kUpToDateHealth, kOutOfDateHealth, kInconsistentHealth }
+
+    public enum AngleConstraintSolutionTypeEnum { kDirectedSolution, kUndirectedSolution }
+
+    public enum LineDefinitionSpaceEnum { kScreenSpace, kModelSpace }
+
+    public enum DisplayTransformBehaviorEnum { kNone, kPixelScaling, kFrontFacing }
+
+    public enum IOMechanismEnum { kFileBrowseIOMechanism }
+
+    public enum PrintRangeEnum { kPrintAllSheets, kPrintCurrentSheet }
+
+    public enum AccuracyEnum { kHigh }
+
+    /// <summary>Only the document's length unit for display (here mm, see UnitsOfMeasure).</summary>
+    public enum UnitsTypeEnum { kDefaultDisplayLengthUnits }
+
+    /// <summary>The lay of a surface texture symbol; the default value is no lay.</summary>
+    public enum LayDirectionTypeEnum
+    {
+        kNoLayDirection, kParallelLayDirection, kPerpendicularLayDirection, kCrossedLayDirection,
+        kMultiDirectionalLayDirection, kCircularLayDirection, kRadialLayDirection, kParticulateLayDirection
+    }
 }

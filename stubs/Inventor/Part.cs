@@ -2,13 +2,51 @@
 // a part or an assembly. No geometry is modelled; here only attribute sets and a part's materials.
 using System.Collections;
 using System.Collections.Generic;
+// Stand-in of Inventor's API (the host program is not rebuilt): parts, the definition of a part or an
+// assembly, materials and appearances (assets) and their libraries, the feature types the code tests for.
+// No geometry is modelled: what the host
+// would compute from it (range box, volume, surface area) is read from the document file:
+//   Model|RangeBox=x0,y0,z0,x1,y1,z1  Model|Volume=<cm³>  Model|Area=<cm²>   (lengths in cm)
+//   Part|Material=<name>              the active material; Part|Appearance=<name> an appearance override
+//   Part|SubType=<id>                 the kind of part (sheet metal: a SheetMetalComponentDefinition); Part|Bends=<n>
+//   Material|<name>=<density g/cm³>   Appearance|<name>=<r,g,b>   assets kept in the document
+//   Parameter|<name>=<value>          a model parameter
+// An asset library file (AssetLibraries.Open) holds Material| and Appearance| lines the same way.
+// A part's solid is given by its faces and edges (points and directions "x,y,z" in cm), numbered from 1
+// in the order of their lines; an edge's number is its transient key:
+//   Face|Plane|<point>|<normal>            Face|Cylinder|<point on the axis>|<axis>|<radius>
+//   Edge|Circle|<centre>|<normal>|<radius>|<face numbers, comma-separated>
+//   Edge|Arc|<centre>|<normal>|<radius>|<face numbers>      Edge|Line|<start>|<end>|<face numbers>
+// Every part and assembly has the three origin work planes (YZ, XZ, XY).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 
 namespace Inventor
 {
     public class ComponentDefinition
     {
-        internal ComponentDefinition(Document document) { AttributeSets = new AttributeSets(document); }
+        internal ComponentDefinition(Document document) { AttributeSets = new AttributeSets(document); Document = document; }
+        internal readonly Document Document;
         public AttributeSets AttributeSets { get; }
+        public Parameters Parameters => Document.parameters;
+        public MassProperties MassProperties => new MassProperties(Document);
+        /// <summary>The box around the model, as the document file gives it.</summary>
+        public Box RangeBox => Document.rangeBox;
+        /// <summary>The components placed in it (an assembly's; a part's stays empty).</summary>
+        public ComponentOccurrences Occurrences => occurrences ?? (occurrences = new ComponentOccurrences(this));
+        private ComponentOccurrences occurrences;
+        public WorkPlanes WorkPlanes { get; } = new WorkPlanes(new[]
+        {
+            new WorkPlane("YZ Plane", new Plane(new Point(0, 0, 0), new Vector(1, 0, 0))),
+            new WorkPlane("XZ Plane", new Plane(new Point(0, 0, 0), new Vector(0, 1, 0))),
+            new WorkPlane("XY Plane", new Plane(new Point(0, 0, 0), new Vector(0, 0, 1)))
+        });
+        public Application Application => Document.Application;
+        public DataIO DataIO => new DataIO(Document);
     }
 
     public class PartDocument : Document
@@ -17,6 +55,26 @@ namespace Inventor
         public PartComponentDefinition ComponentDefinition { get; }
         /// <summary>The materials of the part's library (the document file's Material lines).</summary>
         public Materials Materials { get; } = new Materials();
+    /// <summary>Writes data of the model to a file; nothing is computed: the file names the document and the format asked for.</summary>
+    public class DataIO
+    {
+        private readonly Document document;
+        internal DataIO(Document document) { this.document = document; }
+        public void WriteDataToFile(string Format, string FileName) =>
+            System.IO.File.WriteAllLines(FileName, new[] { "Source=" + document.FullFileName, "Format=" + Format });
+    }
+
+    /// <summary>The definition of a sheet metal part (SubType below); its bends are counted in the file: Part|Bends=n.</summary>
+    public class SheetMetalComponentDefinition : PartComponentDefinition
+    {
+        internal const string SubTypeId = "{9C464203-9BAE-11D3-8BAD-0060B0CE6BB4}";
+        internal SheetMetalComponentDefinition(PartDocument document) : base(document) { }
+        public Bends Bends { get; } = new Bends();
+    }
+
+    public class Bends
+    {
+        public int Count { get; internal set; }
     }
 
     public class PartComponentDefinition : ComponentDefinition
@@ -38,4 +96,440 @@ namespace Inventor
     {
         public string Name { get; internal set; }
     }
+        internal PartComponentDefinition(PartDocument document) : base(document) { }
+        internal readonly SurfaceBody body = new SurfaceBody(new List<Face>(), new List<Edge>());
+        /// <summary>The part's solid (none while the file gives no faces or edges).</summary>
+        public SurfaceBodies SurfaceBodies => new SurfaceBodies(body.faces.Count + body.edges.Count > 0 ? new[] { body } : new SurfaceBody[0]);
+        /// <summary>The part's material; setting it copies a library material into the part.</summary>
+        public Material Material
+        {
+            get => new Material(((PartDocument)Document).ActiveMaterial);
+            set => ((PartDocument)Document).ActiveMaterial = value.Asset;
+        }
+    }
+
+    /// <summary>Mass properties from the volume and area of the document file and the material's density.</summary>
+    public class MassProperties
+    {
+        private readonly Document doc;
+        internal MassProperties(Document doc) { this.doc = doc; }
+        public double Volume => doc.volume;
+        public double Area => doc.area;
+        /// <summary>g/cm³ of the active material (0 without one).</summary>
+        public double Density => (doc as PartDocument)?.ActiveMaterial?.Density ?? 0;
+        /// <summary>kg: volume (cm³) times density (g/cm³).</summary>
+        public double Mass => Volume * Density / 1000;
+    }
+
+    public class Parameters
+    {
+        internal readonly Dictionary<string, Parameter> items = new Dictionary<string, Parameter>(StringComparer.OrdinalIgnoreCase);
+        public Parameter this[object name] => items.TryGetValue(Convert.ToString(name), out var p) ? p : throw new ArgumentException("No parameter " + name);
+    }
+
+    public class Parameter
+    {
+        public string Name { get; internal set; }
+        public string Expression { get; set; }
+        /// <summary>The value in the API's units (cm, rad).</summary>
+        public object Value { get; set; }
+    }
+
+    public class PartDocument : Document
+    {
+        internal PartDocument() : base(DocumentTypeEnum.kPartDocumentObject) { ComponentDefinition = new PartComponentDefinition(this); }
+        private Asset activeMaterial, appearanceOverride;
+
+        public PartComponentDefinition ComponentDefinition { get; private set; }
+        private string subType = "{4D29B490-49B2-11D0-93C3-7E0706000000}";
+        /// <summary>The kind of part; a sheet metal part has a SheetMetalComponentDefinition.</summary>
+        public string SubType
+        {
+            get => subType;
+            set
+            {
+                subType = value;
+                if ((value == SheetMetalComponentDefinition.SubTypeId) != (ComponentDefinition is SheetMetalComponentDefinition))
+                    ComponentDefinition = value == SheetMetalComponentDefinition.SubTypeId ? new SheetMetalComponentDefinition(this) : new PartComponentDefinition(this);
+            }
+        }
+        public AssetsEnumerator MaterialAssets => new AssetsEnumerator(assets.items.Where(a => a.IsMaterial));
+        public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(assets.items.Where(a => !a.IsMaterial));
+        public Assets Assets => assets;
+        public Materials Materials => new Materials(this);
+
+        public Asset ActiveMaterial
+        {
+            get => activeMaterial;
+            set => activeMaterial = value.Parent == assets ? value : assets.Find(value.DisplayName, true) ?? value.CopyTo(this);
+        }
+
+        public AppearanceSourceTypeEnum AppearanceSourceType
+        {
+            get => appearanceOverride == null ? AppearanceSourceTypeEnum.kMaterialAppearance : AppearanceSourceTypeEnum.kOverrideAppearance;
+            set { if (value == AppearanceSourceTypeEnum.kMaterialAppearance) appearanceOverride = null; }
+        }
+
+        /// <summary>The override, else the material's appearance (the appearance asset of the material's name).</summary>
+        public Asset ActiveAppearance
+        {
+            get => appearanceOverride ?? (activeMaterial == null ? null
+                : assets.Find(activeMaterial.DisplayName, false) ?? Session.AppearanceLibrary.AppearanceAssets.Find(activeMaterial.DisplayName));
+            set => appearanceOverride = value.Parent == assets ? value : value.CopyTo(this);
+        }
+
+        /// <summary>Brings the iProperties the host keeps up to date with the model: material and mass.</summary>
+        public void Update()
+        {
+            var tracking = PropertySets["Design Tracking Properties"];
+            tracking["Material"].Value = activeMaterial?.DisplayName ?? "";
+            tracking["Mass"].Value = ComponentDefinition.MassProperties.Mass;
+        }
+
+        internal override bool ReadLine(string kind, string rest)
+        {
+            // The solid's lines are read and kept as they are, to be written back unchanged.
+            if (kind == "Face" || kind == "Edge")
+            {
+                ComponentDefinition.body.ReadLine(kind, rest.Split('|'));
+                return false;
+            }
+            var e = rest.IndexOf('=');
+            if (kind == "Part" && e > 0)
+            {
+                string key = rest.Substring(0, e), value = rest.Substring(e + 1);
+                if (key == "Material") activeMaterial = assets.Find(value, true) ?? Session.MaterialLibrary.MaterialAssets.Find(value)?.CopyTo(this);
+                else if (key == "Appearance") appearanceOverride = assets.Find(value, false) ?? Session.AppearanceLibrary.AppearanceAssets.Find(value)?.CopyTo(this);
+                else if (key == "SubType") SubType = value;
+                else if (key == "Bends" && ComponentDefinition is SheetMetalComponentDefinition sheetMetal) sheetMetal.Bends.Count = int.Parse(value);
+                else return base.ReadLine(kind, rest);
+                return true;
+            }
+            return base.ReadLine(kind, rest);
+        }
+
+        internal override IEnumerable<string> WriteLines()
+        {
+            foreach (var l in base.WriteLines()) yield return l;
+            if (activeMaterial != null) yield return "Part|Material=" + activeMaterial.DisplayName;
+            if (appearanceOverride != null) yield return "Part|Appearance=" + appearanceOverride.DisplayName;
+        }
+    }
+
+    /// <summary>A material as the older part of the API sees it; it stands for a material asset.</summary>
+    public class Material
+    {
+        internal Material(Asset asset) { Asset = asset; }
+        internal readonly Asset Asset;
+        public string Name => Asset.DisplayName;
+    }
+
+    /// <summary>The materials a part can take: its own, then those of the active material library.</summary>
+    public class Materials
+    {
+        private readonly PartDocument part;
+        internal Materials(PartDocument part) { this.part = part; }
+        public Material this[object name]
+        {
+            get
+            {
+                var asset = part.Assets.Find(Convert.ToString(name), true) ?? Session.MaterialLibrary.MaterialAssets.Find(Convert.ToString(name));
+                return asset != null ? new Material(asset) : throw new ArgumentException("No material " + name);
+            }
+        }
+    }
+
+    public class Asset
+    {
+        internal Asset(Assets parent, bool isMaterial, string name, string value) { Parent = parent; IsMaterial = isMaterial; DisplayName = name; Value = value; }
+        internal readonly Assets Parent;
+        internal readonly bool IsMaterial;
+        /// <summary>A material's density (g/cm³) or an appearance's colour "r,g,b", as the file gives it.</summary>
+        internal string Value;
+        public string Name => DisplayName;
+        public string DisplayName { get; }
+        public AssetTypeEnum AssetType => IsMaterial ? AssetTypeEnum.kAssetTypeMaterial : AssetTypeEnum.kAssetTypeAppearance;
+        internal double Density => double.TryParse(Value, NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? d : 0;
+        /// <summary>Colour of an appearance asset; setting it changes the asset.</summary>
+        public byte[] Color
+        {
+            get => (Value ?? "").Split(',').Select(s => byte.TryParse(s, out var b) ? b : (byte)0).ToArray();
+            set => Value = string.Join(",", value);
+        }
+        /// <summary>Copies this asset into a document and gives back the copy.</summary>
+        public Asset CopyTo(Document document)
+        {
+            var copy = new Asset(document.assets, IsMaterial, DisplayName, Value);
+            document.assets.items.Add(copy);
+            return copy;
+        }
+    }
+
+    /// <summary>The assets of a document or a library.</summary>
+    public class Assets
+    {
+        internal readonly List<Asset> items = new List<Asset>();
+        internal Asset Find(string name, bool material) => items.FirstOrDefault(a => a.IsMaterial == material && a.DisplayName == name);
+        /// <summary>Creates an asset from a template (an appearance gets a white colour).</summary>
+        public Asset Add(AssetTypeEnum assetType, string templateName, string name, string displayName)
+        {
+            if (string.IsNullOrEmpty(displayName) || items.Any(a => a.DisplayName == displayName)) throw new ArgumentException("Asset name missing or used: " + displayName);
+            var asset = new Asset(this, assetType == AssetTypeEnum.kAssetTypeMaterial, displayName, assetType == AssetTypeEnum.kAssetTypeMaterial ? "0" : "255,255,255");
+            items.Add(asset);
+            return asset;
+        }
+        /// <summary>Reads a Material| or Appearance| line.</summary>
+        internal bool ReadLine(string kind, string rest)
+        {
+            var e = rest.IndexOf('=');
+            if ((kind != "Material" && kind != "Appearance") || e < 0) return false;
+            items.Add(new Asset(this, kind == "Material", rest.Substring(0, e), rest.Substring(e + 1)));
+            return true;
+        }
+        internal IEnumerable<string> WriteLines() => items.Select(a => (a.IsMaterial ? "Material|" : "Appearance|") + a.DisplayName + "=" + a.Value);
+    }
+
+    public class AssetsEnumerator : IEnumerable
+    {
+        private readonly List<Asset> items;
+        internal AssetsEnumerator(IEnumerable<Asset> items) { this.items = items.ToList(); }
+        public int Count => items.Count;
+        public Asset this[object name] => Find(Convert.ToString(name)) ?? throw new ArgumentException("No asset " + name);
+        internal Asset Find(string name) => items.FirstOrDefault(a => a.DisplayName == name);
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    /// <summary>A material and appearance library; a library file holds Material| and Appearance| lines.</summary>
+    public class AssetLibrary
+    {
+        internal readonly Assets assets = new Assets();
+        public string DisplayName { get; internal set; }
+        public string FullFileName { get; internal set; }
+        public AssetsEnumerator MaterialAssets => new AssetsEnumerator(assets.items.Where(a => a.IsMaterial));
+        public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(assets.items.Where(a => !a.IsMaterial));
+    }
+
+    /// <summary>The open libraries; the session starts with one empty library.</summary>
+    public class AssetLibraries : IEnumerable
+    {
+        internal readonly List<AssetLibrary> items = new List<AssetLibrary> { new AssetLibrary { DisplayName = "Inventor Material Library", FullFileName = "" } };
+        public int Count => items.Count;
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+        /// <summary>Opens a library file (or gives back the one open from that file).</summary>
+        public AssetLibrary Open(string fullFileName)
+        {
+            var path = Path.GetFullPath(fullFileName);
+            var library = items.FirstOrDefault(l => l.FullFileName == path);
+            if (library != null) return library;
+            library = new AssetLibrary { DisplayName = Path.GetFileNameWithoutExtension(path), FullFileName = path };
+            foreach (var line in System.IO.File.ReadAllLines(path))
+            {
+                var bar = line.IndexOf('|');
+                if (bar > 0) library.assets.ReadLine(line.Substring(0, bar), line.Substring(bar + 1));
+            }
+            items.Add(library);
+            return library;
+        }
+    }
+
+    /// <summary>A pane of the model browser; its top node holds the folders, a folder the nodes filed in it.</summary>
+    public class BrowserPane
+    {
+        internal readonly List<BrowserNode> nodes = new List<BrowserNode>();
+        public string Name { get; internal set; }
+        public string InternalName { get; internal set; }
+        public BrowserNode TopNode { get; } = new BrowserNode();
+
+        /// <summary>A new folder in the top node (a name in use is refused), holding the nodes given.</summary>
+        public BrowserFolder AddBrowserFolder(string Name, ObjectCollection BrowserNodesCollection = null)
+        {
+            if (TopNode.folders.Any(f => f.Name == Name)) throw new ArgumentException("Browser folder exists: " + Name);
+            var folder = new BrowserFolder(this, Name);
+            TopNode.folders.Add(folder);
+            if (BrowserNodesCollection != null)
+                foreach (BrowserNode node in BrowserNodesCollection) folder.Add(node);
+            return folder;
+        }
+
+        /// <summary>The node that shows the object, the same one each time.</summary>
+        public BrowserNode GetBrowserNodeFromObject(object NativeObject)
+        {
+            var node = nodes.FirstOrDefault(n => n.NativeObject == NativeObject);
+            if (node == null) nodes.Add(node = new BrowserNode { NativeObject = NativeObject });
+            return node;
+        }
+
+        /// <summary>The object is gone: its node leaves the pane and its folder.</summary>
+        internal void Remove(object nativeObject)
+        {
+            nodes.RemoveAll(n => n.NativeObject == nativeObject);
+            foreach (var folder in TopNode.folders) folder.BrowserNode.children.RemoveAll(n => n.NativeObject == nativeObject);
+        }
+    }
+
+    public class BrowserNode
+    {
+        internal readonly List<BrowserFolder> folders = new List<BrowserFolder>();
+        internal readonly List<BrowserNode> children = new List<BrowserNode>();
+        public bool Selected { get; private set; }
+        public void DoSelect() => Selected = true;
+        public object NativeObject { get; internal set; }
+        public BrowserFolders BrowserFolders => new BrowserFolders(folders);
+        public BrowserNodesEnumerator BrowserNodes => new BrowserNodesEnumerator(children);
+    }
+
+    public class BrowserFolder
+    {
+        private readonly BrowserPane pane;
+        internal BrowserFolder(BrowserPane pane, string name) { this.pane = pane; Name = name; }
+        public string Name { get; }
+        public BrowserNode BrowserNode { get; } = new BrowserNode();
+
+        /// <summary>Files the node in this folder (out of any other), after the target node or at the end.</summary>
+        public void Add(BrowserNode BrowserNode, BrowserNode TargetNode = null, bool InsertBefore = false)
+        {
+            foreach (var folder in pane.TopNode.folders) folder.BrowserNode.children.Remove(BrowserNode);
+            var children = this.BrowserNode.children;
+            var target = TargetNode == null ? -1 : children.IndexOf(TargetNode);
+            children.Insert(target < 0 ? children.Count : InsertBefore ? target : target + 1, BrowserNode);
+        }
+    }
+
+    public class BrowserFolders : ObjectList<BrowserFolder>
+    {
+        internal BrowserFolders(IEnumerable<BrowserFolder> items) : base(items) { }
+        public BrowserFolder this[string name] => items.FirstOrDefault(f => f.Name == name) ?? throw new ArgumentException("No browser folder " + name);
+    }
+
+    public class BrowserNodesEnumerator : ObjectList<BrowserNode>
+    {
+        internal BrowserNodesEnumerator(IEnumerable<BrowserNode> items) : base(items) { }
+    }
+
+    /// <summary>A solid: its faces and edges (a part file's Face| and Edge| lines); a transient copy keeps where it was moved.</summary>
+    public class SurfaceBody
+    {
+        internal readonly List<Face> faces;
+        internal readonly List<Edge> edges;
+        internal SurfaceBody(List<Face> faces, List<Edge> edges) { this.faces = faces; this.edges = edges; }
+        public Faces Faces => new Faces(faces);
+        public Edges Edges => new Edges(edges);
+        internal Matrix Transformation;
+
+        internal void ReadLine(string kind, string[] f)
+        {
+            double Number(string t) => double.Parse(t, CultureInfo.InvariantCulture);
+            int[] FaceNumbers(string t) => t.Split(',').Select(int.Parse).ToArray();
+            if (kind == "Face")
+                faces.Add(new Face(this, faces.Count + 1, f[0] == "Plane" ? new Plane(Point.Parse(f[1]), Vector.Parse(f[2]))
+                    : (object)new Cylinder(Point.Parse(f[1]), Vector.Parse(f[2]), Number(f[3]))));
+            else if (f[0] == "Line")
+                edges.Add(new Edge(this, edges.Count + 1, new LineSegment(Point.Parse(f[1]), Point.Parse(f[2])), FaceNumbers(f[3])));
+            else
+                edges.Add(new Edge(this, edges.Count + 1, f[0] == "Circle" ? new Circle(Point.Parse(f[1]), Vector.Parse(f[2]), Number(f[3]))
+                    : (object)new Arc3d(Point.Parse(f[1]), Vector.Parse(f[2]), Number(f[3])), FaceNumbers(f[4])));
+        }
+    }
+
+    /// <summary>A part's solid as seen in an assembly, through the occurrence that places it.</summary>
+    public class SurfaceBodyProxy : SurfaceBody
+    {
+        internal SurfaceBodyProxy(SurfaceBody native, ComponentOccurrence occurrence) : base(native.faces, native.edges) { NativeObject = native; ContainingOccurrence = occurrence; }
+        public SurfaceBody NativeObject { get; }
+        public ComponentOccurrence ContainingOccurrence { get; }
+        public ComponentOccurrence Parent => ContainingOccurrence;
+    }
+
+    public class SurfaceBodies : ObjectList<SurfaceBody>
+    {
+        internal SurfaceBodies(IEnumerable<SurfaceBody> items) : base(items) { }
+    }
+
+    public class Face
+    {
+        internal readonly int Number;
+        internal Face(SurfaceBody parent, int number, object geometry) { Parent = parent; Number = number; Geometry = geometry; }
+        public SurfaceBody Parent { get; }
+        public object Geometry { get; }
+        public virtual Edges Edges => new Edges(Parent.edges.Where(e => e.faceNumbers.Contains(Number)));
+        public SurfaceEvaluator Evaluator => new SurfaceEvaluator(Geometry);
+    }
+
+    public class FaceProxy : Face
+    {
+        internal FaceProxy(Face native, ComponentOccurrence occurrence) : base(native.Parent, native.Number, native.Geometry) { NativeObject = native; ContainingOccurrence = occurrence; }
+        public Face NativeObject { get; }
+        public ComponentOccurrence ContainingOccurrence { get; }
+        public override Edges Edges => new Edges(NativeObject.Edges.items.Select(e => new EdgeProxy(e, ContainingOccurrence)));
+    }
+
+    public class Faces : ObjectList<Face>
+    {
+        internal Faces(IEnumerable<Face> items) : base(items) { }
+    }
+
+    public class Edge
+    {
+        internal readonly int[] faceNumbers;
+        internal Edge(SurfaceBody parent, int transientKey, object geometry, int[] faceNumbers) { Parent = parent; TransientKey = transientKey; Geometry = geometry; this.faceNumbers = faceNumbers; }
+        public SurfaceBody Parent { get; }
+        /// <summary>The same for the edge in every placement of the part.</summary>
+        public int TransientKey { get; }
+        public object Geometry { get; }
+        public CurveTypeEnum CurveType => Geometry is Circle ? CurveTypeEnum.kCircleCurve : Geometry is Arc3d ? CurveTypeEnum.kCircularArcCurve : CurveTypeEnum.kLineSegmentCurve;
+        public CurveTypeEnum GeometryType => CurveType;
+        public virtual Faces Faces => new Faces(faceNumbers.Select(n => Parent.faces[n - 1]));
+    }
+
+    /// <summary>An edge of a part as seen in an assembly (the stand-in keeps the part's coordinates).</summary>
+    public class EdgeProxy : Edge
+    {
+        internal EdgeProxy(Edge native, ComponentOccurrence occurrence) : base(native.Parent, native.TransientKey, native.Geometry, native.faceNumbers) { NativeObject = native; ContainingOccurrence = occurrence; }
+        public Edge NativeObject { get; }
+        public ComponentOccurrence ContainingOccurrence { get; }
+        public new SurfaceBodyProxy Parent => new SurfaceBodyProxy(NativeObject.Parent, ContainingOccurrence);
+        public override Faces Faces => new Faces(NativeObject.Faces.items.Select(f => new FaceProxy(f, ContainingOccurrence)));
+    }
+
+    public class Edges : ObjectList<Edge>
+    {
+        internal Edges(IEnumerable<Edge> items) : base(items) { }
+    }
+
+    /// <summary>Evaluates a face's surface; the stand-in has the normal of a plane only, and no extent.</summary>
+    public class SurfaceEvaluator
+    {
+        private readonly object surface;
+        internal SurfaceEvaluator(object surface) { this.surface = surface; }
+        public Box2d ParamRangeRect => new Box2d(0, 0, 0, 0);
+        public void GetNormal(ref double[] Params, ref double[] Normals)
+        {
+            var normal = (surface as Plane)?.Normal ?? throw new NotSupportedException("The stand-in evaluates planes only");
+            for (int i = 0; i < Params.Length / 2; i++) { Normals[3 * i] = normal.X; Normals[3 * i + 1] = normal.Y; Normals[3 * i + 2] = normal.Z; }
+        }
+    }
+
+    public class WorkPlane
+    {
+        internal WorkPlane(string name, Plane plane) { Name = name; Plane = plane; }
+        public string Name { get; }
+        public Plane Plane { get; }
+    }
+
+    public class WorkPlaneProxy : WorkPlane
+    {
+        internal WorkPlaneProxy(WorkPlane native, ComponentOccurrence occurrence) : base(native.Name, native.Plane) { NativeObject = native; ContainingOccurrence = occurrence; }
+        public WorkPlane NativeObject { get; }
+        public ComponentOccurrence ContainingOccurrence { get; }
+    }
+
+    public class WorkPlanes : ObjectList<WorkPlane>
+    {
+        internal WorkPlanes(IEnumerable<WorkPlane> items) : base(items) { }
+    }
+
+    public class HoleFeature { }
+
+    /// <summary>A hole of a part as seen in an assembly.</summary>
+    public class HoleFeatureProxy : HoleFeature { }
 }

@@ -46,9 +46,10 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
 
     // Runs the action on a UI thread; every dialog it opens is answered by `answer` (as a user would)
     // and the private texts of each dialog are recorded.
-    private static List<string> RunWithDialogs(Action action, Action<Form> answer)
+    internal static List<string> RunWithDialogs(Action action, Action<Form> answer)
     {
         var dialogs = new List<string>();
+        Exception error = null;
         var thread = new Thread(() =>
         {
             var timer = new System.Windows.Forms.Timer { Interval = 300 };
@@ -62,13 +63,25 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
                 }
             };
             timer.Start();
-            action();
+            try { action(); }
+            catch (Exception e) { error = e; }
             timer.Dispose();
         });
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
         Assert.True(thread.Join(60000));
+        if (error != null) throw new TargetInvocationException(error);
         return dialogs;
+    }
+
+    // Types the file name into a file dialog and presses its button ("Open", "Save").
+    internal static void AnswerFileDialog(Form dialog, string file, string button)
+    {
+        var controls = new List<Control>();
+        void Walk(Control c) { foreach (Control child in c.Controls) { controls.Add(child); Walk(child); } }
+        Walk(dialog);
+        controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+        controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
     }
 
     private static string RunChecker(out List<string> dialogs, params string[] args)
@@ -84,7 +97,7 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
 
     private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-    private static void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+    internal static void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
         .Invoke(form, new object[] { form, EventArgs.Empty });
 
     [Fact]
@@ -133,6 +146,23 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
     }
 
     [Fact]
+    public void Licences_link_shows_the_table_the_server_answered()
+    {
+        DataTable shown = null;
+        var dialogs = RunWithDialogs(() =>
+        {
+            var form = new LicenceApiClient.frmLicenseRequest(new LicenceApiClient.LicenceRequest { Software = "Tab", LicenseID = "ABC-123" });
+            form.GetType().GetMethod("linkLabel1_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { form, new LinkLabelLinkClickedEventArgs(null) });
+        }, f => { shown = (DataTable)Field<DataGridView>(f, "dataGridView").DataSource; f.Close(); });
+        Assert.Contains(dialogs, d => d.StartsWith("Meine Lizenzen"));
+        // The server holds no licence: its refusal is the table's only column, and there are no rows.
+        Assert.Equal(new[] { "+Fail: Licence invalid key" }, shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        Assert.Empty(shown.Rows);
+        Assert.Contains("GET /Licenses/AllLicenses email=ABC-123", server.Log);
+    }
+
+    [Fact]
     public void Licence_table_saves_as_csv()
     {
         var file = Path.Combine(Path.GetTempPath(), "lizenzen_test.csv");
@@ -141,15 +171,7 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
         table.Columns.Add("Lizenz");
         table.Columns.Add("Email");
         table.Rows.Add("ABC-123", "max@firma.example");
-        RunWithDialogs(() => Click(new LicenceApiClient.frmLizenzenTabelle(table), "btnSaveAs_Click"), dialog =>
-        {
-            // Types the file name into the save dialog and presses Save.
-            var controls = new List<Control>();
-            void Walk(Control c) { foreach (Control child in c.Controls) { controls.Add(child); Walk(child); } }
-            Walk(dialog);
-            controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-            controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-        });
+        RunWithDialogs(() => Click(new LicenceApiClient.frmLizenzenTabelle(table), "btnSaveAs_Click"), dialog => AnswerFileDialog(dialog, file, "Save"));
         Assert.Equal("Lizenz,Email\nABC-123,max@firma.example\n", File.ReadAllText(file).Replace("\r", ""));
     }
 }
