@@ -16,7 +16,6 @@ namespace Inventor
         internal static readonly ApplicationAddIns ApplicationAddIns = new ApplicationAddIns();
         internal static readonly CommandManager CommandManager = new CommandManager();
         internal static readonly SoftwareVersion SoftwareVersion = new SoftwareVersion();
-        internal static readonly DesignProjectManager DesignProjectManager = new DesignProjectManager();
         internal static readonly TransactionManager TransactionManager = new TransactionManager();
         internal static readonly AssetLibraries AssetLibraries = new AssetLibraries();
         internal static AssetLibrary MaterialLibrary = AssetLibraries.items[0], AppearanceLibrary = AssetLibraries.items[0];
@@ -54,9 +53,6 @@ namespace Inventor
         public ApplicationAddIns ApplicationAddIns => Session.ApplicationAddIns;
         public GeneralOptions GeneralOptions => Session.GeneralOptions;
         public SoftwareVersion SoftwareVersion => Session.SoftwareVersion;
-        public DesignProjectManager DesignProjectManager => Session.DesignProjectManager;
-    }
-
         /// <summary>The main window's screen position (the stand-in has no window: its corner).</summary>
         public int Left => 0;
         public int Top => 0;

@@ -1,4 +1,3 @@
-// Stand-in of Inventor's API (the host program is not rebuilt): assembly documents.
 // Stand-in of Inventor's API (the host program is not rebuilt): assemblies and their occurrences.
 // Their levels of detail stand in the assembly file as lines "LevelOfDetail|<name>"; the one last
 // active is marked "LevelOfDetail|<name>|LastActive". The file manager reads them from the file, as
@@ -21,7 +20,6 @@ namespace Inventor
 {
     public class AssemblyDocument : Document
     {
-        internal AssemblyDocument() : base(DocumentTypeEnum.kAssemblyDocumentObject) { }
         internal AssemblyDocument() : base(DocumentTypeEnum.kAssemblyDocumentObject) { ComponentDefinition = new AssemblyComponentDefinition(this); }
         public AssemblyComponentDefinition ComponentDefinition { get; }
         public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(System.Linq.Enumerable.Where(assets.items, a => !a.IsMaterial));

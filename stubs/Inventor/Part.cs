@@ -1,7 +1,3 @@
-// Stand-in of Inventor's API (the host program is not rebuilt): part documents and the definition of
-// a part or an assembly. No geometry is modelled; here only attribute sets and a part's materials.
-using System.Collections;
-using System.Collections.Generic;
 // Stand-in of Inventor's API (the host program is not rebuilt): parts, the definition of a part or an
 // assembly, materials and appearances (assets) and their libraries, the feature types the code tests for.
 // No geometry is modelled: what the host
@@ -49,12 +45,6 @@ namespace Inventor
         public DataIO DataIO => new DataIO(Document);
     }
 
-    public class PartDocument : Document
-    {
-        internal PartDocument() : base(DocumentTypeEnum.kPartDocumentObject) { ComponentDefinition = new PartComponentDefinition(this); }
-        public PartComponentDefinition ComponentDefinition { get; }
-        /// <summary>The materials of the part's library (the document file's Material lines).</summary>
-        public Materials Materials { get; } = new Materials();
     /// <summary>Writes data of the model to a file; nothing is computed: the file names the document and the format asked for.</summary>
     public class DataIO
     {
@@ -79,24 +69,9 @@ namespace Inventor
 
     public class PartComponentDefinition : ComponentDefinition
     {
-        internal PartComponentDefinition(Document document) : base(document) { }
+        internal PartComponentDefinition(PartDocument document) : base(document) { }
         /// <summary>Host side: true for a part placed from the content library.</summary>
         public bool IsContentMember { get; set; }
-    }
-
-    public class Materials : IEnumerable
-    {
-        private readonly List<Material> items = new List<Material>();
-        public int Count => items.Count;
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
-        internal void Add(Material material) => items.Add(material);
-    }
-
-    public class Material
-    {
-        public string Name { get; internal set; }
-    }
-        internal PartComponentDefinition(PartDocument document) : base(document) { }
         internal readonly SurfaceBody body = new SurfaceBody(new List<Face>(), new List<Edge>());
         /// <summary>The part's solid (none while the file gives no faces or edges).</summary>
         public SurfaceBodies SurfaceBodies => new SurfaceBodies(body.faces.Count + body.edges.Count > 0 ? new[] { body } : new SurfaceBody[0]);
@@ -225,10 +200,12 @@ namespace Inventor
     }
 
     /// <summary>The materials a part can take: its own, then those of the active material library.</summary>
-    public class Materials
+    public class Materials : IEnumerable
     {
         private readonly PartDocument part;
         internal Materials(PartDocument part) { this.part = part; }
+        public IEnumerator GetEnumerator() => part.MaterialAssets.Cast<Asset>().Concat(Session.MaterialLibrary.MaterialAssets.Cast<Asset>())
+            .GroupBy(a => a.DisplayName).Select(g => new Material(g.First())).ToList().GetEnumerator();
         public Material this[object name]
         {
             get

@@ -17,10 +17,6 @@ using System.Linq;
 
 namespace Inventor
 {
-    /// <summary>A command's button in the ribbon; a command form disables it while it is open.</summary>
-    public class ButtonDefinition
-    {
-        public bool Enabled { get; set; } = true;
     /// <summary>What an add-in implements; the host creates it and calls Activate.</summary>
     public interface ApplicationAddInServer
     {

@@ -115,7 +115,7 @@ public class IpropManagerTests : IDisposable
         var a = Dokument("A.ipt", "Design Tracking Properties|Description=Welle lang");
         var b = Dokument("B.ipt", "Design Tracking Properties|Description=Welle kurz");
         var c = Dokument("C.ipt", "Design Tracking Properties|Description=Achse kurz");
-        c.IsModifiable = false;
+        File.SetAttributes(c.FullFileName, FileAttributes.ReadOnly);
         Oeffnen();
         Feld<ComboBox>(form, "comboMaterialSuchen").SelectedItem = a.FullFileName;
 
