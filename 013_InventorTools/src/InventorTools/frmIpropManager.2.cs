@@ -18,6 +18,8 @@ namespace InventorTools
                 "Mfg Approved By", "Mfg Date Approved", "User Status" };
             propertyTable[3] = new string[0];
             propertyTable[4] = new string[] { "Material" };
+            // The progress bar shows only while a change runs over the listed documents.
+            prgbApply.Visible = false;
             // Lists the open documents with the active one chosen, then shows its properties.
             chkLinkAbteilung_CheckedChanged(this, EventArgs.Empty);
             FormLoadBeenden = false;
