@@ -35,6 +35,8 @@ static class InventorHost
             server.Activate(new ApplicationAddInSite(app), true);
             if (i + 3 < args.Length && args[i + 2] == "--command")
                 ((ButtonDefinition)app.CommandManager.ControlDefinitions[args[i + 3]]).Execute();
+            else if (app.CommandManager.ControlDefinitions.Count == 0)
+                Console.WriteLine("Activate created no commands");
             else
                 foreach (ControlDefinition command in app.CommandManager.ControlDefinitions)
                     Console.WriteLine(command.InternalName + "\t" + command.DisplayName + "\t" + Placement(app, command));
