@@ -6,7 +6,7 @@
 //     commands Activate created (internal name, display name, where they were placed), or
 //   --program <program.exe> [args...]
 //     runs that program's entry point in this process, so that it reaches the same session;
-// then it runs the message loop until the last form is closed.
+// then it runs the message loop until the last visible form is closed.
 // The host has no graphics window: when a command waits for picks in the model, the user types them,
 // one per line: the path of an edge, face or work plane of the active assembly ("Platte:1/Edge2"), or a
 // command's internal name to click it (e.g. AppUndoCmd); an empty line is Escape.
@@ -53,9 +53,11 @@ static class InventorHost
             Console.Error.WriteLine("       InventorHost [document files...] --program <program.exe> [args...]");
             return 2;
         }
-        if (Forms.Application.OpenForms.Count > 0)
+        // A form that its add-in only hides on close (017) stays open: the loop ends with the last visible form.
+        Func<bool> visibleForms = () => Forms.Application.OpenForms.Cast<Forms.Form>().Any(f => f.Visible);
+        if (visibleForms())
         {
-            Forms.Application.Idle += (s, e) => { if (Forms.Application.OpenForms.Count == 0) Forms.Application.ExitThread(); };
+            Forms.Application.Idle += (s, e) => { if (!visibleForms()) Forms.Application.ExitThread(); };
             Forms.Application.Run();
         }
         return exitCode;
