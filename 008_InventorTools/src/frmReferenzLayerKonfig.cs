@@ -438,6 +438,36 @@ namespace InventorTools
 		}
 		
 		/// <summary>
+		/// Farbe, Linienstärke und Linientyp der Kurven des Exemplars in seiner Zeichnungsansicht ändern
+		/// </summary>
+		/// <param name="oBrowserNode">Der Browserknoten des Exemplars</param>
+		/// <param name="farbe">Die neue Farbe, null: nicht ändern</param>
+		/// <param name="linienstaerke">Die neue Linienstärke, -1: nicht ändern</param>
+		/// <param name="linienTyp">Der neue Linientyp, kDefaultLineType: nicht ändern</param>
+		private void StyleBohrungen(Inventor.BrowserNode oBrowserNode, Inventor.Color farbe, double linienstaerke, Inventor.LineTypeEnum linienTyp)
+		{
+			Inventor.ComponentOccurrence oCompOcc = (ComponentOccurrence)oBrowserNode.NativeObject;
+			BrowserNode oBrowserNodeNext = (Inventor.BrowserNode)oBrowserNode.Parent;
+			while (oBrowserNodeNext != null && !(oBrowserNodeNext.NativeObject is Inventor.DrawingView)) {
+				oBrowserNodeNext = (Inventor.BrowserNode)oBrowserNodeNext.Parent;
+			}
+			if (oBrowserNodeNext == null) {
+				return;
+			}
+			foreach (Inventor.DrawingCurve oCurve in ((Inventor.DrawingView)oBrowserNodeNext.NativeObject).get_DrawingCurves(oCompOcc)) {
+				if (farbe != null) {
+					oCurve.Color = farbe;
+				}
+				if (linienstaerke >= 0) {
+					oCurve.LineWeight = linienstaerke;
+				}
+				if (linienTyp != Inventor.LineTypeEnum.kDefaultLineType) {
+					oCurve.LineType = linienTyp;
+				}
+			}
+		}
+		
+		/// <summary>
 		/// Befehl für die Auswahl zweimal ausführen, dazwischen die Auswahl wiederherstellen
 		/// </summary>
 		private void btnBefehl_Click(object sender, System.EventArgs e)

@@ -880,6 +880,86 @@ namespace InventorTools
 			}
 		}
 
+		private void BohrungUmbenennen(Inventor.HoleFeature fea, string oEP)
+		{
+			try
+			{
+				if (fea.HealthStatus != Inventor.HealthStatusEnum.kUpToDateHealth && !fea.Suppressed)
+				{
+					return;
+				}
+
+				string new_name = "";
+				if (oEP != "")
+				{
+					int p = fea.Name.IndexOf(oEP);
+					if (p > -1)
+					{
+						new_name = fea.Name.Substring(p);
+					}
+				}
+
+				// The diameter, with the tolerance of its parameter when that option is on, e.g. "Bohrung Ø10 mm_1".
+				string durchmesser = this.unitsOfMeasure.GetStringFromValue((double)fea.HoleDiameter.Value, "mm") + this.ToleranzUmbenennen(fea.HoleDiameter.Tolerance);
+				int i = 1;
+				bool renamed = false;
+				do
+				{
+					try
+					{
+						fea.Name = "Bohrung Ø" + durchmesser + "_" + i.ToString() + new_name;
+						renamed = true;
+					}
+					catch
+					{
+						i++;
+					}
+				}
+				while (!renamed);
+			}
+			catch
+			{
+				MessageBox.Show(this, "Die Bohrung " + fea.Name + " konnte nicht umbenannt werden.", "Bohrung", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+			}
+		}
+
+		private void Umbenennen(Inventor.WorkPlane oWorkPlane, string oEP)
+		{
+			try
+			{
+				string new_name = "";
+				if (oEP != "")
+				{
+					int p = oWorkPlane.Name.IndexOf(oEP);
+					if (p > -1)
+					{
+						new_name = oWorkPlane.Name.Substring(p);
+					}
+				}
+
+				// Work planes are numbered in their order, e.g. "Arbeitsebene_1", the kept suffix after the number.
+				int i = 1;
+				bool renamed = false;
+				do
+				{
+					try
+					{
+						oWorkPlane.Name = "Arbeitsebene_" + i.ToString() + new_name;
+						renamed = true;
+					}
+					catch
+					{
+						i++;
+					}
+				}
+				while (!renamed);
+			}
+			catch
+			{
+				MessageBox.Show(this, "Die Arbeitsebene " + oWorkPlane.Name + " konnte nicht umbenannt werden.", "Arbeitsebene", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+			}
+		}
+
 		private void btnCancel_Click_1(object sender, EventArgs e)
 		{
 			this.Close();

@@ -193,4 +193,61 @@ namespace InventorTools.Properties {
             }
         }
     }
+
+        internal static System.Drawing.Bitmap ၑ {
+            get {
+                object obj = ResourceManager.GetObject("ၑ", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap bge {
+            get {
+                object obj = ResourceManager.GetObject("bge", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static string sm1 {
+            get {
+                return ResourceManager.GetString("sm1", resourceCulture);
+            }
+        }
+
+        internal static string sm2 {
+            get {
+                return ResourceManager.GetString("sm2", resourceCulture);
+            }
+        }
+
+        internal static string sm3 {
+            get {
+                return ResourceManager.GetString("sm3", resourceCulture);
+            }
+        }
+
+        internal static string ModelBrowser {
+            get {
+                return ResourceManager.GetString("ModelBrowser", resourceCulture);
+            }
+        }
+
+        internal static string Modelansicht {
+            get {
+                return ResourceManager.GetString("Modelansicht", resourceCulture);
+            }
+        }
+
+        internal static string PartsSelected {
+            get {
+                return ResourceManager.GetString("PartsSelected", resourceCulture);
+            }
+        }
+
+        internal static string ExtendedParts {
+            get {
+                return ResourceManager.GetString("ExtendedParts", resourceCulture);
+            }
+        }
+
 }
