@@ -248,6 +248,9 @@ namespace Inventor
         public ToleranceTypeEnum ToleranceType { get; internal set; } = ToleranceTypeEnum.kDefaultTolerance;
         public string HoleTolerance { get; internal set; } = "";
         public string ShaftTolerance { get; internal set; } = "";
+        /// <summary>The deviations of a symmetric, deviation or limit tolerance (cm).</summary>
+        public double Upper { get; internal set; }
+        public double Lower { get; internal set; }
     }
 
     public class DimensionText

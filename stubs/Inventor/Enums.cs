@@ -33,7 +33,15 @@ namespace Inventor
 
     public enum ValueTypeEnum { kStringType, kDoubleType, kIntegerType }
 
-    public enum ToleranceTypeEnum { kDefaultTolerance, kSymmetricTolerance, kDeviationTolerance, kLimitsFitsLinearTolerance, kLimitsFitsShowTolerance }
+    public enum ToleranceTypeEnum
+    {
+        kDefaultTolerance, kSymmetricTolerance, kDeviationTolerance, kLimitsFitsLinearTolerance, kLimitsFitsShowTolerance,
+        kLimitsStackedTolerance, kLimitLinearTolerance, kLimitsFitsStackedTolerance, kLimitsFitsShowSizeTolerance
+    }
+
+    public enum ChamferTypeEnum { kDistance, kDistanceAndAngle, kTwoDistances }
+
+    public enum HealthStatusEnum { kUpToDateHealth, kOutOfDateHealth, kInconsistentHealth, kRedundantHealth }
 
     public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
 

@@ -7,6 +7,7 @@
 //   Part|SubType=<id>                 the kind of part (sheet metal: a SheetMetalComponentDefinition); Part|Bends=<n>
 //   Material|<name>=<density g/cm³>   Appearance|<name>=<r,g,b>   assets kept in the document
 //   Parameter|<name>=<value>          a model parameter
+//   Feature|<kind>|<name>|...         a feature (see Features below)
 // An asset library file (AssetLibraries.Open) holds Material| and Appearance| lines the same way.
 using System;
 using System.Collections;
@@ -55,6 +56,7 @@ namespace Inventor
     public class PartComponentDefinition : ComponentDefinition
     {
         internal PartComponentDefinition(PartDocument document) : base(document) { }
+        public PartFeatures Features => Document.features;
         /// <summary>The part's material; setting it copies a library material into the part.</summary>
         public Material Material
         {
@@ -86,6 +88,9 @@ namespace Inventor
     {
         public string Name { get; internal set; }
         public string Expression { get; set; }
+        /// <summary>The value in the API's units (cm, rad).</summary>
+        public object Value { get; set; }
+        public Tolerance Tolerance { get; } = new Tolerance();
     }
 
     public class PartDocument : Document
@@ -292,7 +297,123 @@ namespace Inventor
         public void DoSelect() => Selected = true;
     }
 
-    public class HoleFeature { }
+    /// <summary>
+    /// The features of a part or an assembly, 1-based. A document file holds one line a feature, sizes in cm (angles in rad):
+    ///   Feature|Fillet|&lt;name&gt;|Radius=0.2     Feature|Chamfer|&lt;name&gt;|Distance=0.1[|Distance2=0.2 or |Angle=0.785]
+    ///   Feature|Hole|&lt;name&gt;|Diameter=1[|Tolerance=&lt;ToleranceTypeEnum&gt;|Upper=|Lower=|Hole=H7|Shaft=]
+    ///   Feature|Thread|&lt;name&gt;|Designation=M10x1.5[|Depth=2 (no depth: the full length)]
+    /// and, on any of them, |Suppressed=true or |Health=&lt;HealthStatusEnum&gt;.
+    /// </summary>
+    public class Features : IEnumerable
+    {
+        internal readonly List<PartFeature> items = new List<PartFeature>();
+        public int Count => items.Count;
+        public PartFeature this[int index] => items[index - 1];
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+
+        internal bool ReadLine(string kind, string rest)
+        {
+            var f = rest.Split('|');
+            if (kind != "Feature" || f.Length < 2) return false;
+            var v = f.Skip(2).Where(x => x.Contains("=")).ToDictionary(x => x.Substring(0, x.IndexOf('=')), x => x.Substring(x.IndexOf('=') + 1));
+            Parameter Size(string key) => v.TryGetValue(key, out var x) ? new Parameter { Name = key, Value = double.Parse(x, CultureInfo.InvariantCulture) } : null;
+            PartFeature feature;
+            switch (f[0])
+            {
+                case "Fillet": feature = new FilletFeature(); break;
+                case "Chamfer":
+                    feature = new ChamferFeature
+                    {
+                        DefinitionType = v.ContainsKey("Angle") ? ChamferTypeEnum.kDistanceAndAngle : v.ContainsKey("Distance2") ? ChamferTypeEnum.kTwoDistances : ChamferTypeEnum.kDistance
+                    };
+                    break;
+                case "Hole":
+                    var hole = new HoleFeature { HoleDiameter = Size("Diameter") };
+                    var t = hole.HoleDiameter.Tolerance;
+                    if (v.TryGetValue("Tolerance", out var type)) t.ToleranceType = (ToleranceTypeEnum)Enum.Parse(typeof(ToleranceTypeEnum), type);
+                    t.Upper = Size("Upper")?.Value as double? ?? 0;
+                    t.Lower = Size("Lower")?.Value as double? ?? 0;
+                    t.HoleTolerance = v.TryGetValue("Hole", out var h) ? h : "";
+                    t.ShaftTolerance = v.TryGetValue("Shaft", out var sh) ? sh : "";
+                    feature = hole;
+                    break;
+                case "Thread":
+                    feature = new ThreadFeature { ThreadInfo = new ThreadInfo { ThreadDesignation = v.TryGetValue("Designation", out var d) ? d : "" }, ThreadDepth = Size("Depth") };
+                    break;
+                default: return false;
+            }
+            feature.name = f[1];
+            feature.owner = this;
+            feature.Suppressed = v.TryGetValue("Suppressed", out var sup) && sup == "true";
+            if (v.TryGetValue("Health", out var health)) feature.HealthStatus = (HealthStatusEnum)Enum.Parse(typeof(HealthStatusEnum), health);
+            foreach (var key in new[] { "Radius", "Distance", "Distance2", "Angle" }.Where(v.ContainsKey)) feature.FeatureDimensions.items.Add(new FeatureDimension { Parameter = Size(key) });
+            feature.line = f.Skip(2).ToArray();
+            items.Add(feature);
+            return true;
+        }
+
+        internal IEnumerable<string> WriteLines() => items.Select(x => string.Join("|", new[] { "Feature", x.GetType().Name.Replace("Feature", ""), x.Name }.Concat(x.line)));
+    }
+
+    public class PartFeatures : Features { }
+
+    /// <summary>A feature; its name is unique in its document (a name in use is refused).</summary>
+    public class PartFeature
+    {
+        internal Features owner;
+        internal string name;
+        internal string[] line;
+        public string Name
+        {
+            get => name;
+            set
+            {
+                if (owner.items.Any(x => x != this && x.name == value)) throw new ArgumentException("Name in use: " + value);
+                name = value;
+            }
+        }
+        public bool Suppressed { get; set; }
+        public HealthStatusEnum HealthStatus { get; internal set; } = HealthStatusEnum.kUpToDateHealth;
+        public FeatureDimensions FeatureDimensions { get; } = new FeatureDimensions();
+    }
+
+    public class FeatureDimensions : IEnumerable
+    {
+        internal readonly List<FeatureDimension> items = new List<FeatureDimension>();
+        public int Count => items.Count;
+        public FeatureDimension this[int index] => items[index - 1];
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class FeatureDimension
+    {
+        public Parameter Parameter { get; internal set; }
+    }
+
+    public class FilletFeature : PartFeature { }
+
+    public class ChamferFeature : PartFeature
+    {
+        public ChamferTypeEnum DefinitionType { get; internal set; }
+    }
+
+    public class ThreadFeature : PartFeature
+    {
+        public ThreadInfo ThreadInfo { get; internal set; }
+        public bool FullThreadDepth => ThreadDepth == null;
+        /// <summary>Null for a thread over the full length.</summary>
+        public Parameter ThreadDepth { get; internal set; }
+    }
+
+    public class ThreadInfo
+    {
+        public string ThreadDesignation { get; internal set; }
+    }
+
+    public class HoleFeature : PartFeature
+    {
+        public Parameter HoleDiameter { get; internal set; }
+    }
 
     /// <summary>A hole of a part as seen in an assembly.</summary>
     public class HoleFeatureProxy : HoleFeature { }
