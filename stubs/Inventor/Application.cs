@@ -43,6 +43,8 @@ namespace Inventor
         public int MainFrameWidth => 0;
         /// <summary>The document being edited: the active one (editing a component in place is not modelled).</summary>
         public Document ActiveEditDocument => Session.Active;
+        /// <summary>The object being edited: the edited document (sketches are not modelled).</summary>
+        public object ActiveEditObject => ActiveEditDocument;
         public View ActiveView { get; } = new View();
         public TransientBRep TransientBRep { get; } = new TransientBRep();
         public TransientGeometry TransientGeometry { get; } = new TransientGeometry();
@@ -87,6 +89,8 @@ namespace Inventor
         public object Document { get; }
         public string DisplayName { get; }
         public void End() => manager.UndoTransactions.Add(this);
+        /// <summary>Drops the transaction: it is not kept as an undo step.</summary>
+        public void Abort() { }
     }
 
     /// <summary>The active project: its workspace folder and the asset libraries it names (host side sets them).</summary>

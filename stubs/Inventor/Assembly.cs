@@ -23,7 +23,12 @@ namespace Inventor
 {
     public class AssemblyDocument : Document
     {
-        internal AssemblyDocument() : base(DocumentTypeEnum.kAssemblyDocumentObject) { ComponentDefinition = new AssemblyComponentDefinition(this); }
+        internal AssemblyDocument() : base(DocumentTypeEnum.kAssemblyDocumentObject)
+        {
+            ComponentDefinition = new AssemblyComponentDefinition(this);
+            // The model pane lists the components placed in the assembly.
+            BrowserPanes[0].TopNode.fill = () => ComponentDefinition.Occurrences.items.Select(o => BrowserPanes[0].GetBrowserNodeFromObject(o));
+        }
         public AssemblyComponentDefinition ComponentDefinition { get; }
         public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(System.Linq.Enumerable.Where(assets.items, a => !a.IsMaterial));
         public Assets Assets => assets;
@@ -107,6 +112,9 @@ namespace Inventor
     {
         internal AssemblyComponentDefinition(AssemblyDocument document) : base(document) { Constraints = new AssemblyConstraints(this); }
         public AssemblyConstraints Constraints { get; }
+        public Features Features => Document.features;
+        /// <summary>The occurrence edited in place: none (editing in place is not modelled).</summary>
+        public ComponentOccurrence ActiveOccurrence => null;
         public RepresentationsManager RepresentationsManager => new RepresentationsManager(Document);
         public BOM BOM => new BOM(this);
         public ClientGraphicsCollection ClientGraphicsCollection { get; } = new ClientGraphicsCollection();
@@ -198,6 +206,14 @@ namespace Inventor
         public bool Suppressed { get; internal set; }
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
+        public bool Excluded { get; set; }
+        public bool Adaptive { get; set; }
+        /// <summary>A subassembly placed flexible: its components move on their own.</summary>
+        public bool Flexible { get; set; }
+        /// <summary>The opacity that overrides the component's (0 to 1); -1 when none is set.</summary>
+        public double OverrideOpacity { get; set; } = -1;
+        public DocumentTypeEnum DefinitionDocumentType => Definition.Document.DocumentType;
+        public virtual ObjectTypeEnum Type => ObjectTypeEnum.kComponentOccurrenceObject;
 
         /// <summary>The definition of the document of that file, opened (not shown) if it is not open.</summary>
         internal static ComponentDefinition DefinitionOf(string fullFileName)
@@ -271,6 +287,7 @@ namespace Inventor
         public ComponentOccurrence NativeObject { get; }
         public ComponentOccurrence ContainingOccurrence { get; }
         public override ComponentOccurrence ParentOccurrence => ContainingOccurrence;
+        public override ObjectTypeEnum Type => ObjectTypeEnum.kComponentOccurrenceProxyObject;
     }
 
     /// <summary>The constraints of an assembly; each is named after its kind and the next free number ("Insert:3").</summary>
@@ -295,7 +312,7 @@ namespace Inventor
             constraint.EntityOne = one;
             constraint.EntityTwo = two;
             constraint.value = Convert.ToDouble(value, CultureInfo.InvariantCulture);
-            constraint.AttributeSets = new AttributeSets(definition.Document);
+            constraint.AttributeSets = new AttributeSets(definition.Document) { Parent = constraint };
             items.Add(constraint);
             return constraint;
         }
@@ -351,6 +368,7 @@ namespace Inventor
         public ComponentOccurrence OccurrenceOne => OccurrenceOf(EntityOne);
         public ComponentOccurrence OccurrenceTwo => OccurrenceOf(EntityTwo);
         public HealthStatusEnum HealthStatus => HealthStatusEnum.kUpToDateHealth;
+        public bool Suppressed { get; set; }
         public AttributeSets AttributeSets { get; internal set; }
         public void Delete() => owner.Remove(this);
 
@@ -362,7 +380,17 @@ namespace Inventor
     {
         public bool AxesOpposed { get; internal set; }
         public bool LockRotation { get; internal set; }
-        public Parameter Distance => new Parameter { Name = Name, Value = value };
+        public Parameter Distance => new Parameter { Name = Name, Value = value, Expression = value.ToString("R", CultureInfo.InvariantCulture) + " cm" };
+
+        /// <summary>Makes it anew from the entities, the axes' direction, the distance (a value in cm or an expression) and the lock.</summary>
+        public void ConvertToInsertConstraint2(object EntityOne, object EntityTwo, bool AxesOpposed, object Distance, bool LockRotation, object BiasPointOne = null, object BiasPointTwo = null)
+        {
+            this.EntityOne = EntityOne;
+            this.EntityTwo = EntityTwo;
+            this.AxesOpposed = AxesOpposed;
+            value = Distance is string expression ? (double)new UnitsOfMeasure().GetValueFromExpression(expression, "cm") : Convert.ToDouble(Distance, CultureInfo.InvariantCulture);
+            this.LockRotation = LockRotation;
+        }
     }
 
     public class MateConstraint : AssemblyConstraint { }
@@ -526,6 +554,10 @@ namespace Inventor
         private readonly Document document;
         internal RepresentationsManager(Document document) { this.document = document; }
         public PositionalRepresentation ActivePositionalRepresentation => new PositionalRepresentation();
+        /// <summary>The levels of detail the assembly's file names (LevelOfDetail lines).</summary>
+        public LevelOfDetailRepresentations LevelOfDetailRepresentations => new LevelOfDetailRepresentations(
+            (System.IO.File.Exists(document.FullFileName) ? new FileManager().GetLevelOfDetailRepresentations(document.FullFileName) : new string[0])
+            .Select(name => new LevelOfDetailRepresentation { Name = name, LevelOfDetail = LevelOfDetailEnum.kCustomLevelOfDetail }));
         public LevelOfDetailRepresentation ActiveLevelOfDetailRepresentation => new LevelOfDetailRepresentation
         {
             LevelOfDetail = document.LevelOfDetail == null ? LevelOfDetailEnum.kMasterLevelOfDetail : LevelOfDetailEnum.kCustomLevelOfDetail
@@ -537,8 +569,14 @@ namespace Inventor
         public bool Master => true;
     }
 
+    public class LevelOfDetailRepresentations : ObjectList<LevelOfDetailRepresentation>
+    {
+        internal LevelOfDetailRepresentations(IEnumerable<LevelOfDetailRepresentation> items) : base(items) { }
+    }
+
     public class LevelOfDetailRepresentation
     {
+        public string Name { get; internal set; }
         public LevelOfDetailEnum LevelOfDetail { get; internal set; }
     }
 

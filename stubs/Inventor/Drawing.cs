@@ -25,6 +25,20 @@ namespace Inventor
             ActiveSheet = new Sheet(this, 42, 29.7);
             Sheets.items.Add(ActiveSheet);
             StylesManager = new DrawingStylesManager(this);
+            // The model pane shows the sheets, their views and the components each view shows.
+            var pane = BrowserPanes[0];
+            pane.TopNode.fill = () => Sheets.items.Select(sheet =>
+            {
+                var sheetNode = pane.GetBrowserNodeFromObject(sheet);
+                sheetNode.fill = () => sheet.DrawingViews.items.Select(view =>
+                {
+                    var viewNode = pane.GetBrowserNodeFromObject(view);
+                    viewNode.Parent = sheetNode;
+                    viewNode.fill = () => view.Nodes(viewNode);
+                    return viewNode;
+                });
+                return sheetNode;
+            });
             SketchedSymbolDefinitions = new SketchedSymbolDefinitions(this);
         }
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
@@ -53,7 +67,7 @@ namespace Inventor
             switch (kind)
             {
                 case "View":
-                    sheet.DrawingViews.items.Add(new DrawingView(File.ReferencedFileDescriptors.Add(System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)))));
+                    sheet.DrawingViews.items.Add(new DrawingView(sheet, File.ReferencedFileDescriptors.Add(System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)))));
                     return true;
                 case "Sheet":
                     if (reading != null) Sheets.items.Add(sheet = new Sheet(this, sheet.Width, sheet.Height) { Name = "Blatt:" + (Sheets.Count + 1) });
@@ -154,9 +168,75 @@ namespace Inventor
     public class DrawingView
     {
         private readonly FileDescriptor model;
-        internal DrawingView(FileDescriptor model) { this.model = model; }
+        private readonly Dictionary<string, DrawingCurve[]> curves = new Dictionary<string, DrawingCurve[]>();
+        internal DrawingView(Sheet sheet, FileDescriptor model) { Parent = sheet; this.model = model; }
+        public Sheet Parent { get; }
         public ReferencedFileDescriptor ReferencedFile => new ReferencedFileDescriptor(model);
         public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(ReferencedFile);
+
+        /// <summary>
+        /// The curves the view draws of a component of its assembly (a subassembly: of all its parts). No geometry is
+        /// projected: each part shows one curve of its visible edges (layer "Sichtbar (ISO)") and one of its hidden
+        /// edges ("Verdeckt (ISO)"), the same curves each time they are asked for.
+        /// </summary>
+        public DrawingCurvesEnumerator get_DrawingCurves(object ModelObject)
+        {
+            IEnumerable<DrawingCurve> Of(ComponentOccurrence occurrence, string path)
+            {
+                path += "/" + occurrence.Name;
+                if (occurrence.Definition is AssemblyComponentDefinition) return occurrence.SubOccurrences.items.SelectMany(o => Of(o, path));
+                if (!curves.TryGetValue(path, out var drawn))
+                    curves[path] = drawn = new[] { "Sichtbar (ISO)", "Verdeckt (ISO)" }.Select(layer => new DrawingCurve(Parent.Parent.StylesManager.Layers[layer])).ToArray();
+                return drawn;
+            }
+            var start = "";
+            for (var o = (ModelObject as ComponentOccurrenceProxy)?.ContainingOccurrence; o != null; o = (o as ComponentOccurrenceProxy)?.ContainingOccurrence) start = "/" + o.Name + start;
+            return new DrawingCurvesEnumerator(Of((ComponentOccurrence)ModelObject, start));
+        }
+
+        /// <summary>The curves of all the components the view shows.</summary>
+        internal IEnumerable<DrawingCurve> curvesDrawn => Model?.ComponentDefinition.Occurrences.items.SelectMany(o => get_DrawingCurves(o).items) ?? Enumerable.Empty<DrawingCurve>();
+        private AssemblyDocument Model => ReferencedDocumentDescriptor.ReferencedDocument as AssemblyDocument;
+
+        /// <summary>The browser nodes of the components the view shows (below its own node), made once.</summary>
+        internal List<BrowserNode> Nodes(BrowserNode viewNode)
+        {
+            BrowserNode Node(ComponentOccurrence o, BrowserNode parent)
+            {
+                var node = new BrowserNode { NativeObject = o, Parent = parent, selectSet = viewNode.selectSet };
+                if (o.Definition is AssemblyComponentDefinition) node.children.AddRange(o.SubOccurrences.items.Select(s => Node(s, node)));
+                return node;
+            }
+            return nodes ?? (nodes = Model?.ComponentDefinition.Occurrences.items.Select(o => Node(o, viewNode)).ToList() ?? new List<BrowserNode>());
+        }
+        private List<BrowserNode> nodes;
+    }
+
+    public class DrawingCurvesEnumerator : ObjectList<DrawingCurve>
+    {
+        internal DrawingCurvesEnumerator(IEnumerable<DrawingCurve> items) : base(items) { }
+    }
+
+    /// <summary>A curve of a view; its colour, line type and weight override those of its segments' layer where set.</summary>
+    public class DrawingCurve
+    {
+        internal DrawingCurve(Layer layer) { Segments = new DrawingCurveSegments(new[] { new DrawingCurveSegment { Parent = this, Layer = layer } }); }
+        public DrawingCurveSegments Segments { get; }
+        public Color Color { get; set; }
+        public LineTypeEnum LineType { get; set; } = LineTypeEnum.kDefaultLineType;
+        /// <summary>cm; -1 while the layer's weight applies.</summary>
+        public double LineWeight { get; set; } = -1;
+    }
+
+    public class DrawingCurveSegments : ObjectList<DrawingCurveSegment>
+    {
+        internal DrawingCurveSegments(IEnumerable<DrawingCurveSegment> items) : base(items) { }
+    }
+
+    public class DrawingCurveSegment
+    {
+        public DrawingCurve Parent { get; internal set; }
+        public Layer Layer { get; internal set; }
     }
 
     /// <summary>A file that a view shows or (Apprentice) that a document references.</summary>
@@ -203,6 +283,12 @@ namespace Inventor
         /// <summary>Null when the sheet has none.</summary>
         public TitleBlock TitleBlock { get; internal set; }
         public void Activate() => Parent.ActiveSheet = this;
+
+        /// <summary>Puts the objects (curve segments) on the layer.</summary>
+        public void ChangeLayer(ObjectCollection Objects, Layer Layer)
+        {
+            foreach (DrawingCurveSegment segment in Objects) segment.Layer = Layer;
+        }
     }
 
     public class TitleBlock
@@ -262,9 +348,44 @@ namespace Inventor
         public string FormattedText { get; set; } = "<DimensionValue/>";
     }
 
+    /// <summary>A layer of the drawing's styles (the symbols' layer of a symbol, where no drawing holds it).</summary>
     public class Layer
     {
+        internal DrawingDocument document;
         public string Name { get; internal set; } = "Symbole (ISO)";
+        public Color Color { get; set; } = new Color();
+        /// <summary>cm</summary>
+        public double LineWeight { get; set; } = 0.035;
+        public LineTypeEnum LineType { get; set; } = LineTypeEnum.kContinuousLineType;
+        /// <summary>Whether a curve of the drawing's views lies on it.</summary>
+        public bool InUse => document != null && document.Sheets.items.SelectMany(s => s.DrawingViews.items).SelectMany(v => v.curvesDrawn).Any(c => c.Segments.items.Any(s => s.Layer == this));
+        /// <summary>A new layer of the drawing with this one's properties (a name in use is refused).</summary>
+        public Layer Copy(string Name) => document.StylesManager.Layers.Add(new Layer { Name = Name, Color = Color, LineWeight = LineWeight, LineType = LineType });
+    }
+
+    /// <summary>The layers of a drawing: those of its standard (visible and hidden lines, symbols) and the copies made.</summary>
+    public class Layers : IEnumerable
+    {
+        private readonly DrawingDocument document;
+        private readonly List<Layer> items = new List<Layer>();
+        internal Layers(DrawingDocument document)
+        {
+            this.document = document;
+            foreach (var (name, type) in new[] { ("Sichtbar (ISO)", LineTypeEnum.kContinuousLineType), ("Verdeckt (ISO)", LineTypeEnum.kDashedLineType), ("Symbole (ISO)", LineTypeEnum.kContinuousLineType) })
+                Add(new Layer { Name = name, LineType = type });
+        }
+        public int Count => items.Count;
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+        /// <summary>By 1-based index or by name.</summary>
+        public Layer this[object indexOrName] => indexOrName is int i ? items[i - 1]
+            : items.FirstOrDefault(l => l.Name == Convert.ToString(indexOrName)) ?? throw new ArgumentException("No layer " + indexOrName);
+        internal Layer Add(Layer layer)
+        {
+            if (items.Any(l => l.Name == layer.Name)) throw new ArgumentException("Layer exists: " + layer.Name);
+            layer.document = document;
+            items.Add(layer);
+            return layer;
+        }
     }
 
     public class SurfaceTextureSymbols : DrawingItems<SurfaceTextureSymbol>
@@ -299,7 +420,7 @@ namespace Inventor
             Parent = parent;
             Position = position;
             Style = style;
-            AttributeSets = new AttributeSets(parent.Parent);
+            AttributeSets = new AttributeSets(parent.Parent) { Parent = this };
         }
         public Sheet Parent { get; }
         public Point2d Position { get; }
@@ -337,7 +458,8 @@ namespace Inventor
     /// <summary>The styles of a drawing: those of its current standard.</summary>
     public class DrawingStylesManager
     {
-        internal DrawingStylesManager(DrawingDocument document) { SurfaceTextureStyles = new SurfaceTextureStyles(document); }
+        internal DrawingStylesManager(DrawingDocument document) { SurfaceTextureStyles = new SurfaceTextureStyles(document); Layers = new Layers(document); }
+        public Layers Layers { get; }
         public ObjectDefaultsStylesEnumerator ObjectDefaultsStyles { get; } = new ObjectDefaultsStylesEnumerator();
         public SurfaceTextureStyles SurfaceTextureStyles { get; }
     }

@@ -57,11 +57,14 @@ namespace Inventor
 
     public enum CurveTypeEnum { kLineSegmentCurve, kCircleCurve, kCircularArcCurve }
 
-    public enum ObjectTypeEnum { kInsertConstraintObject, kMateConstraintObject, kFlushConstraintObject, kAngleConstraintObject }
+    public enum ObjectTypeEnum
+    {
+        kInsertConstraintObject, kMateConstraintObject, kFlushConstraintObject, kAngleConstraintObject,
+        kComponentOccurrenceObject, kComponentOccurrenceProxyObject, kPartComponentDefinitionObject,
+        kAssemblyComponentDefinitionObject, kVirtualComponentDefinitionObject
+    }
 
     public enum InferredTypeEnum { kNoInference, kInferredPoint, kInferredLine }
-
-    public enum HealthStatusEnum { kUpToDateHealth, kOutOfDateHealth, kInconsistentHealth }
 
     public enum AngleConstraintSolutionTypeEnum { kDirectedSolution, kUndirectedSolution }
 

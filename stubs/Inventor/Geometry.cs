@@ -32,6 +32,9 @@ namespace Inventor
     public class View
     {
         public void Update() { }
+        /// <summary>The view's screen position (the stand-in has no window: its corner).</summary>
+        public int Left => 0;
+        public int Top => 0;
     }
 
     /// <summary>A rectangle on the sheet (cm).</summary>
@@ -77,6 +80,7 @@ namespace Inventor
         public int Count => items.Count;
         public object this[int index] => items[index - 1];
         public void Add(object Entity) => items.Add(Entity);
+        public void Clear() => items.Clear();
         public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 

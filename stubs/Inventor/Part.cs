@@ -8,6 +8,8 @@
 //   Material|<name>=<density g/cm³>   Appearance|<name>=<r,g,b>   assets kept in the document
 //   Parameter|<name>=<value>          a model parameter
 //   Feature|<kind>|<name>|...         a feature (see Features below)
+//   WorkPlane|<name>[|<x,y,z>|<normal x,y,z>]   a work plane after the three of the origin (default: the XY plane)
+//   Content Library Component Properties|<name>=<value>   a part of the content center (IsContentMember)
 // An asset library file (AssetLibraries.Open) holds Material| and Appearance| lines the same way.
 // A part's solid is given by its faces and edges (points and directions "x,y,z" in cm), numbered from 1
 // in the order of their lines; an edge's number is its transient key:
@@ -26,7 +28,7 @@ namespace Inventor
 {
     public class ComponentDefinition
     {
-        internal ComponentDefinition(Document document) { AttributeSets = new AttributeSets(document); Document = document; }
+        internal ComponentDefinition(Document document) { AttributeSets = new AttributeSets(document) { Parent = this }; Document = document; }
         public Document Document { get; }
         public AttributeSets AttributeSets { get; }
         public Parameters Parameters => Document.parameters;
@@ -44,6 +46,12 @@ namespace Inventor
         });
         public Application Application => Document.Application;
         public DataIO DataIO => new DataIO(Document);
+        public ObjectTypeEnum Type => this is AssemblyComponentDefinition ? ObjectTypeEnum.kAssemblyComponentDefinitionObject : ObjectTypeEnum.kPartComponentDefinitionObject;
+    }
+
+    public class UserCoordinateSystems : ObjectList<object>
+    {
+        internal UserCoordinateSystems() : base(new object[0]) { }
     }
 
     /// <summary>Writes data of the model to a file; nothing is computed: the file names the document and the format asked for.</summary>
@@ -72,6 +80,10 @@ namespace Inventor
     {
         internal PartComponentDefinition(PartDocument document) : base(document) { }
         public PartFeatures Features => Document.features;
+        /// <summary>A part of the content center carries the content library's property set.</summary>
+        public bool IsContentMember => Document.PropertySets.PropertySetExists("Content Library Component Properties", out _);
+        /// <summary>The part's user coordinate systems (the stand-in's parts have none).</summary>
+        public UserCoordinateSystems UserCoordinateSystems { get; } = new UserCoordinateSystems();
         internal readonly SurfaceBody body = new SurfaceBody(new List<Face>(), new List<Edge>());
         /// <summary>The part's solid (none while the file gives no faces or edges).</summary>
         public SurfaceBodies SurfaceBodies => new SurfaceBodies(body.faces.Count + body.edges.Count > 0 ? new[] { body } : new SurfaceBody[0]);
@@ -170,6 +182,14 @@ namespace Inventor
                 ComponentDefinition.body.ReadLine(kind, rest.Split('|'));
                 return false;
             }
+            if (kind == "WorkPlane")
+            {
+                var f = rest.Split('|');
+                var plane = new WorkPlane(f[0], f.Length > 2 ? new Plane(Point.Parse(f[1]), Vector.Parse(f[2])) : new Plane(new Point(0, 0, 0), new Vector(0, 0, 1)));
+                plane.owner = ComponentDefinition.WorkPlanes;
+                plane.owner.items.Add(plane);
+                return true;
+            }
             var e = rest.IndexOf('=');
             if (kind == "Part" && e > 0)
             {
@@ -187,6 +207,7 @@ namespace Inventor
         internal override IEnumerable<string> WriteLines()
         {
             foreach (var l in base.WriteLines()) yield return l;
+            foreach (var w in ComponentDefinition.WorkPlanes.items.Skip(3)) yield return "WorkPlane|" + w.Name + "|" + w.Plane.RootPoint + "|" + w.Plane.Normal.AsVector();
             if (activeMaterial != null) yield return "Part|Material=" + activeMaterial.DisplayName;
             if (appearanceOverride != null) yield return "Part|Appearance=" + appearanceOverride.DisplayName;
         }
@@ -312,6 +333,8 @@ namespace Inventor
     public class BrowserPane
     {
         internal readonly List<BrowserNode> nodes = new List<BrowserNode>();
+        /// <summary>The selection of the pane's document.</summary>
+        internal SelectSet selectSet;
         public string Name { get; internal set; }
         public string InternalName { get; internal set; }
         public BrowserNode TopNode { get; } = new BrowserNode();
@@ -331,7 +354,7 @@ namespace Inventor
         public BrowserNode GetBrowserNodeFromObject(object NativeObject)
         {
             var node = nodes.FirstOrDefault(n => n.NativeObject == NativeObject);
-            if (node == null) nodes.Add(node = new BrowserNode { NativeObject = NativeObject });
+            if (node == null) nodes.Add(node = new BrowserNode { NativeObject = NativeObject, Parent = TopNode, selectSet = selectSet });
             return node;
         }
 
@@ -347,11 +370,32 @@ namespace Inventor
     {
         internal readonly List<BrowserFolder> folders = new List<BrowserFolder>();
         internal readonly List<BrowserNode> children = new List<BrowserNode>();
+        /// <summary>Where the nodes below it come from, when they follow the document (an assembly's components, a drawing's sheets and views).</summary>
+        internal Func<IEnumerable<BrowserNode>> fill;
+        internal SelectSet selectSet;
         public bool Selected { get; private set; }
-        public void DoSelect() => Selected = true;
+        /// <summary>A click on the node: it is selected, and its object in the document's selection (where the node knows the document).</summary>
+        public void DoSelect()
+        {
+            Selected = true;
+            selectSet?.Select(NativeObject);
+        }
         public object NativeObject { get; internal set; }
+        public BrowserNode Parent { get; internal set; }
+        public bool Expanded { get; set; }
+        /// <summary>Opens the nodes above it, so that it shows.</summary>
+        public void EnsureVisible()
+        {
+            for (var node = Parent; node != null; node = node.Parent) node.Expanded = true;
+        }
         public BrowserFolders BrowserFolders => new BrowserFolders(folders);
-        public BrowserNodesEnumerator BrowserNodes => new BrowserNodesEnumerator(children);
+        public BrowserNodesEnumerator BrowserNodes => new BrowserNodesEnumerator(fill?.Invoke() ?? children);
+    }
+
+    /// <summary>The panes of a document's browser; the first is the model pane, the active one.</summary>
+    public class BrowserPanes : List<BrowserPane>
+    {
+        public BrowserPane ActivePane => this[0];
     }
 
     public class BrowserFolder
@@ -485,10 +529,21 @@ namespace Inventor
         }
     }
 
+    /// <summary>A work plane; its name is unique among the planes of its part (a name in use is refused).</summary>
     public class WorkPlane
     {
-        internal WorkPlane(string name, Plane plane) { Name = name; Plane = plane; }
-        public string Name { get; }
+        internal WorkPlanes owner;
+        private string name;
+        internal WorkPlane(string name, Plane plane) { this.name = name; Plane = plane; }
+        public string Name
+        {
+            get => name;
+            set
+            {
+                if (owner != null && owner.items.Any(w => w != this && w.name == value)) throw new ArgumentException("Name in use: " + value);
+                name = value;
+            }
+        }
         public Plane Plane { get; }
     }
 
@@ -501,7 +556,7 @@ namespace Inventor
 
     public class WorkPlanes : ObjectList<WorkPlane>
     {
-        internal WorkPlanes(IEnumerable<WorkPlane> items) : base(items) { }
+        internal WorkPlanes(IEnumerable<WorkPlane> items) : base(items) { foreach (var w in this.items) w.owner = this; }
     }
 
     /// <summary>

@@ -57,6 +57,14 @@ namespace Inventor
             if (set == null) sets.Add(set = new PropertySet(name));
             return set;
         }
+
+        /// <summary>Whether a set of that name is there, and its 1-based index.</summary>
+        public bool PropertySetExists(string Name, out object Index)
+        {
+            var i = sets.FindIndex(s => s.Name == Name);
+            Index = i + 1;
+            return i >= 0;
+        }
     }
 
     public class PropertySet : IEnumerable
@@ -152,6 +160,8 @@ namespace Inventor
     {
         private readonly List<AttributeSet> sets = new List<AttributeSet>();
         internal AttributeSets(Document document) { document.attributeHolders.Add(this); }
+        /// <summary>The object the sets belong to.</summary>
+        internal object Parent;
         /// <summary>Stops the document's attribute manager from finding these sets (their owner was deleted).</summary>
         internal void Detach(Document document) => document.attributeHolders.Remove(this);
 
@@ -170,6 +180,7 @@ namespace Inventor
         }
 
         public bool get_NameIsUsed(string AttributeSetName) => sets.Any(s => s.Name == AttributeSetName);
+        public Indexer<string, bool> NameIsUsed => new Indexer<string, bool>(get_NameIsUsed);
 
         /// <summary>Adds a new set; a name in use is refused.</summary>
         public AttributeSet Add(string AttributeSetName, bool CopyWithOwner = false)
@@ -188,7 +199,9 @@ namespace Inventor
         internal AttributeSet(string name, AttributeSets parent) { Name = name; this.parent = parent; }
         public string Name { get; }
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
-        internal void Add(string name, object value) => items.Add(new Attribute { Name = name, Value = value });
+        public int Count => items.Count;
+        public Attribute this[int index] => items[index - 1];
+        internal void Add(string name, object value) => items.Add(new Attribute { Name = name, Value = value, parent = items });
         public bool get_NameIsUsed(string AttributeName) => items.Any(a => a.Name == AttributeName);
         /// <summary>Adds a new attribute; a name in use is refused.</summary>
         public Attribute Add(string AttributeName, ValueTypeEnum ValueType, object Value)
@@ -202,8 +215,10 @@ namespace Inventor
 
     public class Attribute
     {
+        internal List<Attribute> parent;
         public string Name { get; internal set; }
         public object Value { get; internal set; }
+        public void Delete() => parent.Remove(this);
     }
 
     /// <summary>Finds the attribute sets of a document's objects.</summary>
@@ -216,20 +231,26 @@ namespace Inventor
             string.IsNullOrEmpty(pattern) || pattern == "*" ||
             (pattern.EndsWith("*") ? text.StartsWith(pattern.TrimEnd('*')) : text == pattern);
 
-        /// <summary>The sets whose name fits and that hold an attribute whose name (and value, where given) fits.</summary>
-        public AttributeSetsEnumerator FindAttributeSets(object attributeSetName = null, object attributeName = null, object attributeValue = null)
+        /// <summary>Whether the set's name fits and it holds an attribute whose name (and value, where given) fits.</summary>
+        private static bool Fits(AttributeSet set, object attributeSetName, object attributeName, object attributeValue)
         {
-            var found = new List<AttributeSet>();
+            var name = Convert.ToString(attributeName);
+            return Like(set.Name, Convert.ToString(attributeSetName)) && (string.IsNullOrEmpty(name) || name == "*" || set.Cast<Attribute>().Any(a =>
+                Like(a.Name, name) &&
+                (attributeValue == null || attributeValue == Type.Missing || Convert.ToString(a.Value) == Convert.ToString(attributeValue))));
+        }
+
+        /// <summary>The sets whose name fits and that hold an attribute whose name (and value, where given) fits.</summary>
+        public AttributeSetsEnumerator FindAttributeSets(object attributeSetName = null, object attributeName = null, object attributeValue = null) =>
+            new AttributeSetsEnumerator(doc.attributeHolders.SelectMany(h => h.Cast<AttributeSet>()).Where(s => Fits(s, attributeSetName, attributeName, attributeValue)).ToList());
+
+        /// <summary>The objects that carry such a set.</summary>
+        public ObjectCollection FindObjects(object AttributeSetName = null, object AttributeName = null, object AttributeValue = null)
+        {
+            var objects = new ObjectCollection();
             foreach (var holder in doc.attributeHolders)
-                foreach (AttributeSet set in holder)
-                {
-                    var name = Convert.ToString(attributeName);
-                    if (Like(set.Name, Convert.ToString(attributeSetName)) && (string.IsNullOrEmpty(name) || name == "*" || set.Cast<Attribute>().Any(a =>
-                        Like(a.Name, name) &&
-                        (attributeValue == null || attributeValue == Type.Missing || Convert.ToString(a.Value) == Convert.ToString(attributeValue)))))
-                        found.Add(set);
-                }
-            return new AttributeSetsEnumerator(found);
+                if (holder.Cast<AttributeSet>().Any(s => Fits(s, AttributeSetName, AttributeName, AttributeValue))) objects.Add(holder.Parent ?? holder);
+            return objects;
         }
     }
 

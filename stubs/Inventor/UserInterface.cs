@@ -155,6 +155,7 @@ namespace Inventor
         public object LargeIcon { get; set; }
         /// <summary>A disabled command can't be run.</summary>
         public bool Enabled { get; set; } = true;
+        public void Execute() => Execute2(true);
         /// <summary>Runs the command as a click on its button does.</summary>
         public void Execute2(bool Synchronous)
         {

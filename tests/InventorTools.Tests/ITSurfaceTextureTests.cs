@@ -20,7 +20,7 @@ public class ITSurfaceTextureTests
     {
         // A user who has no copy of the table of fits yet gets the one shipped beside the DLL.
         System.IO.File.Delete(Path.Combine(System.Windows.Forms.Application.UserAppDataPath, "Passungstabelle.txt"));
-        new StandardAddInServer().Activate(new ApplicationAddInSite(app), true);
+        new ITSurfaceTexture.StandardAddInServer().Activate(new ApplicationAddInSite(app), true);
     }
 
     static DrawingDocument Zeichnung(params string[] zeilen)

@@ -192,7 +192,6 @@ namespace InventorTools.Properties {
                 return ResourceManager.GetString("FMEigenschaften_Hilfe_Url_01", resourceCulture);
             }
         }
-    }
 
         internal static System.Drawing.Bitmap ၑ {
             get {
@@ -249,5 +248,5 @@ namespace InventorTools.Properties {
                 return ResourceManager.GetString("ExtendedParts", resourceCulture);
             }
         }
-
+    }
 }
