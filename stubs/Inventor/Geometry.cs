@@ -34,9 +34,6 @@ namespace Inventor
         public int Left => 0;
         public int Top => 0;
         public void Update() { }
-        /// <summary>The view's screen position (the stand-in has no window: its corner).</summary>
-        public int Left => 0;
-        public int Top => 0;
     }
 
     /// <summary>A rectangle on the sheet (cm).</summary>

@@ -75,8 +75,8 @@ public class Dialoge028Tests : IDisposable
         Assert.Empty(dialoge);
         Assert.True(form.IsDisposed);
         Assert.True(button.Enabled);
-        // Sizes in mm; the texts around them are hidden strings.
-        Assert.Equal(new[] { "#255042 mm#254961", "#253261 mm#253161", "Bohrung Ø10 mm#29470H7#29464_1", "M10x1.5#2928620 mm#292791", "M8x1.25#292791", "Rundung2" },
+        // The texts around the sizes and their units are hidden strings (sizes in an unknown unit stay in cm).
+        Assert.Equal(new[] { "#255040.2 #25511#254961", "#253260.1 #25325#253161", "Bohrung Ø10 mm#29470H7#29464_1", "M10x1.5#292862 #29282#292791", "M8x1.25#292791", "Rundung2" },
             teil.ComponentDefinition.Features.Cast<PartFeature>().Select(f => f.Name));
         Assert.Equal(new[] { "YZ Plane", "XZ Plane", "XY Plane", "Arbeitsebene_1", "Arbeitsebene_2" }, teil.ComponentDefinition.WorkPlanes.Cast<WorkPlane>().Select(w => w.Name));
         Assert.Equal("#22784", app.TransactionManager.UndoTransactions.Last().DisplayName);
