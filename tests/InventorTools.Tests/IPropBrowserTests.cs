@@ -57,7 +57,7 @@ public class IPropBrowserTests
     public void Activate_ends_at_the_licence_check_with_no_window()
     {
         int fenster = app.UserInterfaceManager.DockableWindows.Count;
-        new StandardAddInServer().Activate(new ApplicationAddInSite(app), true);
+        new ITiPropertyBrowser.StandardAddInServer().Activate(new ApplicationAddInSite(app), true);
         Assert.Equal(fenster, app.UserInterfaceManager.DockableWindows.Count);
         Assert.Empty(System.Windows.Forms.Application.OpenForms.OfType<frmIPropBrowser>());
     }
