@@ -37,7 +37,15 @@ namespace Inventor
 
     public enum ValueTypeEnum { kStringType, kDoubleType, kIntegerType }
 
-    public enum ToleranceTypeEnum { kDefaultTolerance, kSymmetricTolerance, kDeviationTolerance, kLimitsFitsLinearTolerance, kLimitsFitsShowTolerance }
+    public enum ToleranceTypeEnum
+    {
+        kDefaultTolerance, kSymmetricTolerance, kDeviationTolerance, kLimitsFitsLinearTolerance, kLimitsFitsShowTolerance,
+        kLimitsStackedTolerance, kLimitLinearTolerance, kLimitsFitsStackedTolerance, kLimitsFitsShowSizeTolerance
+    }
+
+    public enum ChamferTypeEnum { kDistance, kDistanceAndAngle, kTwoDistances }
+
+    public enum HealthStatusEnum { kUpToDateHealth, kOutOfDateHealth, kInconsistentHealth, kRedundantHealth }
 
     public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
 
@@ -51,11 +59,14 @@ namespace Inventor
 
     public enum CurveTypeEnum { kLineSegmentCurve, kCircleCurve, kCircularArcCurve }
 
-    public enum ObjectTypeEnum { kInsertConstraintObject, kMateConstraintObject, kFlushConstraintObject, kAngleConstraintObject }
+    public enum ObjectTypeEnum
+    {
+        kInsertConstraintObject, kMateConstraintObject, kFlushConstraintObject, kAngleConstraintObject,
+        kComponentOccurrenceObject, kComponentOccurrenceProxyObject, kPartComponentDefinitionObject,
+        kAssemblyComponentDefinitionObject, kVirtualComponentDefinitionObject
+    }
 
     public enum InferredTypeEnum { kNoInference, kInferredPoint, kInferredLine }
-
-    public enum HealthStatusEnum { kUpToDateHealth, kOutOfDateHealth, kInconsistentHealth }
 
     public enum AngleConstraintSolutionTypeEnum { kDirectedSolution, kUndirectedSolution }
 
