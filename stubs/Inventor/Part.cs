@@ -79,8 +79,6 @@ namespace Inventor
     public class PartComponentDefinition : ComponentDefinition
     {
         internal PartComponentDefinition(PartDocument document) : base(document) { }
-        /// <summary>Host side: true for a part placed from the content library.</summary>
-        public bool IsContentMember { get; set; }
         public PartFeatures Features => Document.features;
         /// <summary>A part of the content center carries the content library's property set.</summary>
         public bool IsContentMember => Document.PropertySets.PropertySetExists("Content Library Component Properties", out _);
