@@ -79,6 +79,7 @@ namespace Inventor
         public int Count => items.Count;
         public object this[int index] => items[index - 1];
         public void Add(object Entity) => items.Add(Entity);
+        public void Clear() => items.Clear();
         public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
