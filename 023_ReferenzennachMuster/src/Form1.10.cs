@@ -17,6 +17,19 @@ namespace Referenzen_nach_Muster
         }
 
         /// <summary>
+        /// Zeigt im Protokollfenster die letzten 1000 Zeilen des Protokolls (RefreshTimer während des Laufs)
+        /// </summary>
+        private void ShowProtocol(object sender, EventArgs e)
+        {
+            string[] zeilen = logText.Split('\n');
+            string anzeige = string.Join("\r\n", zeilen, Math.Max(0, zeilen.Length - 1000), Math.Min(zeilen.Length, 1000));
+            if (protocolForm.textBoxProtokollanzeige1.Text != anzeige)
+            {
+                protocolForm.textBoxProtokollanzeige1.Text = anzeige;
+            }
+        }
+
+        /// <summary>
         /// Datenbank der Exportpfade (Tabelle tPfad) zum Namen, neben dem Programm
         /// </summary>
         private string GetDatabasePath(Inventor.Application app, string name)

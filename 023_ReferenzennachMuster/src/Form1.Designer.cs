@@ -537,6 +537,10 @@ namespace Referenzen_nach_Muster
             WriteWorker.ProgressChanged += new ProgressChangedEventHandler(OnProgressChanged);
             WriteWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnWorkerCompleted);
             // 
+            // RefreshTimer
+            // 
+            RefreshTimer.Tick += new EventHandler(ShowProtocol);
+            // 
             // Form1
             // 
             ClientSize = new Size(784, 645);

@@ -177,7 +177,10 @@ public class ReferenzenNachMusterTests
                 }
             }
             finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
-            foreach (var protokoll in Application.OpenForms.OfType<FormProtokollanzeige>().ToList()) protokoll.Close();
+            // The protocol window shows the protocol as it grows (here the copy of the assembly: "#6641" + its old path).
+            var fenster = Application.OpenForms.OfType<FormProtokollanzeige>().Single();
+            Assert.Contains("#6641" + quelle + "baugruppe.#6179", fenster.textBoxProtokollanzeige1.Text);
+            fenster.Close();
         }, f => { if (f is Vorschau) Klick(f, "buttonOK"); else f.Close(); });
         var neu = ziel.TrimEnd('\\') + "/";
         Assert.True(File.Exists(neu + "#7592teil_neu.ipt"));
