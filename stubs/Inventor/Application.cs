@@ -30,6 +30,8 @@ namespace Inventor
     {
         public Documents Documents { get; } = new Documents();
         public Document ActiveDocument => Session.Active;
+        /// <summary>The document being edited: the active one (editing a part in place in an assembly is not modelled).</summary>
+        public Document ActiveEditDocument => Session.Active;
         public DocumentTypeEnum ActiveDocumentType => Session.Active?.DocumentType ?? DocumentTypeEnum.kUnknownDocumentObject;
         public TransactionManager TransactionManager => Session.TransactionManager;
         public AssetLibraries AssetLibraries => Session.AssetLibraries;
@@ -73,6 +75,8 @@ namespace Inventor
         public object Document { get; }
         public string DisplayName { get; }
         public void End() => manager.UndoTransactions.Add(this);
+        /// <summary>Drops the transaction: it is not kept among the undo steps (undoing its changes is not modelled).</summary>
+        public void Abort() { }
     }
 
     /// <summary>The active project: its workspace folder and the asset libraries it names (host side sets them).</summary>

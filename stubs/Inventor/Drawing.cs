@@ -9,6 +9,7 @@
 //   SurfaceTextureSymbol|X=10|Y=12|MaximumRoughness=Rz 6,3|Lay=kParallelLayDirection|Attribute:<set>:<name>=<value>
 //     (any text, yes/no or lay field of SurfaceTextureSymbol by its name)
 //   SketchedSymbol|Name=KlammerAuf|X=10|Y=12
+//   SketchedSymbolDefinition|Name=Barcode 4711|Attribute:<set>:<name>=<value>   (a definition and its attributes)
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -83,6 +84,11 @@ namespace Inventor
                     var def = SketchedSymbolDefinitions.items.FirstOrDefault(d => d.Name == f["Name"]) ?? SketchedSymbolDefinitions.Add(f["Name"]);
                     sheet.SketchedSymbols.Add(def, new Point2d(Number(f, "X", 0), Number(f, "Y", 0)));
                     return true;
+                case "SketchedSymbolDefinition":
+                    var definition = SketchedSymbolDefinitions.items.FirstOrDefault(d => d.Name == f["Name"]) ?? SketchedSymbolDefinitions.Add(f["Name"]);
+                    foreach (var field in f.Where(x => x.Key.StartsWith("Attribute:")))
+                        definition.AttributeSets.FindOrAdd(field.Key.Split(':')[1]).Add(field.Key.Split(':')[2], field.Value);
+                    return true;
             }
             return base.ReadLine(kind, rest);
         }
@@ -109,6 +115,9 @@ namespace Inventor
                         line += "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture);
                 yield return line;
             }
+            foreach (SketchedSymbolDefinition d in SketchedSymbolDefinitions)
+                yield return "SketchedSymbolDefinition|Name=" + d.Name + string.Concat(d.AttributeSets.Cast<AttributeSet>().SelectMany(set =>
+                    set.Cast<Attribute>().Select(a => "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture))));
             foreach (SketchedSymbol s in sheet.SketchedSymbols)
                 yield return "SketchedSymbol|Name=" + s.Name + "|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
             foreach (var l in base.WriteLines()) yield return l;
@@ -287,6 +296,7 @@ namespace Inventor
     {
         /// <summary>Text height in cm.</summary>
         public double FontSize { get; internal set; } = 0.35;
+        public double TextHeight => FontSize;
     }
 
     /// <summary>The styles of a drawing: those of its current standard.</summary>
@@ -306,7 +316,10 @@ namespace Inventor
     public class ObjectDefaultsStyle
     {
         public bool UsedInCurrentStandard => true;
+        /// <summary>The drawing's one object defaults style, that of its standard, is the one in use.</summary>
+        public bool InUse => true;
         public TextStyle GeneralNoteTextStyle { get; } = new TextStyle();
+        public TextStyle NoteTextStyle => GeneralNoteTextStyle;
     }
 
     /// <summary>The surface texture styles of a drawing: the standard's one.</summary>
@@ -371,22 +384,23 @@ namespace Inventor
         }
     }
 
-    /// <summary>A symbol's definition: its sketch, changed between Edit and ExitEdit.</summary>
+    /// <summary>A symbol's definition: its sketch, changed between Edit and ExitEdit, and its attributes.</summary>
     public class SketchedSymbolDefinition
     {
         private readonly DrawingDocument document;
         private DrawingSketch editing;
-        internal SketchedSymbolDefinition(DrawingDocument document, string name) { this.document = document; Name = name; }
-        public string Name { get; }
+        internal SketchedSymbolDefinition(DrawingDocument document, string name) { this.document = document; Name = name; AttributeSets = new AttributeSets(document, this); }
+        public string Name { get; set; }
+        public AttributeSets AttributeSets { get; }
         public DrawingSketch Sketch { get; private set; } = new DrawingSketch(null);
-        /// <summary>Hands out a sketch to draw in; it becomes the definition's on ExitEdit(true).</summary>
+        /// <summary>Hands out a copy of the sketch to change; it becomes the definition's on ExitEdit(true).</summary>
         public void Edit(out DrawingSketch DrawingSketch)
         {
-            editing = new DrawingSketch(null);
+            editing = Sketch.Copy();
             editing.Edit();
             DrawingSketch = editing;
         }
-        public void ExitEdit(bool SaveChanges, string Comment = "")
+        public void ExitEdit(bool SaveChanges, object Comment = null)
         {
             if (editing == null) throw new InvalidOperationException("The definition is not being edited.");
             editing.ExitEdit();
@@ -437,7 +451,7 @@ namespace Inventor
         }
     }
 
-    /// <summary>A sketch: its texts, lines, arcs and points (copies of the points given, in cm).</summary>
+    /// <summary>A sketch: its texts, lines, arcs, points and filled regions (copies of the points given, in cm).</summary>
     public class DrawingSketch
     {
         internal DrawingSketch(DrawingSketches parent) { parentList = parent; TextBoxes = new TextBoxes(this); }
@@ -448,6 +462,20 @@ namespace Inventor
         public SketchLines SketchLines { get; } = new SketchLines();
         public SketchArcs SketchArcs { get; } = new SketchArcs();
         public SketchPoints SketchPoints { get; } = new SketchPoints();
+        public SketchFillRegions SketchFillRegions { get; } = new SketchFillRegions();
+        public Profiles Profiles { get; } = new Profiles();
+        public Application Application => new Application();
+        /// <summary>A sketch with the same items, to be changed without changing this one.</summary>
+        internal DrawingSketch Copy()
+        {
+            var copy = new DrawingSketch(parentList) { Name = Name };
+            foreach (var box in TextBoxes.items) box.CopyInto(copy.TextBoxes.items);
+            foreach (var line in SketchLines.items) line.CopyInto(copy.SketchLines.items);
+            foreach (var region in SketchFillRegions.items) region.CopyInto(copy.SketchFillRegions.items);
+            copy.SketchArcs.items.AddRange(SketchArcs.items);
+            copy.SketchPoints.items.AddRange(SketchPoints.items);
+            return copy;
+        }
         public void Edit() => IsEditing = true;
         public void ExitEdit() => IsEditing = false;
         public void Delete() => parentList.items.Remove(this);
@@ -457,16 +485,45 @@ namespace Inventor
     {
         public SketchLine AddByTwoPoints(Point2d StartPoint, Point2d EndPoint)
         {
-            var line = new SketchLine { StartPoint = new Point2d(StartPoint.X, StartPoint.Y), EndPoint = new Point2d(EndPoint.X, EndPoint.Y) };
+            var line = new SketchLine { StartPoint = new Point2d(StartPoint.X, StartPoint.Y), EndPoint = new Point2d(EndPoint.X, EndPoint.Y), owner = items };
             items.Add(line);
             return line;
         }
+        /// <summary>The four sides of the rectangle with these opposite corners, bottom, right, top, left.</summary>
+        public SketchEntitiesEnumerator AddAsTwoPointRectangle(Point2d PointOne, Point2d PointTwo)
+        {
+            Point2d corner1 = new Point2d(PointTwo.X, PointOne.Y), corner2 = new Point2d(PointOne.X, PointTwo.Y);
+            return new SketchEntitiesEnumerator(new[] { AddByTwoPoints(PointOne, corner1), AddByTwoPoints(corner1, PointTwo), AddByTwoPoints(PointTwo, corner2), AddByTwoPoints(corner2, PointOne) });
+        }
     }
 
-    public class SketchLine
+    public class SketchEntitiesEnumerator : IEnumerable
+    {
+        private readonly object[] items;
+        internal SketchEntitiesEnumerator(object[] items) { this.items = items; }
+        public int Count => items.Length;
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    /// <summary>An item of a sketch that can be deleted from it.</summary>
+    public class SketchEntity
+    {
+        internal IList owner;
+        public void Delete() => owner.Remove(this);
+        internal void CopyInto<T>(List<T> list) where T : SketchEntity
+        {
+            var copy = (T)MemberwiseClone();
+            copy.owner = list;
+            list.Add(copy);
+        }
+    }
+
+    public class SketchLine : SketchEntity
     {
         public Point2d StartPoint { get; internal set; }
         public Point2d EndPoint { get; internal set; }
+        public double LineWeight { get; set; }
+        public bool NaturalAppearance { get; set; }
     }
 
     public class SketchArcs : DrawingItems<SketchArc>
@@ -508,7 +565,7 @@ namespace Inventor
 
     public class TextBoxes : IEnumerable
     {
-        private readonly List<TextBox> items = new List<TextBox>();
+        internal readonly List<TextBox> items = new List<TextBox>();
         private readonly DrawingSketch parent;
         internal TextBoxes(DrawingSketch parent) { this.parent = parent; }
         public int Count => items.Count;
@@ -523,13 +580,14 @@ namespace Inventor
         private TextBox Add(TextBox box)
         {
             if (!parent.IsEditing) throw new InvalidOperationException("The sketch is not being edited.");
+            box.owner = items;
             items.Add(box);
             return box;
         }
     }
 
     /// <summary>A text in a sketch: its formatted text, place (and far corner where given by a rectangle), rotation (radians) and justification.</summary>
-    public class TextBox
+    public class TextBox : SketchEntity
     {
         public string FormattedText { get; set; }
         public Point2d Position { get; set; }
@@ -537,5 +595,38 @@ namespace Inventor
         public double Rotation { get; set; }
         public HorizontalTextAlignmentEnum HorizontalJustification { get; set; } = HorizontalTextAlignmentEnum.kAlignTextLeft;
         public VerticalTextAlignmentEnum VerticalJustification { get; set; } = VerticalTextAlignmentEnum.kAlignTextUpper;
+    }
+
+    /// <summary>The filled regions of a sketch; nothing is drawn, each keeps its profile and colour.</summary>
+    public class SketchFillRegions : DrawingItems<SketchFillRegion>
+    {
+        public SketchFillRegion Add(Profile Profile, Color Color = null)
+        {
+            var region = new SketchFillRegion { Profile = Profile, Color = Color, owner = items };
+            items.Add(region);
+            return region;
+        }
+    }
+
+    public class SketchFillRegion : SketchEntity
+    {
+        public Profile Profile { get; internal set; }
+        public Color Color { get; internal set; }
+    }
+
+    public class Profiles : DrawingItems<Profile>
+    {
+        /// <summary>A closed profile of the sketch entities given.</summary>
+        public Profile AddForSolid(bool Combine = true, ObjectCollection ProfilePathSegments = null)
+        {
+            var profile = new Profile { Segments = ProfilePathSegments };
+            items.Add(profile);
+            return profile;
+        }
+    }
+
+    public class Profile
+    {
+        public ObjectCollection Segments { get; internal set; }
     }
 }

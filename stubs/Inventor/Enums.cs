@@ -35,7 +35,7 @@ namespace Inventor
 
     public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
 
-    public enum SelectionFilterEnum { kPartFeatureFilter, kAssemblyFeatureFilter, kSketchPointFilter }
+    public enum SelectionFilterEnum { kPartFeatureFilter, kAssemblyFeatureFilter, kSketchPointFilter, kDrawingSketchedSymbolFilter }
 
     public enum SelectionDeviceEnum { }
 

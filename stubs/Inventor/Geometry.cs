@@ -30,6 +30,15 @@ namespace Inventor
     {
         public ObjectCollection CreateObjectCollection(object Collection = null) => new ObjectCollection();
         public NameValueMap CreateNameValueMap() => new NameValueMap();
+        public Color CreateColor(byte Red, byte Green, byte Blue, double Opacity = 1) => new Color { Red = Red, Green = Green, Blue = Blue, Opacity = Opacity };
+    }
+
+    public class Color
+    {
+        public byte Red { get; set; }
+        public byte Green { get; set; }
+        public byte Blue { get; set; }
+        public double Opacity { get; set; }
     }
 
     /// <summary>A list of objects, 1-based.</summary>

@@ -151,7 +151,9 @@ namespace Inventor
     public class AttributeSets : IEnumerable
     {
         private readonly List<AttributeSet> sets = new List<AttributeSet>();
-        internal AttributeSets(Document document) { document.attributeHolders.Add(this); }
+        internal AttributeSets(Document document, object owner = null) { document.attributeHolders.Add(this); Parent = owner ?? document; }
+        /// <summary>The object the sets belong to.</summary>
+        public object Parent { get; }
         /// <summary>Stops the document's attribute manager from finding these sets (their owner was deleted).</summary>
         internal void Detach(Document document) => document.attributeHolders.Remove(this);
 
@@ -170,6 +172,7 @@ namespace Inventor
         }
 
         public bool get_NameIsUsed(string AttributeSetName) => sets.Any(s => s.Name == AttributeSetName);
+        public Indexer<string, bool> NameIsUsed => new Indexer<string, bool>(get_NameIsUsed);
 
         /// <summary>Adds a new set; a name in use is refused.</summary>
         public AttributeSet Add(string AttributeSetName, bool CopyWithOwner = false)
@@ -187,9 +190,14 @@ namespace Inventor
         private readonly AttributeSets parent;
         internal AttributeSet(string name, AttributeSets parent) { Name = name; this.parent = parent; }
         public string Name { get; }
+        public AttributeSets Parent => parent;
+        public Attribute this[object indexOrName] =>
+            indexOrName is int i ? items[i - 1]
+            : items.FirstOrDefault(a => a.Name == Convert.ToString(indexOrName)) ?? throw new ArgumentException("No attribute " + indexOrName);
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         internal void Add(string name, object value) => items.Add(new Attribute { Name = name, Value = value });
         public bool get_NameIsUsed(string AttributeName) => items.Any(a => a.Name == AttributeName);
+        public Indexer<string, bool> NameIsUsed => new Indexer<string, bool>(get_NameIsUsed);
         /// <summary>Adds a new attribute; a name in use is refused.</summary>
         public Attribute Add(string AttributeName, ValueTypeEnum ValueType, object Value)
         {
@@ -203,7 +211,7 @@ namespace Inventor
     public class Attribute
     {
         public string Name { get; internal set; }
-        public object Value { get; internal set; }
+        public object Value { get; set; }
     }
 
     /// <summary>Finds the attribute sets of a document's objects.</summary>
@@ -230,6 +238,15 @@ namespace Inventor
                         found.Add(set);
                 }
             return new AttributeSetsEnumerator(found);
+        }
+
+        /// <summary>The objects that own the sets FindAttributeSets finds, each once.</summary>
+        public ObjectCollection FindObjects(object attributeSetName = null, object attributeName = null, object attributeValue = null)
+        {
+            var found = new ObjectCollection();
+            foreach (AttributeSet set in FindAttributeSets(attributeSetName, attributeName, attributeValue))
+                if (!found.Cast<object>().Contains(set.Parent.Parent)) found.Add(set.Parent.Parent);
+            return found;
         }
     }
 

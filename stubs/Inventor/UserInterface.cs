@@ -73,6 +73,37 @@ namespace Inventor
         private readonly Queue<KeyValuePair<PrivateEventTypeEnum, object>> privateEvents = new Queue<KeyValuePair<PrivateEventTypeEnum, object>>();
         public ControlDefinitions ControlDefinitions { get; } = new ControlDefinitions();
         public UserInputEvents UserInputEvents { get; } = new UserInputEvents();
+        /// <summary>The internal name of the host's command that is running and waiting for the user's input; empty when none.</summary>
+        public string ActiveCommand { get; internal set; } = "";
+
+        /// <summary>The objects of a document that a selection filter lets the user pick.</summary>
+        private static readonly Dictionary<SelectionFilterEnum, Func<Document, IEnumerable>> pickable = new Dictionary<SelectionFilterEnum, Func<Document, IEnumerable>>
+        {
+            [SelectionFilterEnum.kDrawingSketchedSymbolFilter] = d => (d as DrawingDocument)?.ActiveSheet.SketchedSymbols,
+        };
+
+        /// <summary>The user picks an object of the active document that fits the filter: the first selected one; with none
+        /// selected, the host's pick is a list of the fitting objects (by name) in a window of its own. Cancelled, or nothing
+        /// to pick: null.</summary>
+        public object Pick(SelectionFilterEnum Filter, string Prompt)
+        {
+            var fitting = Session.Active != null && pickable.TryGetValue(Filter, out var find) ? find(Session.Active)?.Cast<object>().ToList() : null;
+            if (fitting == null || fitting.Count == 0) return null;
+            var selected = Session.Active.SelectSet.Cast<object>().FirstOrDefault(fitting.Contains);
+            if (selected != null) return selected;
+            using (var window = new System.Windows.Forms.Form { Text = Prompt, Width = 400, Height = 300 })
+            {
+                var list = new System.Windows.Forms.ListBox { Dock = System.Windows.Forms.DockStyle.Fill, DisplayMember = "Name" };
+                var ok = new System.Windows.Forms.Button { Text = "OK", DialogResult = System.Windows.Forms.DialogResult.OK, Dock = System.Windows.Forms.DockStyle.Bottom };
+                list.Items.AddRange(fitting.ToArray());
+                list.SelectedIndex = 0;
+                window.Controls.Add(list);
+                window.Controls.Add(ok);
+                window.AcceptButton = ok;
+                return window.ShowDialog() == System.Windows.Forms.DialogResult.OK ? list.SelectedItem : null;
+            }
+        }
+
         public void PostPrivateEvent(PrivateEventTypeEnum EventType, object EventData) =>
             privateEvents.Enqueue(new KeyValuePair<PrivateEventTypeEnum, object>(EventType, EventData));
         /// <summary>Reads the oldest posted event without taking it from the queue; none gives (0, null).</summary>
@@ -84,14 +115,15 @@ namespace Inventor
         }
 
         /// <summary>Runs a command with its events around it.</summary>
-        internal void Run(ButtonDefinition command)
+        internal void Run(ControlDefinition command)
         {
+            ActiveCommand = ""; // a command that was waiting for input ends when another one starts
             var context = new NameValueMap();
             context.Add("CommandName", command.InternalName);
             Session.ApplicationEvents.RaiseExecuteCommand(command.InternalName, context);
             UserInputEvents.RaiseActivateCommand(command.InternalName, context);
             UserInputEvents.RaiseCommandExecution(command.Classification, EventTimingEnum.kBefore, context);
-            command.RaiseExecute(context);
+            (command as ButtonDefinition)?.RaiseExecute(context);
             UserInputEvents.RaiseCommandExecution(command.Classification, EventTimingEnum.kAfter, context);
         }
     }
@@ -100,10 +132,20 @@ namespace Inventor
     public class ControlDefinitions : IEnumerable
     {
         private readonly List<ControlDefinition> items = new List<ControlDefinition>();
+        /// <summary>The host's own commands that the project runs, found by name (the list holds the add-ins' ones).</summary>
+        private readonly List<ControlDefinition> hostCommands = new[] { "InsertSketchedSymbolCmd" }.Select(HostCommand).ToList();
         public int Count => items.Count;
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         public ControlDefinition this[object indexOrInternalName] => indexOrInternalName is int i ? items[i - 1]
-            : items.FirstOrDefault(d => d.InternalName == Convert.ToString(indexOrInternalName)) ?? throw new ArgumentException("No control definition " + indexOrInternalName);
+            : items.Concat(hostCommands).FirstOrDefault(d => d.InternalName == Convert.ToString(indexOrInternalName)) ?? throw new ArgumentException("No control definition " + indexOrInternalName);
+
+        /// <summary>A host command asks the user for input (e.g. where to place the selected symbol): it stays the active command.</summary>
+        private static ControlDefinition HostCommand(string name)
+        {
+            var command = new ButtonDefinition { InternalName = name, DisplayName = name, Classification = CommandTypesEnum.kShapeEditCmdType };
+            command.OnExecute += context => Session.CommandManager.ActiveCommand = name;
+            return command;
+        }
 
         public ButtonDefinition AddButtonDefinition(string DisplayName, string InternalName, CommandTypesEnum Classification, object ClientId = null,
             string DescriptionText = "", string ToolTipText = "", object StandardIcon = null, object LargeIcon = null)
@@ -131,16 +173,16 @@ namespace Inventor
         public object LargeIcon { get; set; }
         /// <summary>A disabled command can't be run.</summary>
         public bool Enabled { get; set; } = true;
-    }
-
-    public class ButtonDefinition : ControlDefinition
-    {
-        public event ButtonDefinitionExecuteEventHandler OnExecute;
         /// <summary>Runs the command as a click on its button does.</summary>
         public void Execute()
         {
             if (Enabled) Session.CommandManager.Run(this);
         }
+    }
+
+    public class ButtonDefinition : ControlDefinition
+    {
+        public event ButtonDefinitionExecuteEventHandler OnExecute;
         internal void RaiseExecute(NameValueMap context) => OnExecute?.Invoke(context);
     }
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Inventor;
+using Color = System.Drawing.Color;
 using InventorTools;
 using ReferenzAustauschen;
 using Xunit;

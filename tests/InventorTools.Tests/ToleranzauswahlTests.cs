@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Inventor;
+using Color = System.Drawing.Color;
 using TextBox = System.Windows.Forms.TextBox;
 using InventorTools;
 using Xunit;

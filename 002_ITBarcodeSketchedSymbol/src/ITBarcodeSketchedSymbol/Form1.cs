@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using BarcodeLib;
 using ITLib;
 using Inventor;
-using Tools;
+using InventorTools;
 
 namespace ITBarcodeSketchedSymbol
 {
@@ -93,7 +93,7 @@ namespace ITBarcodeSketchedSymbol
                             continue;
                         }
 
-                        text = cUmgebungsvariable2020.Auflösen( definition, ep.ActiveEditDocument, "" );
+                        text = cUmgebungsvariable.Auflösen( definition, ep, ep.ActiveEditDocument );
                         // An empty result means the variable could not be resolved; the symbol
                         // keeps its old bars and the user is told which one failed.
                         if (text.Length == 0)

@@ -3,7 +3,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Inventor;
-using Tools;
+using InventorTools;
 
 namespace ITBarcodeSketchedSymbol
 {
@@ -28,10 +28,8 @@ namespace ITBarcodeSketchedSymbol
         /// <summary>
         /// Für die Apprentice Version kann der Barcode mit dem Inventor API editiert werden. Aber mit diesen Attributen redundant gespeichert werden.
         /// </summary>
-        public static void AttributeSchreiben(Inventor.DrawingSketch oDrwSketch, string selectedEncodingType, string rawData, string formel, bool wertAlsText, string BxH)
+        public static void AttributeSchreiben(Inventor.AttributeSets oAttSets, string selectedEncodingType, string rawData, string formel, bool wertAlsText, string BxH)
         {
-            Inventor.AttributeSets oAttSets = oDrwSketch.AttributeSets;
-
             try
             {
                 Inventor.AttributeSet oAttSet;
@@ -73,9 +71,8 @@ namespace ITBarcodeSketchedSymbol
             catch { }
         }
 
-        public static void AttributeLesen(Inventor.DrawingSketch oDrwSketch, out string rawData, out string formel, out string selectedEncodingType, out bool wertAlsText, out string BxH)
+        public static void AttributeLesen(Inventor.AttributeSets oAttSets, out string rawData, out string formel, out string selectedEncodingType, out bool wertAlsText, out string BxH)
         {
-            Inventor.AttributeSets oAttSets = oDrwSketch.AttributeSets;
             // If there is no "Barcode" set, every output is empty or false. The same applies to
             // each individual attribute that is missing, so callers must handle empty strings
             // rather than null.
@@ -114,6 +111,34 @@ namespace ITBarcodeSketchedSymbol
                 BxH = "";
             else
                 BxH = (string)oAttSet["BxH"].Value;
+        }
+
+        /// <summary>
+        /// Kodiert den Text und gibt die Striche als Rechtecke zurück, in Zehntel der Skizzeneinheit, wie
+        /// CreateRectangleFilled sie zeichnet: die Module gleich breit über die Breite verteilt, jeder Strich von 0 bis
+        /// zur Höhe. Ein Text, den die Codierung nicht fassen kann, wirft.
+        /// </summary>
+        public static System.Collections.Generic.List<RectangleF> GetBarcodeLines(BarcodeLib.Barcode barcode, BarcodeLib.TYPE type, string text, int breite, int höhe)
+        {
+            barcode.Encode(type, text);
+            string module = barcode.EncodedValue;
+            float modulBreite = (float)breite / module.Length;
+            System.Collections.Generic.List<RectangleF> striche = new System.Collections.Generic.List<RectangleF>();
+
+            for (int start = 0; start < module.Length; start++)
+            {
+                if (module[start] != '1')
+                    continue;
+
+                int ende = start;
+                while (ende + 1 < module.Length && module[ende + 1] == '1')
+                    ende++;
+
+                striche.Add(new RectangleF(start * modulBreite, 0f, (ende - start + 1) * modulBreite, höhe));
+                start = ende;
+            }
+
+            return striche;
         }
 
         public static void CreateRectangleFilled(Inventor.DrawingSketch oDrwSketch, RectangleF rect, bool gefüllteRechtecke = false)

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ITLib;
 using BarcodeLib;
-using Tools;
+using InventorTools;
 
 namespace ITBarcodeSketchedSymbol
 {
@@ -75,7 +75,7 @@ namespace ITBarcodeSketchedSymbol
       {
         try
         {
-          m_inventorApplication = System.Runtime.InteropServices.Marshal.GetActiveObject("Inventor.Application") as Inventor.Application;
+          m_inventorApplication = AppLauncher.GetActiveObject("Inventor.Application") as Inventor.Application;
         }
         catch
         {
@@ -86,8 +86,8 @@ namespace ITBarcodeSketchedSymbol
 
       this.KeyPreview = true;
 
-      Tools.cUmgebungsvariable2020 umgebung = new Tools.cUmgebungsvariable2020();
-      umgebung.InitializeContextMenu(components, tbBarcodeText);
+      cUmgebungsvariable umgebung = new cUmgebungsvariable();
+      tbBarcodeText.ContextMenuStrip = umgebung.InitializeContextMenu();
 
       // The Inventor main frame is made the owner window, so the dialog stays above Inventor and
       // minimizes with it.
@@ -224,7 +224,7 @@ namespace ITBarcodeSketchedSymbol
 
       // Variables in the template are resolved against the active document. If the result is
       // empty, the user may accept "0" instead.
-      String par = Tools.cUmgebungsvariable2020.Auflösen(tbBarcodeText.Text, m_inventorApplication.ActiveDocument, "");
+      String par = cUmgebungsvariable.Auflösen(tbBarcodeText.Text, m_inventorApplication, m_inventorApplication.ActiveDocument);
       if (par.Length > 0)
       {
         txtBarcodeName.Text = par;
@@ -348,7 +348,7 @@ namespace ITBarcodeSketchedSymbol
         {
           System.Collections.Generic.List<System.Drawing.RectangleF> rect;
 
-          rect = new BarcodeLibView().EncodeToRectF(oType, barcodeText, barcodeLength, barcodeHeight);
+          rect = SketchedSymbolLib.GetBarcodeLines(new Barcode(), oType, barcodeText, barcodeLength, barcodeHeight);
 
           symbolDefinition.Name = "Barcode " + barcodeText + " (" + s1 + ")";
 
@@ -408,12 +408,12 @@ namespace ITBarcodeSketchedSymbol
 
     private void frmBarcodeEdit_HelpRequested(object sender, HelpEventArgs hlpevent)
     {
-      Hilfe.IHilfe(this);
+      ITHilfe.Anzeigen(Text);
     }
 
     private void frmBarcodeEdit_HelpButtonClicked(Object sender, CancelEventArgs e)
     {
-      Hilfe.IHilfe(this);
+      ITHilfe.Anzeigen(Text);
       // Cancelling stops Windows Forms from switching to the help cursor, since help is already
       // shown.
       e.Cancel = true;
@@ -425,7 +425,7 @@ namespace ITBarcodeSketchedSymbol
 
     private void btmHelp_Click(object sender, EventArgs e)
     {
-      Hilfe.IHilfe(this);
+      ITHilfe.Anzeigen(Text);
     }
 
     protected override void Dispose(bool disposing)

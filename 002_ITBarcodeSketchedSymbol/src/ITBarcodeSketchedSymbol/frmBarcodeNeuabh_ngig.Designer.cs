@@ -327,6 +327,7 @@ namespace ITBarcodeSketchedSymbol
             this.chMaster.TabIndex = 11;
             this.chMaster.Text = "Barcode übernehmen";
             this.chMaster.UseVisualStyleBackColor = true;
+            this.chMaster.CheckedChanged += new System.EventHandler(this.chMaster_CheckedChanged);
             // 
             // plmodeller
             // 
@@ -357,6 +358,7 @@ namespace ITBarcodeSketchedSymbol
             this.btnModeller.TabIndex = 13;
             this.btnModeller.Text = "anpassen";
             this.btnModeller.UseVisualStyleBackColor = true;
+            this.btnModeller.Click += new System.EventHandler(this.btnModeller_Click);
             // 
             // txtIdPunkt
             // 

@@ -7,13 +7,12 @@ using System.Drawing.Drawing2D;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Linq;
-using StandardAddInServer;
 
 // External directives
 using BarcodeLib;
 using ITLib;
 using Inventor;
-using Tools;
+using InventorTools;
 using System.Windows.Forms;
 
 namespace ITBarcodeSketchedSymbol
@@ -74,7 +73,7 @@ namespace ITBarcodeSketchedSymbol
                 {
                     // Throws when no Inventor instance is running. The catch then returns early,
                     // so the drag, close and minimise handlers below are never wired up.
-                    _oApp = Marshal.GetActiveObject("Inventor.Application") as Inventor.Application;
+                    _oApp = AppLauncher.GetActiveObject("Inventor.Application") as Inventor.Application;
                 }
                 catch
                 {
@@ -84,7 +83,7 @@ namespace ITBarcodeSketchedSymbol
             }
 
             // Dialogfenster voranstellen
-            SetWindowLong(this.Handle, GWL_HWNDPARENT, _oApp.MainFrameHandle);
+            SetWindowLong(this.Handle, GWL_HWNDPARENT, _oApp.MainFrameHWND);
 
             this.AutoScaleMode = AutoScaleMode.Dpi;
 
@@ -127,8 +126,8 @@ namespace ITBarcodeSketchedSymbol
             this.Refresh();
 
             //Context-Menü
-            Tools.cUmgebungsvariable2020 a = new Tools.cUmgebungsvariable2020();
-            a.InitializeContextMenu(components, this.txtIdPunkt);
+            cUmgebungsvariable a = new cUmgebungsvariable();
+            this.txtIdPunkt.ContextMenuStrip = a.InitializeContextMenu();
 
             // Runs the same step as before creating the symbol, so the box is filled when the
             // dialog opens.
@@ -140,17 +139,17 @@ namespace ITBarcodeSketchedSymbol
 
         private void Form1_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            new frmHilfe(this).Show();
+            ITHilfe.Anzeigen(Text);
             // Cancelling stops the default help-cursor mode, so only the help window appears.
             e.Cancel = true;
         }
         private void Form1_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            new frmHilfe(this).Show();
+            ITHilfe.Anzeigen(Text);
         }
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            new frmHilfe(this).Show();
+            ITHilfe.Anzeigen(Text);
         }
         private void btnClose_Click(object sender, EventArgs e)
         {
@@ -254,7 +253,7 @@ namespace ITBarcodeSketchedSymbol
                 // placed or saved, and the dialog stays open.
                 if (type != BarcodeLib.TYPE.UNSPECIFIED)
                 {
-                    List<RectangleF> strList = SketchedSymbolLib.Barcode(new BarcodeLib.Barcode(), type, strWert, X0, Y0);
+                    List<RectangleF> strList = SketchedSymbolLib.GetBarcodeLines(new BarcodeLib.Barcode(), type, strWert, X0, Y0);
 
                     SSDef = SketchedSymbolLib.GetSketchedSymbolDef("2D-Barcode Typ: " + strWert + " Codierung: " + strBcCode + " Inhalt: ");
                     Inventor.DrawingSketch krtSketch;
@@ -279,9 +278,9 @@ namespace ITBarcodeSketchedSymbol
 
                     SSDef.ExitEdit(true, System.Type.Missing);
 
-                    // Size is stored as "width|height", e.g. 40 and 20 become "40|20".
-                    SketchedSymbolLib.AttributeSchreiben(SSDef.Attributes, strBcCode, strWert, IDString,
-                        headerAlsText, X0 + "|" + Y0);
+                    // Size is stored as "widthxheight", e.g. 40 and 20 become "40x20".
+                    SketchedSymbolLib.AttributeSchreiben(SSDef.AttributeSets, strBcCode, strWert, IDString,
+                        headerAlsText, X0 + "x" + Y0);
                 }
 
                 if (SSDef != null)
@@ -317,6 +316,24 @@ namespace ITBarcodeSketchedSymbol
             Properties.Settings.Default.WertAlsText = this.chIdPunkt.Checked;
             Properties.Settings.Default.Save();
             this.Close();
+        }
+
+        /// <summary>
+        /// With "Barcode übernehmen" the value comes from the formula, which is then editable and resolved by
+        /// "anpassen".
+        /// </summary>
+        private void chMaster_CheckedChanged(object sender, EventArgs e)
+        {
+            this.txtIdPunkt.Enabled = this.chMaster.Checked;
+            this.btnModeller.Enabled = this.chMaster.Checked;
+        }
+
+        /// <summary>
+        /// Resolves the formula's variables against the active document into the barcode value.
+        /// </summary>
+        private void btnModeller_Click(object sender, EventArgs e)
+        {
+            this.txtContent.Text = cUmgebungsvariable.Auflösen(this.txtIdPunkt.Text, _oApp, _oApp.ActiveDocument);
         }
 
         private void linkUserGuide_Click(object sender, EventArgs e)
