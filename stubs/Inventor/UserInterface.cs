@@ -5,6 +5,11 @@
 // ApplicationEvents.OnExecuteCommand, UserInputEvents.OnActivateCommand, OnCommandExecution
 // (before), the definition's own OnExecute, OnCommandExecution (after). The host's file dialog is
 // shown as a Windows Forms open dialog.
+// The host's own commands that the project runs (undo, constraint visibility) are found by name; they
+// raise the command events and change nothing (undo and display are not modelled).
+// Picking: there is no graphics window, so when a command starts an interaction the host side is told
+// (CommandManager.InteractionStarted) and answers as the user would: SelectEvents.Pick(object) for a
+// click on an object, InteractionEvents.Stop() for Escape.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,10 +36,19 @@ namespace Inventor
     /// <summary>Names and values handed to and from events and commands.</summary>
     public class NameValueMap
     {
-        private readonly List<KeyValuePair<string, object>> items = new List<KeyValuePair<string, object>>();
+        internal readonly List<KeyValuePair<string, object>> items = new List<KeyValuePair<string, object>>();
         public int Count => items.Count;
         public void Add(string Name, object Value) => items.Add(new KeyValuePair<string, object>(Name, Value));
         public object this[string name] => items.FirstOrDefault(i => i.Key == name).Value;
+        public object get_Value(string Name) => this[Name];
+        /// <summary>Sets the value of a name, adding the name if it is not there.</summary>
+        public void set_Value(string Name, object Value)
+        {
+            var i = items.FindIndex(x => x.Key == Name);
+            if (i < 0) Add(Name, Value);
+            else items[i] = new KeyValuePair<string, object>(Name, Value);
+        }
+        public Indexer<string, object> Value => new Indexer<string, object>(get_Value, set_Value);
     }
 
     public delegate void CommandNameEventHandler(string CommandName, NameValueMap Context);
@@ -71,6 +85,13 @@ namespace Inventor
     public class CommandManager
     {
         private readonly Queue<KeyValuePair<PrivateEventTypeEnum, object>> privateEvents = new Queue<KeyValuePair<PrivateEventTypeEnum, object>>();
+        internal InteractionEvents activeInteraction;
+        /// <summary>Host side: an interaction has started and waits for the user's picks.</summary>
+        public event Action<InteractionEvents> InteractionStarted;
+        internal void RaiseInteractionStarted(InteractionEvents interaction) => InteractionStarted?.Invoke(interaction);
+        public InteractionEvents CreateInteractionEvents() => new InteractionEvents(this);
+        /// <summary>Ends what runs now: the running interaction is stopped.</summary>
+        public void StopActiveCommand() => activeInteraction?.Stop();
         public ControlDefinitions ControlDefinitions { get; } = new ControlDefinitions();
         public UserInputEvents UserInputEvents { get; } = new UserInputEvents();
         /// <summary>The internal name of the host's command that is running and waiting for the user's input; empty when none.</summary>
@@ -134,6 +155,9 @@ namespace Inventor
         private readonly List<ControlDefinition> items = new List<ControlDefinition>();
         /// <summary>The host's own commands that the project runs, found by name (the list holds the add-ins' ones).</summary>
         private readonly List<ControlDefinition> hostCommands = new[] { "InsertSketchedSymbolCmd" }.Select(HostCommand).ToList();
+        /// <summary>The host's own commands the project runs; found by name, not listed with the add-ins' commands.</summary>
+        private readonly List<ControlDefinition> hostCommands = new[] { "AppUndoCmd", "AssemblyConstraintVisibilityCmd" }
+            .Select(name => (ControlDefinition)new ButtonDefinition { DisplayName = name, InternalName = name, Classification = CommandTypesEnum.kNonShapeEditCmdType }).ToList();
         public int Count => items.Count;
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         public ControlDefinition this[object indexOrInternalName] => indexOrInternalName is int i ? items[i - 1]
@@ -174,6 +198,16 @@ namespace Inventor
         /// <summary>A disabled command can't be run.</summary>
         public bool Enabled { get; set; } = true;
         /// <summary>Runs the command as a click on its button does.</summary>
+        public void Execute2(bool Synchronous)
+        {
+            if (Enabled) Session.CommandManager.Run(this);
+        }
+    }
+
+    public class ButtonDefinition : ControlDefinition
+    {
+        public event ButtonDefinitionExecuteEventHandler OnExecute;
+        /// <summary>Runs the command as a click on its button does.</summary>
         public void Execute()
         {
             if (Enabled) Session.CommandManager.Run(this);
@@ -190,6 +224,9 @@ namespace Inventor
     public class UserInterfaceManager
     {
         public Ribbons Ribbons { get; } = new Ribbons();
+        /// <summary>Where the host suggests placing a dialog (pixels); the host side sets it.</summary>
+        public int DialogLeft { get; set; }
+        public int DialogTop { get; set; }
     }
 
     /// <summary>The host's ribbons by environment: ZeroDoc (no document open), Part, Assembly, Drawing, Presentation.</summary>
@@ -275,9 +312,10 @@ namespace Inventor
         /// <summary>When set, a cancelled dialog throws, as the host does.</summary>
         public bool CancelError { get; set; }
 
+        /// <summary>A filter with no pattern part ("description|pattern") shows all files.</summary>
         public void ShowOpen()
         {
-            using (var dialog = new System.Windows.Forms.OpenFileDialog { FileName = FileName, Filter = Filter, Title = DialogTitle, InitialDirectory = InitialDirectory })
+            using (var dialog = new System.Windows.Forms.OpenFileDialog { FileName = FileName, Filter = Filter.Contains("|") ? Filter : "", Title = DialogTitle, InitialDirectory = InitialDirectory })
             {
                 if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) FileName = dialog.FileName;
                 else if (CancelError) throw new System.Runtime.InteropServices.COMException("Cancelled");
@@ -287,8 +325,62 @@ namespace Inventor
     /// <summary>A command bar (toolbar) of the older user interface.</summary>
     public class CommandBar { }
 
-    /// <summary>The events of an interaction a command starts (picking objects); none is raised here.</summary>
-    public class InteractionEvents { }
+    public delegate void InteractionEventsSink_OnTerminateEventHandler();
+    public delegate void SelectEventsSink_OnPreSelectEventHandler(ref object PreSelectEntity, out bool DoHighlight, ref ObjectCollection MorePreSelectEntities,
+        SelectionDeviceEnum SelectionDevice, Point ModelPosition, Point2d ViewPosition, View View);
+    public delegate void SelectEventsSink_OnSelectEventHandler(ObjectsEnumerator JustSelectedEntities, SelectionDeviceEnum SelectionDevice, Point ModelPosition, Point2d ViewPosition, View View);
 
-    public class SelectEvents { }
+    /// <summary>An interaction a command starts to let the user pick objects; Start tells the host side, Stop (Escape) ends it.</summary>
+    public class InteractionEvents
+    {
+        private readonly CommandManager manager;
+        internal InteractionEvents(CommandManager manager) { this.manager = manager; }
+        public SelectEvents SelectEvents { get; } = new SelectEvents();
+        public string StatusBarText { get; set; }
+        public bool Running { get; private set; }
+        public event InteractionEventsSink_OnTerminateEventHandler OnTerminate;
+
+        public void Start()
+        {
+            manager.activeInteraction?.Stop();
+            manager.activeInteraction = this;
+            Running = true;
+            manager.RaiseInteractionStarted(this);
+        }
+
+        /// <summary>Ends the interaction; OnTerminate is raised once.</summary>
+        public void Stop()
+        {
+            if (!Running) return;
+            Running = false;
+            if (manager.activeInteraction == this) manager.activeInteraction = null;
+            OnTerminate?.Invoke();
+        }
+    }
+
+    /// <summary>The picks of an interaction. The filters are kept; whether an object may be picked is decided by the OnPreSelect handlers.</summary>
+    public class SelectEvents
+    {
+        private readonly List<object> selected = new List<object>();
+        public List<SelectionFilterEnum> Filters { get; } = new List<SelectionFilterEnum>();
+        public bool SingleSelectEnabled { get; set; }
+        public event SelectEventsSink_OnPreSelectEventHandler OnPreSelect;
+        public event SelectEventsSink_OnSelectEventHandler OnSelect;
+        public void AddSelectionFilter(SelectionFilterEnum Filter) => Filters.Add(Filter);
+        public void ResetSelections() => selected.Clear();
+        public ObjectsEnumerator SelectedEntities => new ObjectsEnumerator(selected);
+
+        /// <summary>Host side: the user clicks the object. It is picked unless OnPreSelect refuses to highlight it; false if refused.</summary>
+        public bool Pick(object entity)
+        {
+            bool highlight = true;
+            ObjectCollection more = null;
+            OnPreSelect?.Invoke(ref entity, out highlight, ref more, SelectionDeviceEnum.kGraphicsWindowSelection, null, null, null);
+            if (!highlight) return false;
+            if (SingleSelectEnabled) selected.Clear();
+            selected.Add(entity);
+            OnSelect?.Invoke(new ObjectsEnumerator(new[] { entity }), SelectionDeviceEnum.kGraphicsWindowSelection, null, null, null);
+            return true;
+        }
+    }
 }
