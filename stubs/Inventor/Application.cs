@@ -30,8 +30,6 @@ namespace Inventor
     {
         public Documents Documents { get; } = new Documents();
         public Document ActiveDocument => Session.Active;
-        /// <summary>The document being edited: the active one (editing a part in place in an assembly is not modelled).</summary>
-        public Document ActiveEditDocument => Session.Active;
         public DocumentTypeEnum ActiveDocumentType => Session.Active?.DocumentType ?? DocumentTypeEnum.kUnknownDocumentObject;
         public TransactionManager TransactionManager => Session.TransactionManager;
         public AssetLibraries AssetLibraries => Session.AssetLibraries;

@@ -110,6 +110,9 @@ namespace Inventor
 
         internal override IEnumerable<string> WriteLines()
         {
+            foreach (SketchedSymbolDefinition d in SketchedSymbolDefinitions)
+                yield return "SketchedSymbolDefinition|Name=" + d.Name + string.Concat(d.AttributeSets.Cast<AttributeSet>().SelectMany(set =>
+                    set.Cast<Attribute>().Select(a => "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture))));
             foreach (Sheet sheet in Sheets)
                 foreach (var l in WriteLines(sheet)) yield return l;
             foreach (var l in base.WriteLines()) yield return l;
@@ -137,9 +140,6 @@ namespace Inventor
                         line += "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture);
                 yield return line;
             }
-            foreach (SketchedSymbolDefinition d in SketchedSymbolDefinitions)
-                yield return "SketchedSymbolDefinition|Name=" + d.Name + string.Concat(d.AttributeSets.Cast<AttributeSet>().SelectMany(set =>
-                    set.Cast<Attribute>().Select(a => "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture))));
             foreach (SketchedSymbol s in sheet.SketchedSymbols)
                 yield return "SketchedSymbol|Name=" + s.Name + "|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
         }
@@ -565,7 +565,6 @@ namespace Inventor
     {
         public Point2d StartPoint { get; internal set; }
         public Point2d EndPoint { get; internal set; }
-        public double LineWeight { get; set; }
         public bool NaturalAppearance { get; set; }
         public double Length => Math.Sqrt(Math.Pow(EndPoint.X - StartPoint.X, 2) + Math.Pow(EndPoint.Y - StartPoint.Y, 2));
         public Box2d RangeBox => new Box2d(Math.Min(StartPoint.X, EndPoint.X), Math.Min(StartPoint.Y, EndPoint.Y), Math.Max(StartPoint.X, EndPoint.X), Math.Max(StartPoint.Y, EndPoint.Y));

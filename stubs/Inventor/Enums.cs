@@ -39,11 +39,10 @@ namespace Inventor
 
     public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
 
-    public enum SelectionFilterEnum { kPartFeatureFilter, kAssemblyFeatureFilter, kSketchPointFilter, kDrawingSketchedSymbolFilter }
     public enum SelectionFilterEnum
     {
         kPartFeatureFilter, kAssemblyFeatureFilter, kSketchPointFilter, kPartEdgeFilter, kPartEdgeCircularFilter,
-        kPartFaceFilter, kPartFacePlanarFilter, kPartFaceCylindricalFilter
+        kPartFaceFilter, kPartFacePlanarFilter, kPartFaceCylindricalFilter, kDrawingSketchedSymbolFilter
     }
 
     public enum SelectionDeviceEnum { kGraphicsWindowSelection = 1 }

@@ -46,7 +46,6 @@ namespace Inventor
     {
         public ObjectCollection CreateObjectCollection(object Collection = null) => new ObjectCollection();
         public NameValueMap CreateNameValueMap() => new NameValueMap();
-        public Color CreateColor(byte Red, byte Green, byte Blue, double Opacity = 1) => new Color { Red = Red, Green = Green, Blue = Blue, Opacity = Opacity };
         public Color CreateColor(byte Red, byte Green, byte Blue, object Opacity = null) => new Color { Red = Red, Green = Green, Blue = Blue };
         public TranslationContext CreateTranslationContext() => new TranslationContext();
         public DataMedium CreateDataMedium() => new DataMedium();
@@ -57,7 +56,6 @@ namespace Inventor
         public byte Red { get; set; }
         public byte Green { get; set; }
         public byte Blue { get; set; }
-        public double Opacity { get; set; }
     }
 
     /// <summary>How a translator is asked to work (here only through a file).</summary>

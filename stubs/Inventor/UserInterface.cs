@@ -6,7 +6,9 @@
 // (before), the definition's own OnExecute, OnCommandExecution (after). The host's file dialog is
 // shown as a Windows Forms open dialog.
 // The host's own commands that the project runs (undo, constraint visibility) are found by name; they
-// raise the command events and change nothing (undo and display are not modelled).
+// raise the command events and change nothing (undo and display are not modelled). Inserting a sketched
+// symbol stays the active command (CommandManager.ActiveCommand), waiting for the user's point.
+// CommandManager.Pick takes the selected object that fits the filter, else the user chooses from a list.
 // Picking: there is no graphics window, so when a command starts an interaction the host side is told
 // (CommandManager.InteractionStarted) and answers as the user would: SelectEvents.Pick(object) for a
 // click on an object, InteractionEvents.Stop() for Escape.
@@ -153,11 +155,10 @@ namespace Inventor
     public class ControlDefinitions : IEnumerable
     {
         private readonly List<ControlDefinition> items = new List<ControlDefinition>();
-        /// <summary>The host's own commands that the project runs, found by name (the list holds the add-ins' ones).</summary>
-        private readonly List<ControlDefinition> hostCommands = new[] { "InsertSketchedSymbolCmd" }.Select(HostCommand).ToList();
         /// <summary>The host's own commands the project runs; found by name, not listed with the add-ins' commands.</summary>
         private readonly List<ControlDefinition> hostCommands = new[] { "AppUndoCmd", "AssemblyConstraintVisibilityCmd" }
-            .Select(name => (ControlDefinition)new ButtonDefinition { DisplayName = name, InternalName = name, Classification = CommandTypesEnum.kNonShapeEditCmdType }).ToList();
+            .Select(name => (ControlDefinition)new ButtonDefinition { DisplayName = name, InternalName = name, Classification = CommandTypesEnum.kNonShapeEditCmdType })
+            .Concat(new[] { "InsertSketchedSymbolCmd" }.Select(HostCommand)).ToList();
         public int Count => items.Count;
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         public ControlDefinition this[object indexOrInternalName] => indexOrInternalName is int i ? items[i - 1]
@@ -202,11 +203,6 @@ namespace Inventor
         {
             if (Enabled) Session.CommandManager.Run(this);
         }
-    }
-
-    public class ButtonDefinition : ControlDefinition
-    {
-        public event ButtonDefinitionExecuteEventHandler OnExecute;
         /// <summary>Runs the command as a click on its button does.</summary>
         public void Execute()
         {
