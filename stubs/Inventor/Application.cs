@@ -43,6 +43,8 @@ namespace Inventor
         public int MainFrameWidth => 0;
         /// <summary>The document being edited: the active one (editing a component in place is not modelled).</summary>
         public Document ActiveEditDocument => Session.Active;
+        /// <summary>The object being edited: the edited document (sketches are not modelled).</summary>
+        public object ActiveEditObject => ActiveEditDocument;
         public View ActiveView { get; } = new View();
         public TransientBRep TransientBRep { get; } = new TransientBRep();
         public TransientGeometry TransientGeometry { get; } = new TransientGeometry();
@@ -88,6 +90,7 @@ namespace Inventor
         public string DisplayName { get; }
         public void End() => manager.UndoTransactions.Add(this);
         /// <summary>Drops the transaction: it is not kept among the undo steps (undoing its changes is not modelled).</summary>
+        /// <summary>Drops the transaction: it is not kept as an undo step.</summary>
         public void Abort() { }
     }
 
@@ -99,6 +102,8 @@ namespace Inventor
 
     public class DesignProject
     {
+        /// <summary>Host side: how the project is shared (a single user's by default).</summary>
+        public MultiUserModeEnum ProjectType { get; set; } = MultiUserModeEnum.kSingleUserMode;
         public string FullFileName { get; set; } = "";
         public string WorkspacePath { get; set; } = "";
         public string TemplatesPath { get; set; } = "";

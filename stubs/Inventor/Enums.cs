@@ -14,6 +14,8 @@ namespace Inventor
         kNonShapeEditCmdType = 256, kNoDocumentCmdType = 512
     }
 
+    public enum MultiUserModeEnum { kSingleUserMode = 54017 }
+
     public enum PrivateEventTypeEnum { kFileNameEvent = 1 }
 
     public enum LevelOfDetailEnum { kMasterLevelOfDetail = 1, kCustomLevelOfDetail = 2, kSubstituteLevelOfDetail = 3, kTransientLevelOfDetail = 4 }
@@ -35,7 +37,15 @@ namespace Inventor
 
     public enum ValueTypeEnum { kStringType, kDoubleType, kIntegerType }
 
-    public enum ToleranceTypeEnum { kDefaultTolerance, kSymmetricTolerance, kDeviationTolerance, kLimitsFitsLinearTolerance, kLimitsFitsShowTolerance }
+    public enum ToleranceTypeEnum
+    {
+        kDefaultTolerance, kSymmetricTolerance, kDeviationTolerance, kLimitsFitsLinearTolerance, kLimitsFitsShowTolerance,
+        kLimitsStackedTolerance, kLimitLinearTolerance, kLimitsFitsStackedTolerance, kLimitsFitsShowSizeTolerance
+    }
+
+    public enum ChamferTypeEnum { kDistance, kDistanceAndAngle, kTwoDistances }
+
+    public enum HealthStatusEnum { kUpToDateHealth, kOutOfDateHealth, kInconsistentHealth, kRedundantHealth }
 
     public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
 
@@ -49,11 +59,14 @@ namespace Inventor
 
     public enum CurveTypeEnum { kLineSegmentCurve, kCircleCurve, kCircularArcCurve }
 
-    public enum ObjectTypeEnum { kInsertConstraintObject, kMateConstraintObject, kFlushConstraintObject, kAngleConstraintObject }
+    public enum ObjectTypeEnum
+    {
+        kInsertConstraintObject, kMateConstraintObject, kFlushConstraintObject, kAngleConstraintObject,
+        kComponentOccurrenceObject, kComponentOccurrenceProxyObject, kPartComponentDefinitionObject,
+        kAssemblyComponentDefinitionObject, kVirtualComponentDefinitionObject
+    }
 
     public enum InferredTypeEnum { kNoInference, kInferredPoint, kInferredLine }
-
-    public enum HealthStatusEnum { kUpToDateHealth, kOutOfDateHealth, kInconsistentHealth }
 
     public enum AngleConstraintSolutionTypeEnum { kDirectedSolution, kUndirectedSolution }
 
@@ -67,8 +80,10 @@ namespace Inventor
 
     public enum AccuracyEnum { kHigh }
 
-    /// <summary>Only the document's length unit for display (here mm, see UnitsOfMeasure).</summary>
-    public enum UnitsTypeEnum { kDefaultDisplayLengthUnits }
+    /// <summary>Only the document's length and mass units for display (here mm and kg, see UnitsOfMeasure).</summary>
+    public enum UnitsTypeEnum { kDefaultDisplayLengthUnits, kDefaultDisplayMassUnits }
+
+    public enum DockingStateEnum { kFloat = 1, kDockTop = 2, kDockBottom = 3, kDockLeft = 4, kDockRight = 5 }
 
     /// <summary>The lay of a surface texture symbol; the default value is no lay.</summary>
     public enum LayDirectionTypeEnum

@@ -28,9 +28,11 @@ namespace Inventor
         public double Y { get; set; }
     }
 
-    /// <summary>A graphics window's view; nothing is shown, so an update draws nothing.</summary>
+    /// <summary>A graphics window's view; nothing is shown, so an update draws nothing and its screen position is the corner.</summary>
     public class View
     {
+        public int Left => 0;
+        public int Top => 0;
         public void Update() { }
     }
 
@@ -77,6 +79,7 @@ namespace Inventor
         public int Count => items.Count;
         public object this[int index] => items[index - 1];
         public void Add(object Entity) => items.Add(Entity);
+        public void Clear() => items.Clear();
         public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 

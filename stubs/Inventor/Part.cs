@@ -7,6 +7,9 @@
 //   Part|SubType=<id>                 the kind of part (sheet metal: a SheetMetalComponentDefinition); Part|Bends=<n>
 //   Material|<name>=<density g/cm³>   Appearance|<name>=<r,g,b>   assets kept in the document
 //   Parameter|<name>=<value>          a model parameter
+//   Feature|<kind>|<name>|...         a feature (see Features below)
+//   WorkPlane|<name>[|<x,y,z>|<normal x,y,z>]   a work plane after the three of the origin (default: the XY plane)
+//   Content Library Component Properties|<name>=<value>   a part of the content center (IsContentMember)
 // An asset library file (AssetLibraries.Open) holds Material| and Appearance| lines the same way.
 // A part's solid is given by its faces and edges (points and directions "x,y,z" in cm), numbered from 1
 // in the order of their lines; an edge's number is its transient key:
@@ -25,7 +28,7 @@ namespace Inventor
 {
     public class ComponentDefinition
     {
-        internal ComponentDefinition(Document document) { AttributeSets = new AttributeSets(document); Document = document; }
+        internal ComponentDefinition(Document document) { AttributeSets = new AttributeSets(document) { Parent = this }; Document = document; }
         public Document Document { get; }
         public AttributeSets AttributeSets { get; }
         public Parameters Parameters => Document.parameters;
@@ -43,6 +46,12 @@ namespace Inventor
         });
         public Application Application => Document.Application;
         public DataIO DataIO => new DataIO(Document);
+        public ObjectTypeEnum Type => this is AssemblyComponentDefinition ? ObjectTypeEnum.kAssemblyComponentDefinitionObject : ObjectTypeEnum.kPartComponentDefinitionObject;
+    }
+
+    public class UserCoordinateSystems : ObjectList<object>
+    {
+        internal UserCoordinateSystems() : base(new object[0]) { }
     }
 
     /// <summary>Writes data of the model to a file; nothing is computed: the file names the document and the format asked for.</summary>
@@ -70,6 +79,11 @@ namespace Inventor
     public class PartComponentDefinition : ComponentDefinition
     {
         internal PartComponentDefinition(PartDocument document) : base(document) { }
+        public PartFeatures Features => Document.features;
+        /// <summary>A part of the content center carries the content library's property set.</summary>
+        public bool IsContentMember => Document.PropertySets.PropertySetExists("Content Library Component Properties", out _);
+        /// <summary>The part's user coordinate systems (the stand-in's parts have none).</summary>
+        public UserCoordinateSystems UserCoordinateSystems { get; } = new UserCoordinateSystems();
         internal readonly SurfaceBody body = new SurfaceBody(new List<Face>(), new List<Edge>());
         /// <summary>The part's solid (none while the file gives no faces or edges).</summary>
         public SurfaceBodies SurfaceBodies => new SurfaceBodies(body.faces.Count + body.edges.Count > 0 ? new[] { body } : new SurfaceBody[0]);
@@ -106,6 +120,7 @@ namespace Inventor
         public string Expression { get; set; }
         /// <summary>The value in the API's units (cm, rad).</summary>
         public object Value { get; set; }
+        public Tolerance Tolerance { get; } = new Tolerance();
     }
 
     public class PartDocument : Document
@@ -167,6 +182,14 @@ namespace Inventor
                 ComponentDefinition.body.ReadLine(kind, rest.Split('|'));
                 return false;
             }
+            if (kind == "WorkPlane")
+            {
+                var f = rest.Split('|');
+                var plane = new WorkPlane(f[0], f.Length > 2 ? new Plane(Point.Parse(f[1]), Vector.Parse(f[2])) : new Plane(new Point(0, 0, 0), new Vector(0, 0, 1)));
+                plane.owner = ComponentDefinition.WorkPlanes;
+                plane.owner.items.Add(plane);
+                return true;
+            }
             var e = rest.IndexOf('=');
             if (kind == "Part" && e > 0)
             {
@@ -184,6 +207,7 @@ namespace Inventor
         internal override IEnumerable<string> WriteLines()
         {
             foreach (var l in base.WriteLines()) yield return l;
+            foreach (var w in ComponentDefinition.WorkPlanes.items.Skip(3)) yield return "WorkPlane|" + w.Name + "|" + w.Plane.RootPoint + "|" + w.Plane.Normal.AsVector();
             if (activeMaterial != null) yield return "Part|Material=" + activeMaterial.DisplayName;
             if (appearanceOverride != null) yield return "Part|Appearance=" + appearanceOverride.DisplayName;
         }
@@ -198,10 +222,12 @@ namespace Inventor
     }
 
     /// <summary>The materials a part can take: its own, then those of the active material library.</summary>
-    public class Materials
+    public class Materials : IEnumerable
     {
         private readonly PartDocument part;
         internal Materials(PartDocument part) { this.part = part; }
+        public IEnumerator GetEnumerator() => part.MaterialAssets.Cast<Asset>().Concat(Session.MaterialLibrary.MaterialAssets.Cast<Asset>())
+            .GroupBy(a => a.DisplayName).Select(g => new Material(g.First())).ToList().GetEnumerator();
         public Material this[object name]
         {
             get
@@ -309,6 +335,8 @@ namespace Inventor
     public class BrowserPane
     {
         internal readonly List<BrowserNode> nodes = new List<BrowserNode>();
+        /// <summary>The selection of the pane's document.</summary>
+        internal SelectSet selectSet;
         public string Name { get; internal set; }
         public string InternalName { get; internal set; }
         public BrowserNode TopNode { get; } = new BrowserNode();
@@ -328,7 +356,7 @@ namespace Inventor
         public BrowserNode GetBrowserNodeFromObject(object NativeObject)
         {
             var node = nodes.FirstOrDefault(n => n.NativeObject == NativeObject);
-            if (node == null) nodes.Add(node = new BrowserNode { NativeObject = NativeObject });
+            if (node == null) nodes.Add(node = new BrowserNode { NativeObject = NativeObject, Parent = TopNode, selectSet = selectSet });
             return node;
         }
 
@@ -344,11 +372,32 @@ namespace Inventor
     {
         internal readonly List<BrowserFolder> folders = new List<BrowserFolder>();
         internal readonly List<BrowserNode> children = new List<BrowserNode>();
+        /// <summary>Where the nodes below it come from, when they follow the document (an assembly's components, a drawing's sheets and views).</summary>
+        internal Func<IEnumerable<BrowserNode>> fill;
+        internal SelectSet selectSet;
         public bool Selected { get; private set; }
-        public void DoSelect() => Selected = true;
+        /// <summary>A click on the node: it is selected, and its object in the document's selection (where the node knows the document).</summary>
+        public void DoSelect()
+        {
+            Selected = true;
+            selectSet?.Select(NativeObject);
+        }
         public object NativeObject { get; internal set; }
+        public BrowserNode Parent { get; internal set; }
+        public bool Expanded { get; set; }
+        /// <summary>Opens the nodes above it, so that it shows.</summary>
+        public void EnsureVisible()
+        {
+            for (var node = Parent; node != null; node = node.Parent) node.Expanded = true;
+        }
         public BrowserFolders BrowserFolders => new BrowserFolders(folders);
-        public BrowserNodesEnumerator BrowserNodes => new BrowserNodesEnumerator(children);
+        public BrowserNodesEnumerator BrowserNodes => new BrowserNodesEnumerator(fill?.Invoke() ?? children);
+    }
+
+    /// <summary>The panes of a document's browser; the first is the model pane, the active one.</summary>
+    public class BrowserPanes : List<BrowserPane>
+    {
+        public BrowserPane ActivePane => this[0];
     }
 
     public class BrowserFolder
@@ -482,10 +531,21 @@ namespace Inventor
         }
     }
 
+    /// <summary>A work plane; its name is unique among the planes of its part (a name in use is refused).</summary>
     public class WorkPlane
     {
-        internal WorkPlane(string name, Plane plane) { Name = name; Plane = plane; }
-        public string Name { get; }
+        internal WorkPlanes owner;
+        private string name;
+        internal WorkPlane(string name, Plane plane) { this.name = name; Plane = plane; }
+        public string Name
+        {
+            get => name;
+            set
+            {
+                if (owner != null && owner.items.Any(w => w != this && w.name == value)) throw new ArgumentException("Name in use: " + value);
+                name = value;
+            }
+        }
         public Plane Plane { get; }
     }
 
@@ -498,10 +558,126 @@ namespace Inventor
 
     public class WorkPlanes : ObjectList<WorkPlane>
     {
-        internal WorkPlanes(IEnumerable<WorkPlane> items) : base(items) { }
+        internal WorkPlanes(IEnumerable<WorkPlane> items) : base(items) { foreach (var w in this.items) w.owner = this; }
     }
 
-    public class HoleFeature { }
+    /// <summary>
+    /// The features of a part or an assembly, 1-based. A document file holds one line a feature, sizes in cm (angles in rad):
+    ///   Feature|Fillet|&lt;name&gt;|Radius=0.2     Feature|Chamfer|&lt;name&gt;|Distance=0.1[|Distance2=0.2 or |Angle=0.785]
+    ///   Feature|Hole|&lt;name&gt;|Diameter=1[|Tolerance=&lt;ToleranceTypeEnum&gt;|Upper=|Lower=|Hole=H7|Shaft=]
+    ///   Feature|Thread|&lt;name&gt;|Designation=M10x1.5[|Depth=2 (no depth: the full length)]
+    /// and, on any of them, |Suppressed=true or |Health=&lt;HealthStatusEnum&gt;.
+    /// </summary>
+    public class Features : IEnumerable
+    {
+        internal readonly List<PartFeature> items = new List<PartFeature>();
+        public int Count => items.Count;
+        public PartFeature this[int index] => items[index - 1];
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+
+        internal bool ReadLine(string kind, string rest)
+        {
+            var f = rest.Split('|');
+            if (kind != "Feature" || f.Length < 2) return false;
+            var v = f.Skip(2).Where(x => x.Contains("=")).ToDictionary(x => x.Substring(0, x.IndexOf('=')), x => x.Substring(x.IndexOf('=') + 1));
+            Parameter Size(string key) => v.TryGetValue(key, out var x) ? new Parameter { Name = key, Value = double.Parse(x, CultureInfo.InvariantCulture) } : null;
+            PartFeature feature;
+            switch (f[0])
+            {
+                case "Fillet": feature = new FilletFeature(); break;
+                case "Chamfer":
+                    feature = new ChamferFeature
+                    {
+                        DefinitionType = v.ContainsKey("Angle") ? ChamferTypeEnum.kDistanceAndAngle : v.ContainsKey("Distance2") ? ChamferTypeEnum.kTwoDistances : ChamferTypeEnum.kDistance
+                    };
+                    break;
+                case "Hole":
+                    var hole = new HoleFeature { HoleDiameter = Size("Diameter") };
+                    var t = hole.HoleDiameter.Tolerance;
+                    if (v.TryGetValue("Tolerance", out var type)) t.ToleranceType = (ToleranceTypeEnum)Enum.Parse(typeof(ToleranceTypeEnum), type);
+                    t.Upper = Size("Upper")?.Value as double? ?? 0;
+                    t.Lower = Size("Lower")?.Value as double? ?? 0;
+                    t.HoleTolerance = v.TryGetValue("Hole", out var h) ? h : "";
+                    t.ShaftTolerance = v.TryGetValue("Shaft", out var sh) ? sh : "";
+                    feature = hole;
+                    break;
+                case "Thread":
+                    feature = new ThreadFeature { ThreadInfo = new ThreadInfo { ThreadDesignation = v.TryGetValue("Designation", out var d) ? d : "" }, ThreadDepth = Size("Depth") };
+                    break;
+                default: return false;
+            }
+            feature.name = f[1];
+            feature.owner = this;
+            feature.Suppressed = v.TryGetValue("Suppressed", out var sup) && sup == "true";
+            if (v.TryGetValue("Health", out var health)) feature.HealthStatus = (HealthStatusEnum)Enum.Parse(typeof(HealthStatusEnum), health);
+            foreach (var key in new[] { "Radius", "Distance", "Distance2", "Angle" }.Where(v.ContainsKey)) feature.FeatureDimensions.items.Add(new FeatureDimension { Parameter = Size(key) });
+            feature.line = f.Skip(2).ToArray();
+            items.Add(feature);
+            return true;
+        }
+
+        internal IEnumerable<string> WriteLines() => items.Select(x => string.Join("|", new[] { "Feature", x.GetType().Name.Replace("Feature", ""), x.Name }.Concat(x.line)));
+    }
+
+    public class PartFeatures : Features { }
+
+    /// <summary>A feature; its name is unique in its document (a name in use is refused).</summary>
+    public class PartFeature
+    {
+        internal Features owner;
+        internal string name;
+        internal string[] line;
+        public string Name
+        {
+            get => name;
+            set
+            {
+                if (owner.items.Any(x => x != this && x.name == value)) throw new ArgumentException("Name in use: " + value);
+                name = value;
+            }
+        }
+        public bool Suppressed { get; set; }
+        public HealthStatusEnum HealthStatus { get; internal set; } = HealthStatusEnum.kUpToDateHealth;
+        public FeatureDimensions FeatureDimensions { get; } = new FeatureDimensions();
+    }
+
+    public class FeatureDimensions : IEnumerable
+    {
+        internal readonly List<FeatureDimension> items = new List<FeatureDimension>();
+        public int Count => items.Count;
+        public FeatureDimension this[int index] => items[index - 1];
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class FeatureDimension
+    {
+        public Parameter Parameter { get; internal set; }
+    }
+
+    public class FilletFeature : PartFeature { }
+
+    public class ChamferFeature : PartFeature
+    {
+        public ChamferTypeEnum DefinitionType { get; internal set; }
+    }
+
+    public class ThreadFeature : PartFeature
+    {
+        public ThreadInfo ThreadInfo { get; internal set; }
+        public bool FullThreadDepth => ThreadDepth == null;
+        /// <summary>Null for a thread over the full length.</summary>
+        public Parameter ThreadDepth { get; internal set; }
+    }
+
+    public class ThreadInfo
+    {
+        public string ThreadDesignation { get; internal set; }
+    }
+
+    public class HoleFeature : PartFeature
+    {
+        public Parameter HoleDiameter { get; internal set; }
+    }
 
     /// <summary>A hole of a part as seen in an assembly.</summary>
     public class HoleFeatureProxy : HoleFeature { }
