@@ -89,7 +89,6 @@ namespace Inventor
         public object Document { get; }
         public string DisplayName { get; }
         public void End() => manager.UndoTransactions.Add(this);
-        /// <summary>Drops the transaction: it is not kept among the undo steps (undoing its changes is not modelled).</summary>
         /// <summary>Drops the transaction: it is not kept as an undo step.</summary>
         public void Abort() { }
     }

@@ -556,7 +556,7 @@ namespace Inventor
     {
         private readonly DrawingDocument document;
         private DrawingSketch editing;
-        internal SketchedSymbolDefinition(DrawingDocument document, string name) { this.document = document; Name = name; AttributeSets = new AttributeSets(document, this); }
+        internal SketchedSymbolDefinition(DrawingDocument document, string name) { this.document = document; Name = name; AttributeSets = new AttributeSets(document) { Parent = this }; }
         public string Name { get; set; }
         public AttributeSets AttributeSets { get; }
         public DrawingSketch Sketch { get; private set; } = new DrawingSketch(null);

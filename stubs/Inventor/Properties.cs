@@ -162,9 +162,6 @@ namespace Inventor
     public class AttributeSets : IEnumerable
     {
         private readonly List<AttributeSet> sets = new List<AttributeSet>();
-        internal AttributeSets(Document document, object owner = null) { document.attributeHolders.Add(this); Parent = owner ?? document; }
-        /// <summary>The object the sets belong to.</summary>
-        public object Parent { get; }
         internal AttributeSets(Document document) { document.attributeHolders.Add(this); }
         /// <summary>The object the sets belong to.</summary>
         internal object Parent;
@@ -204,10 +201,7 @@ namespace Inventor
         private readonly AttributeSets parent;
         internal AttributeSet(string name, AttributeSets parent) { Name = name; this.parent = parent; }
         public string Name { get; }
-        public AttributeSets Parent => parent;
-        public Attribute this[object indexOrName] =>
-            indexOrName is int i ? items[i - 1]
-            : items.FirstOrDefault(a => a.Name == Convert.ToString(indexOrName)) ?? throw new ArgumentException("No attribute " + indexOrName);
+        public Attribute this[string name] => items.FirstOrDefault(a => a.Name == name) ?? throw new ArgumentException("No attribute " + name);
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         public int Count => items.Count;
         public Attribute this[int index] => items[index - 1];
@@ -229,7 +223,6 @@ namespace Inventor
         internal List<Attribute> parent;
         public string Name { get; internal set; }
         public object Value { get; set; }
-        public object Value { get; internal set; }
         public void Delete() => parent.Remove(this);
     }
 
@@ -263,15 +256,6 @@ namespace Inventor
             foreach (var holder in doc.attributeHolders)
                 if (holder.Cast<AttributeSet>().Any(s => Fits(s, AttributeSetName, AttributeName, AttributeValue))) objects.Add(holder.Parent ?? holder);
             return objects;
-        }
-
-        /// <summary>The objects that own the sets FindAttributeSets finds, each once.</summary>
-        public ObjectCollection FindObjects(object attributeSetName = null, object attributeName = null, object attributeValue = null)
-        {
-            var found = new ObjectCollection();
-            foreach (AttributeSet set in FindAttributeSets(attributeSetName, attributeName, attributeValue))
-                if (!found.Cast<object>().Contains(set.Parent.Parent)) found.Add(set.Parent.Parent);
-            return found;
         }
     }
 

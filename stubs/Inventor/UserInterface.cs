@@ -209,16 +209,16 @@ namespace Inventor
         {
             if (Enabled) Session.CommandManager.Run(this);
         }
-        /// <summary>Runs the command as a click on its button does.</summary>
-        public void Execute()
-        {
-            if (Enabled) Session.CommandManager.Run(this);
-        }
     }
 
     public class ButtonDefinition : ControlDefinition
     {
         public event ButtonDefinitionExecuteEventHandler OnExecute;
+        /// <summary>Runs the command as a click on its button does.</summary>
+        public void Execute()
+        {
+            if (Enabled) Session.CommandManager.Run(this);
+        }
         internal void RaiseExecute(NameValueMap context) => OnExecute?.Invoke(context);
     }
 
