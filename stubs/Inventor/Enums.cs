@@ -52,7 +52,7 @@ namespace Inventor
     public enum SelectionFilterEnum
     {
         kPartFeatureFilter, kAssemblyFeatureFilter, kSketchPointFilter, kPartEdgeFilter, kPartEdgeCircularFilter,
-        kPartFaceFilter, kPartFacePlanarFilter, kPartFaceCylindricalFilter
+        kPartFaceFilter, kPartFacePlanarFilter, kPartFaceCylindricalFilter, kDrawingSketchedSymbolFilter
     }
 
     public enum SelectionDeviceEnum { kGraphicsWindowSelection = 1 }

@@ -201,11 +201,13 @@ namespace Inventor
         private readonly AttributeSets parent;
         internal AttributeSet(string name, AttributeSets parent) { Name = name; this.parent = parent; }
         public string Name { get; }
+        public Attribute this[string name] => items.FirstOrDefault(a => a.Name == name) ?? throw new ArgumentException("No attribute " + name);
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         public int Count => items.Count;
         public Attribute this[int index] => items[index - 1];
         internal void Add(string name, object value) => items.Add(new Attribute { Name = name, Value = value, parent = items });
         public bool get_NameIsUsed(string AttributeName) => items.Any(a => a.Name == AttributeName);
+        public Indexer<string, bool> NameIsUsed => new Indexer<string, bool>(get_NameIsUsed);
         /// <summary>Adds a new attribute; a name in use is refused.</summary>
         public Attribute Add(string AttributeName, ValueTypeEnum ValueType, object Value)
         {
@@ -220,7 +222,7 @@ namespace Inventor
     {
         internal List<Attribute> parent;
         public string Name { get; internal set; }
-        public object Value { get; internal set; }
+        public object Value { get; set; }
         public void Delete() => parent.Remove(this);
     }
 
