@@ -131,6 +131,29 @@ public class ReferenzenNachMusterTests
     }
 
     [Fact]
+    public void Eine_Zeichnung_bekommt_mit_ihrer_DWG_den_neuen_Namen_des_Modells_der_Erstansicht()
+    {
+        var quelle = Ordner("quelle") + "/";
+        File.WriteAllText(quelle + "teil.ipt", "");
+        File.WriteAllText(quelle + "zeichnung.idw", "View|teil.ipt\n");
+        File.WriteAllText(quelle + "zeichnung.IDW.DWG", "");
+        string[] vorschau = null;
+        Fenster(form =>
+        {
+            Regel(form, "#7493", "", "_neu");
+            Feld<TextBox>(form, "oldNameBox").Text = quelle;
+            Feld<TextBox>(form, "newNameBox").Text = Ordner("ziel");
+            Feld<CheckBox>(form, "NameFirstCheck").Checked = true;
+            Klick(form, "ExportButton");
+        }, f =>
+        {
+            vorschau = Feld<ListView>(f, "listViewVorschau").Items.Cast<ListViewItem>().Select(i => i.Text + " -> " + i.SubItems[1].Text).ToArray();
+            Klick(f, "buttonAbbrechen");
+        });
+        Assert.Equal(new[] { "teil.ipt -> #7592teil_neu.ipt", "zeichnung.idw -> #7592teil_neu.IDW", "zeichnung.IDW.DWG -> #7592teil_neu.IDW.DWG" }, vorschau);
+    }
+
+    [Fact]
     public void Ein_Ziel_im_Quellverzeichnis_wird_abgelehnt()
     {
         var quelle = Ordner("quelle").Replace('/', '\\');
