@@ -17,11 +17,24 @@ namespace Referenzen_nach_Muster
         }
 
         /// <summary>
+        /// Zeigt im Protokollfenster die letzten 1000 Zeilen des Protokolls (RefreshTimer während des Laufs)
+        /// </summary>
+        private void ShowProtocol(object sender, EventArgs e)
+        {
+            string[] zeilen = logText.Split('\n');
+            string anzeige = string.Join("\r\n", zeilen, Math.Max(0, zeilen.Length - 1000), Math.Min(zeilen.Length, 1000));
+            if (protocolForm.textBoxProtokollanzeige1.Text != anzeige)
+            {
+                protocolForm.textBoxProtokollanzeige1.Text = anzeige;
+            }
+        }
+
+        /// <summary>
         /// Datenbank der Exportpfade (Tabelle tPfad) zum Namen, neben dem Programm
         /// </summary>
         private string GetDatabasePath(Inventor.Application app, string name)
         {
-            return Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "Referenzen_nach_Muster_" + name + ".db");
+            return Path.Combine(Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath), "Referenzen_nach_Muster_" + name + ".db");
         }
 
         /// <summary>

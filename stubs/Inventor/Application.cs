@@ -37,6 +37,16 @@ namespace Inventor
         public AssetLibrary ActiveAppearanceLibrary { get => Session.AppearanceLibrary; set => Session.AppearanceLibrary = value; }
         public DesignProjectManager DesignProjectManager => Session.DesignProjectManager;
         public int MainFrameHWND => 0;
+        /// <summary>The main window's place and size (the stand-in has no window: empty, at the corner).</summary>
+        public System.Drawing.Rectangle MainFrameWindowRectangle => System.Drawing.Rectangle.Empty;
+        public int MainFrameHeight => 0;
+        public int MainFrameWidth => 0;
+        /// <summary>The document being edited: the active one (editing a component in place is not modelled).</summary>
+        public Document ActiveEditDocument => Session.Active;
+        /// <summary>The object being edited: the edited document (sketches are not modelled).</summary>
+        public object ActiveEditObject => ActiveEditDocument;
+        public View ActiveView { get; } = new View();
+        public TransientBRep TransientBRep { get; } = new TransientBRep();
         public TransientGeometry TransientGeometry { get; } = new TransientGeometry();
         public TransientObjects TransientObjects { get; } = new TransientObjects();
         public ApplicationEvents ApplicationEvents => Session.ApplicationEvents;
@@ -83,6 +93,8 @@ namespace Inventor
         public object Document { get; }
         public string DisplayName { get; }
         public void End() => manager.UndoTransactions.Add(this);
+        /// <summary>Drops the transaction: it is not kept as an undo step.</summary>
+        public void Abort() { }
     }
 
     /// <summary>The active project: its workspace folder and the asset libraries it names (host side sets them).</summary>
@@ -93,6 +105,8 @@ namespace Inventor
 
     public class DesignProject
     {
+        /// <summary>Host side: how the project is shared (a single user's by default).</summary>
+        public MultiUserModeEnum ProjectType { get; set; } = MultiUserModeEnum.kSingleUserMode;
         public string FullFileName { get; set; } = "";
         public string WorkspacePath { get; set; } = "";
         public string TemplatesPath { get; set; } = "";

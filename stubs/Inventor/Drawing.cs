@@ -9,6 +9,7 @@
 //   SurfaceTextureSymbol|X=10|Y=12|MaximumRoughness=Rz 6,3|Lay=kParallelLayDirection|Attribute:<set>:<name>=<value>
 //     (any text, yes/no or lay field of SurfaceTextureSymbol by its name)
 //   SketchedSymbol|Name=KlammerAuf|X=10|Y=12
+//   SketchedSymbolDefinition|Name=Barcode 4711|Attribute:<set>:<name>=<value>   (a definition and its attributes)
 //   TitleBlockDefinition|DIN-Schriftfeld      BorderDefinition|Rahmen A3       (the definitions the drawing holds)
 using System;
 using System.Collections;
@@ -25,6 +26,20 @@ namespace Inventor
             ActiveSheet = new Sheet(this, 42, 29.7);
             Sheets.items.Add(ActiveSheet);
             StylesManager = new DrawingStylesManager(this);
+            // The model pane shows the sheets, their views and the components each view shows.
+            var pane = BrowserPanes[0];
+            pane.TopNode.fill = () => Sheets.items.Select(sheet =>
+            {
+                var sheetNode = pane.GetBrowserNodeFromObject(sheet);
+                sheetNode.fill = () => sheet.DrawingViews.items.Select(view =>
+                {
+                    var viewNode = pane.GetBrowserNodeFromObject(view);
+                    viewNode.Parent = sheetNode;
+                    viewNode.fill = () => view.Nodes(viewNode);
+                    return viewNode;
+                });
+                return sheetNode;
+            });
             SketchedSymbolDefinitions = new SketchedSymbolDefinitions(this);
         }
         /// <summary>A new drawing has one A3 landscape sheet (sizes in cm).</summary>
@@ -53,8 +68,8 @@ namespace Inventor
             switch (kind)
             {
                 case "View":
-                    sheet.DrawingViews.items.Add(new DrawingView(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)));
-                    return false; // kept as it is and written back
+                    sheet.DrawingViews.items.Add(new DrawingView(sheet, File.ReferencedFileDescriptors.Add(System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)))));
+                    return true;
                 case "Sheet":
                     if (reading != null) Sheets.items.Add(sheet = new Sheet(this, sheet.Width, sheet.Height) { Name = "Blatt:" + (Sheets.Count + 1) });
                     reading = sheet;
@@ -98,12 +113,20 @@ namespace Inventor
                     var def = SketchedSymbolDefinitions.items.FirstOrDefault(d => d.Name == f["Name"]) ?? SketchedSymbolDefinitions.Add(f["Name"]);
                     sheet.SketchedSymbols.Add(def, new Point2d(Number(f, "X", 0), Number(f, "Y", 0)));
                     return true;
+                case "SketchedSymbolDefinition":
+                    var definition = SketchedSymbolDefinitions.items.FirstOrDefault(d => d.Name == f["Name"]) ?? SketchedSymbolDefinitions.Add(f["Name"]);
+                    foreach (var field in f.Where(x => x.Key.StartsWith("Attribute:")))
+                        definition.AttributeSets.FindOrAdd(field.Key.Split(':')[1]).Add(field.Key.Split(':')[2], field.Value);
+                    return true;
             }
             return base.ReadLine(kind, rest);
         }
 
         internal override IEnumerable<string> WriteLines()
         {
+            foreach (SketchedSymbolDefinition d in SketchedSymbolDefinitions)
+                yield return "SketchedSymbolDefinition|Name=" + d.Name + string.Concat(d.AttributeSets.Cast<AttributeSet>().SelectMany(set =>
+                    set.Cast<Attribute>().Select(a => "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture))));
             foreach (Sheet sheet in Sheets)
                 foreach (var l in WriteLines(sheet)) yield return l;
             foreach (var l in base.WriteLines()) yield return l;
@@ -112,6 +135,7 @@ namespace Inventor
         private IEnumerable<string> WriteLines(Sheet sheet)
         {
             yield return "Sheet|Name=" + sheet.Name + "|Width=" + Text(sheet.Width) + "|Height=" + Text(sheet.Height);
+            foreach (var view in sheet.DrawingViews.items) yield return "View|" + view.ReferencedFile.FullFileName;
             if (sheet.TitleBlock != null)
             {
                 var box = sheet.TitleBlock.RangeBox;
@@ -148,12 +172,80 @@ namespace Inventor
         public DrawingView this[int index] => items[index - 1];
     }
 
-    /// <summary>A view of a model file ("View|model file" in the drawing file, relative to its folder); the model is opened (not shown) when it is asked for.</summary>
+    /// <summary>A view of a model file ("View|model file" in the drawing file, relative to its folder), one of the
+    /// drawing's referenced files; the model is opened (not shown) when it is asked for.</summary>
     public class DrawingView
     {
-        internal DrawingView(string modelFile) { ReferencedFile = new ReferencedFileDescriptor(modelFile); }
-        public ReferencedFileDescriptor ReferencedFile { get; }
+        private readonly FileDescriptor model;
+        private readonly Dictionary<string, DrawingCurve[]> curves = new Dictionary<string, DrawingCurve[]>();
+        internal DrawingView(Sheet sheet, FileDescriptor model) { Parent = sheet; this.model = model; }
+        public Sheet Parent { get; }
+        public ReferencedFileDescriptor ReferencedFile => new ReferencedFileDescriptor(model);
         public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(ReferencedFile);
+
+        /// <summary>
+        /// The curves the view draws of a component of its assembly (a subassembly: of all its parts). No geometry is
+        /// projected: each part shows one curve of its visible edges (layer "Sichtbar (ISO)") and one of its hidden
+        /// edges ("Verdeckt (ISO)"), the same curves each time they are asked for.
+        /// </summary>
+        public DrawingCurvesEnumerator get_DrawingCurves(object ModelObject)
+        {
+            IEnumerable<DrawingCurve> Of(ComponentOccurrence occurrence, string path)
+            {
+                path += "/" + occurrence.Name;
+                if (occurrence.Definition is AssemblyComponentDefinition) return occurrence.SubOccurrences.items.SelectMany(o => Of(o, path));
+                if (!curves.TryGetValue(path, out var drawn))
+                    curves[path] = drawn = new[] { "Sichtbar (ISO)", "Verdeckt (ISO)" }.Select(layer => new DrawingCurve(Parent.Parent.StylesManager.Layers[layer])).ToArray();
+                return drawn;
+            }
+            var start = "";
+            for (var o = (ModelObject as ComponentOccurrenceProxy)?.ContainingOccurrence; o != null; o = (o as ComponentOccurrenceProxy)?.ContainingOccurrence) start = "/" + o.Name + start;
+            return new DrawingCurvesEnumerator(Of((ComponentOccurrence)ModelObject, start));
+        }
+
+        /// <summary>The curves of all the components the view shows.</summary>
+        internal IEnumerable<DrawingCurve> curvesDrawn => Model?.ComponentDefinition.Occurrences.items.SelectMany(o => get_DrawingCurves(o).items) ?? Enumerable.Empty<DrawingCurve>();
+        private AssemblyDocument Model => ReferencedDocumentDescriptor.ReferencedDocument as AssemblyDocument;
+
+        /// <summary>The browser nodes of the components the view shows (below its own node), made once.</summary>
+        internal List<BrowserNode> Nodes(BrowserNode viewNode)
+        {
+            BrowserNode Node(ComponentOccurrence o, BrowserNode parent)
+            {
+                var node = new BrowserNode { NativeObject = o, Parent = parent, selectSet = viewNode.selectSet };
+                if (o.Definition is AssemblyComponentDefinition) node.children.AddRange(o.SubOccurrences.items.Select(s => Node(s, node)));
+                return node;
+            }
+            return nodes ?? (nodes = Model?.ComponentDefinition.Occurrences.items.Select(o => Node(o, viewNode)).ToList() ?? new List<BrowserNode>());
+        }
+        private List<BrowserNode> nodes;
+    }
+
+    public class DrawingCurvesEnumerator : ObjectList<DrawingCurve>
+    {
+        internal DrawingCurvesEnumerator(IEnumerable<DrawingCurve> items) : base(items) { }
+    }
+
+    /// <summary>A curve of a view; its colour, line type and weight override those of its segments' layer where set.</summary>
+    public class DrawingCurve
+    {
+        internal DrawingCurve(Layer layer) { Segments = new DrawingCurveSegments(new[] { new DrawingCurveSegment { Parent = this, Layer = layer } }); }
+        public DrawingCurveSegments Segments { get; }
+        public Color Color { get; set; }
+        public LineTypeEnum LineType { get; set; } = LineTypeEnum.kDefaultLineType;
+        /// <summary>cm; -1 while the layer's weight applies.</summary>
+        public double LineWeight { get; set; } = -1;
+    }
+
+    public class DrawingCurveSegments : ObjectList<DrawingCurveSegment>
+    {
+        internal DrawingCurveSegments(IEnumerable<DrawingCurveSegment> items) : base(items) { }
+    }
+
+    public class DrawingCurveSegment
+    {
+        public DrawingCurve Parent { get; internal set; }
+        public Layer Layer { get; internal set; }
     }
 
     /// <summary>A file that a view shows or (Apprentice) that a document references.</summary>
@@ -200,6 +292,12 @@ namespace Inventor
         /// <summary>Null when the sheet has none.</summary>
         public TitleBlock TitleBlock { get; internal set; }
         public void Activate() => Parent.ActiveSheet = this;
+
+        /// <summary>Puts the objects (curve segments) on the layer.</summary>
+        public void ChangeLayer(ObjectCollection Objects, Layer Layer)
+        {
+            foreach (DrawingCurveSegment segment in Objects) segment.Layer = Layer;
+        }
     }
 
     public class TitleBlock
@@ -248,6 +346,9 @@ namespace Inventor
         public ToleranceTypeEnum ToleranceType { get; internal set; } = ToleranceTypeEnum.kDefaultTolerance;
         public string HoleTolerance { get; internal set; } = "";
         public string ShaftTolerance { get; internal set; } = "";
+        /// <summary>The deviations of a symmetric, deviation or limit tolerance (cm).</summary>
+        public double Upper { get; internal set; }
+        public double Lower { get; internal set; }
     }
 
     public class DimensionText
@@ -256,9 +357,44 @@ namespace Inventor
         public string FormattedText { get; set; } = "<DimensionValue/>";
     }
 
+    /// <summary>A layer of the drawing's styles (the symbols' layer of a symbol, where no drawing holds it).</summary>
     public class Layer
     {
+        internal DrawingDocument document;
         public string Name { get; internal set; } = "Symbole (ISO)";
+        public Color Color { get; set; } = new Color();
+        /// <summary>cm</summary>
+        public double LineWeight { get; set; } = 0.035;
+        public LineTypeEnum LineType { get; set; } = LineTypeEnum.kContinuousLineType;
+        /// <summary>Whether a curve of the drawing's views lies on it.</summary>
+        public bool InUse => document != null && document.Sheets.items.SelectMany(s => s.DrawingViews.items).SelectMany(v => v.curvesDrawn).Any(c => c.Segments.items.Any(s => s.Layer == this));
+        /// <summary>A new layer of the drawing with this one's properties (a name in use is refused).</summary>
+        public Layer Copy(string Name) => document.StylesManager.Layers.Add(new Layer { Name = Name, Color = Color, LineWeight = LineWeight, LineType = LineType });
+    }
+
+    /// <summary>The layers of a drawing: those of its standard (visible and hidden lines, symbols) and the copies made.</summary>
+    public class Layers : IEnumerable
+    {
+        private readonly DrawingDocument document;
+        private readonly List<Layer> items = new List<Layer>();
+        internal Layers(DrawingDocument document)
+        {
+            this.document = document;
+            foreach (var (name, type) in new[] { ("Sichtbar (ISO)", LineTypeEnum.kContinuousLineType), ("Verdeckt (ISO)", LineTypeEnum.kDashedLineType), ("Symbole (ISO)", LineTypeEnum.kContinuousLineType) })
+                Add(new Layer { Name = name, LineType = type });
+        }
+        public int Count => items.Count;
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+        /// <summary>By 1-based index or by name.</summary>
+        public Layer this[object indexOrName] => indexOrName is int i ? items[i - 1]
+            : items.FirstOrDefault(l => l.Name == Convert.ToString(indexOrName)) ?? throw new ArgumentException("No layer " + indexOrName);
+        internal Layer Add(Layer layer)
+        {
+            if (items.Any(l => l.Name == layer.Name)) throw new ArgumentException("Layer exists: " + layer.Name);
+            layer.document = document;
+            items.Add(layer);
+            return layer;
+        }
     }
 
     public class SurfaceTextureSymbols : DrawingItems<SurfaceTextureSymbol>
@@ -293,7 +429,7 @@ namespace Inventor
             Parent = parent;
             Position = position;
             Style = style;
-            AttributeSets = new AttributeSets(parent.Parent);
+            AttributeSets = new AttributeSets(parent.Parent) { Parent = this };
         }
         public Sheet Parent { get; }
         public Point2d Position { get; }
@@ -326,12 +462,14 @@ namespace Inventor
     {
         /// <summary>Text height in cm.</summary>
         public double FontSize { get; internal set; } = 0.35;
+        public double TextHeight => FontSize;
     }
 
     /// <summary>The styles of a drawing: those of its current standard.</summary>
     public class DrawingStylesManager
     {
-        internal DrawingStylesManager(DrawingDocument document) { SurfaceTextureStyles = new SurfaceTextureStyles(document); }
+        internal DrawingStylesManager(DrawingDocument document) { SurfaceTextureStyles = new SurfaceTextureStyles(document); Layers = new Layers(document); }
+        public Layers Layers { get; }
         public ObjectDefaultsStylesEnumerator ObjectDefaultsStyles { get; } = new ObjectDefaultsStylesEnumerator();
         public SurfaceTextureStyles SurfaceTextureStyles { get; }
     }
@@ -345,7 +483,10 @@ namespace Inventor
     public class ObjectDefaultsStyle
     {
         public bool UsedInCurrentStandard => true;
+        /// <summary>The drawing's one object defaults style, that of its standard, is the one in use.</summary>
+        public bool InUse => true;
         public TextStyle GeneralNoteTextStyle { get; } = new TextStyle();
+        public TextStyle NoteTextStyle => GeneralNoteTextStyle;
     }
 
     /// <summary>The surface texture styles of a drawing: the standard's one.</summary>
@@ -410,22 +551,23 @@ namespace Inventor
         }
     }
 
-    /// <summary>A symbol's definition: its sketch, changed between Edit and ExitEdit.</summary>
+    /// <summary>A symbol's definition: its sketch, changed between Edit and ExitEdit, and its attributes.</summary>
     public class SketchedSymbolDefinition
     {
         private readonly DrawingDocument document;
         private DrawingSketch editing;
-        internal SketchedSymbolDefinition(DrawingDocument document, string name) { this.document = document; Name = name; }
-        public string Name { get; }
+        internal SketchedSymbolDefinition(DrawingDocument document, string name) { this.document = document; Name = name; AttributeSets = new AttributeSets(document) { Parent = this }; }
+        public string Name { get; set; }
+        public AttributeSets AttributeSets { get; }
         public DrawingSketch Sketch { get; private set; } = new DrawingSketch(null);
-        /// <summary>Hands out a sketch to draw in; it becomes the definition's on ExitEdit(true).</summary>
+        /// <summary>Hands out a copy of the sketch to change; it becomes the definition's on ExitEdit(true).</summary>
         public void Edit(out DrawingSketch DrawingSketch)
         {
-            editing = new DrawingSketch(null);
+            editing = Sketch.Copy();
             editing.Edit();
             DrawingSketch = editing;
         }
-        public void ExitEdit(bool SaveChanges, string Comment = "")
+        public void ExitEdit(bool SaveChanges, object Comment = null)
         {
             if (editing == null) throw new InvalidOperationException("The definition is not being edited.");
             editing.ExitEdit();
@@ -476,7 +618,7 @@ namespace Inventor
         }
     }
 
-    /// <summary>A sketch: its texts, lines, arcs and points (copies of the points given, in cm).</summary>
+    /// <summary>A sketch: its texts, lines, arcs, points and filled regions (copies of the points given, in cm).</summary>
     public class DrawingSketch
     {
         internal DrawingSketch(DrawingSketches parent) { parentList = parent; TextBoxes = new TextBoxes(this); }
@@ -487,6 +629,20 @@ namespace Inventor
         public SketchLines SketchLines { get; } = new SketchLines();
         public SketchArcs SketchArcs { get; } = new SketchArcs();
         public SketchPoints SketchPoints { get; } = new SketchPoints();
+        public SketchFillRegions SketchFillRegions { get; } = new SketchFillRegions();
+        public Profiles Profiles { get; } = new Profiles();
+        public Application Application => new Application();
+        /// <summary>A sketch with the same items, to be changed without changing this one.</summary>
+        internal DrawingSketch Copy()
+        {
+            var copy = new DrawingSketch(parentList) { Name = Name };
+            foreach (var box in TextBoxes.items) box.CopyInto(copy.TextBoxes.items);
+            foreach (var line in SketchLines.items) line.CopyInto(copy.SketchLines.items);
+            foreach (var region in SketchFillRegions.items) region.CopyInto(copy.SketchFillRegions.items);
+            copy.SketchArcs.items.AddRange(SketchArcs.items);
+            copy.SketchPoints.items.AddRange(SketchPoints.items);
+            return copy;
+        }
         public DrawingItems<SketchImage> SketchImages { get; } = new DrawingItems<SketchImage>();
         public void Edit() => IsEditing = true;
         public void ExitEdit() => IsEditing = false;
@@ -497,16 +653,44 @@ namespace Inventor
     {
         public SketchLine AddByTwoPoints(Point2d StartPoint, Point2d EndPoint)
         {
-            var line = new SketchLine { StartPoint = new Point2d(StartPoint.X, StartPoint.Y), EndPoint = new Point2d(EndPoint.X, EndPoint.Y) };
+            var line = new SketchLine { StartPoint = new Point2d(StartPoint.X, StartPoint.Y), EndPoint = new Point2d(EndPoint.X, EndPoint.Y), owner = items };
             items.Add(line);
             return line;
         }
+        /// <summary>The four sides of the rectangle with these opposite corners, bottom, right, top, left.</summary>
+        public SketchEntitiesEnumerator AddAsTwoPointRectangle(Point2d PointOne, Point2d PointTwo)
+        {
+            Point2d corner1 = new Point2d(PointTwo.X, PointOne.Y), corner2 = new Point2d(PointOne.X, PointTwo.Y);
+            return new SketchEntitiesEnumerator(new[] { AddByTwoPoints(PointOne, corner1), AddByTwoPoints(corner1, PointTwo), AddByTwoPoints(PointTwo, corner2), AddByTwoPoints(corner2, PointOne) });
+        }
     }
 
-    public class SketchLine
+    public class SketchEntitiesEnumerator : IEnumerable
+    {
+        private readonly object[] items;
+        internal SketchEntitiesEnumerator(object[] items) { this.items = items; }
+        public int Count => items.Length;
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    /// <summary>An item of a sketch that can be deleted from it.</summary>
+    public class SketchEntity
+    {
+        internal IList owner;
+        public void Delete() => owner.Remove(this);
+        internal void CopyInto<T>(List<T> list) where T : SketchEntity
+        {
+            var copy = (T)MemberwiseClone();
+            copy.owner = list;
+            list.Add(copy);
+        }
+    }
+
+    public class SketchLine : SketchEntity
     {
         public Point2d StartPoint { get; internal set; }
         public Point2d EndPoint { get; internal set; }
+        public bool NaturalAppearance { get; set; }
         public double Length => Math.Sqrt(Math.Pow(EndPoint.X - StartPoint.X, 2) + Math.Pow(EndPoint.Y - StartPoint.Y, 2));
         public Box2d RangeBox => new Box2d(Math.Min(StartPoint.X, EndPoint.X), Math.Min(StartPoint.Y, EndPoint.Y), Math.Max(StartPoint.X, EndPoint.X), Math.Max(StartPoint.Y, EndPoint.Y));
         public double LineWeight { get; set; }
@@ -559,7 +743,7 @@ namespace Inventor
 
     public class TextBoxes : IEnumerable
     {
-        private readonly List<TextBox> items = new List<TextBox>();
+        internal readonly List<TextBox> items = new List<TextBox>();
         private readonly DrawingSketch parent;
         internal TextBoxes(DrawingSketch parent) { this.parent = parent; }
         public int Count => items.Count;
@@ -574,13 +758,14 @@ namespace Inventor
         private TextBox Add(TextBox box)
         {
             if (!parent.IsEditing) throw new InvalidOperationException("The sketch is not being edited.");
+            box.owner = items;
             items.Add(box);
             return box;
         }
     }
 
     /// <summary>A text in a sketch: its formatted text, place (and far corner where given by a rectangle), rotation (radians) and justification.</summary>
-    public class TextBox
+    public class TextBox : SketchEntity
     {
         public string FormattedText { get; set; }
         public Point2d Position { get; set; }
@@ -590,5 +775,38 @@ namespace Inventor
         public VerticalTextAlignmentEnum VerticalJustification { get; set; } = VerticalTextAlignmentEnum.kAlignTextUpper;
         /// <summary>The text is not measured: its box is its place (and far corner where given).</summary>
         public Box2d RangeBox => new Box2d(Position.X, Position.Y, (Corner ?? Position).X, (Corner ?? Position).Y);
+    }
+
+    /// <summary>The filled regions of a sketch; nothing is drawn, each keeps its profile and colour.</summary>
+    public class SketchFillRegions : DrawingItems<SketchFillRegion>
+    {
+        public SketchFillRegion Add(Profile Profile, Color Color = null)
+        {
+            var region = new SketchFillRegion { Profile = Profile, Color = Color, owner = items };
+            items.Add(region);
+            return region;
+        }
+    }
+
+    public class SketchFillRegion : SketchEntity
+    {
+        public Profile Profile { get; internal set; }
+        public Color Color { get; internal set; }
+    }
+
+    public class Profiles : DrawingItems<Profile>
+    {
+        /// <summary>A closed profile of the sketch entities given.</summary>
+        public Profile AddForSolid(bool Combine = true, ObjectCollection ProfilePathSegments = null)
+        {
+            var profile = new Profile { Segments = ProfilePathSegments };
+            items.Add(profile);
+            return profile;
+        }
+    }
+
+    public class Profile
+    {
+        public ObjectCollection Segments { get; internal set; }
     }
 }

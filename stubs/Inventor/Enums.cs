@@ -14,9 +14,13 @@ namespace Inventor
         kNonShapeEditCmdType = 256, kNoDocumentCmdType = 512
     }
 
+    public enum MultiUserModeEnum { kSingleUserMode = 54017 }
+
     public enum PrivateEventTypeEnum { kFileNameEvent = 1 }
 
-    public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2 }
+    public enum LevelOfDetailEnum { kMasterLevelOfDetail = 1, kCustomLevelOfDetail = 2, kSubstituteLevelOfDetail = 3, kTransientLevelOfDetail = 4 }
+
+    public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2, kLongDashDoubleDotLineType = 3 }
 
     public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }
 
@@ -33,7 +37,15 @@ namespace Inventor
 
     public enum ValueTypeEnum { kStringType, kDoubleType, kIntegerType }
 
-    public enum ToleranceTypeEnum { kDefaultTolerance, kSymmetricTolerance, kDeviationTolerance, kLimitsFitsLinearTolerance, kLimitsFitsShowTolerance }
+    public enum ToleranceTypeEnum
+    {
+        kDefaultTolerance, kSymmetricTolerance, kDeviationTolerance, kLimitsFitsLinearTolerance, kLimitsFitsShowTolerance,
+        kLimitsStackedTolerance, kLimitLinearTolerance, kLimitsFitsStackedTolerance, kLimitsFitsShowSizeTolerance
+    }
+
+    public enum ChamferTypeEnum { kDistance, kDistanceAndAngle, kTwoDistances }
+
+    public enum HealthStatusEnum { kUpToDateHealth, kOutOfDateHealth, kInconsistentHealth, kRedundantHealth }
 
     public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
 
@@ -43,9 +55,30 @@ namespace Inventor
     {
         kDefaultBOMStructure, kNormalBOMStructure, kPhantomBOMStructure, kReferenceBOMStructure, kPurchasedBOMStructure,
         kInseparableBOMStructure
+    public enum SelectionFilterEnum
+    {
+        kPartFeatureFilter, kAssemblyFeatureFilter, kSketchPointFilter, kPartEdgeFilter, kPartEdgeCircularFilter,
+        kPartFaceFilter, kPartFacePlanarFilter, kPartFaceCylindricalFilter, kDrawingSketchedSymbolFilter
     }
 
-    public enum SelectionDeviceEnum { }
+    public enum SelectionDeviceEnum { kGraphicsWindowSelection = 1 }
+
+    public enum CurveTypeEnum { kLineSegmentCurve, kCircleCurve, kCircularArcCurve }
+
+    public enum ObjectTypeEnum
+    {
+        kInsertConstraintObject, kMateConstraintObject, kFlushConstraintObject, kAngleConstraintObject,
+        kComponentOccurrenceObject, kComponentOccurrenceProxyObject, kPartComponentDefinitionObject,
+        kAssemblyComponentDefinitionObject, kVirtualComponentDefinitionObject
+    }
+
+    public enum InferredTypeEnum { kNoInference, kInferredPoint, kInferredLine }
+
+    public enum AngleConstraintSolutionTypeEnum { kDirectedSolution, kUndirectedSolution }
+
+    public enum LineDefinitionSpaceEnum { kScreenSpace, kModelSpace }
+
+    public enum DisplayTransformBehaviorEnum { kNone, kPixelScaling, kFrontFacing }
 
     public enum IOMechanismEnum { kFileBrowseIOMechanism }
 
@@ -53,8 +86,10 @@ namespace Inventor
 
     public enum AccuracyEnum { kHigh }
 
-    /// <summary>Only the document's length unit for display (here mm, see UnitsOfMeasure).</summary>
-    public enum UnitsTypeEnum { kDefaultDisplayLengthUnits }
+    /// <summary>Only the document's length and mass units for display (here mm and kg, see UnitsOfMeasure).</summary>
+    public enum UnitsTypeEnum { kDefaultDisplayLengthUnits, kDefaultDisplayMassUnits }
+
+    public enum DockingStateEnum { kFloat = 1, kDockTop = 2, kDockBottom = 3, kDockLeft = 4, kDockRight = 5 }
 
     /// <summary>The lay of a surface texture symbol; the default value is no lay.</summary>
     public enum LayDirectionTypeEnum

@@ -5,6 +5,13 @@
 // ApplicationEvents.OnExecuteCommand, UserInputEvents.OnActivateCommand, OnCommandExecution
 // (before), the definition's own OnExecute, OnCommandExecution (after). The host's file dialog is
 // shown as a Windows Forms open dialog.
+// The host's own commands that the project runs (undo, constraint visibility) are found by name; they
+// raise the command events and change nothing (undo and display are not modelled). Inserting a sketched
+// symbol stays the active command (CommandManager.ActiveCommand), waiting for the user's point.
+// CommandManager.Pick takes the selected object that fits the filter, else the user chooses from a list.
+// Picking: there is no graphics window, so when a command starts an interaction the host side is told
+// (CommandManager.InteractionStarted) and answers as the user would: SelectEvents.Pick(object) for a
+// click on an object, InteractionEvents.Stop() for Escape.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -52,8 +59,13 @@ namespace Inventor
     public delegate void CommandExecutionEventHandler(CommandTypesEnum CommandType, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);
     public delegate void ButtonDefinitionExecuteEventHandler(NameValueMap Context);
 
+    public delegate void DocumentEventHandler(_Document DocumentObject, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);
+
     public class ApplicationEvents
     {
+        /// <summary>A document becomes the active one (opened visibly, activated, or left active by a close).</summary>
+        public event DocumentEventHandler OnActivateDocument;
+        internal void RaiseActivateDocument(Document document, EventTimingEnum timing) => OnActivateDocument?.Invoke(document, timing, new NameValueMap(), out _);
         /// <summary>A command is being executed (raised first).</summary>
         public event CommandNameEventHandler OnExecuteCommand;
         internal void RaiseExecuteCommand(string name, NameValueMap context) => OnExecuteCommand?.Invoke(name, context);
@@ -82,8 +94,46 @@ namespace Inventor
     public class CommandManager
     {
         private readonly Queue<KeyValuePair<PrivateEventTypeEnum, object>> privateEvents = new Queue<KeyValuePair<PrivateEventTypeEnum, object>>();
+        internal InteractionEvents activeInteraction;
+        /// <summary>Host side: an interaction has started and waits for the user's picks.</summary>
+        public event Action<InteractionEvents> InteractionStarted;
+        internal void RaiseInteractionStarted(InteractionEvents interaction) => InteractionStarted?.Invoke(interaction);
+        public InteractionEvents CreateInteractionEvents() => new InteractionEvents(this);
+        /// <summary>Ends what runs now: the running interaction is stopped.</summary>
+        public void StopActiveCommand() => activeInteraction?.Stop();
         public ControlDefinitions ControlDefinitions { get; } = new ControlDefinitions();
         public UserInputEvents UserInputEvents { get; } = new UserInputEvents();
+        /// <summary>The internal name of the host's command that is running and waiting for the user's input; empty when none.</summary>
+        public string ActiveCommand { get; internal set; } = "";
+
+        /// <summary>The objects of a document that a selection filter lets the user pick.</summary>
+        private static readonly Dictionary<SelectionFilterEnum, Func<Document, IEnumerable>> pickable = new Dictionary<SelectionFilterEnum, Func<Document, IEnumerable>>
+        {
+            [SelectionFilterEnum.kDrawingSketchedSymbolFilter] = d => (d as DrawingDocument)?.ActiveSheet.SketchedSymbols,
+        };
+
+        /// <summary>The user picks an object of the active document that fits the filter: the first selected one; with none
+        /// selected, the host's pick is a list of the fitting objects (by name) in a window of its own. Cancelled, or nothing
+        /// to pick: null.</summary>
+        public object Pick(SelectionFilterEnum Filter, string Prompt)
+        {
+            var fitting = Session.Active != null && pickable.TryGetValue(Filter, out var find) ? find(Session.Active)?.Cast<object>().ToList() : null;
+            if (fitting == null || fitting.Count == 0) return null;
+            var selected = Session.Active.SelectSet.Cast<object>().FirstOrDefault(fitting.Contains);
+            if (selected != null) return selected;
+            using (var window = new System.Windows.Forms.Form { Text = Prompt, Width = 400, Height = 300 })
+            {
+                var list = new System.Windows.Forms.ListBox { Dock = System.Windows.Forms.DockStyle.Fill, DisplayMember = "Name" };
+                var ok = new System.Windows.Forms.Button { Text = "OK", DialogResult = System.Windows.Forms.DialogResult.OK, Dock = System.Windows.Forms.DockStyle.Bottom };
+                list.Items.AddRange(fitting.ToArray());
+                list.SelectedIndex = 0;
+                window.Controls.Add(list);
+                window.Controls.Add(ok);
+                window.AcceptButton = ok;
+                return window.ShowDialog() == System.Windows.Forms.DialogResult.OK ? list.SelectedItem : null;
+            }
+        }
+
         public void PostPrivateEvent(PrivateEventTypeEnum EventType, object EventData) =>
             privateEvents.Enqueue(new KeyValuePair<PrivateEventTypeEnum, object>(EventType, EventData));
         /// <summary>Reads the oldest posted event without taking it from the queue; none gives (0, null).</summary>
@@ -99,14 +149,15 @@ namespace Inventor
         public object Pick(SelectionFilterEnum Filter, string StatusBarText) => PickHandler?.Invoke(Filter, StatusBarText);
 
         /// <summary>Runs a command with its events around it.</summary>
-        internal void Run(ButtonDefinition command)
+        internal void Run(ControlDefinition command)
         {
+            ActiveCommand = ""; // a command that was waiting for input ends when another one starts
             var context = new NameValueMap();
             context.Add("CommandName", command.InternalName);
             Session.ApplicationEvents.RaiseExecuteCommand(command.InternalName, context);
             UserInputEvents.RaiseActivateCommand(command.InternalName, context);
             UserInputEvents.RaiseCommandExecution(command.Classification, EventTimingEnum.kBefore, context);
-            command.RaiseExecute(context);
+            (command as ButtonDefinition)?.RaiseExecute(context);
             UserInputEvents.RaiseCommandExecution(command.Classification, EventTimingEnum.kAfter, context);
         }
     }
@@ -115,10 +166,22 @@ namespace Inventor
     public class ControlDefinitions : IEnumerable
     {
         private readonly List<ControlDefinition> items = new List<ControlDefinition>();
+        /// <summary>The host's own commands the project runs; found by name, not listed with the add-ins' commands.</summary>
+        private readonly List<ControlDefinition> hostCommands = new[] { "AppUndoCmd", "AssemblyConstraintVisibilityCmd" }
+            .Select(name => (ControlDefinition)new ButtonDefinition { DisplayName = name, InternalName = name, Classification = CommandTypesEnum.kNonShapeEditCmdType })
+            .Concat(new[] { "InsertSketchedSymbolCmd" }.Select(HostCommand)).ToList();
         public int Count => items.Count;
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         public ControlDefinition this[object indexOrInternalName] => indexOrInternalName is int i ? items[i - 1]
-            : items.FirstOrDefault(d => d.InternalName == Convert.ToString(indexOrInternalName)) ?? throw new ArgumentException("No control definition " + indexOrInternalName);
+            : items.Concat(hostCommands).FirstOrDefault(d => d.InternalName == Convert.ToString(indexOrInternalName)) ?? throw new ArgumentException("No control definition " + indexOrInternalName);
+
+        /// <summary>A host command asks the user for input (e.g. where to place the selected symbol): it stays the active command.</summary>
+        private static ControlDefinition HostCommand(string name)
+        {
+            var command = new ButtonDefinition { InternalName = name, DisplayName = name, Classification = CommandTypesEnum.kShapeEditCmdType };
+            command.OnExecute += context => Session.CommandManager.ActiveCommand = name;
+            return command;
+        }
 
         public ButtonDefinition AddButtonDefinition(string DisplayName, string InternalName, CommandTypesEnum Classification, object ClientId = null,
             string DescriptionText = "", string ToolTipText = "", object StandardIcon = null, object LargeIcon = null)
@@ -146,6 +209,12 @@ namespace Inventor
         public object LargeIcon { get; set; }
         /// <summary>A disabled command can't be run.</summary>
         public bool Enabled { get; set; } = true;
+        public void Execute() => Execute2(true);
+        /// <summary>Runs the command as a click on its button does.</summary>
+        public void Execute2(bool Synchronous)
+        {
+            if (Enabled) Session.CommandManager.Run(this);
+        }
     }
 
     public class ButtonDefinition : ControlDefinition
@@ -163,6 +232,7 @@ namespace Inventor
     public class UserInterfaceManager
     {
         public Ribbons Ribbons { get; } = new Ribbons();
+        public DockableWindows DockableWindows { get; } = new DockableWindows();
         /// <summary>Where the host suggests placing a dialog (pixels); the host side sets it.</summary>
         public int DialogLeft { get; set; }
         public int DialogTop { get; set; }
@@ -268,11 +338,104 @@ namespace Inventor
             }
         }
     }
+    /// <summary>The add-ins' dockable windows, by internal name.</summary>
+    public class DockableWindows : IEnumerable
+    {
+        private readonly List<DockableWindow> items = new List<DockableWindow>();
+        public int Count => items.Count;
+        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
+        public DockableWindow Add(string ClientId, string InternalName, string Title)
+        {
+            if (items.Any(w => w.InternalName == InternalName)) throw new ArgumentException("Dockable window exists: " + InternalName);
+            var window = new DockableWindow { ClientId = ClientId, InternalName = InternalName, Title = Title };
+            items.Add(window);
+            return window;
+        }
+    }
+
+    /// <summary>
+    /// A window docked in the host's frame. Nothing is drawn: it keeps the child windows handed to it, where and how it
+    /// docks, and its size; the user has not customised it.
+    /// </summary>
+    public class DockableWindow
+    {
+        public string ClientId { get; internal set; }
+        public string InternalName { get; internal set; }
+        public string Title { get; internal set; }
+        public List<IntPtr> Children { get; } = new List<IntPtr>();
+        public bool IsCustomized => false;
+        public DockingStateEnum DockingState { get; set; } = DockingStateEnum.kFloat;
+        public bool ShowVisibilityCheckBox { get; set; }
+        public int Left { get; private set; }
+        public int Top { get; private set; }
+        public int Width { get; private set; }
+        public int Height { get; private set; }
+        public int MinimumHeight { get; private set; }
+        public int MinimumWidth { get; private set; }
+        public void AddChild(IntPtr HWND) => Children.Add(HWND);
+        public void Move(int Left, int Top, int Width, int Height) { this.Left = Left; this.Top = Top; this.Width = Width; this.Height = Height; }
+        public void SetMinimumSize(int Height, int Width) { MinimumHeight = Height; MinimumWidth = Width; }
+    }
+
     /// <summary>A command bar (toolbar) of the older user interface.</summary>
     public class CommandBar { }
 
-    /// <summary>The events of an interaction a command starts (picking objects); none is raised here.</summary>
-    public class InteractionEvents { }
+    public delegate void InteractionEventsSink_OnTerminateEventHandler();
+    public delegate void SelectEventsSink_OnPreSelectEventHandler(ref object PreSelectEntity, out bool DoHighlight, ref ObjectCollection MorePreSelectEntities,
+        SelectionDeviceEnum SelectionDevice, Point ModelPosition, Point2d ViewPosition, View View);
+    public delegate void SelectEventsSink_OnSelectEventHandler(ObjectsEnumerator JustSelectedEntities, SelectionDeviceEnum SelectionDevice, Point ModelPosition, Point2d ViewPosition, View View);
 
-    public class SelectEvents { }
+    /// <summary>An interaction a command starts to let the user pick objects; Start tells the host side, Stop (Escape) ends it.</summary>
+    public class InteractionEvents
+    {
+        private readonly CommandManager manager;
+        internal InteractionEvents(CommandManager manager) { this.manager = manager; }
+        public SelectEvents SelectEvents { get; } = new SelectEvents();
+        public string StatusBarText { get; set; }
+        public bool Running { get; private set; }
+        public event InteractionEventsSink_OnTerminateEventHandler OnTerminate;
+
+        public void Start()
+        {
+            manager.activeInteraction?.Stop();
+            manager.activeInteraction = this;
+            Running = true;
+            manager.RaiseInteractionStarted(this);
+        }
+
+        /// <summary>Ends the interaction; OnTerminate is raised once.</summary>
+        public void Stop()
+        {
+            if (!Running) return;
+            Running = false;
+            if (manager.activeInteraction == this) manager.activeInteraction = null;
+            OnTerminate?.Invoke();
+        }
+    }
+
+    /// <summary>The picks of an interaction. The filters are kept; whether an object may be picked is decided by the OnPreSelect handlers.</summary>
+    public class SelectEvents
+    {
+        private readonly List<object> selected = new List<object>();
+        public List<SelectionFilterEnum> Filters { get; } = new List<SelectionFilterEnum>();
+        public bool SingleSelectEnabled { get; set; }
+        public event SelectEventsSink_OnPreSelectEventHandler OnPreSelect;
+        public event SelectEventsSink_OnSelectEventHandler OnSelect;
+        public void AddSelectionFilter(SelectionFilterEnum Filter) => Filters.Add(Filter);
+        public void ResetSelections() => selected.Clear();
+        public ObjectsEnumerator SelectedEntities => new ObjectsEnumerator(selected);
+
+        /// <summary>Host side: the user clicks the object. It is picked unless OnPreSelect refuses to highlight it; false if refused.</summary>
+        public bool Pick(object entity)
+        {
+            bool highlight = true;
+            ObjectCollection more = null;
+            OnPreSelect?.Invoke(ref entity, out highlight, ref more, SelectionDeviceEnum.kGraphicsWindowSelection, null, null, null);
+            if (!highlight) return false;
+            if (SingleSelectEnabled) selected.Clear();
+            selected.Add(entity);
+            OnSelect?.Invoke(new ObjectsEnumerator(new[] { entity }), SelectionDeviceEnum.kGraphicsWindowSelection, null, null, null);
+            return true;
+        }
+    }
 }
