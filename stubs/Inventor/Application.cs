@@ -62,8 +62,6 @@ namespace Inventor
         public int WindowTop => 0;
         public int MainFrameLeft => 0;
         public int MainFrameTop => 0;
-        /// <summary>The view of the active document; none without one.</summary>
-        public View ActiveView => Session.Active == null ? null : new View();
         public FileLocations FileLocations { get; } = new FileLocations();
         public FileManager FileManager { get; } = new FileManager();
         /// <summary>Set: the host asks nothing and shows no dialog.</summary>

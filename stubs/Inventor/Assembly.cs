@@ -1,14 +1,10 @@
 // Stand-in of Inventor's API (the host program is not rebuilt): assemblies and their occurrences.
-// Each occurrence is one line of the assembly file:
-//   Occurrence|<name>|<referenced file>[|Visible=False][|Enabled=False][|Suppressed=True]
-// The referenced document is opened (invisibly) when the occurrence's definition is first asked for;
-// no placement is modelled. Their levels of detail stand in the assembly file as lines "LevelOfDetail|<name>"; the one last
+// Their levels of detail stand in the assembly file as lines "LevelOfDetail|<name>"; the one last
 // active is marked "LevelOfDetail|<name>|LastActive". The file manager reads them from the file, as
 // the host does without opening the document.
-using System;
-using System.Collections.Generic;
 // An assembly file holds its components and constraints, in this order:
-//   Occurrence|<name>|<part or assembly file>[|<x,y,z>]   a placed component (file relative to the assembly)
+//   Occurrence|<name>|<part or assembly file>[|<x,y,z>][|Visible=False][|Enabled=False]   a placed component
+//                                                          (file relative to the assembly), hidden or disabled
 //   Constraint|<Insert|Mate|Flush|Angle>|<name>|<entity>|<entity>|<value in cm or rad>[|<axes opposed: True/False>]
 //   BrowserFolder|<folder>|<occurrence name>|...          a folder of the model pane and what is filed in it
 // An entity is "<occurrence>/<Edge|Face|WorkPlane><number>"; in a subassembly "<occurrence>/<sub-occurrence>/Edge2".
@@ -37,27 +33,6 @@ namespace Inventor
         public AssemblyComponentDefinition ComponentDefinition { get; }
         public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(System.Linq.Enumerable.Where(assets.items, a => !a.IsMaterial));
         public Assets Assets => assets;
-
-        internal override bool ReadLine(string kind, string rest)
-        {
-            if (kind != "Occurrence") return base.ReadLine(kind, rest);
-            var parts = rest.Split('|');
-            if (parts.Length < 2) return false;
-            var occ = new ComponentOccurrence(ComponentDefinition.Occurrences, Path.GetFullPath(parts[1])) { Name = parts[0] };
-            foreach (var flag in parts.Skip(2).Select(p => p.Split('=')).Where(f => f.Length == 2))
-            {
-                bool value = bool.Parse(flag[1]);
-                if (flag[0] == "Visible") occ.Visible = value;
-                else if (flag[0] == "Enabled") occ.Enabled = value;
-                else if (flag[0] == "Suppressed") occ.Suppressed = value;
-            }
-            ComponentDefinition.Occurrences.items.Add(occ);
-            return true;
-        }
-
-        internal override IEnumerable<string> WriteLines() => base.WriteLines().Concat(ComponentDefinition.Occurrences.items.Select(o =>
-            "Occurrence|" + o.Name + "|" + o.fileName + (o.Visible ? "" : "|Visible=False")
-            + (o.Enabled ? "" : "|Enabled=False") + (o.Suppressed ? "|Suppressed=True" : "")));
         public GraphicsDataSetsCollection GraphicsDataSetsCollection { get; } = new GraphicsDataSetsCollection();
         /// <summary>Brings the assembly up to date; nothing is computed here.</summary>
         public void Update() { }
@@ -80,8 +55,11 @@ namespace Inventor
                     var document = new Documents().Open(Path.Combine(Path.GetDirectoryName(FullFileName), f[1]), false);
                     var position = new Matrix();
                     if (f.Length > 2) position.Translation = Vector.Parse(f[2]);
-                    definition.Occurrences.AddByComponentDefinition(document is PartDocument part ? part.ComponentDefinition
-                        : (ComponentDefinition)((AssemblyDocument)document).ComponentDefinition, position).Name = f[0];
+                    var placed = definition.Occurrences.AddByComponentDefinition(document is PartDocument part ? part.ComponentDefinition
+                        : (ComponentDefinition)((AssemblyDocument)document).ComponentDefinition, position);
+                    placed.Name = f[0];
+                    placed.Visible = !f.Contains("Visible=False");
+                    placed.Enabled = !f.Contains("Enabled=False");
                     return true;
                 case "Constraint":
                     object one = GetEntity(f[2]), two = GetEntity(f[3]), value = double.Parse(f[4], CultureInfo.InvariantCulture);
@@ -125,7 +103,8 @@ namespace Inventor
             }
             foreach (var l in base.WriteLines()) yield return l;
             foreach (var o in ComponentDefinition.Occurrences.items)
-                yield return "Occurrence|" + o.Name + "|" + o.Definition.Document.FullFileName + "|" + o.Transformation.Translation;
+                yield return "Occurrence|" + o.Name + "|" + o.Definition.Document.FullFileName + "|" + o.Transformation.Translation
+                    + (o.Visible ? "" : "|Visible=False") + (o.Enabled ? "" : "|Enabled=False");
             foreach (var c in ComponentDefinition.Constraints.items)
                 yield return "Constraint|" + c.Type.ToString().Substring(1).Replace("ConstraintObject", "") + "|" + c.Name + "|" + EntityPath(c.EntityOne) + "|" + EntityPath(c.EntityTwo)
                     + "|" + Number(c.value) + (c is InsertConstraint insert ? "|" + insert.AxesOpposed : "");
@@ -136,24 +115,6 @@ namespace Inventor
 
     public class AssemblyComponentDefinition : ComponentDefinition
     {
-        internal AssemblyComponentDefinition(AssemblyDocument document) : base(document) { Occurrences = new ComponentOccurrences(this); }
-        public ComponentOccurrences Occurrences { get; }
-    }
-
-    /// <summary>Occurrences, 1-based, in the order they were placed.</summary>
-    public class ComponentOccurrencesEnumerator : System.Collections.IEnumerable
-    {
-        internal readonly List<ComponentOccurrence> items = new List<ComponentOccurrence>();
-        public int Count => items.Count;
-        public ComponentOccurrence this[int index] => items[index - 1];
-        public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
-    }
-
-    /// <summary>The occurrences placed directly in an assembly.</summary>
-    public class ComponentOccurrences : ComponentOccurrencesEnumerator
-    {
-        internal ComponentOccurrences(AssemblyComponentDefinition parent) { Parent = parent; }
-        public AssemblyComponentDefinition Parent { get; }
         internal AssemblyComponentDefinition(AssemblyDocument document) : base(document) { Constraints = new AssemblyConstraints(this); }
         public AssemblyConstraints Constraints { get; }
         public Features Features => Document.features;
@@ -232,98 +193,6 @@ namespace Inventor
     /// <summary>A component placed in an assembly; its appearance overrides the part's.</summary>
     public class ComponentOccurrence
     {
-        private readonly ComponentOccurrences owner;
-        private string name;
-
-        internal ComponentOccurrence(ComponentOccurrences owner, string fileName) { this.owner = owner; this.fileName = fileName; }
-        internal string fileName;
-        public Application Application => new Application();
-        public Asset Appearance { get; set; }
-
-        /// <summary>An empty name gives the default one: the file name and the first free ":n".</summary>
-        public string Name
-        {
-            get => name;
-            set
-            {
-                name = value;
-                if (value.Length > 0) return;
-                var stem = Path.GetFileNameWithoutExtension(fileName) + ":";
-                int n = 1;
-                while (owner.items.Any(o => o != this && o.name == stem + n)) n++;
-                name = stem + n;
-            }
-        }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public bool Suppressed { get; set; }
-        /// <summary>The occurrence whose sub-assembly holds this one, or null when it stands in the document's assembly.</summary>
-        public virtual ComponentOccurrence ParentOccurrence => null;
-        public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(new ReferencedFileDescriptor(fileName));
-
-        public ComponentDefinition Definition
-        {
-            get
-            {
-                var doc = new Documents().Open(fileName, false);
-                return (doc as AssemblyDocument)?.ComponentDefinition ?? (doc as PartDocument)?.ComponentDefinition ?? new ComponentDefinition(doc);
-            }
-        }
-
-        /// <summary>The occurrences of the sub-assembly, seen from here; none for a part.</summary>
-        public ComponentOccurrencesEnumerator SubOccurrences
-        {
-            get
-            {
-                var sub = new ComponentOccurrencesEnumerator();
-                if (Definition is AssemblyComponentDefinition asm)
-                    sub.items.AddRange(asm.Occurrences.items.Select(o => (ComponentOccurrence)new ComponentOccurrenceProxy(o, this)));
-                return sub;
-            }
-        }
-
-        /// <summary>Refers this occurrence (and with replaceAll every one of the same file beside it) to another file.</summary>
-        public virtual void Replace(string fileName, bool replaceAll)
-        {
-            var path = Path.GetFullPath(fileName);
-            if (!System.IO.File.Exists(path)) throw new FileNotFoundException("Document file not found", path);
-            var old = this.fileName;
-            foreach (var o in owner.items.Where(o => o == this || (replaceAll && o.fileName == old)).ToList())
-                o.fileName = path;
-        }
-
-        /// <summary>The given occurrence of this occurrence's sub-assembly as seen from this occurrence.</summary>
-        public void CreateGeometryProxy(object geometry, out object result)
-        {
-            var occ = geometry as ComponentOccurrence ?? throw new ArgumentException("Only occurrences have proxies here.");
-            result = new ComponentOccurrenceProxy(occ is ComponentOccurrenceProxy p ? p.NativeObject : occ, this);
-        }
-    }
-
-    /// <summary>An occurrence of a sub-assembly in the context of the occurrence that holds it; its
-    /// visibility and enabled state are its own and are not written to the sub-assembly.</summary>
-    public class ComponentOccurrenceProxy : ComponentOccurrence
-    {
-        private readonly ComponentOccurrence containing;
-        internal ComponentOccurrenceProxy(ComponentOccurrence native, ComponentOccurrence containing)
-            : base(new ComponentOccurrences(null), native.fileName)
-        {
-            NativeObject = native;
-            this.containing = containing;
-            Name = native.Name;
-            Visible = native.Visible;
-            Enabled = native.Enabled;
-            Suppressed = native.Suppressed;
-        }
-        public ComponentOccurrence NativeObject { get; }
-        public ComponentOccurrence ContainingOccurrence => containing;
-        public override ComponentOccurrence ParentOccurrence => containing;
-        /// <summary>Replaces the occurrence in the sub-assembly that holds it.</summary>
-        public override void Replace(string fileName, bool replaceAll)
-        {
-            NativeObject.Replace(fileName, replaceAll);
-            this.fileName = NativeObject.fileName;
-        }
         private Matrix transformation = new Matrix();
         internal ComponentOccurrence() { }
         internal AssemblyComponentDefinition Owner;
@@ -339,6 +208,7 @@ namespace Inventor
         public Application Application => new Application();
         public Asset Appearance { get; set; }
         public ComponentDefinition Definition { get; internal set; }
+        public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(new ReferencedFileDescriptor(Definition.Document.FullFileName));
         public bool Suppressed { get; internal set; }
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;

@@ -28,15 +28,10 @@ namespace Inventor
         public double Y { get; set; }
     }
 
-    /// <summary>A graphics window's view; nothing is shown (no window: handle 0, at the screen's corner).</summary>
-    public class View
-    {
-        public int HWND => 0;
-        public int Left => 0;
-        public int Top => 0;
     /// <summary>A graphics window's view; nothing is shown, so an update draws nothing and its screen position is the corner.</summary>
     public class View
     {
+        public int HWND => 0;
         public int Left => 0;
         public int Top => 0;
         public void Update() { }

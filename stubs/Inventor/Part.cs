@@ -28,7 +28,6 @@ namespace Inventor
 {
     public class ComponentDefinition
     {
-        internal ComponentDefinition(Document document) { AttributeSets = new AttributeSets(document); Document = document; }
         internal ComponentDefinition(Document document) { AttributeSets = new AttributeSets(document) { Parent = this }; Document = document; }
         public Document Document { get; }
         public AttributeSets AttributeSets { get; }

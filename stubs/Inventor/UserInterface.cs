@@ -110,6 +110,7 @@ namespace Inventor
         private static readonly Dictionary<SelectionFilterEnum, Func<Document, IEnumerable>> pickable = new Dictionary<SelectionFilterEnum, Func<Document, IEnumerable>>
         {
             [SelectionFilterEnum.kDrawingSketchedSymbolFilter] = d => (d as DrawingDocument)?.ActiveSheet.SketchedSymbols,
+            [SelectionFilterEnum.kAssemblyOccurrenceFilter] = d => (d as AssemblyDocument)?.ComponentDefinition.Occurrences,
         };
 
         /// <summary>The user picks an object of the active document that fits the filter: the first selected one; with none
@@ -143,10 +144,6 @@ namespace Inventor
             EventType = e.Key;
             EventData = e.Value;
         }
-
-        /// <summary>Host side: answers a pick as the user would (the picked object, or null when the user cancels).</summary>
-        public Func<SelectionFilterEnum, string, object> PickHandler { get; set; }
-        public object Pick(SelectionFilterEnum Filter, string StatusBarText) => PickHandler?.Invoke(Filter, StatusBarText);
 
         /// <summary>Runs a command with its events around it.</summary>
         internal void Run(ControlDefinition command)

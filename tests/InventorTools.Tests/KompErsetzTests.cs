@@ -56,6 +56,9 @@ public class KompErsetzTests : IDisposable
         settings.GetType().GetProperty(name).SetValue(settings, wert);
     }
 
+    // The occurrence lines of the assembly file on disk.
+    string[] Vorkommen() => File.ReadAllLines(Datei("Baugruppe.iam")).Where(z => z.StartsWith("Occurrence|")).ToArray();
+
     static T Feld<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
     // The new-name check compares the extension and the folder separator with hidden texts (#8440, #8388), so
@@ -96,8 +99,8 @@ public class KompErsetzTests : IDisposable
         Assert.Equal(File.ReadAllLines(Datei("Alt.ipt")), File.ReadAllLines(Datei("Neu.ipt")));
         Assert.Equal(new[] { "Reference|" + Datei("Neu.ipt") }, File.ReadAllLines(Datei("Neu.#12141")));
         Assert.Equal(new[] { "Reference|" + Datei("Alt.ipt") }, File.ReadAllLines(Datei("Alt.#12141")));
-        Assert.Equal(new[] { "Occurrence|Neu:1|" + Datei("Neu.ipt") + "|Enabled=False", "Occurrence|Welle:1|" + Datei("Welle.ipt") },
-            File.ReadAllLines(Datei("Baugruppe.iam")));
+        Assert.Equal(new[] { "Occurrence|Neu:1|" + Datei("Neu.ipt") + "|0,0,0|Enabled=False", "Occurrence|Welle:1|" + Datei("Welle.ipt") + "|0,0,0" },
+            Vorkommen());
         Assert.True(form.IsDisposed);
         Assert.True(knopf.Enabled);
     }
@@ -127,7 +130,7 @@ public class KompErsetzTests : IDisposable
         Feld<RadioButton>(form, "radioButtonUnsichtbar").Checked = true;
         OK("");
 
-        Assert.Equal("Occurrence|AB-00041:1|" + Datei("AB-00041.ipt") + "|Visible=False", File.ReadAllLines(Datei("Baugruppe.iam"))[0]);
+        Assert.Equal("Occurrence|AB-00041:1|" + Datei("AB-00041.ipt") + "|0,0,0|Visible=False", Vorkommen()[0]);
         Assert.False(File.Exists(Datei("AB-00041.#12141")));
     }
 

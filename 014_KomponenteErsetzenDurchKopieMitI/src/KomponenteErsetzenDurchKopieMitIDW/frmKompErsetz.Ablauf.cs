@@ -117,7 +117,8 @@ namespace KomponenteErsetzenDurchKopieMitIDW
                 }
 
                 selectedOcc.Replace(neueDatei, false);
-                AlteKomponenteBearbeiten(asmDef.Occurrences, ((Inventor.Document)selectedOcc.Definition.Document).FullFileName);
+                Inventor.Document neuesDokument = (Inventor.Document)selectedOcc.Definition.Document;
+                AlteKomponenteBearbeiten(asmDef.Occurrences.AllReferencedOccurrences(neuesDokument), neuesDokument.FullFileName);
                 asmDoc.Save();
                 Close();
             }
