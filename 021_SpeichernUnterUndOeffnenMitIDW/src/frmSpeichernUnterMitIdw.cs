@@ -174,7 +174,7 @@ namespace SpeichernUnterUndOeffnenMitIDW
 
         private void btnHelpIDW_Click(object sender, EventArgs e)
         {
-            InventorTools.Inventorhelp.Inventorhilfe("Speichern_unter_und_%C3%B6ffnen_IDW/DWG");
+            InventorTools.ITHilfe.Anzeigen("Speichern_unter_und_%C3%B6ffnen_IDW/DWG");
         }
         #endregion
 
@@ -186,34 +186,34 @@ namespace SpeichernUnterUndOeffnenMitIDW
         /// </summary>
         private string GetMaterialIdw(string materialCode)
         {
-            string materialBeschreibung = ConfigHelper.GetPropValue(materialCode, StringTable.LookupString(33936));
+            string materialBeschreibung = KonfigHelper.GetPropValue(materialCode, StringTable.LookupString(33936));
             if (!string.IsNullOrWhiteSpace(materialBeschreibung))
             {
                 return materialBeschreibung;
             }
 
             string dateiName = Path.GetFileNameWithoutExtension(materialCode);
-            string auftragsnummer = ConfigHelper.GetAuftragsnummer(_VerzeichnisProjekt, dateiName, StringTable.LookupString(33949));
-            string teilenummer = ConfigHelper.GetTeilenummer(_VerzeichnisProjekt, dateiName, StringTable.LookupString(33975));
+            string auftragsnummer = KonfigHelper.GetAuftragsnummer(_VerzeichnisProjekt, dateiName, StringTable.LookupString(33949));
+            string teilenummer = KonfigHelper.GetTeilenummer(_VerzeichnisProjekt, dateiName, StringTable.LookupString(33975));
             // With no part number configured, the file name without extension stands in for it.
             if (teilenummer == "")
             {
                 teilenummer = dateiName;
             }
 
-            materialBeschreibung = ConfigHelper.GetDatenbankWert(auftragsnummer, teilenummer, StringTable.LookupString(33936));
+            materialBeschreibung = KonfigHelper.GetDatenbankWert(auftragsnummer, teilenummer, StringTable.LookupString(33936));
             if (!string.IsNullOrWhiteSpace(materialBeschreibung))
             {
                 return materialBeschreibung;
             }
 
-            materialBeschreibung = ConfigHelper.GetPropValue(materialCode, StringTable.LookupString(33994));
+            materialBeschreibung = KonfigHelper.GetPropValue(materialCode, StringTable.LookupString(33994));
             if (!string.IsNullOrWhiteSpace(materialBeschreibung))
             {
                 return materialBeschreibung;
             }
 
-            materialBeschreibung = ConfigHelper.GetDatenbankWert(auftragsnummer, teilenummer, StringTable.LookupString(33994));
+            materialBeschreibung = KonfigHelper.GetDatenbankWert(auftragsnummer, teilenummer, StringTable.LookupString(33994));
             if (!string.IsNullOrWhiteSpace(materialBeschreibung))
             {
                 return materialBeschreibung;
@@ -327,7 +327,7 @@ namespace SpeichernUnterUndOeffnenMitIDW
             string auftragsnummer = "";
             if (chkNummernUebernehmen.Checked)
             {
-                auftragsnummer = ConfigHelper.GetAuftragsnummer(_VerzeichnisProjekt, name, StringTable.LookupString(34046));
+                auftragsnummer = KonfigHelper.GetAuftragsnummer(_VerzeichnisProjekt, name, StringTable.LookupString(34046));
             }
             // Falls back to the text up to and including the separator. With the separator at
             // index 4, that is the first 5 characters.
@@ -339,7 +339,7 @@ namespace SpeichernUnterUndOeffnenMitIDW
             string teilenummer = "";
             if (chkNummernUebernehmen.Checked)
             {
-                teilenummer = ConfigHelper.GetTeilenummer(_VerzeichnisProjekt, name, StringTable.LookupString(33800));
+                teilenummer = KonfigHelper.GetTeilenummer(_VerzeichnisProjekt, name, StringTable.LookupString(33800));
             }
             // Falls back to the bare file name when no part number is found or number transfer is
             // off.
@@ -375,7 +375,7 @@ namespace SpeichernUnterUndOeffnenMitIDW
         #region Hilfe
         private void frmSpeichernUnterMitIdw_HelpButtonClicked(object sender, CancelEventArgs e)
         {
-            InventorTools.Inventorhelp.ShowHelp(this.Name);
+            InventorTools.ITHilfe.Anzeigen(this.Name);
             // Cancelling stops WinForms from switching to its question-mark cursor mode after the
             // help is shown.
             e.Cancel = true;
@@ -383,12 +383,12 @@ namespace SpeichernUnterUndOeffnenMitIDW
 
         private void frmSpeichernUnterMitIdw_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            InventorTools.Inventorhelp.ShowHelp(this.Name);
+            InventorTools.ITHilfe.Anzeigen(this.Name);
         }
 
         private void lnkHelpIDW_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            InventorTools.Inventorhelp.ShowHelp(this.Name);
+            InventorTools.ITHilfe.Anzeigen(this.Name);
         }
         #endregion
 
@@ -461,9 +461,9 @@ namespace SpeichernUnterUndOeffnenMitIDW
             string endungQuelle = Path.GetExtension(txtQuelldatei.Text).ToLower();
             string endung = Path.GetExtension(txtDateinamenMitIdw.Text).ToLower();
 
-            // The source's own extension is rejected, so the copy cannot end up with the same file
-            // type as the source.
-            if (endung == endungQuelle || (endung == StringTable.LookupString(34876) && endung == StringTable.LookupString(34873)))
+            // The source's own extension is rejected, and so is either of the two extensions #34876
+            // and #34873 (hidden texts), so the copy cannot end up with the same file type as the source.
+            if (endung == endungQuelle || (endung == StringTable.LookupString(34876) || endung == StringTable.LookupString(34873)))
             {
                 btnSpeichernIDW.Enabled = false;
                 txtZielpfad.Text = "";

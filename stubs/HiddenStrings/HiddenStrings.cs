@@ -63,6 +63,11 @@ internal static class ResourceStringDecoder
     internal static string LookupString(int id) => HiddenStringTable.Text(id);
 }
 
+internal static class StringTable
+{
+    internal static string LookupString(int id) => HiddenStringTable.Text(id);
+}
+
 internal static class ResourceStringTable
 {
     internal static string Lookup(int id) => HiddenStringTable.Text(id);

@@ -1,4 +1,6 @@
+using System;
 using System.Data;
+using System.IO;
 using InventorTools;
 
 namespace ITKonfigHelper
@@ -43,6 +45,60 @@ namespace ITKonfigHelper
         public static string LeseWert(string konfiguration, string muster, string bereich)
         {
             return cITKonfig.Dateiname_aus_Muster_lesen(konfiguration, muster, bereich);
+        }
+
+        /// <summary>021's order number of a file name: the iProperty of the document of that name (a part or an
+        /// assembly) in the project folder; empty when there is none.</summary>
+        public static string GetAuftragsnummer(string projektVerzeichnis, string name, string eigenschaft)
+        {
+            return GetDatenbankWert(projektVerzeichnis, name, eigenschaft);
+        }
+
+        /// <summary>021's part number of a file name, read as GetAuftragsnummer reads the order number.</summary>
+        public static string GetTeilenummer(string projektVerzeichnis, string name, string eigenschaft)
+        {
+            return GetDatenbankWert(projektVerzeichnis, name, eigenschaft);
+        }
+
+        /// <summary>A value kept for an order and part: the iProperty of the part's document (a part or an
+        /// assembly) in the order's folder; empty when there is none.</summary>
+        public static string GetDatenbankWert(string auftrag, string teil, string eigenschaft)
+        {
+            if (!Directory.Exists(auftrag))
+            {
+                return "";
+            }
+            foreach (string datei in Directory.GetFiles(auftrag, teil + ".*"))
+            {
+                string endung = Path.GetExtension(datei).ToLower();
+                if (endung == ".ipt" || endung == ".iam")
+                {
+                    return GetPropValue(datei, eigenschaft);
+                }
+            }
+            return "";
+        }
+
+        /// <summary>The value of the iProperty of that name, in any of the document file's property sets; empty when
+        /// the file or the property is missing.</summary>
+        public static string GetPropValue(string datei, string eigenschaft)
+        {
+            if (!File.Exists(datei))
+            {
+                return "";
+            }
+            Inventor.ApprenticeServerDocument dokument = new Inventor.ApprenticeServerComponent().Open(datei);
+            foreach (Inventor.PropertySet satz in dokument.PropertySets)
+            {
+                foreach (Inventor.Property eintrag in satz)
+                {
+                    if (eintrag.Name == eigenschaft)
+                    {
+                        return Convert.ToString(eintrag.Value);
+                    }
+                }
+            }
+            return "";
         }
     }
 }
