@@ -1,8 +1,8 @@
 // The host's part of a run, and no more (Inventor itself is not rebuilt; stubs/Inventor stands in
 // for its API). It opens the document files named in the stand-in session, then either
 //   --addin <server class> [--command <internal command name>]
-//     loads InventorTools.dll beside it, creates the add-in server, calls Activate(site, true) and
-//     executes the named command as a click on its button does; without a command it prints the
+//     loads InventorTools.dll beside it, creates the add-in server, calls Activate(site, true), says that the start is
+//     done (ApplicationEvents.OnReady) and executes the named command as a click on its button does; without a command it prints the
 //     commands Activate created (internal name, display name, where they were placed), or
 //   --program <program.exe> [args...]
 //     runs that program's entry point in this process, so that it reaches the same session;
@@ -33,6 +33,7 @@ static class InventorHost
             var dll = Path.Combine(Path.GetDirectoryName(typeof(InventorHost).Assembly.Location), "InventorTools.dll");
             var server = (ApplicationAddInServer)Activator.CreateInstance(Assembly.LoadFrom(dll).GetType(args[i + 1], true));
             server.Activate(new ApplicationAddInSite(app), true);
+            app.ApplicationEvents.Ready();
             if (i + 3 < args.Length && args[i + 2] == "--command")
                 ((ButtonDefinition)app.CommandManager.ControlDefinitions[args[i + 3]]).Execute();
             else if (app.CommandManager.ControlDefinitions.Count == 0)

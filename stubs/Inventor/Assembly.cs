@@ -387,10 +387,11 @@ namespace Inventor
         /// <summary>Makes it anew from the entities, the axes' direction, the distance (a value in cm or an expression) and the lock.</summary>
         public void ConvertToInsertConstraint2(object EntityOne, object EntityTwo, bool AxesOpposed, object Distance, bool LockRotation, object BiasPointOne = null, object BiasPointTwo = null)
         {
+            // A distance that is no value refuses the whole change.
+            value = Distance is string expression ? (double)new UnitsOfMeasure().GetValueFromExpression(expression, "cm") : Convert.ToDouble(Distance, CultureInfo.InvariantCulture);
             this.EntityOne = EntityOne;
             this.EntityTwo = EntityTwo;
             this.AxesOpposed = AxesOpposed;
-            value = Distance is string expression ? (double)new UnitsOfMeasure().GetValueFromExpression(expression, "cm") : Convert.ToDouble(Distance, CultureInfo.InvariantCulture);
             this.LockRotation = LockRotation;
         }
     }

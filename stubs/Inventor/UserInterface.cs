@@ -5,7 +5,7 @@
 // ApplicationEvents.OnExecuteCommand, UserInputEvents.OnActivateCommand, OnCommandExecution
 // (before), the definition's own OnExecute, OnCommandExecution (after). The host's file dialog is
 // shown as a Windows Forms open dialog.
-// The host's own commands that the project runs (undo, constraint visibility) are found by name; they
+// The host's own commands that the project runs or asks for (undo, constraint visibility, lock) are found by name; they
 // raise the command events and change nothing (undo and display are not modelled). Inserting a sketched
 // symbol stays the active command (CommandManager.ActiveCommand), waiting for the user's point.
 // CommandManager.Pick takes the selected object that fits the filter, else the user chooses from a list.
@@ -57,6 +57,8 @@ namespace Inventor
     public delegate void CommandExecutionEventHandler(CommandTypesEnum CommandType, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);
     public delegate void ButtonDefinitionExecuteEventHandler(NameValueMap Context);
 
+    public delegate void ApplicationEventHandler(EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);
+
     public delegate void DocumentEventHandler(_Document DocumentObject, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);
 
     public class ApplicationEvents
@@ -67,6 +69,10 @@ namespace Inventor
         /// <summary>A command is being executed (raised first).</summary>
         public event CommandNameEventHandler OnExecuteCommand;
         internal void RaiseExecuteCommand(string name, NameValueMap context) => OnExecuteCommand?.Invoke(name, context);
+        /// <summary>The host has started and activated its add-ins.</summary>
+        public event ApplicationEventHandler OnReady;
+        /// <summary>Host side: the start is done (raised once, after the add-ins' Activate).</summary>
+        public void Ready() => OnReady?.Invoke(EventTimingEnum.kAfter, new NameValueMap(), out _);
     }
 
     /// <summary>A document's events (none raised yet).</summary>
@@ -160,8 +166,8 @@ namespace Inventor
     public class ControlDefinitions : IEnumerable
     {
         private readonly List<ControlDefinition> items = new List<ControlDefinition>();
-        /// <summary>The host's own commands the project runs; found by name, not listed with the add-ins' commands.</summary>
-        private readonly List<ControlDefinition> hostCommands = new[] { "AppUndoCmd", "AssemblyConstraintVisibilityCmd" }
+        /// <summary>The host's own commands the project runs or asks for; found by name, not listed with the add-ins' commands.</summary>
+        private readonly List<ControlDefinition> hostCommands = new[] { "AppUndoCmd", "AssemblyConstraintVisibilityCmd", "AssemblyLockCmd" }
             .Select(name => (ControlDefinition)new ButtonDefinition { DisplayName = name, InternalName = name, Classification = CommandTypesEnum.kNonShapeEditCmdType })
             .Concat(new[] { "InsertSketchedSymbolCmd" }.Select(HostCommand)).ToList();
         public int Count => items.Count;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Inventor;
-using Eigenschaften;
 using IDWExtended;
 using NumberingTools;
 using STDFunctions;
