@@ -60,6 +60,8 @@ namespace Inventor
         public int Top => 0;
         public int WindowLeft => 0;
         public int WindowTop => 0;
+        public int MainFrameLeft => 0;
+        public int MainFrameTop => 0;
         public FileLocations FileLocations { get; } = new FileLocations();
         public FileManager FileManager { get; } = new FileManager();
         /// <summary>Set: the host asks nothing and shows no dialog.</summary>

@@ -3,7 +3,8 @@
 // active is marked "LevelOfDetail|<name>|LastActive". The file manager reads them from the file, as
 // the host does without opening the document.
 // An assembly file holds its components and constraints, in this order:
-//   Occurrence|<name>|<part or assembly file>[|<x,y,z>]   a placed component (file relative to the assembly)
+//   Occurrence|<name>|<part or assembly file>[|<x,y,z>][|Visible=False][|Enabled=False]   a placed component
+//                                                          (file relative to the assembly), hidden or disabled
 //   Constraint|<Insert|Mate|Flush|Angle>|<name>|<entity>|<entity>|<value in cm or rad>[|<axes opposed: True/False>]
 //   BrowserFolder|<folder>|<occurrence name>|...          a folder of the model pane and what is filed in it
 // An entity is "<occurrence>/<Edge|Face|WorkPlane><number>"; in a subassembly "<occurrence>/<sub-occurrence>/Edge2".
@@ -54,8 +55,11 @@ namespace Inventor
                     var document = new Documents().Open(Path.Combine(Path.GetDirectoryName(FullFileName), f[1]), false);
                     var position = new Matrix();
                     if (f.Length > 2) position.Translation = Vector.Parse(f[2]);
-                    definition.Occurrences.AddByComponentDefinition(document is PartDocument part ? part.ComponentDefinition
-                        : (ComponentDefinition)((AssemblyDocument)document).ComponentDefinition, position).Name = f[0];
+                    var placed = definition.Occurrences.AddByComponentDefinition(document is PartDocument part ? part.ComponentDefinition
+                        : (ComponentDefinition)((AssemblyDocument)document).ComponentDefinition, position);
+                    placed.Name = f[0];
+                    placed.Visible = !f.Contains("Visible=False");
+                    placed.Enabled = !f.Contains("Enabled=False");
                     return true;
                 case "Constraint":
                     object one = GetEntity(f[2]), two = GetEntity(f[3]), value = double.Parse(f[4], CultureInfo.InvariantCulture);
@@ -99,7 +103,8 @@ namespace Inventor
             }
             foreach (var l in base.WriteLines()) yield return l;
             foreach (var o in ComponentDefinition.Occurrences.items)
-                yield return "Occurrence|" + o.Name + "|" + o.Definition.Document.FullFileName + "|" + o.Transformation.Translation;
+                yield return "Occurrence|" + o.Name + "|" + o.Definition.Document.FullFileName + "|" + o.Transformation.Translation
+                    + (o.Visible ? "" : "|Visible=False") + (o.Enabled ? "" : "|Enabled=False");
             foreach (var c in ComponentDefinition.Constraints.items)
                 yield return "Constraint|" + c.Type.ToString().Substring(1).Replace("ConstraintObject", "") + "|" + c.Name + "|" + EntityPath(c.EntityOne) + "|" + EntityPath(c.EntityTwo)
                     + "|" + Number(c.value) + (c is InsertConstraint insert ? "|" + insert.AxesOpposed : "");
@@ -203,6 +208,7 @@ namespace Inventor
         public Application Application => new Application();
         public Asset Appearance { get; set; }
         public ComponentDefinition Definition { get; internal set; }
+        public DocumentDescriptor ReferencedDocumentDescriptor => new DocumentDescriptor(new ReferencedFileDescriptor(Definition.Document.FullFileName));
         public bool Suppressed { get; internal set; }
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;

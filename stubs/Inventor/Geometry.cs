@@ -31,6 +31,7 @@ namespace Inventor
     /// <summary>A graphics window's view; nothing is shown, so an update draws nothing and its screen position is the corner.</summary>
     public class View
     {
+        public int HWND => 0;
         public int Left => 0;
         public int Top => 0;
         public void Update() { }

@@ -51,6 +51,8 @@ namespace Inventor
             else items[i] = new KeyValuePair<string, object>(Name, Value);
         }
         public Indexer<string, object> Value => new Indexer<string, object>(get_Value, set_Value);
+        public string get_Name(int Index) => items[Index - 1].Key;
+        public Indexer<int, string> Name => new Indexer<int, string>(get_Name);
     }
 
     public delegate void CommandNameEventHandler(string CommandName, NameValueMap Context);
@@ -114,6 +116,7 @@ namespace Inventor
         private static readonly Dictionary<SelectionFilterEnum, Func<Document, IEnumerable>> pickable = new Dictionary<SelectionFilterEnum, Func<Document, IEnumerable>>
         {
             [SelectionFilterEnum.kDrawingSketchedSymbolFilter] = d => (d as DrawingDocument)?.ActiveSheet.SketchedSymbols,
+            [SelectionFilterEnum.kAssemblyOccurrenceFilter] = d => (d as AssemblyDocument)?.ComponentDefinition.Occurrences,
         };
 
         /// <summary>The user picks an object of the active document that fits the filter: the first selected one; with none
@@ -322,9 +325,16 @@ namespace Inventor
         public bool CancelError { get; set; }
 
         /// <summary>A filter with no pattern part ("description|pattern") shows all files.</summary>
-        public void ShowOpen()
+        public void ShowOpen() => Show(new System.Windows.Forms.OpenFileDialog());
+        public void ShowSave() => Show(new System.Windows.Forms.SaveFileDialog());
+
+        private void Show(System.Windows.Forms.FileDialog dialog)
         {
-            using (var dialog = new System.Windows.Forms.OpenFileDialog { FileName = FileName, Filter = Filter.Contains("|") ? Filter : "", Title = DialogTitle, InitialDirectory = InitialDirectory })
+            dialog.FileName = FileName;
+            dialog.Filter = Filter.Contains("|") ? Filter : "";
+            dialog.Title = DialogTitle;
+            dialog.InitialDirectory = InitialDirectory;
+            using (dialog)
             {
                 if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) FileName = dialog.FileName;
                 else if (CancelError) throw new System.Runtime.InteropServices.COMException("Cancelled");

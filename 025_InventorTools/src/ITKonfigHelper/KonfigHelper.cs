@@ -30,5 +30,19 @@ namespace ITKonfigHelper
         {
             return cITKonfig.SchreibeZeile(datei, name, wert);
         }
+
+        /// <summary>The folder that the configuration's pattern (Muster.xml) builds from a file name for the
+        /// area; it ends with a backslash, empty when the pattern is not active.</summary>
+        public static string LesePfad(string konfiguration, string muster, string bereich)
+        {
+            return cITKonfig.Pfad_aus_Muster_lesen(konfiguration, muster, bereich);
+        }
+
+        /// <summary>The file name that the configuration's pattern builds from a file name for the area; empty
+        /// when the pattern is not active.</summary>
+        public static string LeseWert(string konfiguration, string muster, string bereich)
+        {
+            return cITKonfig.Dateiname_aus_Muster_lesen(konfiguration, muster, bereich);
+        }
     }
 }

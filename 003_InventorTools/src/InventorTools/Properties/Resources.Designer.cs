@@ -61,6 +61,13 @@ namespace InventorTools.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap ITNummerngenerator {
+            get {
+                object obj = ResourceManager.GetObject("ITNummerngenerator", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap InsIpt16 {
             get {
                 object obj = ResourceManager.GetObject("InsIpt16", resourceCulture);

@@ -84,5 +84,29 @@ namespace InventorTools.Properties {
                 this["Konfigname"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string LetztesSchema {
+            get {
+                return ((string)(this["LetztesSchema"]));
+            }
+            set {
+                this["LetztesSchema"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string LetzteAuswahl {
+            get {
+                return ((string)(this["LetzteAuswahl"]));
+            }
+            set {
+                this["LetzteAuswahl"] = value;
+            }
+        }
     }
 }
