@@ -1,5 +1,6 @@
 // The host's part of a run, and no more (Inventor itself is not rebuilt; stubs/Inventor stands in
-// for its API). It opens the document files named in the stand-in session, then either
+// for its API). It opens the document files named in the stand-in session (--select <occurrence> after them selects a
+// component of the active assembly), then either
 //   --addin <server class> [--command <internal command name>]
 //     loads InventorTools.dll beside it, creates the add-in server, calls Activate(site, true), says that the start is
 //     done (ApplicationEvents.OnReady) and executes the named command as a click on its button does; without a command it prints the
@@ -25,8 +26,10 @@ static class InventorHost
         var app = new Inventor.Application();
         app.CommandManager.InteractionStarted += Picks;
         int i = 0;
-        for (; i < args.Length && !args[i].StartsWith("--"); i++)
-            app.Documents.Open(args[i]);
+        for (; i < args.Length && (!args[i].StartsWith("--") || args[i] == "--select"); i++)
+            if (args[i] == "--select") // the user selects a component of the active assembly before the command
+                app.ActiveDocument.SelectSet.Select(((AssemblyDocument)app.ActiveDocument).ComponentDefinition.Occurrences.ItemByName[args[++i]]);
+            else app.Documents.Open(args[i]);
         int exitCode = 0;
         if (i + 1 < args.Length && args[i] == "--addin")
         {
@@ -50,7 +53,7 @@ static class InventorHost
         }
         else
         {
-            Console.Error.WriteLine("usage: InventorHost [document files...] --addin <server class> [--command <internal command name>]");
+            Console.Error.WriteLine("usage: InventorHost [document files...] [--select <occurrence>] --addin <server class> [--command <internal command name>]");
             Console.Error.WriteLine("       InventorHost [document files...] --program <program.exe> [args...]");
             return 2;
         }
