@@ -28,7 +28,8 @@ namespace InventorTools
         private ButtonDefinition ButtonDefinition_browserNames, ButtonDefinition_SetTitle, ButtonDefinition_switchRepresentation,
             ButtonDefinition_updatePartlistNumbers, ButtonDefinition_VerifyActivationOk, ButtonDefinition_replaceByCopy,
             ButtonDefinition_switchReference, ButtonDefinition_properties, ButtonDefinition_help, ButtonDefinition_konfig,
-            ButtonDefinition_iPropManager, ButtonDefinition_komponentenErsetzen, ButtonDefinition_mehrfachEinfügen, ButtonDefinition_sofortÖffnen;
+            ButtonDefinition_iPropManager, ButtonDefinition_komponentenErsetzen, ButtonDefinition_mehrfachEinfügen, ButtonDefinition_sofortÖffnen,
+            ButtonDefinition_speichernUnterMitIdw;
 
         /// <summary>017's dialog only hides when it is closed: the one made first is shown again.</summary>
         private frmMeinfüg mehrfachEinfügen;
@@ -67,6 +68,7 @@ namespace InventorTools
             ButtonDefinition_komponentenErsetzen = Befehl("KomponentenErsetzen", "Komponenten ersetzen mit Zeichnung", "Kopiert und ersetzt die Komponenten einer Unterbaugruppe samt Zeichnungen.", ShowKomponentenErsetzen);
             ButtonDefinition_mehrfachEinfügen = Befehl("MehrfachEinfuegen", "Mehrfach einfügen", "Setzt Kopien eines Normteils mit Einfügen-Abhängigkeiten.", ShowMehrfachEinfügen);
             ButtonDefinition_sofortÖffnen = Befehl("SofortOeffnen", "Sofort öffnen", "Öffnet die Datei zu einer Nummer.", ShowSofortÖffnen);
+            ButtonDefinition_speichernUnterMitIdw = Befehl("SpeichernUnterMitIdw", "Speichern unter mit Zeichnung", "Speichert das Modell unter neuem Namen und kopiert seine Zeichnung dazu.", ShowSpeichernUnterMitIdw);
             ButtonDefinition_konfig = Befehl("Einstellungen", "Einstellungen", "Einstellungen der InventorTools.", ShowKonfig);
             ButtonDefinition_help = Befehl("Hilfe", "Hilfe", "Hilfe zu den InventorTools.", ShowHelp);
 
@@ -88,7 +90,12 @@ namespace InventorTools
                     button11 = teil || baugruppe || zeichnung ? ButtonDefinition_iPropManager : null;
                     button12 = ButtonDefinition_sofortÖffnen;
                     RibbonTab tab = oApp.UserInterfaceManager.Ribbons[umgebung].RibbonTabs.Add("InventorTools", "InventorTools:Tab", clientId);
-                    AddCommandControls(tab.RibbonPanels.Add("Werkzeuge", "InventorTools:Werkzeuge", clientId).CommandControls);
+                    CommandControls werkzeuge = tab.RibbonPanels.Add("Werkzeuge", "InventorTools:Werkzeuge", clientId).CommandControls;
+                    AddCommandControls(werkzeuge);
+                    if (teil || baugruppe)
+                    {
+                        werkzeuge.AddButton(ButtonDefinition_speichernUnterMitIdw, false, true, "", false);
+                    }
                     CommandControls allgemein = tab.RibbonPanels.Add("Allgemein", "InventorTools:Allgemein", clientId).CommandControls;
                     allgemein.AddButton(ButtonDefinition_konfig, false, true, "", false);
                     allgemein.AddButton(ButtonDefinition_help, false, true, "", false);
@@ -139,6 +146,11 @@ namespace InventorTools
         private void ShowSofortÖffnen(NameValueMap Context)
         {
             DialogZeigen(ButtonDefinition_sofortÖffnen, () => new frmSofortOeffnen(oApp, "Sofort öffnen", ButtonDefinition_sofortÖffnen));
+        }
+
+        private void ShowSpeichernUnterMitIdw(NameValueMap Context)
+        {
+            DialogZeigen(ButtonDefinition_speichernUnterMitIdw, () => new SpeichernUnterUndOeffnenMitIDW.frmSpeichernUnterMitIdw(oApp, ButtonDefinition_speichernUnterMitIdw));
         }
 
         /// <summary>
