@@ -22,12 +22,7 @@ public class KompErsetzTests : IDisposable
 
     public KompErsetzTests()
     {
-        // The configuration folder holds the number scheme and the counter file.
-        Directory.CreateDirectory(Path.Combine(ordner, "AutonummerData"));
-        cITKonfig.AdminPfad = ordner + "/";
-        File.Move(ITLibTests.Mappe("Teile", "A1=Nummernschema", "A2=Block", "B2=Liste", "A3=Auswahl", "B3=AB", "B4=CD",
-            "A5=Ende", "B5=NUMMER", "A6=GESPERRT", "B6=x"), Datei("Nummerngenerator.xlsx"));
-        File.WriteAllLines(Path.Combine(ordner, "AutonummerData", "Nummerngenerator.txt"), new[] { "Zählerdatei -;5;1", "Zähler:41" }, Encoding.Default);
+        Nummerngenerator(ordner, "-");
         Einstellung("LetzteAuswahl", "");
 
         File.WriteAllLines(Datei("Alt.ipt"), new[] { "Design Tracking Properties|Part Number=Alt" });
@@ -47,6 +42,17 @@ public class KompErsetzTests : IDisposable
         foreach (var datei in Directory.GetFiles(ordner))
             try { app.Documents.get_ItemByName(datei).Close(true); } catch (ArgumentException) { }
         Directory.Delete(ordner, true);
+    }
+
+    // The configuration folder holds the number scheme (a list AB/CD, then the number) and the counter file (at 41,
+    // five digits after the separator given).
+    internal static void Nummerngenerator(string ordner, string trenner)
+    {
+        Directory.CreateDirectory(Path.Combine(ordner, "AutonummerData"));
+        cITKonfig.AdminPfad = ordner + "/";
+        File.Move(ITLibTests.Mappe("Teile", "A1=Nummernschema", "A2=Block", "B2=Liste", "A3=Auswahl", "B3=AB", "B4=CD",
+            "A5=Ende", "B5=NUMMER", "A6=GESPERRT", "B6=x"), Path.Combine(ordner, "Nummerngenerator.xlsx"));
+        File.WriteAllLines(Path.Combine(ordner, "AutonummerData", "Nummerngenerator.txt"), new[] { "Zählerdatei " + trenner + ";5;1", "Zähler:41" }, Encoding.Default);
     }
 
     // InventorTools' own settings (the number generator's last choice), as the dialog reads them.

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using InventorTools;
 using SpeichernUnterUndOeffnenMitIDW;
@@ -23,13 +22,8 @@ public class SpeichernUnterMitIdwTests : IDisposable
 
     public SpeichernUnterMitIdwTests()
     {
-        // The configuration folder holds the number scheme and the counter file (its separator holds both hidden ones).
-        Directory.CreateDirectory(Datei("AutonummerData"));
-        cITKonfig.AdminPfad = ordner + "/";
-        File.Move(ITLibTests.Mappe("Teile", "A1=Nummernschema", "A2=Block", "B2=Liste", "A3=Auswahl", "B3=AB", "B4=CD",
-            "A5=Ende", "B5=NUMMER", "A6=GESPERRT", "B6=x"),
-            Datei("Nummerngenerator.xlsx"));
-        File.WriteAllLines(Datei("AutonummerData/Nummerngenerator.txt"), new[] { "Zählerdatei #34032#34848;5;1", "Zähler:41" }, Encoding.Default);
+        // The number generator's separator holds both hidden ones.
+        KompErsetzTests.Nummerngenerator(ordner, "#34032#34848");
 
         File.WriteAllLines(Datei("Welle.ipt"), new[] { "Design Tracking Properties|Part Number=Welle" });
         File.WriteAllLines(Datei("Welle.idw"), new[] { "Reference|" + Datei("Welle.ipt") });
