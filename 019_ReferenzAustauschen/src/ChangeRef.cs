@@ -215,7 +215,7 @@ namespace ReferenzAustauschen
                 string id2 = "ReferenzAustauschen";
                 String liz = Tools.readFile(lizPfad);
                 // A non-empty licence file next to the assembly replaces the default id passed to
-                // checkPW.
+                // ist_autorisiert.
                 if (Tools.StringLength32(liz) > 0)
                     id2 = liz;
                 firmenlic = oItAut.ist_autorisiert("<PRODUCT-ID>", id2, "");

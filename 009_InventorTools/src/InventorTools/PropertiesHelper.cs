@@ -45,7 +45,7 @@ namespace InventorTools
             if (oBlatt.DrawingViews.Count == 0)
                 return false;
             return oBlatt.DrawingViews[1].ReferencedDocumentDescriptor.ReferencedDocument is PartDocument oTeil
-                && oTeil.SubType == "{9C464203-9BAE-11D3-8BAD-0060B0CE6BB4}";
+                && oTeil.ComponentDefinition is SheetMetalComponentDefinition;
         }
 
         /// <summary>Ist das iLogic-Add-In da und aktiv?</summary>
@@ -198,7 +198,7 @@ namespace InventorTools
         public static string CStrLokalize(string pfad)
         {
             if (pfad.StartsWith("$/"))
-                pfad = Path.Combine(new Inventor.Application().DesignProjectManager.ActiveDesignProject.WorkspacePath, pfad.Substring(2));
+                pfad = Path.Combine(((Inventor.Application)AppLauncher.GetActiveObject("Inventor.Application")).DesignProjectManager.ActiveDesignProject.WorkspacePath, pfad.Substring(2));
             return pfad.Replace('\\', Path.DirectorySeparatorChar).Replace('/', Path.DirectorySeparatorChar);
         }
     }

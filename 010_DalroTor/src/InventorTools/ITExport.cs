@@ -351,8 +351,7 @@ namespace InventorTools
             keyValuePairs["Biegungen rechts biegen"] = isBiegeungenRechtsBiegen.ToString();
 
             string Biegungen_Werkstoffdikke = "0";
-            // Unlike the flags, this read has no try/catch, so an exception from ReadValue
-            // propagates. An empty value falls back to "0".
+            // An empty value falls back to "0".
             string werkstoffdikke = cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "Biegungen Fixe Kdikke");
             if (werkstoffdikke.Length > 0)
                 Biegungen_Werkstoffdikke = werkstoffdikke;
@@ -362,7 +361,6 @@ namespace InventorTools
             try { isBiegeungenKeinAufmass = Boolean.Parse(cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "Biegungen kein Aufmaß")); } catch { }
             keyValuePairs["Biegungen kein Aufmaß"] = isBiegeungenKeinAufmass.ToString();
 
-            // This final read is also unguarded.
             string letzterWert = cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + ResourceStringLoader.GetString(24753));
             keyValuePairs[ResourceStringLoader.GetString(24753)] = letzterWert;
             keyValuePairs["#SMFlatName"] = cITKonfig.ZeileEnthält(table, pfad + dxfRahmen + "#SMFlatName");

@@ -51,11 +51,7 @@ namespace ITiPropertyBrowser
         /// <summary>
         /// Punkt und Komma werden zum Dezimaltrennzeichen der aktuellen Kultur, damit double.TryParse beide annimmt.
         /// </summary>
-        public static string FixNumberDecimalSeparator(string text)
-        {
-            string trenner = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-            return text.Replace(",", trenner).Replace(".", trenner);
-        }
+        public static string FixNumberDecimalSeparator(string text) => InventorTools.cITKonfig.FixNumberDecimalSeparator(text);
 
         /// <summary>
         /// Masse eines Bauteils oder einer Baugruppe (kg), formatiert in der Masseeinheit des Dokuments oder als Zahl; ein

@@ -40,7 +40,6 @@ namespace KomponenteErsetzenDurchKopieMitIDW
             checkBoxAlteKomponente_CheckedChanged(this, EventArgs.Empty);
 
             textBoxAlteIDW.Text = GetIDWFile(textBoxAlteDatei.Text);
-            labelFehlerIDW.Text = "Zur Komponente wurde keine Zeichnung gefunden.";
             labelFehlerIDW.Visible = textBoxAlteIDW.Text == "";
             checkBoxIDWKopieren_CheckedChanged(this, EventArgs.Empty);
 
