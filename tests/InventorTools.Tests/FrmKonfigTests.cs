@@ -255,14 +255,14 @@ public class FrmKonfigTests : IDisposable
     [Fact]
     public void Ein_leerer_Konfigurationsname_wird_abgewiesen()
     {
-        var form = Öffnen();
+        var form = Öffnen("BeimSpeichernBlech");
         Feld<CheckBox>(form, "checkBox524").Checked = true;
         Feld<TextBox>(form, "textBox523").Text = "";
-        MitDialogen(() => typeof(frmKonfig).GetMethod("SaveSettings2", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(form, new object[] { Feld<TabPage>(form, "BeimSpeichernBlech"), EventArgs.Empty }));
+        // Leaving the page saves it.
+        MitDialogen(() => Feld<TabControl>(form, "mainTabs").SelectedTab = Feld<TabPage>(form, "Drucken"));
         Assert.Contains(meldungen, m => m.Contains("#6566"));
         Assert.False(Feld<CheckBox>(form, "checkBox524").Checked);
-        Assert.True(Feld<bool>(form, "isDirty"));
+        Assert.Equal("BeimSpeichernBlech", Feld<TabControl>(form, "mainTabs").SelectedTab.Name);
     }
 
     [Fact]
@@ -271,6 +271,8 @@ public class FrmKonfigTests : IDisposable
         string idw = Path.Combine(ordner, "Vorlage.idw");
         File.WriteAllLines(idw, new[] { "TitleBlockDefinition|DIN", "TitleBlockDefinition|ISO", "BorderDefinition|Rahmen A3" });
         var form = Öffnen("BeimOeffnen");
+        // Called as button488's handler does after its file dialog: that dialog's filter is a hidden string (#966),
+        // which as a placeholder is no filter, so the dialog refuses to open.
         typeof(frmKonfig).GetMethod("ImportSettingsFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { idw });
         var vorlage = (Inventor.DrawingDocument)Feld<ComboBox>(form, "comboBox487").Tag;
         try

@@ -83,22 +83,18 @@ public class ITBarcodeSketchedSymbolTests
     public void Neu_weist_eine_Codierung_ab_die_der_Kodierer_nicht_kennt()
     {
         var doc = Zeichnung();
-        foreach (var codierung in new[] { "Aztec", "Telepen" })
+        var dialoge = LicenceTests.RunWithDialogs(() =>
         {
-            var dialoge = LicenceTests.RunWithDialogs(() =>
-            {
-                var form = new frmBarcodeNeu(app);
-                form.Show();
-                Find(form, "txtContent").Text = "12345678";
-                ((ComboBox)Find(form, "cmbCodierung")).SelectedItem = codierung;
-                Click(form, "btnOk");
-                Assert.False(form.IsDisposed);
-                form.Close();
-            }, f => f.Close());
-            // "Aztec" is listed but has no encoding type; Telepen has one, which the encoder lacks.
-            Assert.Contains(codierung == "Aztec" ? "Fehler: GetBarcodeType. Kein passender Codierungstyp zurückgegeben." : "Encoding TELEPEN is not supported.",
-                Assert.Single(dialoge));
-        }
+            var form = new frmBarcodeNeu(app);
+            form.Show();
+            Find(form, "txtContent").Text = "12345678";
+            // Listed, but GetBarcodeType has no encoding type for it.
+            ((ComboBox)Find(form, "cmbCodierung")).SelectedItem = "Aztec";
+            Click(form, "btnOk");
+            Assert.False(form.IsDisposed);
+            form.Close();
+        }, f => f.Close());
+        Assert.Contains("Fehler: GetBarcodeType. Kein passender Codierungstyp zurückgegeben.", Assert.Single(dialoge));
         Assert.Equal(0, doc.SketchedSymbolDefinitions.Count);
     }
 

@@ -1,7 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AdvancedDataGridView;
 using ITKomponentenErsetzenMehrereMitZeichnung;
@@ -9,16 +9,20 @@ using ITKomponentenErsetzenMehrereRegeleditor;
 using Xunit;
 
 // 015: an assembly Oben.iam holds the subassembly HG.iam twice; HG holds the part Teil1 (twice) and the
-// subassembly UG with Teil2; Teil1 and UG have drawings beside them. The form is built behind its licence
-// check (FensterAufbauen), as the Load handler goes on once the licence is found.
+// subassembly UG with Teil2; Teil1 and UG have drawings beside them. The form opens as a user opens it: its
+// licence check reads Lizenz.txt beside InventorTools.dll (as the README's start) and, on this machine without a
+// licence, the trial is started (AuthorizationTests).
 public class KomponenteErsetzenTests : IDisposable
 {
     readonly string ordner = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ersetzen-" + Guid.NewGuid().ToString("N"))).FullName;
     readonly Inventor.Application app = new Inventor.Application();
     readonly Inventor.ButtonDefinition knopf = new Inventor.ButtonDefinition();
+    readonly string lizenzdatei = Path.Combine(Path.GetDirectoryName(new Uri(typeof(frmKomponenteErsetzen).Assembly.CodeBase).LocalPath), "Lizenz.txt");
 
     public KomponenteErsetzenTests()
     {
+        AuthorizationTests.Install("Produkt");
+        File.WriteAllText(lizenzdatei, "");
         Datei("Teil1.ipt", "Design Tracking Properties|Part Number=Teil1");
         Datei("Teil2.ipt", "Design Tracking Properties|Part Number=Teil2");
         Datei("UG.iam", "Occurrence|Teil2:1|Teil2.ipt");
@@ -33,26 +37,30 @@ public class KomponenteErsetzenTests : IDisposable
     {
         foreach (var datei in Directory.GetFiles(ordner, "*", SearchOption.AllDirectories))
             try { app.Documents.ItemByName[datei].Close(true); } catch (ArgumentException) { }
-        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f is frmProtokoll || f is frmKompErsetzMehrfachRegeleditor).ToList()) f.Dispose();
+        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f is frmProtokoll || f is frmKompErsetzMehrfachRegeleditor || f is frmKomponenteErsetzen).ToList()) f.Dispose();
         Directory.Delete(ordner, true);
+        File.Delete(lizenzdatei);
+        AuthorizationTests.Uninstall("Produkt");
     }
 
     void Datei(string name, params string[] zeilen) => File.WriteAllLines(Path.Combine(ordner, name), zeilen);
 
     string Pfad(string name) => Path.Combine(ordner, name);
 
-    static void Aufruf(object form, string methode, params object[] argumente) =>
-        form.GetType().GetMethod(methode, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, argumente);
+    List<string> gezeigt;
 
-    static void Klick(object form, string handler) => Aufruf(form, handler, form, EventArgs.Empty);
-
-    /// <summary>Oben.iam active, HG:1 selected, the form built.</summary>
-    frmKomponenteErsetzen Fenster(bool auswahl = true)
+    /// <summary>Oben.iam active, HG:1 selected, the form shown: the trial dialog is answered with "Starten", any
+    /// other dialog by `antwort` (the dialogs' texts in `gezeigt`).</summary>
+    frmKomponenteErsetzen Fenster(bool auswahl = true, Action<Form> antwort = null)
     {
         var oben = (Inventor.AssemblyDocument)app.Documents.Open(Pfad("Oben.iam"));
         if (auswahl) oben.SelectSet.Select(oben.ComponentDefinition.Occurrences[1]);
         var form = new frmKomponenteErsetzen(app, knopf);
-        Aufruf(form, "FensterAufbauen");
+        gezeigt = Benutzer.Antwortet(form.Show, d =>
+        {
+            if (d is InventorTools.frmStartdialog) Benutzer.Klick(d, "btnstarten");
+            else (antwort ?? (f => f.Close()))(d);
+        });
         return form;
     }
 
@@ -87,20 +95,19 @@ public class KomponenteErsetzenTests : IDisposable
         // A drawing's referenced models are its rows; they show once it is expanded.
         Grid(form).Nodes[1].Nodes[0].Expand();
         Assert.Equal("  Teil1.ipt", Zeilen(Grid(form))[6]);
-        Aufruf(form, "frmKomponenteErsetzen_FormClosed", form, new FormClosedEventArgs(CloseReason.UserClosing));
+        form.Close();
         Assert.True(knopf.Enabled);
     }
 
     [Fact]
     public void Ohne_Auswahl_wird_die_aktive_Baugruppe_ersetzt()
     {
-        frmKomponenteErsetzen form = null;
-        var dialoge = Benutzer.Antwortet(() => form = Fenster(auswahl: false), d => d.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick());
-        Assert.Contains(dialoge, d => d.Contains("Soll die 'aktive' Assembly"));
+        var form = Fenster(auswahl: false, d => d.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick());
+        Assert.Contains(gezeigt, d => d.Contains("Soll die 'aktive' Assembly"));
         Assert.Equal("Oben.iam", Zeilen(Grid(form))[0]);
         Eingeben(Grid(form), Zeile(Grid(form), "Oben.iam"), 2, "Oben_neu");
         int offen = app.Documents.Count;
-        Benutzer.Antwortet(() => Klick(form, "btn_ErsetzteDateienLoeschen_Click"), d => d.Close());
+        Benutzer.Antwortet(() => Benutzer.Klick(form, "btn_ErsetzteDateienLoeschen"), d => d.Close());
         // The copy is opened in place of the assembly; the temporary one that held it is closed.
         Assert.Equal(Pfad("Oben_neu.iam"), app.ActiveDocument.FullFileName);
         Assert.Equal(offen, app.Documents.Count);
@@ -120,7 +127,7 @@ public class KomponenteErsetzenTests : IDisposable
         Assert.Equal(new object[] { "Teil1_neu.ipt", Pfad("neu") }, new[] { referenz.Cells[2].Value, referenz.Cells[3].Value });
 
         Benutzer.Feld<CheckBox>(form, "cb_Markieren").Checked = true;
-        var dialoge = Benutzer.Antwortet(() => Klick(form, "btn_ErsetzteDateienLoeschen_Click"), d => ((Button)d.Controls.Find("btnAlle", true)[0]).PerformClick());
+        var dialoge = Benutzer.Antwortet(() => Benutzer.Klick(form, "btn_ErsetzteDateienLoeschen"), d => ((Button)d.Controls.Find("btnAlle", true)[0]).PerformClick());
         // HG is placed twice: asked, and both replaced (marked invisible, named after the copy).
         Assert.Single(dialoge);
         var oben = (Inventor.AssemblyDocument)app.Documents.ItemByName[Pfad("Oben.iam")];
@@ -152,7 +159,7 @@ public class KomponenteErsetzenTests : IDisposable
         Datei("HG_neu.iam", "# schon da");
         var form = Fenster();
         Eingeben(Grid(form), Zeile(Grid(form), "HG.iam"), 2, "HG_neu");
-        var dialoge = Benutzer.Antwortet(() => Klick(form, "btn_ErsetzteDateienLoeschen_Click"), d => ((Button)d.Controls.Find("btnAbbrechen", true)[0]).PerformClick());
+        var dialoge = Benutzer.Antwortet(() => Benutzer.Klick(form, "btn_ErsetzteDateienLoeschen"), d => ((Button)d.Controls.Find("btnAbbrechen", true)[0]).PerformClick());
         Assert.Single(dialoge);
         Assert.Equal(new[] { "# schon da" }, File.ReadAllLines(Pfad("HG_neu.iam")));
         var oben = (Inventor.AssemblyDocument)app.Documents.ItemByName[Pfad("Oben.iam")];
@@ -166,7 +173,7 @@ public class KomponenteErsetzenTests : IDisposable
         RegeleditorTests.Einstellung = RegeleditorTests.Regelwerk(Pfad("regeln.xlsx"), new[] { "#14199", "", "", "teil1", "#14308", "Neu", "#14308", "" });
         var form = Fenster();
         frmKompErsetzMehrfachRegeleditor.ÄnderungErfolgt = true;
-        Klick(form, "btn_SperreStellenSpeichern_Click");
+        Benutzer.Klick(form, "btn_SperreStellenSpeichern");
         Assert.False(frmKompErsetzMehrfachRegeleditor.ÄnderungErfolgt);
         // The engine joins the path's parts with its separator, a hidden string (#14254): the name cell gets
         // what follows the last '/' of the result, the folder cell what precedes it.
@@ -181,8 +188,8 @@ public class KomponenteErsetzenTests : IDisposable
     {
         RegeleditorTests.Einstellung = "";
         var form = Fenster();
-        Klick(form, "btQuitt_Click");
-        Klick(form, "btQuitt_Click");
+        Benutzer.Klick(form, "btQuitt");
+        Benutzer.Klick(form, "btQuitt");
         var editor = Application.OpenForms.OfType<frmKompErsetzMehrfachRegeleditor>().Single();
         editor.Close();
         Assert.Null(Benutzer.Feld<frmKompErsetzMehrfachRegeleditor>(form, "m_frmRegeleditor"));

@@ -113,6 +113,7 @@ public class KonfigTests
         doc.Close(true);
     }
 
+    // The top corner and its justification, and the free text: FrmKonfigTests' preview takes the bottom corner.
     [Fact]
     public void Plotmarkierung_setzt_den_Text_in_die_gewaehlte_Ecke()
     {

@@ -139,8 +139,10 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
         var dialogs = RunWithDialogs(() =>
         {
             var form = new LicenceApiClient.frmLicenseRequest(new LicenceApiClient.LicenceRequest { Software = "Req", LicenseID = "" });
+            form.Show();
             Field<TextBox>(form, "textEMail").Text = "max@firma.example";
-            Click(form, "btnSend_Click");
+            Benutzer.Klick(form, "btnSend");
+            form.Close();
         }, f => f.Close());
         Assert.Contains(dialogs, d => d.Contains("Ungültige Lizenz+Fail: Licence invalid key"));
         Assert.Contains("CheckOut Software=Req LicenseID= Contact=<Vorname>", server.Log);
@@ -154,8 +156,11 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
         var dialogs = RunWithDialogs(() =>
         {
             var form = new LicenceApiClient.frmLicenseRequest(new LicenceApiClient.LicenceRequest { Software = "Tab", LicenseID = "ABC-123" });
+            form.Show();
+            // The link's handler: a LinkLabel has no PerformClick.
             form.GetType().GetMethod("linkLabel1_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(form, new object[] { form, new LinkLabelLinkClickedEventArgs(null) });
+            form.Close();
         }, f => { shown = (DataTable)Field<DataGridView>(f, "dataGridView").DataSource; f.Close(); });
         Assert.Contains(dialogs, d => d.StartsWith("Meine Lizenzen"));
         // The server holds no licence: its refusal is the table's only column, and there are no rows.
@@ -173,7 +178,13 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
         table.Columns.Add("Lizenz");
         table.Columns.Add("Email");
         table.Rows.Add("ABC-123", "max@firma.example");
-        RunWithDialogs(() => Click(new LicenceApiClient.frmLizenzenTabelle(table), "btnSaveAs_Click"), dialog => AnswerFileDialog(dialog, file, "Save"));
+        RunWithDialogs(() =>
+        {
+            var form = new LicenceApiClient.frmLizenzenTabelle(table);
+            form.Show();
+            Benutzer.Klick(form, "buttonSpeichern");
+            form.Close();
+        }, dialog => AnswerFileDialog(dialog, file, "Save"));
         Assert.Equal("Lizenz,Email\nABC-123,max@firma.example\n", File.ReadAllText(file).Replace("\r", ""));
     }
 }
