@@ -119,10 +119,10 @@ namespace Inventor
 
     public class SoftwareVersion
     {
-        /// <summary>Host side: the version the session reports can be set (27 = 2023).</summary>
+        /// <summary>Host side: the version the session reports can be set.</summary>
         public int Major { get; set; } = 27;
-        /// <summary>The release year the version is sold as (27 = 2023).</summary>
-        public string DisplayVersion => (1996 + Major).ToString();
+        /// <summary>The version as the user reads it: here its major number.</summary>
+        public string DisplayVersion => Major.ToString();
     }
 
     public class GeneralOptions

@@ -6,8 +6,8 @@
 //   TitleBlock|MinX=24|MinY=0|MaxX=42|MaxY=5.6
 //   Dimension|Linear|Value=2.5|Text=<DimensionValue/> H7        (Linear, Diameter or Other)
 //   Dimension|Diameter|Value=1.2|Tolerance=kLimitsFitsShowTolerance|Hole=H7|Shaft=
-//   SurfaceTextureSymbol|X=10|Y=12|MaximumRoughness=Rz 6,3|Lay=kParallelLayDirection|Attribute:<set>:<name>=<value>
-//     (any text, yes/no or lay field of SurfaceTextureSymbol by its name)
+//   SurfaceTextureSymbol|X=10|Y=12|MaximumRoughness=Rz 6,3|Attribute:<set>:<name>=<value>
+//     (any text, yes/no or enumeration field of SurfaceTextureSymbol by its name)
 //   SketchedSymbol|Name=KlammerAuf|X=10|Y=12
 //   SketchedSymbolDefinition|Name=Barcode 4711|Attribute:<set>:<name>=<value>   (a definition and its attributes)
 //   TitleBlockDefinition|DIN-Schriftfeld      BorderDefinition|Rahmen A3       (the definitions the drawing holds)

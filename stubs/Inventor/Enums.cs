@@ -3,39 +3,33 @@ namespace Inventor
 {
     public enum DocumentTypeEnum
     {
-        kUnknownDocumentObject = 12289, kPartDocumentObject = 12290, kAssemblyDocumentObject = 12291,
-        kDrawingDocumentObject = 12292, kPresentationDocumentObject = 12293
+        kUnknownDocumentObject, kPartDocumentObject, kAssemblyDocumentObject, kDrawingDocumentObject, kPresentationDocumentObject
     }
 
-    public enum CommandTypesEnum
-    {
-        kShapeEditCmdType = 1, kQueryOnlyCmdType = 2, kFilePropertyEditCmdType = 4, kUpdateWithReferencesCmdType = 8,
-        kEditMaskCmdType = 16, kReferencesChangeCmdType = 32, kSchemaChangeCmdType = 64, kFileOperationsCmdType = 128,
-        kNonShapeEditCmdType = 256, kNoDocumentCmdType = 512
-    }
+    public enum CommandTypesEnum { kShapeEditCmdType, kQueryOnlyCmdType, kNonShapeEditCmdType }
 
-    public enum MultiUserModeEnum { kSingleUserMode = 54017 }
+    public enum MultiUserModeEnum { kSingleUserMode }
 
-    public enum PrivateEventTypeEnum { kFileNameEvent = 1 }
+    public enum PrivateEventTypeEnum { kFileNameEvent }
 
-    public enum LevelOfDetailEnum { kMasterLevelOfDetail = 1, kCustomLevelOfDetail = 2, kSubstituteLevelOfDetail = 3, kTransientLevelOfDetail = 4 }
+    public enum LevelOfDetailEnum { kMasterLevelOfDetail, kCustomLevelOfDetail, kSubstituteLevelOfDetail, kTransientLevelOfDetail }
 
-    public enum LineTypeEnum { kDefaultLineType = 0, kContinuousLineType = 1, kDashedLineType = 2, kLongDashDoubleDotLineType = 3 }
+    public enum LineTypeEnum { kDefaultLineType, kContinuousLineType, kDashedLineType, kLongDashDoubleDotLineType }
 
-    public enum HorizontalTextAlignmentEnum { kAlignTextLeft = 19969, kAlignTextCenter = 19970, kAlignTextRight = 19971 }
+    public enum HorizontalTextAlignmentEnum { kAlignTextLeft, kAlignTextCenter, kAlignTextRight }
 
-    public enum VerticalTextAlignmentEnum { kAlignTextUpper = 25601, kAlignTextMiddle = 25602, kAlignTextLower = 25603 }
+    public enum VerticalTextAlignmentEnum { kAlignTextUpper, kAlignTextMiddle, kAlignTextLower }
 
-    public enum AppearanceSourceTypeEnum { kPartAppearance = 84737, kMaterialAppearance = 84738, kOverrideAppearance = 84739 }
+    public enum AppearanceSourceTypeEnum { kMaterialAppearance, kOverrideAppearance }
 
-    public enum AssetTypeEnum { kAssetTypeAppearance = 100609, kAssetTypeMaterial = 100610 }
+    public enum AssetTypeEnum { kAssetTypeAppearance, kAssetTypeMaterial }
 
-    public enum AssetCategoryTypeEnum { kAssetCategoryTypeAppearanceMaterialAsset = 1, kAssetCategoryTypeAppearanceStandaloneAsset = 2 }
+    public enum AssetCategoryTypeEnum { kAssetCategoryTypeAppearanceMaterialAsset, kAssetCategoryTypeAppearanceStandaloneAsset }
     public enum EventTimingEnum { kBefore, kAfter }
 
     public enum HandlingCodeEnum { kEventNotHandled, kEventHandled, kEventCanceled }
 
-    public enum ValueTypeEnum { kStringType, kDoubleType, kIntegerType }
+    public enum ValueTypeEnum { kStringType }
 
     public enum ToleranceTypeEnum
     {
@@ -47,12 +41,12 @@ namespace Inventor
 
     public enum HealthStatusEnum { kUpToDateHealth, kOutOfDateHealth, kInconsistentHealth, kRedundantHealth }
 
-    public enum SurfaceTypeEnum { kBasicSurfaceType, kMaterialRemovalRequiredSurfaceType, kMaterialRemovalProhibitedSurfaceType }
+    /// <summary>The kind of a surface texture symbol: the project only hands it on from one symbol to another.</summary>
+    public enum SurfaceTypeEnum { }
 
     public enum BOMStructureEnum
     {
-        kDefaultBOMStructure, kNormalBOMStructure, kPhantomBOMStructure, kReferenceBOMStructure, kPurchasedBOMStructure,
-        kInseparableBOMStructure
+        kNormalBOMStructure, kPhantomBOMStructure, kReferenceBOMStructure, kPurchasedBOMStructure, kInseparableBOMStructure
     }
 
     public enum SelectionFilterEnum
@@ -61,7 +55,7 @@ namespace Inventor
         kPartFaceFilter, kPartFacePlanarFilter, kPartFaceCylindricalFilter, kDrawingSketchedSymbolFilter, kAssemblyOccurrenceFilter
     }
 
-    public enum SelectionDeviceEnum { kGraphicsWindowSelection = 1 }
+    public enum SelectionDeviceEnum { kGraphicsWindowSelection }
 
     public enum CurveTypeEnum { kLineSegmentCurve, kCircleCurve, kCircularArcCurve }
 
@@ -74,11 +68,11 @@ namespace Inventor
 
     public enum InferredTypeEnum { kNoInference, kInferredPoint, kInferredLine }
 
-    public enum AngleConstraintSolutionTypeEnum { kDirectedSolution, kUndirectedSolution }
+    public enum AngleConstraintSolutionTypeEnum { kDirectedSolution }
 
-    public enum LineDefinitionSpaceEnum { kScreenSpace, kModelSpace }
+    public enum LineDefinitionSpaceEnum { kModelSpace }
 
-    public enum DisplayTransformBehaviorEnum { kNone, kPixelScaling, kFrontFacing }
+    public enum DisplayTransformBehaviorEnum { kPixelScaling }
 
     public enum IOMechanismEnum { kFileBrowseIOMechanism }
 
@@ -89,12 +83,8 @@ namespace Inventor
     /// <summary>Only the document's length and mass units for display (here mm and kg, see UnitsOfMeasure).</summary>
     public enum UnitsTypeEnum { kDefaultDisplayLengthUnits, kDefaultDisplayMassUnits }
 
-    public enum DockingStateEnum { kFloat = 1, kDockTop = 2, kDockBottom = 3, kDockLeft = 4, kDockRight = 5 }
+    public enum DockingStateEnum { kFloat, kDockLeft }
 
     /// <summary>The lay of a surface texture symbol; the default value is no lay.</summary>
-    public enum LayDirectionTypeEnum
-    {
-        kNoLayDirection, kParallelLayDirection, kPerpendicularLayDirection, kCrossedLayDirection,
-        kMultiDirectionalLayDirection, kCircularLayDirection, kRadialLayDirection, kParticulateLayDirection
-    }
+    public enum LayDirectionTypeEnum { kNoLayDirection }
 }

@@ -1,6 +1,6 @@
 // Stand-in of Inventor's API (the host program is not rebuilt): transient geometry (points, vectors,
 // matrices, curves and surfaces), transient bodies and transient collections. Values are kept as given;
-// nothing is rendered, and a transient body is kept as made (no solid modelling).
+// nothing is rendered, and no solid is modelled.
 namespace Inventor
 {
     public class TransientGeometry
@@ -12,7 +12,7 @@ namespace Inventor
         public Line CreateLine(Point RootPoint, Vector Direction) => new Line(RootPoint, Direction);
     }
 
-    /// <summary>Bodies made for display: copies, moves and cones are kept as made; no solid is computed.</summary>
+    /// <summary>Bodies made for display: copies and moves are kept as made; a cylinder or cone is an empty body (no solid is computed).</summary>
     public class TransientBRep
     {
         public SurfaceBody Copy(SurfaceBody Body) => new SurfaceBody(Body.faces, Body.edges);

@@ -4,7 +4,7 @@
 // would compute from it (range box, volume, surface area) is read from the document file:
 //   Model|RangeBox=x0,y0,z0,x1,y1,z1  Model|Volume=<cm³>  Model|Area=<cm²>   (lengths in cm)
 //   Part|Material=<name>              the active material; Part|Appearance=<name> an appearance override
-//   Part|SubType=<id>                 the kind of part (sheet metal: a SheetMetalComponentDefinition); Part|Bends=<n>
+//   Part|SheetMetal                   a sheet metal part (a SheetMetalComponentDefinition); Part|Bends=<n> its bends
 //   Material|<name>=<density g/cm³>   Appearance|<name>=<r,g,b>   assets kept in the document
 //   Parameter|<name>=<value>          a model parameter
 //   Feature|<kind>|<name>|...         a feature (see Features below)
@@ -63,10 +63,9 @@ namespace Inventor
             System.IO.File.WriteAllLines(FileName, new[] { "Source=" + document.FullFileName, "Format=" + Format });
     }
 
-    /// <summary>The definition of a sheet metal part (SubType below); its bends are counted in the file: Part|Bends=n.</summary>
+    /// <summary>The definition of a sheet metal part (file line Part|SheetMetal); its bends are counted in the file: Part|Bends=n.</summary>
     public class SheetMetalComponentDefinition : PartComponentDefinition
     {
-        internal const string SubTypeId = "{9C464203-9BAE-11D3-8BAD-0060B0CE6BB4}";
         internal SheetMetalComponentDefinition(PartDocument document) : base(document) { }
         public Bends Bends { get; } = new Bends();
     }
@@ -128,19 +127,8 @@ namespace Inventor
         internal PartDocument() : base(DocumentTypeEnum.kPartDocumentObject) { ComponentDefinition = new PartComponentDefinition(this); }
         private Asset activeMaterial, appearanceOverride;
 
+        /// <summary>A sheet metal part (file line Part|SheetMetal) has a SheetMetalComponentDefinition.</summary>
         public PartComponentDefinition ComponentDefinition { get; private set; }
-        private string subType = "{4D29B490-49B2-11D0-93C3-7E0706000000}";
-        /// <summary>The kind of part; a sheet metal part has a SheetMetalComponentDefinition.</summary>
-        public string SubType
-        {
-            get => subType;
-            set
-            {
-                subType = value;
-                if ((value == SheetMetalComponentDefinition.SubTypeId) != (ComponentDefinition is SheetMetalComponentDefinition))
-                    ComponentDefinition = value == SheetMetalComponentDefinition.SubTypeId ? new SheetMetalComponentDefinition(this) : new PartComponentDefinition(this);
-            }
-        }
         public AssetsEnumerator MaterialAssets => new AssetsEnumerator(assets.items.Where(a => a.IsMaterial));
         public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(assets.items.Where(a => !a.IsMaterial));
         public Assets Assets => assets;
@@ -190,13 +178,18 @@ namespace Inventor
                 plane.owner.items.Add(plane);
                 return true;
             }
+            // The sheet metal line is kept, to be written back unchanged.
+            if (kind == "Part" && rest == "SheetMetal")
+            {
+                ComponentDefinition = new SheetMetalComponentDefinition(this);
+                return false;
+            }
             var e = rest.IndexOf('=');
             if (kind == "Part" && e > 0)
             {
                 string key = rest.Substring(0, e), value = rest.Substring(e + 1);
                 if (key == "Material") activeMaterial = assets.Find(value, true) ?? Session.MaterialLibrary.MaterialAssets.Find(value)?.CopyTo(this);
                 else if (key == "Appearance") appearanceOverride = assets.Find(value, false) ?? Session.AppearanceLibrary.AppearanceAssets.Find(value)?.CopyTo(this);
-                else if (key == "SubType") SubType = value;
                 else if (key == "Bends" && ComponentDefinition is SheetMetalComponentDefinition sheetMetal) sheetMetal.Bends.Count = int.Parse(value);
                 else return base.ReadLine(kind, rest);
                 return true;

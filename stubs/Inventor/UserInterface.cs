@@ -4,7 +4,7 @@
 // Executing a control definition raises the command events in the order the host runs a command:
 // ApplicationEvents.OnExecuteCommand, UserInputEvents.OnActivateCommand, OnCommandExecution
 // (before), the definition's own OnExecute, OnCommandExecution (after). The host's file dialog is
-// shown as a Windows Forms open dialog.
+// shown as a Windows Forms open or save dialog.
 // The host's own commands that the project runs or asks for (undo, constraint visibility, lock) are found by name; they
 // raise the command events and change nothing (undo and display are not modelled). Inserting a sketched
 // symbol stays the active command (CommandManager.ActiveCommand), waiting for the user's point.
@@ -223,11 +223,6 @@ namespace Inventor
     public class ButtonDefinition : ControlDefinition
     {
         public event ButtonDefinitionExecuteEventHandler OnExecute;
-        /// <summary>Runs the command as a click on its button does.</summary>
-        public void Execute()
-        {
-            if (Enabled) Session.CommandManager.Run(this);
-        }
         internal void RaiseExecute(NameValueMap context) => OnExecute?.Invoke(context);
     }
 
@@ -421,7 +416,6 @@ namespace Inventor
     {
         private readonly List<object> selected = new List<object>();
         public List<SelectionFilterEnum> Filters { get; } = new List<SelectionFilterEnum>();
-        public bool SingleSelectEnabled { get; set; }
         public event SelectEventsSink_OnPreSelectEventHandler OnPreSelect;
         public event SelectEventsSink_OnSelectEventHandler OnSelect;
         public void AddSelectionFilter(SelectionFilterEnum Filter) => Filters.Add(Filter);
@@ -435,7 +429,6 @@ namespace Inventor
             ObjectCollection more = null;
             OnPreSelect?.Invoke(ref entity, out highlight, ref more, SelectionDeviceEnum.kGraphicsWindowSelection, null, null, null);
             if (!highlight) return false;
-            if (SingleSelectEnabled) selected.Clear();
             selected.Add(entity);
             OnSelect?.Invoke(new ObjectsEnumerator(new[] { entity }), SelectionDeviceEnum.kGraphicsWindowSelection, null, null, null);
             return true;

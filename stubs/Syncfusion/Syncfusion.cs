@@ -5,14 +5,11 @@ using System.Windows.Forms;
 
 namespace Syncfusion.Licensing
 {
-    /// <summary>Keeps the licence key the program registers for the library.</summary>
+    /// <summary>Takes the licence key the program registers for the library; the stand-in shows no licence notice either way.</summary>
     public static class SyncfusionLicenseProvider
     {
-        public static string RegisteredKey { get; private set; }
-
         public static void RegisterLicense(string licenseKey)
         {
-            RegisteredKey = licenseKey;
         }
     }
 }
@@ -22,7 +19,7 @@ namespace Syncfusion.Windows.Forms
     /// <summary>Styled message box; the program only chooses its style.</summary>
     public static class MessageBoxAdv
     {
-        public enum Style { Default, Metro, Office2016 }
+        public enum Style { Metro }
 
         public static Style MessageBoxStyle { get; set; }
     }

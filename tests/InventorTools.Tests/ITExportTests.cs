@@ -90,7 +90,7 @@ public class ITExportTests
         tabelle.Rows.Add("KRahmen_SheetMetal#PathProduse", ordner + "aus\\");
         cITKonfig.SchreibeTabelle("Settings", tabelle);
         Directory.CreateDirectory(ordner + "aus");
-        var teil = (PartDocument)Oeffne("blech.ipt", "Part|SubType={9C464203-9BAE-11D3-8BAD-0060B0CE6BB4}", "Part|Bends=2",
+        var teil = (PartDocument)Oeffne("blech.ipt", "Part|SheetMetal", "Part|Bends=2",
             "Inventor Summary Information|Author=Meier");
 
         Dictionary<string, string> werte = ITExport.SheetMetalConfig(app);
@@ -114,7 +114,7 @@ public class ITExportTests
         Assert.Contains(letzte + "#25182", protokoll);
 
         // Without bends the part export is left out.
-        teil = (PartDocument)Oeffne("flach.ipt", "Part|SubType={9C464203-9BAE-11D3-8BAD-0060B0CE6BB4}", "Inventor Summary Information|Author=Meier");
+        teil = (PartDocument)Oeffne("flach.ipt", "Part|SheetMetal", "Inventor Summary Information|Author=Meier");
         Assert.Equal(abwicklung, ITExport.SheetMetalExport(teil, werte, ref protokoll));
     }
 
@@ -125,7 +125,7 @@ public class ITExportTests
         File.WriteAllLines(ordner + "dxf.ini", new[] {
             "#25794==========2018", "#25850==========#25838", "#25947", "0=Kontur", "1=Biegelinie", "#25983",
             "Kontur=AUSSEN:#25981#25984;#25999=1;#26000=0.5;#26020=CONTINUOUS", "Biegelinie=BIEGUNG:#25981" });
-        var teil = (PartDocument)Oeffne("blech.ipt", "Part|SubType={9C464203-9BAE-11D3-8BAD-0060B0CE6BB4}");
+        var teil = (PartDocument)Oeffne("blech.ipt", "Part|SheetMetal");
         var werte = new Dictionary<string, string> {
             ["#SMFlatName"] = "blech", ["#24956"] = "False", ["#24990"] = "True", ["#25004"] = "False", ["#25034"] = ordner + "dxf.ini",
             ["#25180"] = "False", ["#25271"] = "False", ["#25363"] = "False" };
