@@ -12,6 +12,7 @@ using TextBox = System.Windows.Forms.TextBox;
 
 // 013 iProperty manager on the stand-in: the form is opened as the add-in's handler opens it, but
 // with an ID other than the main window's, so the licence check stays behind (see the last test).
+// The documents carry names from 004's table of the tabs (inventorIProperties), `#n` where it hides them.
 public class IpropManagerTests : IDisposable
 {
     private readonly Inventor.Application app = new Inventor.Application();
@@ -86,21 +87,27 @@ public class IpropManagerTests : IDisposable
     public void Listet_die_offenen_Dokumente_und_zeigt_die_iProperties_des_gewaehlten()
     {
         app.Documents.Add(DocumentTypeEnum.kPartDocumentObject); // never saved: not listed
-        var welle = Dokument("Welle.ipt", "Inventor Summary Information|Title=Welle",
-            "Design Tracking Properties|Date Checked=date:2024-03-01", "Inventor User Defined Properties|Farbe=rot");
-        var getriebe = Dokument("Getriebe.iam", "Inventor Summary Information|Title=Getriebe");
+        var welle = Dokument("Welle.ipt", "Inventor Summary Information|#12504=Welle", "Design Tracking Properties|Designer=Meier",
+            "Design Tracking Properties|Fertigung=date:2024-03-01", "Inventor User Defined Properties|Farbe=rot",
+            "Design Tracking Properties|LifeCycle Status=Freigegeben", "Inventor Summary Information|Title=nicht in der Tabelle");
+        var getriebe = Dokument("Getriebe.iam", "Inventor Summary Information|#12504=Getriebe");
         Oeffnen();
         var liste = Feld<ComboBox>(form, "comboMaterialSuchen");
         Assert.Equal(new[] { getriebe.FullFileName, welle.FullFileName }, liste.Items.Cast<string>());
         Assert.Equal(getriebe.FullFileName, liste.SelectedItem);
-        Assert.Equal("Getriebe", Wert(0, "Title").Text);
+        Assert.Equal("Getriebe", Wert(0, "#12504").Text);
         Assert.False(button.Enabled);
 
         liste.SelectedItem = welle.FullFileName;
-        Assert.Equal("Welle", Wert(0, "Title").Text);
-        Assert.Equal(new DateTime(2024, 3, 1), ((DateTimePicker)Wert(2, "Date Checked")).Value);
+        Assert.Equal("Welle", Wert(0, "#12504").Text);
+        Assert.Equal("Meier", Wert(1, "Designer").Text);
+        Assert.Equal(new DateTime(2024, 3, 1), ((DateTimePicker)Wert(2, "Fertigung")).Value);
         Assert.Equal("rot", Wert(3, "Farbe").Text);
-        Assert.Contains("Farbe", Feld<ComboBox>(form, "cbAbteilung").Items.Cast<string>());
+        Assert.Equal("Freigegeben", Wert(4, "LifeCycle Status").Text);
+        Assert.Null(Wert(0, "Title"));
+        // Offered under the display names of 004's table, else under their own.
+        var angeboten = Feld<ComboBox>(form, "cbAbteilung").Items.Cast<string>().ToArray();
+        Assert.Equal(new[] { "#12504", "#12960", "Farbe" }, angeboten.Intersect(new[] { "#12504", "Fertigung", "#12960", "Farbe" }));
 
         Feld<CheckBox>(form, "chkLinkAbteilung").Checked = true;
         Assert.Equal(new[] { "Getriebe.iam", "Welle.ipt" }, liste.Items.Cast<string>());
@@ -122,7 +129,7 @@ public class IpropManagerTests : IDisposable
         // This document only, where the value begins with the text compared with.
         Aendern("Description", "#39375", "Welle", "Welle neu", "cmdThemaLeeren");
         Assert.Equal("Welle neu", Eigenschaft(a, "Design Tracking Properties", "Description"));
-        Assert.Equal("Welle neu", Wert(1, "Description").Text);
+        Assert.Equal("Welle neu", Wert(0, "Description").Text);
         Assert.Equal("Welle kurz", Eigenschaft(b, "Design Tracking Properties", "Description"));
 
         // Every listed document where the value ends with it; one that can't be changed stays as it is.
@@ -139,17 +146,18 @@ public class IpropManagerTests : IDisposable
     [Fact]
     public void Eine_Zahl_wird_als_Zahl_geschrieben_und_ein_Text_statt_einer_Zahl_abgewiesen()
     {
-        var teil = Dokument("Teil.ipt", "Design Tracking Properties|Cost=num:12.5");
+        // Chosen under its display name from 004's table (#14316), written under its own.
+        var teil = Dokument("Teil.ipt", "Design Tracking Properties|Versuch=num:12.5");
         Oeffnen();
-        Aendern("Cost", "#40636", "10", "zwölf", "cmdThemaLeeren");
+        Aendern("#14316", "#40636", "10", "zwölf", "cmdThemaLeeren");
         Assert.Contains("keine Zahl", Assert.Single(dialoge));
-        Assert.Equal(12.5, Eigenschaft(teil, "Design Tracking Properties", "Cost"));
+        Assert.Equal(12.5, Eigenschaft(teil, "Design Tracking Properties", "Versuch"));
 
-        Aendern("Cost", "#40636", "10", "14", "cmdThemaLeeren");
-        Assert.Equal(14.0, Eigenschaft(teil, "Design Tracking Properties", "Cost"));
+        Aendern("#14316", "#40636", "10", "14", "cmdThemaLeeren");
+        Assert.Equal(14.0, Eigenschaft(teil, "Design Tracking Properties", "Versuch"));
         // Not greater than 20: left as it is.
-        Aendern("Cost", "#40636", "20", "30", "cmdThemaLeeren");
-        Assert.Equal(14.0, Eigenschaft(teil, "Design Tracking Properties", "Cost"));
+        Aendern("#14316", "#40636", "20", "30", "cmdThemaLeeren");
+        Assert.Equal(14.0, Eigenschaft(teil, "Design Tracking Properties", "Versuch"));
         Assert.Single(dialoge);
     }
 

@@ -9,15 +9,13 @@ namespace InventorTools
     {
         private void frmIpropManager_Load(object sender, EventArgs e)
         {
-            // The properties shown on the first, second, third and fifth tab, by their internal
-            // names; the fourth tab shows every custom property.
-            propertyTable[0] = new string[] { "Title", "Subject", "Author", "Manager", "Company", "Category", "Keywords", "Comments" };
-            propertyTable[1] = new string[] { "Part Number", "Stock Number", "Description", "Revision Number", "Project", "Designer", "Engineer",
-                "Authority", "Cost Center", "Cost", "Creation Time", "Vendor", "Catalog Web Link" };
-            propertyTable[2] = new string[] { "Design Status", "Checked By", "Date Checked", "Engr Approved By", "Engr Date Approved",
-                "Mfg Approved By", "Mfg Date Approved", "User Status" };
-            propertyTable[3] = new string[0];
-            propertyTable[4] = new string[] { "Material" };
+            // 004's table of the properties shown on the first, second, third and fifth tab (slots it
+            // leaves null match no name; the fourth tab shows every custom property) and of their
+            // display names.
+            inventorIProperties iProperties = new inventorIProperties();
+            propertyTable = iProperties.inhaltTabs;
+            displayNames = iProperties.übersetzungslisteDisplayname;
+            internalNames = iProperties.übersetzungslisteDialoganzeige;
             // The progress bar shows only while a change runs over the listed documents.
             prgbApply.Visible = false;
             // Lists the open documents with the active one chosen, then shows its properties.
@@ -30,14 +28,12 @@ namespace InventorTools
 
         /// <summary>
         /// Shows the iProperties of the chosen document on the tabs, read-only, and offers each
-        /// shown property in cbAbteilung under its display name.
+        /// shown property in cbAbteilung under its display name from 004's table, else its name.
         /// </summary>
         private void LoadProperties()
         {
             ClearTabs();
             propertyEntries.Clear();
-            displayNames.Clear();
-            internalNames.Clear();
             Inventor.Document doc = iApp.Documents.ItemByName[FindDocumentName(comboMaterialSuchen.SelectedItem.ToString())];
             int[] rows = new int[5];
             // Sets 1 to 3 are the standard properties, set 4 the custom ones.
@@ -51,8 +47,6 @@ namespace InventorTools
                     if (tab < 0)
                         continue;
                     propertyEntries.Add(new PropertyEntry { Name = property.Name, Values = new List<PropertyValue> { filter.settings } });
-                    displayNames[property.Name] = property.DisplayName;
-                    internalNames[property.DisplayName] = property.Name;
                     Panel panel = GetTabPanel(tab);
                     int top = 3 + rows[tab] * myRowHeight;
                     string valueText = property.Value is bool ? StringResourceCache.GetString((bool)property.Value ? 40898 : 40903) : Convert.ToString(property.Value);
@@ -61,7 +55,7 @@ namespace InventorTools
                     // Custom properties carry the marker: they are the ones that can be added and deleted.
                     if (tab == 3)
                         AddRowMarker(top, panel);
-                    cbAbteilung.Items.Add(property.DisplayName);
+                    cbAbteilung.Items.Add(displayNames.ContainsKey(property.Name) ? displayNames[property.Name] : property.Name);
                     rows[tab]++;
                 }
             }
