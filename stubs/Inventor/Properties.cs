@@ -14,20 +14,13 @@ namespace Inventor
         private readonly List<PropertySet> sets = new List<PropertySet>();
         internal PropertySets(Document parent)
         {
-            Standard("Inventor Summary Information",
-                "Title", "Subject", "Author", "Keywords", "Comments", "Last Saved By", "Revision Number", "Thumbnail");
-            Standard("Inventor Document Summary Information", "Category", "Manager", "Company");
+            // The names the project reads or writes by plain name (the others it names are hidden strings or
+            // come with the document file).
+            Standard("Inventor Summary Information", "Title", "Author");
+            Standard("Inventor Document Summary Information");
             Standard("Design Tracking Properties",
-                "Creation Time", "Part Number", "Project", "Cost Center", "Checked By", "Date Checked", "Engr Approved By",
-                "Engr Date Approved", "User Status", "Material", "Part Property Revision Id", "Catalog Web Link",
-                "Part Icon", "Description", "Vendor", "Document SubType", "Document SubType Name", "Proxy Refresh Date",
-                "Mfg Approved By", "Mfg Date Approved", "Cost", "Standard", "Design Status", "Designer", "Engineer",
-                "Authority", "Parameterized Template", "Template Row", "External Property Revision Id",
-                "Standard Revision", "Manufacturer", "Standards Organization", "Language", "Defer Updates",
-                "Size Designation", "Categories", "Stock Number", "Weld Material", "Mass", "SurfaceArea", "Volume",
-                "Density", "Valid MassProps", "Flat Pattern Width", "Flat Pattern Length", "Flat Pattern Area",
-                "Sheet Metal Rule", "Last Updated With", "Sheet Metal Width", "Sheet Metal Length", "Sheet Metal Area",
-                "Material Identifier", "Appearance", "Flat Pattern Defer Update");
+                "Creation Time", "Part Number", "Project", "Material", "Description", "Vendor", "Standard", "Designer",
+                "Engineer", "Authority", "Mass");
             Standard("Inventor User Defined Properties");
         }
 
