@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Inventor;
 using InventorTools;
 using Xunit;
+using static Benutzer;
 using File = System.IO.File;
 
 // The dialogs of the InventorTools add-in (028 Browsernamen, Auswahlsatz, Zustand schalten; 008 Referenzlayer) on
@@ -36,8 +36,6 @@ public class Dialoge028Tests : IDisposable
     }
 
     string Pfad(string datei) => Path.Combine(ordner, datei);
-
-    static T Feld<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
 
     ComponentOccurrence Exemplar(AssemblyDocument baugruppe, string name) => baugruppe.ComponentDefinition.Occurrences.ItemByName[name];
 

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using InventorTools;
 using Xunit;
+using static Benutzer;
 
 // frmKonfig, the settings dialog, on the stand-in application, with its sub-dialogs. The licence chain's start
 // dialog is answered with "start the trial"; the user's part in the other dialogs is played by a timer in the
@@ -48,9 +49,6 @@ public class FrmKonfigTests : IDisposable
         for (int i = 0; i < nameWert.Length; i += 2) t.Rows.Add(nameWert[i], nameWert[i + 1]);
         Assert.True(cITKonfig.SchreibeTabelle(datei, t));
     }
-
-    static T Feld<T>(object o, string name) =>
-        (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 
     static DataTable Tabelle(frmKonfig form) => Feld<DataTable>(form, "settingsTable");
 

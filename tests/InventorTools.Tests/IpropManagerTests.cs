@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Inventor;
 using InventorTools;
 using Xunit;
+using static Benutzer;
 using File = System.IO.File;
 using TextBox = System.Windows.Forms.TextBox;
 
@@ -63,9 +64,6 @@ public class IpropManagerTests : IDisposable
         form.Show();
         return form;
     }
-
-    private static T Feld<T>(Form f, string name) =>
-        (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
     // The editor control of a property on a tab of the manager.
     private Control Wert(int tab, string eigenschaft) =>

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using InventorTools;
 using KomponenteErsetzenDurchKopieMitIDW;
 using Xunit;
+using static Benutzer;
 
 // 014 frmKompErsetz and 018's number generator through the form's own buttons, on stand-in files made here:
 // an assembly with the part Alt.ipt (and its drawing beside it) and the part Welle.ipt. The drawing's
@@ -64,8 +65,6 @@ public class KompErsetzTests : IDisposable
 
     // The occurrence lines of the assembly file on disk.
     string[] Vorkommen() => File.ReadAllLines(Datei("Baugruppe.iam")).Where(z => z.StartsWith("Occurrence|")).ToArray();
-
-    static T Feld<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
     // The new-name check compares the extension and the folder separator with hidden texts (#8440, #8388), so
     // under the hidden-string stand-in it refuses every name and OK stays disabled: the handler is called

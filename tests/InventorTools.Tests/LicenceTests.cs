@@ -97,8 +97,6 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
         return output.ToString();
     }
 
-    private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
     internal static void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
         .Invoke(form, new object[] { form, EventArgs.Empty });
 
@@ -140,7 +138,7 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
         {
             var form = new LicenceApiClient.frmLicenseRequest(new LicenceApiClient.LicenceRequest { Software = "Req", LicenseID = "" });
             form.Show();
-            Field<TextBox>(form, "textEMail").Text = "max@firma.example";
+            Benutzer.Feld<TextBox>(form, "textEMail").Text = "max@firma.example";
             Benutzer.Klick(form, "btnSend");
             form.Close();
         }, f => f.Close());
@@ -161,7 +159,7 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
             form.GetType().GetMethod("linkLabel1_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(form, new object[] { form, new LinkLabelLinkClickedEventArgs(null) });
             form.Close();
-        }, f => { shown = (DataTable)Field<DataGridView>(f, "dataGridView").DataSource; f.Close(); });
+        }, f => { shown = (DataTable)Benutzer.Feld<DataGridView>(f, "dataGridView").DataSource; f.Close(); });
         Assert.Contains(dialogs, d => d.StartsWith("Meine Lizenzen"));
         // The server holds no licence: its refusal is the table's only column, and there are no rows.
         Assert.Equal(new[] { "+Fail: Licence invalid key" }, shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName));

@@ -1,11 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using InventorTools;
 using SpeichernUnterUndOeffnenMitIDW;
 using Xunit;
+using static Benutzer;
 
 // 021 frmSpeichernUnterMitIdw through the form's own buttons, on stand-in files made here: the active part Welle.ipt
 // and its drawing Welle.idw. The new name must hold the separator #34848 and the automatic name splits it at #34032
@@ -43,8 +43,6 @@ public class SpeichernUnterMitIdwTests : IDisposable
 
     // The references of a document file on disk.
     string[] Referenzen(string datei) => File.ReadAllLines(datei).Where(z => z.StartsWith("Reference|")).ToArray();
-
-    static T Feld<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
     // Opens the form on the active part (its Shown handler runs), lets `benutzer` fill it and press its buttons, and
     // answers every dialog with `antwort`; gives the dialogs' texts.

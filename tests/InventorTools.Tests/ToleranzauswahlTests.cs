@@ -1,11 +1,11 @@
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Inventor;
 using Color = System.Drawing.Color;
 using TextBox = System.Windows.Forms.TextBox;
 using InventorTools;
 using Xunit;
+using static Benutzer;
 
 // 006 frmToleranzauswahl: the tolerance dialog of the hole favourites, with the stand-in's units.
 public class ToleranzauswahlTests
@@ -17,9 +17,6 @@ public class ToleranzauswahlTests
         form.Show();
         return form;
     }
-
-    private static T Feld<T>(frmToleranzauswahl form, string name) =>
-        (T)typeof(frmToleranzauswahl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
     [Fact]
     public void Gespeicherte_Passung_wird_gezeigt_und_OK_gibt_die_neue_Auswahl_zurueck()
