@@ -41,7 +41,9 @@ public class AuthorizationTests : IDisposable
         Registry.LocalMachine.CreateSubKey(TrialKey + @"\InprocServer32\SOFTWARE\IT_Konfiguratortools_AutoDesk_oben_\Job").SetValue("UC2003-1-X", new string(t));
     }
 
-    internal static Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
+    internal static Control Find(Form f, string name) => Find<Control>(f, name);
+
+    internal static T Find<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
     // Clicked after the timer's handler returns, so that the timer goes on in a dialog it opens.
     internal static void Click(Form f, string name) => f.BeginInvoke((Action)((Button)Find(f, name)).PerformClick);

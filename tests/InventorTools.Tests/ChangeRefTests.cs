@@ -9,6 +9,7 @@ using Color = System.Drawing.Color;
 using InventorTools;
 using ReferenzAustauschen;
 using Xunit;
+using static AuthorizationTests;
 using File = System.IO.File;
 
 // 019 Referenzen austauschen on an assembly file made by hand: one row per referenced file, "Tauschen"
@@ -52,8 +53,6 @@ public class ChangeRefTests : IDisposable
         else dialog.DialogResult = DialogResult.OK;
     });
 
-    static Control Feld(Form form, string name) => form.Controls.Find(name, true)[0];
-
     [Fact]
     public void Tauschen_ersetzt_die_geaenderte_Referenz()
     {
@@ -63,11 +62,11 @@ public class ChangeRefTests : IDisposable
         var dialoge = Ausführen(form =>
         {
             knopfWährenddessen = button.Enabled;
-            alt = new[] { Feld(form, "txtGet0").Text, Feld(form, "txtGet1").Text };
-            Feld(form, "txtNew1").Text = Pfad("c.ipt");
-            ((Button)Feld(form, "btnStart")).PerformClick();
-            farbe = Feld(form, "txtNew1").BackColor;
-            ((Button)Feld(form, "cancelButton")).PerformClick();
+            alt = new[] { Find(form, "txtGet0").Text, Find(form, "txtGet1").Text };
+            Find(form, "txtNew1").Text = Pfad("c.ipt");
+            ((Button)Find(form, "btnStart")).PerformClick();
+            farbe = Find(form, "txtNew1").BackColor;
+            ((Button)Find(form, "cancelButton")).PerformClick();
         });
 
         Assert.Equal(new[] { Pfad("a.ipt"), Pfad("b.ipt") }, alt);
@@ -87,14 +86,14 @@ public class ChangeRefTests : IDisposable
         Color farbe0 = Color.Empty, farbe1 = Color.Empty;
         var dialoge = Ausführen(form =>
         {
-            Feld(form, "txtNew0").Text = Pfad("fehlt.ipt");
-            ((Button)Feld(form, "btnStart")).PerformClick();
+            Find(form, "txtNew0").Text = Pfad("fehlt.ipt");
+            ((Button)Find(form, "btnStart")).PerformClick();
             // A drawing can't stand for a part: the first row turns red and the second is not tried.
-            Feld(form, "txtNew0").Text = Pfad("d.idw");
-            Feld(form, "txtNew1").Text = Pfad("c.ipt");
-            ((Button)Feld(form, "btnStart")).PerformClick();
-            farbe0 = Feld(form, "txtNew0").BackColor;
-            farbe1 = Feld(form, "txtNew1").BackColor;
+            Find(form, "txtNew0").Text = Pfad("d.idw");
+            Find(form, "txtNew1").Text = Pfad("c.ipt");
+            ((Button)Find(form, "btnStart")).PerformClick();
+            farbe0 = Find(form, "txtNew0").BackColor;
+            farbe1 = Find(form, "txtNew1").BackColor;
             form.Close();
         });
 

@@ -8,6 +8,7 @@ using Inventor;
 using Color = System.Drawing.Color;
 using InventorTools;
 using Xunit;
+using static AuthorizationTests;
 using File = System.IO.File;
 using Path = System.IO.Path;
 
@@ -60,8 +61,6 @@ public class EigenschaftenTests
         });
         return (PartDocument)app.Documents.Open(ordner + "Welle.ipt");
     }
-
-    static Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
 
     // Opens the dialog with 028's call; each step plays the user once in it while no message box is open;
     // message boxes are read (title and texts) and closed.
@@ -179,12 +178,12 @@ public class EigenschaftenTests
 
         Oeffnen(teil, f =>
         {
-            beschriftung = f.Controls.Find("#20952Oberflaechenschutz", true)[0].Parent.Controls.OfType<Label>().Single().Text;
+            beschriftung = Find(f, "#20952Oberflaechenschutz").Parent.Controls.OfType<Label>().Single().Text;
             Find(f, "#26914").Text = "neu";
             Fertig(f);
         }, f =>
         {
-            markiert = f.Controls.Find("#20952Oberflaechenschutz", true)[0].Parent.Controls.OfType<Label>().Single().ForeColor;
+            markiert = Find(f, "#20952Oberflaechenschutz").Parent.Controls.OfType<Label>().Single().ForeColor;
             Find(f, "#20952Oberflaechenschutz").Text = "verzinkt";
             Fertig(f);
         });

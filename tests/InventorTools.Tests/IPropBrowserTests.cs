@@ -8,6 +8,7 @@ using Inventor;
 using InventorTools;
 using ITiPropertyBrowser;
 using Xunit;
+using static AuthorizationTests;
 using File = System.IO.File;
 using Path = System.IO.Path;
 using TextBox = System.Windows.Forms.TextBox;
@@ -30,8 +31,6 @@ public class IPropBrowserTests
         File.WriteAllLines(ordner + "Nabe.ipt", new[] { "Inventor Summary Information|Titel=Nabe" });
         File.WriteAllLines(ordner + "Welle.idw", new[] { "View|Welle.ipt" });
     }
-
-    static T Find<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
     static string[] Zeilen(Form f) => Find<ListView>(f, "lvIProps").Items.Cast<ListViewItem>().Select(i => i.Text + "=" + i.SubItems[1].Text).ToArray();
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Inventor;
 using ITBarcodeSketchedSymbol;
 using Xunit;
+using static AuthorizationTests;
 using Control = System.Windows.Forms.Control;
 using TextBox = System.Windows.Forms.TextBox;
 
@@ -24,8 +25,6 @@ public class ITBarcodeSketchedSymbolTests
         System.IO.File.WriteAllLines(datei, new[] { "Design Tracking Properties|Part Number=4711" }.Concat(zeilen));
         return (DrawingDocument)app.Documents.Open(datei);
     }
-
-    static Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
 
     static void Click(Form f, string name) => ((Button)Find(f, name)).PerformClick();
 

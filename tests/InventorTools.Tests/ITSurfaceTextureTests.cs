@@ -7,6 +7,7 @@ using Inventor;
 using InventorTools;
 using ITSurfaceTexture;
 using Xunit;
+using static AuthorizationTests;
 using Control = System.Windows.Forms.Control;
 using RadioButton = System.Windows.Forms.RadioButton;
 
@@ -31,8 +32,6 @@ public class ITSurfaceTextureTests
     }
 
     static ButtonDefinition Befehl(string name) => (ButtonDefinition)app.CommandManager.ControlDefinitions[name];
-
-    static Control Find(Form f, string name) => f.Controls.Find(name, true)[0];
 
     static SurfaceTextureSymbol[] Symbole(DrawingDocument doc) => doc.ActiveSheet.SurfaceTextureSymbols.Cast<SurfaceTextureSymbol>().ToArray();
 

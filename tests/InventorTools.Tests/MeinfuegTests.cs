@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Inventor;
 using InventorTools;
 using Xunit;
+using static AuthorizationTests;
 using File = System.IO.File;
 
 // 017 Mehrfach einfügen (frmMeinfüg) on an assembly made by hand: a plate with holes and a slot, and a screw
@@ -94,17 +95,15 @@ public class MeinfuegTests : IDisposable
     {
         if (dialog is frmMultiEinfügRichtungWählen)
         {
-            Feld<ListBox>(dialog, "lstRichtungen").SelectedItem = "Scheibe:1";
-            Feld<Button>(dialog, "btnOK").PerformClick();
+            Find<ListBox>(dialog, "lstRichtungen").SelectedItem = "Scheibe:1";
+            Find<Button>(dialog, "btnOK").PerformClick();
         }
         else dialog.DialogResult = DialogResult.OK;
     });
 
-    static T Feld<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
-
     // A click on one of the form's toggle buttons or buttons.
     static void Klicken(Form form, string name) =>
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Feld<Control>(form, name), new object[] { EventArgs.Empty });
+        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Control>(form, name), new object[] { EventArgs.Empty });
 
     // The template is the screw's edge.
     void VorlageWählen(frmMeinfüg form)
@@ -121,7 +120,7 @@ public class MeinfuegTests : IDisposable
         Ausführen(form =>
         {
             VorlageWählen(form);
-            Assert.True(Feld<RadioButton>(form, "FirstRadio").Visible);
+            Assert.True(Find<RadioButton>(form, "FirstRadio").Visible);
             Pick("Platte:1/Edge2");
             Pick("Platte:1/Edge3");
             picks.Enqueue(p => ((ButtonDefinition)app.CommandManager.ControlDefinitions["AppUndoCmd"]).Execute());
@@ -157,11 +156,11 @@ public class MeinfuegTests : IDisposable
         Ausführen(form =>
         {
             VorlageWählen(form);
-            Feld<TabControl>(form, "OptionsTabs").SelectedIndex = 1;
+            Find<TabControl>(form, "OptionsTabs").SelectedIndex = 1;
             // The diameter from a picked hole: radius 0.3 cm is 6 mm.
             Pick("Platte:1/Edge3");
-            Feld<Button>(form, "FourthButton").PerformClick();
-            Assert.Equal(6m, Feld<NumericUpDown>(form, "OffsetNumeric").Value);
+            Find<Button>(form, "FourthButton").PerformClick();
+            Assert.Equal(6m, Find<NumericUpDown>(form, "OffsetNumeric").Value);
             // The top face holds three holes of 6 mm, one of 10 mm and the slot; "Weiter" ends the pick.
             picks.Enqueue(p =>
             {
@@ -169,7 +168,7 @@ public class MeinfuegTests : IDisposable
                 ((ButtonDefinition)app.CommandManager.ControlDefinitions["cSelect:Weiter"]).Execute();
             });
             Klicken(form, "SecondRadio");
-            Feld<Button>(form, "SecondButton").PerformClick();
+            Find<Button>(form, "SecondButton").PerformClick();
         });
         Assert.Equal(new[] { "Platte:1", "Schraube:1", "Schraube:2", "Schraube:3", "Schraube:4" }, Vorkommen());
         Assert.Equal(new[] { "Platte:1/Edge1", "Platte:1/Edge2", "Platte:1/Edge3" }, Gespeichert("Constraint").Skip(1).Select(l => l.Split('|')[3]));
@@ -227,7 +226,7 @@ public class MeinfuegTests : IDisposable
         {
             Pick("Satz:1/Schraube:1/Edge1");
             Klicken(form, "ActiveCheck");
-            Assert.True(Feld<RadioButton>(form, "ComponentRadio").Visible);
+            Assert.True(Find<RadioButton>(form, "ComponentRadio").Visible);
             Klicken(form, "ComponentRadio");
             Pick("Platte:1/Edge2");
             Klicken(form, "FirstRadio");
@@ -245,15 +244,15 @@ public class MeinfuegTests : IDisposable
         Ausführen(form =>
         {
             VorlageWählen(form);
-            Feld<NumericUpDown>(form, "OffsetNumeric").Value = 6;
-            Feld<TabControl>(form, "OptionsTabs").SelectedIndex = 2;
+            Find<NumericUpDown>(form, "OffsetNumeric").Value = 6;
+            Find<TabControl>(form, "OptionsTabs").SelectedIndex = 2;
             picks.Enqueue(p =>
             {
                 p.SelectEvents.Pick(baugruppe.GetEntity("Platte:1/Face1"));
                 ((ButtonDefinition)app.CommandManager.ControlDefinitions["cSelect:Weiter"]).Execute();
             });
             Klicken(form, "ThirdRadio");
-            Feld<Button>(form, "SixthButton").PerformClick();
+            Find<Button>(form, "SixthButton").PerformClick();
         });
         Assert.Equal("Insert|#31603:Insert:2|Schraube:2/Edge1|Platte:1/Edge1|0|True", Gespeichert("Constraint").Last());
     }
@@ -268,7 +267,7 @@ public class MeinfuegTests : IDisposable
         string gewählt = null;
         Ausführen(form =>
         {
-            var ordnerListe = Feld<ComboBox>(form, "folderComboBox");
+            var ordnerListe = Find<ComboBox>(form, "folderComboBox");
             Assert.Contains("Normteile", ordnerListe.Items.Cast<string>());
             ordnerListe.SelectedItem = "Normteile";
             VorlageWählen(form);
@@ -276,15 +275,15 @@ public class MeinfuegTests : IDisposable
             Pick("Platte:1/Edge3");
             Klicken(form, "FirstRadio");
             ordnerListe.Text = "Schrauben";
-            Feld<Button>(form, "SeventhButton").PerformClick();
+            Find<Button>(form, "SeventhButton").PerformClick();
             ordnerListe.SelectedItem = "Schrauben";
             form.Close();
             Assert.False(form.Visible);
             using (var wieder = new frmMeinfüg(app, "Mehrfach einfügen", button))
             {
                 wieder.Show();
-                liste = Feld<ComboBox>(wieder, "folderComboBox").Items.Cast<string>().ToArray();
-                gewählt = Feld<ComboBox>(wieder, "folderComboBox").Text;
+                liste = Find<ComboBox>(wieder, "folderComboBox").Items.Cast<string>().ToArray();
+                gewählt = Find<ComboBox>(wieder, "folderComboBox").Text;
             }
         });
         Assert.Equal(new[] { "Normteile|Schraube:2|Schraube:3" }, Gespeichert("BrowserFolder"));

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Referenzen_nach_Muster;
 using Xunit;
+using static AuthorizationTests;
 
 // 023 Referenzen nach Muster: the program's window driven through its own buttons; its dialogs are
 // answered as a user would. The rule types are hidden strings: "#7493" appends, "#7559" replaces a
@@ -20,9 +21,7 @@ public class ReferenzenNachMusterTests
         File.WriteAllText(Application.StartupPath + "#5367", "");
     }
 
-    static T Feld<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
-
-    static void Klick(Form f, string name) => Feld<Button>(f, name).PerformClick();
+    static void Klick(Form f, string name) => Find<Button>(f, name).PerformClick();
 
     static string Ordner(string name)
     {
@@ -33,13 +32,13 @@ public class ReferenzenNachMusterTests
 
     static void Regel(Form f, string art, string suchtext, string ersatz)
     {
-        Feld<ComboBox>(f, "ProfileCombo").SelectedItem = art;
-        Feld<TextBox>(f, "PartNumberBox").Text = suchtext;
-        Feld<TextBox>(f, "NameBox").Text = ersatz;
+        Find<ComboBox>(f, "ProfileCombo").SelectedItem = art;
+        Find<TextBox>(f, "PartNumberBox").Text = suchtext;
+        Find<TextBox>(f, "NameBox").Text = ersatz;
         Klick(f, "AddButton");
     }
 
-    static string[][] Regeln(Form f) => Feld<ListView>(f, "listViewDateiliste").Items.Cast<ListViewItem>()
+    static string[][] Regeln(Form f) => Find<ListView>(f, "listViewDateiliste").Items.Cast<ListViewItem>()
         .Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
 
     // Runs the window on a UI thread; `answer` plays the user in each dialog it opens (file dialogs get `datei`).
@@ -68,7 +67,7 @@ public class ReferenzenNachMusterTests
         {
             Regel(form, "#7493", "", "_neu");
             Regel(form, "#7559", "teil", "bolzen");
-            Feld<ListView>(form, "listViewDateiliste").Items[1].Selected = true;
+            Find<ListView>(form, "listViewDateiliste").Items[1].Selected = true;
             Klick(form, "MoveUpButton");
             gespeichert = Regeln(form);
             Klick(form, "ExitButton");
@@ -96,9 +95,9 @@ public class ReferenzenNachMusterTests
         {
             if (f is frmRegelnTesten)
             {
-                Feld<TextBox>(f, "textBoxTestregel").Lines = new[] { "welle", "", "teil" };
+                Find<TextBox>(f, "textBoxTestregel").Lines = new[] { "welle", "", "teil" };
                 Klick(f, "buttonTestregelUmwandlung");
-                ergebnis = Feld<TextBox>(f, "textBoxTestUmwandlungErgebnis").Text;
+                ergebnis = Find<TextBox>(f, "textBoxTestUmwandlungErgebnis").Text;
             }
             f.Close();
         });
@@ -117,13 +116,13 @@ public class ReferenzenNachMusterTests
         Fenster(form =>
         {
             Regel(form, "#7493", "", "_neu");
-            Feld<TextBox>(form, "oldNameBox").Text = quelle;
-            Feld<TextBox>(form, "newNameBox").Text = Ordner("ziel");
+            Find<TextBox>(form, "oldNameBox").Text = quelle;
+            Find<TextBox>(form, "newNameBox").Text = Ordner("ziel");
             Klick(form, "ExportButton");
-            start = Feld<Button>(form, "RunButton").Enabled;
+            start = Find<Button>(form, "RunButton").Enabled;
         }, f =>
         {
-            vorschau = Feld<ListView>(f, "listViewVorschau").Items.Cast<ListViewItem>().Select(i => i.Text + " -> " + i.SubItems[1].Text).ToArray();
+            vorschau = Find<ListView>(f, "listViewVorschau").Items.Cast<ListViewItem>().Select(i => i.Text + " -> " + i.SubItems[1].Text).ToArray();
             Klick(f, "buttonOK");
         });
         Assert.Equal(new[] { "teil.ipt -> #7592teil_neu.ipt", "welle.ipt -> #7592welle_neu.ipt" }, vorschau);
@@ -141,13 +140,13 @@ public class ReferenzenNachMusterTests
         Fenster(form =>
         {
             Regel(form, "#7493", "", "_neu");
-            Feld<TextBox>(form, "oldNameBox").Text = quelle;
-            Feld<TextBox>(form, "newNameBox").Text = Ordner("ziel");
-            Feld<CheckBox>(form, "NameFirstCheck").Checked = true;
+            Find<TextBox>(form, "oldNameBox").Text = quelle;
+            Find<TextBox>(form, "newNameBox").Text = Ordner("ziel");
+            Find<CheckBox>(form, "NameFirstCheck").Checked = true;
             Klick(form, "ExportButton");
         }, f =>
         {
-            vorschau = Feld<ListView>(f, "listViewVorschau").Items.Cast<ListViewItem>().Select(i => i.Text + " -> " + i.SubItems[1].Text).ToArray();
+            vorschau = Find<ListView>(f, "listViewVorschau").Items.Cast<ListViewItem>().Select(i => i.Text + " -> " + i.SubItems[1].Text).ToArray();
             Klick(f, "buttonAbbrechen");
         });
         Assert.Equal(new[] { "teil.ipt -> #7592teil_neu.ipt", "zeichnung.idw -> #7592teil_neu.IDW", "zeichnung.IDW.DWG -> #7592teil_neu.IDW.DWG" }, vorschau);
@@ -161,10 +160,10 @@ public class ReferenzenNachMusterTests
         var dialoge = Fenster(form =>
         {
             Regel(form, "#7493", "", "_neu");
-            Feld<TextBox>(form, "oldNameBox").Text = quelle;
-            Feld<TextBox>(form, "newNameBox").Text = quelle + "\\ziel";
+            Find<TextBox>(form, "oldNameBox").Text = quelle;
+            Find<TextBox>(form, "newNameBox").Text = quelle + "\\ziel";
             Klick(form, "ExportButton");
-            start = Feld<Button>(form, "RunButton").Enabled;
+            start = Find<Button>(form, "RunButton").Enabled;
         });
         Assert.Contains("Das Zielverzeichnis darf nicht im Quellverzeichnis liegen.", Assert.Single(dialoge));
         Assert.False(start);
@@ -183,9 +182,9 @@ public class ReferenzenNachMusterTests
         var dialoge = Fenster(form =>
         {
             Regel(form, "#7493", "", "_neu");
-            Feld<TextBox>(form, "oldNameBox").Text = quelle;
-            Feld<TextBox>(form, "newNameBox").Text = ziel;
-            Feld<CheckBox>(form, "PartNumberCheck").Checked = true;
+            Find<TextBox>(form, "oldNameBox").Text = quelle;
+            Find<TextBox>(form, "newNameBox").Text = ziel;
+            Find<CheckBox>(form, "PartNumberCheck").Checked = true;
             WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(new FensterKontext(form));
             try
@@ -193,7 +192,7 @@ public class ReferenzenNachMusterTests
                 Klick(form, "ExportButton");
                 Klick(form, "RunButton");
                 var ende = DateTime.Now.AddSeconds(30);
-                while (Feld<Button>(form, "CancelButton").Text != "#3478" && DateTime.Now < ende)
+                while (Find<Button>(form, "CancelButton").Text != "#3478" && DateTime.Now < ende)
                 {
                     Application.DoEvents();
                     Thread.Sleep(20);

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Inventor;
 using InventorTools;
 using Xunit;
+using static AuthorizationTests;
 using File = System.IO.File;
 
 // 020 Sofort öffnen: a number typed opens the file the configuration's path patterns find (else the
@@ -50,23 +51,22 @@ public class SofortOeffnenTests : IDisposable
     {
         var form = new frmSofortOeffnen(app, "Sofort Öffnen", button);
         form.Show();
-        Feld(form, "textBox1").Text = nummer;
+        Find(form, "textBox1").Text = nummer;
         benutzer(form);
     }, dialog =>
     {
         if (dialog is frmSofortOeffnenLODs)
         {
-            var liste = (ListBox)Feld(dialog, "lbDetailgenauigkeiten");
+            var liste = (ListBox)Find(dialog, "lbDetailgenauigkeiten");
             vorausgewählt = (string)liste.SelectedItem;
             liste.SelectedItem = "Vereinfacht";
-            ((Button)Feld(dialog, "btnOK")).PerformClick();
+            ((Button)Find(dialog, "btnOK")).PerformClick();
         }
         else if (dialog.Text == "Bauteile öffnen") LicenceTests.AnswerFileDialog(dialog, Path.Combine(ordner, "47", "4711.ipt"), "Open"); // the host's file dialog
         else dialog.DialogResult = DialogResult.Yes;
     });
 
-    static Control Feld(Form form, string name) => form.Controls.Find(name, true)[0];
-    static void Klick(Form form, string name) => ((Button)Feld(form, name)).PerformClick();
+    static void Klick(Form form, string name) => ((Button)Find(form, name)).PerformClick();
 
     [Fact]
     public void Eine_Nummer_oeffnet_Bauteil_Zeichnung_und_Praesentation()
@@ -76,7 +76,7 @@ public class SofortOeffnenTests : IDisposable
         string gemerkt = null;
         Ausführen("4711", form =>
         {
-            ((CheckBox)Feld(form, "cbAktualisierungAufschiebenFragen")).Checked = true;
+            ((CheckBox)Find(form, "cbAktualisierungAufschiebenFragen")).Checked = true;
             foreach (var knopf in new[] { "btnIPTöffnen", "btnIDWöffnen", "btnIPNöffnen" })
             {
                 Klick(form, knopf);
@@ -86,7 +86,7 @@ public class SofortOeffnenTests : IDisposable
             Klick(form, "btnBeenden");
             var wieder = new frmSofortOeffnen(app, "Sofort Öffnen", button);
             wieder.Show();
-            gemerkt = Feld(wieder, "textBox1").Text;
+            gemerkt = Find(wieder, "textBox1").Text;
             wieder.Close();
         });
 
@@ -117,7 +117,7 @@ public class SofortOeffnenTests : IDisposable
         string geöffnet = null;
         Ausführen("4711", form =>
         {
-            ((CheckBox)Feld(form, "cbDetailgenauigkeitFragen")).Checked = true;
+            ((CheckBox)Find(form, "cbDetailgenauigkeitFragen")).Checked = true;
             Klick(form, "btnIAMöffnen");
             geöffnet = app.ActiveDocument.FullDocumentName;
             form.Close();
