@@ -67,8 +67,7 @@ public class AuthorizationTests : IDisposable
             }
             else if (form != null)
             {
-                message = form.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Where(f => f.FieldType == typeof(string)).Aggregate(form.Text, (a, f) => a + "|" + f.GetValue(form));
+                message = Benutzer.Text(form);
                 form.Close();
             }
         };

@@ -75,8 +75,7 @@ public class EigenschaftenTests
         {
             if (!(form is frmEigenschaften || form is frmEigenschaftenNeu))
             {
-                meldungen.Add(form.Text + "|" + string.Join("|", form.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+                meldungen.Add(Benutzer.Text(form));
                 form.Close();
             }
             else if (offen.Count > 0 && !System.Windows.Forms.Application.OpenForms.Cast<Form>().Any(o => o.Modal && o != form))

@@ -52,9 +52,6 @@ public class FrmKonfigTests : IDisposable
 
     static DataTable Tabelle(frmKonfig form) => Feld<DataTable>(form, "settingsTable");
 
-    static string Text(Form f) => f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-        .Where(x => x.FieldType == typeof(string)).Aggregate(f.Text, (a, x) => a + "|" + x.GetValue(f));
-
     // Clicked after the timer's handler returns, so that the timer goes on in a dialog the click opens.
     static void Klick(Form f, Control knopf) => f.BeginInvoke((Action)((Button)knopf).PerformClick);
 

@@ -55,8 +55,7 @@ public class IpropManagerTests : IDisposable
         {
             var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
             if (dialog == null || !gesehen.Add(dialog)) return;
-            dialoge.Add(dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                .Where(f => f.FieldType == typeof(string)).Aggregate(dialog.Text, (a, f) => a + "|" + f.GetValue(dialog)));
+            dialoge.Add(Text(dialog));
             dialog.BeginInvoke((Action)(() => (antwort ?? (f => f.Close()))(dialog)));
         };
         timer.Start();

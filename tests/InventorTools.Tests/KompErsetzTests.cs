@@ -151,8 +151,7 @@ public class KompErsetzTests : IDisposable
                 Feld<Button>(dialog, "btnAbbruch").PerformClick();
             else
             {
-                meldung = dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Where(f => f.FieldType == typeof(string)).Aggregate(dialog.Text, (a, f) => a + "|" + f.GetValue(dialog));
+                meldung = Text(dialog);
                 dialog.Close();
             }
         });

@@ -57,8 +57,7 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
             {
                 foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    dialogs.Add(form.Text + "|" + string.Join("|", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+                    dialogs.Add(Benutzer.Text(form));
                     answer(form);
                 }
             };

@@ -22,8 +22,7 @@ internal static class Benutzer
         {
             var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !f.InvokeRequired);
             if (form == null || !beantwortet.Add(form)) return;
-            gesehen.Add(form.Text + "|" + string.Join("|", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+            gesehen.Add(Text(form));
             form.BeginInvoke((Action)(() => antwort(form)));
         };
         timer.Start();
@@ -31,6 +30,10 @@ internal static class Benutzer
         finally { timer.Dispose(); }
         return gesehen;
     }
+
+    /// <summary>A dialog's title and its private texts (a message box's text), joined by "|".</summary>
+    internal static string Text(Form form) => form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+        .Where(f => f.FieldType == typeof(string)).Aggregate(form.Text, (a, f) => a + "|" + f.GetValue(form));
 
     /// <summary>Types the file name into the platform's file dialog and presses Open or Save; closes any other dialog.</summary>
     internal static void Datei(Form dialog, string pfad)
