@@ -19,15 +19,13 @@ using Path = System.IO.Path;
 [Collection("cITKonfig")]
 public class EigenschaftenTests
 {
-    readonly string ordner = Path.Combine(Path.GetTempPath(), "eigenschaften-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+    readonly string ordner = KonfigTests.NeuerKonfigOrdner();
     readonly Inventor.Application app = new Inventor.Application();
     readonly ButtonDefinition button = new ButtonDefinition();
     readonly List<string> meldungen = new List<string>();
 
     public EigenschaftenTests()
     {
-        Directory.CreateDirectory(ordner);
-        cITKonfig.AdminPfad = ordner;
         File.WriteAllLines(ordner + "bib.txt", new[] { "Material|Stahl=7.85", "Material|Alu=2.7", "Appearance|Stahl=200,200,200", "Appearance|Alu=220,220,230", "Appearance|Rot=255,0,0" });
         app.ActiveMaterialLibrary = app.ActiveAppearanceLibrary = app.AssetLibraries.Open(ordner + "bib.txt");
     }

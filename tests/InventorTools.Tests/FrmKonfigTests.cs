@@ -16,7 +16,7 @@ using static Benutzer;
 [Collection("cITKonfig")]
 public class FrmKonfigTests : IDisposable
 {
-    readonly string ordner = Path.Combine(Path.GetTempPath(), "frmkonfig-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+    readonly string ordner = KonfigTests.NeuerKonfigOrdner();
     readonly string farbdatei = Path.Combine(Path.GetDirectoryName(typeof(frmKonfig).Assembly.Location), "FarbzuweisungenConfig.xml");
     readonly Inventor.Application app = new Inventor.Application();
     readonly List<Form> formulare = new List<Form>();
@@ -24,8 +24,6 @@ public class FrmKonfigTests : IDisposable
 
     public FrmKonfigTests()
     {
-        Directory.CreateDirectory(ordner);
-        cITKonfig.AdminPfad = ordner;
         File.Delete(farbdatei);
         // The configuration file the dialog opens with: two configurations, the list flag, one row of the first.
         Schreibe("#8941", "#9195", "2", Eintrag(0), "#9093", Eintrag(1), "Projekt", "#9065", "False", "#9093Farbe", "rot");
@@ -41,14 +39,7 @@ public class FrmKonfigTests : IDisposable
 
     static string Eintrag(int i) => "#9204" + i.ToString("#9160");
 
-    void Schreibe(string datei, params string[] nameWert)
-    {
-        var t = new DataTable("Konfiguration");
-        t.Columns.Add("Name");
-        t.Columns.Add("Value");
-        for (int i = 0; i < nameWert.Length; i += 2) t.Rows.Add(nameWert[i], nameWert[i + 1]);
-        Assert.True(cITKonfig.SchreibeTabelle(datei, t));
-    }
+    static void Schreibe(string datei, params string[] nameWert) => Assert.True(cITKonfig.SchreibeTabelle(datei, KonfigTests.Tabelle(nameWert)));
 
     static DataTable Tabelle(frmKonfig form) => Feld<DataTable>(form, "settingsTable");
 

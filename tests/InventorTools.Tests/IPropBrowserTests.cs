@@ -19,13 +19,11 @@ using TextBox = System.Windows.Forms.TextBox;
 [Collection("cITKonfig")]
 public class IPropBrowserTests
 {
-    readonly string ordner = Path.Combine(Path.GetTempPath(), "ipropbrowser-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+    readonly string ordner = KonfigTests.NeuerKonfigOrdner();
     readonly Inventor.Application app = new Inventor.Application();
 
     public IPropBrowserTests()
     {
-        Directory.CreateDirectory(ordner);
-        cITKonfig.AdminPfad = ordner;
         File.WriteAllLines(ordner + "Welle.ipt", new[] { "Inventor Summary Information|Titel=Welle", "Inventor User Defined Properties|Werkstoffnummer=1.4301",
             "Inventor User Defined Properties|Länge=num:120", "Design Tracking Properties|#31201=num:2500" });
         File.WriteAllLines(ordner + "Nabe.ipt", new[] { "Inventor Summary Information|Titel=Nabe" });

@@ -80,15 +80,11 @@ public class ITExportTests
     {
         // The settings of the current configuration "K": rows "K" + "Rahmen_SheetMetal" + setting.
         cITKonfig.AdminPfad = ordner;
-        var tabelle = new System.Data.DataTable("Konfiguration");
-        tabelle.Columns.Add("Name");
-        tabelle.Columns.Add("Value");
-        tabelle.Rows.Add("CurrentProjektname", "K");
-        tabelle.Rows.Add("KRahmen_SheetMetalBiegungen DXF_Datei", "True");
-        tabelle.Rows.Add("KRahmen_SheetMetalBiegungen Fixe Kdikke", "2");
-        tabelle.Rows.Add("KRahmen_SheetMetal#SMFlatName", "Abwicklung_%iProperty.Author%");
-        tabelle.Rows.Add("KRahmen_SheetMetal#PathProduse", ordner + "aus\\");
-        cITKonfig.SchreibeTabelle("Settings", tabelle);
+        cITKonfig.SchreibeTabelle("Settings", KonfigTests.Tabelle("CurrentProjektname", "K",
+            "KRahmen_SheetMetalBiegungen DXF_Datei", "True",
+            "KRahmen_SheetMetalBiegungen Fixe Kdikke", "2",
+            "KRahmen_SheetMetal#SMFlatName", "Abwicklung_%iProperty.Author%",
+            "KRahmen_SheetMetal#PathProduse", ordner + "aus\\"));
         Directory.CreateDirectory(ordner + "aus");
         var teil = (PartDocument)Oeffne("blech.ipt", "Part|SheetMetal", "Part|Bends=2",
             "Inventor Summary Information|Author=Meier");
