@@ -81,13 +81,11 @@ public class EigenschaftenTests
         });
     }
 
-    static void Klicken(Form f, string name) => f.BeginInvoke((Action)((Button)Find(f, name)).PerformClick);
-
     // Mono closes a modal form as soon as a button with a DialogResult is clicked, before its Click handler runs;
     // Windows runs the handler first, then closes by the DialogResult (which FormClosing may cancel). Done here in that order.
     static void Fertig(Form f) => f.BeginInvoke((Action)(() =>
     {
-        LicenceTests.Click(f, "cmdBtn_FertigBeenden_Click");
+        ITLibTests.Call(f, "cmdBtn_FertigBeenden_Click", f, EventArgs.Empty);
         if (f.Visible) f.DialogResult = DialogResult.OK;
     }));
 
@@ -113,7 +111,7 @@ public class EigenschaftenTests
             ((ComboBox)Find(f, "LanguageComboBox")).SelectedItem = "Alu";
             gesehen["Dichte"] = Find(f, "DescriptionBox").Text;
             ((ComboBox)Find(f, "PresetComboBox")).SelectedItem = "Rot";
-            Klicken(f, "OkButton");
+            Click(f, "OkButton");
         });
 
         Assert.Empty(meldungen);
@@ -150,7 +148,7 @@ public class EigenschaftenTests
             rohmass = Find(f, "ExtraTextBox7").Text;
             Assert.True(Find(f, "DocumentPanel").Visible);
             Find(f, "NumberBox").Text = "4713";
-            Klicken(f, "OkButton");
+            Click(f, "OkButton");
         });
 
         Assert.Empty(meldungen);

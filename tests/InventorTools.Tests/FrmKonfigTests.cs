@@ -4,7 +4,6 @@ using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using InventorTools;
 using Xunit;
@@ -58,7 +57,7 @@ public class FrmKonfigTests : IDisposable
             if (form == null || erledigt.Contains(form)) return;
             erledigt.Add(form);
             if (antwort != null && antwort(form)) return;
-            if (form is frmStartdialog) Klick(form, form.Controls.Find("btnstarten", true)[0]);
+            if (form is frmStartdialog) AuthorizationTests.Click(form, "btnstarten");
             else
             {
                 meldungen.Add(Text(form));
@@ -259,7 +258,7 @@ public class FrmKonfigTests : IDisposable
         var form = Öffnen("BeimOeffnen");
         // Called as button488's handler does after its file dialog: that dialog's filter is a hidden string (#966),
         // which as a placeholder is no filter, so the dialog refuses to open.
-        typeof(frmKonfig).GetMethod("ImportSettingsFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { idw });
+        ITLibTests.Call(form, "ImportSettingsFile", idw);
         var vorlage = (Inventor.DrawingDocument)Feld<ComboBox>(form, "comboBox487").Tag;
         try
         {

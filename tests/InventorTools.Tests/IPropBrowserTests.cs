@@ -37,8 +37,7 @@ public class IPropBrowserTests
     {
         Find<ListView>(f, "lvIProps").Items.Cast<ListViewItem>().First(i => i.Text == zeile).Selected = true;
         Find<TextBox>(f, "txtBoxValue").Text = text;
-        f.GetType().GetMethod("txtBoxValue_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-            .Invoke(f, new object[] { f, new KeyEventArgs(Keys.Return) });
+        ITLibTests.Call(f, "txtBoxValue_KeyDown", f, new KeyEventArgs(Keys.Return));
     }
 
     // Runs the browser on the active document; each dialog it opens is answered by `antwort`.

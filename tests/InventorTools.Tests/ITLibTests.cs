@@ -153,7 +153,7 @@ public class ITLibTests
             MailTo.GetMailTo(new[] { "a@b.de" }, null, new[] { "c@d.de" }, "Hallo Welt", null));
     }
 
-    private static void Call(object o, string name, params object[] args) =>
+    internal static void Call(object o, string name, params object[] args) =>
         o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 
     [Fact]

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Inventor;
 using InventorTools;
@@ -199,10 +198,9 @@ public class IpropManagerTests : IDisposable
             }
             // The result list, sorted by a click on the result column's header, then the other way round.
             var liste = Feld<ListView>(f, "lvErgebnis");
-            var klick = f.GetType().GetMethod("lvErgebnis_ColumnClick", BindingFlags.NonPublic | BindingFlags.Instance);
-            klick.Invoke(f, new object[] { liste, new ColumnClickEventArgs(1) });
+            ITLibTests.Call(f, "lvErgebnis_ColumnClick", liste, new ColumnClickEventArgs(1));
             aufsteigend = liste.Items.Cast<ListViewItem>().Select(i => i.Text + "=" + i.SubItems[1].Text).ToArray();
-            klick.Invoke(f, new object[] { liste, new ColumnClickEventArgs(1) });
+            ITLibTests.Call(f, "lvErgebnis_ColumnClick", liste, new ColumnClickEventArgs(1));
             absteigend = liste.Items.Cast<ListViewItem>().Select(i => i.Text + "=" + i.SubItems[1].Text).ToArray();
             f.Close();
         };

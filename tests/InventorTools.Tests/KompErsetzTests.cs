@@ -72,7 +72,7 @@ public class KompErsetzTests : IDisposable
     void OK(string neueIDW)
     {
         Feld<TextBox>(form, "textBoxNeueIDW").Text = neueIDW;
-        typeof(frmKompErsetz).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+        ITLibTests.Call(form, "btnOK_Click", form, EventArgs.Empty);
     }
 
     // Runs the job; every dialog it opens is answered from the dialogs' own message loop, as a user would.

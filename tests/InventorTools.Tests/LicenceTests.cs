@@ -96,9 +96,6 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
         return output.ToString();
     }
 
-    internal static void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-        .Invoke(form, new object[] { form, EventArgs.Empty });
-
     [Fact]
     public void Check_out_is_refused_and_sets_the_exit_code_of_a_failed_check_out()
     {
@@ -155,8 +152,7 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
             var form = new LicenceApiClient.frmLicenseRequest(new LicenceApiClient.LicenceRequest { Software = "Tab", LicenseID = "ABC-123" });
             form.Show();
             // The link's handler: a LinkLabel has no PerformClick.
-            form.GetType().GetMethod("linkLabel1_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { form, new LinkLabelLinkClickedEventArgs(null) });
+            ITLibTests.Call(form, "linkLabel1_LinkClicked", form, new LinkLabelLinkClickedEventArgs(null));
             form.Close();
         }, f => { shown = (DataTable)Benutzer.Feld<DataGridView>(f, "dataGridView").DataSource; f.Close(); });
         Assert.Contains(dialogs, d => d.StartsWith("Meine Lizenzen"));
