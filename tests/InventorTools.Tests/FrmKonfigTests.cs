@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using InventorTools;
 using Xunit;
 using static Benutzer;
+using static AuthorizationTests;
 
 // frmKonfig, the settings dialog, on the stand-in application, with its sub-dialogs. The licence chain's start
 // dialog is answered with "start the trial"; the user's part in the other dialogs is played by a timer in the
@@ -45,29 +46,14 @@ public class FrmKonfigTests : IDisposable
     // Clicked after the timer's handler returns, so that the timer goes on in a dialog the click opens.
     static void Klick(Form f, Control knopf) => f.BeginInvoke((Action)((Button)knopf).PerformClick);
 
-    // Runs the action while a timer answers this thread's modal dialogs, each once: the licence chain's start
-    // dialog starts the trial, `antwort` answers those it takes (true); any other dialog is noted and closed.
-    void MitDialogen(Action aktion, Func<Form, bool> antwort = null)
+    // Runs the action while Benutzer.Antwortet answers this thread's modal dialogs, each once, and notes their texts:
+    // the licence chain's start dialog starts the trial, `antwort` answers those it takes (true); any other is closed.
+    void MitDialogen(Action aktion, Func<Form, bool> antwort = null) => meldungen.AddRange(Antwortet(aktion, form =>
     {
-        var erledigt = new HashSet<Form>();
-        var timer = new Timer { Interval = 200 };
-        timer.Tick += (s, e) =>
-        {
-            var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !f.InvokeRequired);
-            if (form == null || erledigt.Contains(form)) return;
-            erledigt.Add(form);
-            if (antwort != null && antwort(form)) return;
-            if (form is frmStartdialog) AuthorizationTests.Click(form, "btnstarten");
-            else
-            {
-                meldungen.Add(Text(form));
-                form.Close();
-            }
-        };
-        timer.Start();
-        try { aktion(); }
-        finally { timer.Dispose(); }
-    }
+        if (antwort != null && antwort(form)) return;
+        if (form is frmStartdialog) Find<Button>(form, "btnstarten").PerformClick();
+        else form.Close();
+    }));
 
     // A message box answered with one of its buttons.
     static bool Antworte(Form f, string id, DialogResult antwort)
