@@ -35,14 +35,6 @@ internal static class Benutzer
     internal static string Text(Form form) => form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
         .Where(f => f.FieldType == typeof(string)).Aggregate(form.Text, (a, f) => a + "|" + f.GetValue(form));
 
-    /// <summary>Types the file name into the platform's file dialog and presses Open or Save; closes any other dialog.</summary>
-    internal static void Datei(Form dialog, string pfad)
-    {
-        if (!(dialog.Controls.OfType<Button>().Any(b => b.Text == "Open" || b.Text == "Save"))) { dialog.Close(); return; }
-        dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = pfad;
-        dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-    }
-
     internal static T Feld<T>(object o, string name) =>
         (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
 
@@ -97,7 +89,7 @@ public class RegeleditorTests
         {
             form.Show();
             var liste = Benutzer.Feld<ListView>(form, "lviewErsetzungsregeln");
-            Benutzer.Antwortet(() => Benutzer.Klick(form, "btnÖffnen"), d => Benutzer.Datei(d, datei));
+            Benutzer.Antwortet(() => Benutzer.Klick(form, "btnÖffnen"), d => LicenceTests.AnswerFileDialog(d, datei, "Open"));
             Assert.Equal(new[] { "#14199/Alt", "#14177/a", "#13982/" }, Texte(liste));
             Assert.Equal("#13551" + datei, Benutzer.Feld<Label>(form, "lblRegelwerk").Text);
             Assert.Equal(datei, Einstellung);
