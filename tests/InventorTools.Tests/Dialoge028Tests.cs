@@ -131,13 +131,12 @@ public class Dialoge028Tests : IDisposable
             form.Show();
             // The switching runs in the background and reports to the form's thread; Mono's Windows Forms would send
             // those reports to the first thread of the process that showed a form (an earlier test's), so they are
-            // queued here and run on this thread.
-            var formThread = new Warteschlange();
-            SynchronizationContext.SetSynchronizationContext(formThread);
+            // posted to this form.
+            SynchronizationContext.SetSynchronizationContext(new ReferenzenNachMusterTests.FensterKontext(form));
             Feld<Button>(form, "Sichtbar").PerformClick();
             for (int i = 0; i < 500 && app.TransactionManager.UndoTransactions.Count == vorher; i++)
             {
-                formThread.Ausführen();
+                System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(10);
             }
             Assert.Equal("3 / 3", Feld<Label>(form, "lblFortschritt").Text);
@@ -216,15 +215,5 @@ public class Dialoge028Tests : IDisposable
 
         Assert.Single(dialoge, d => d.Contains("Bitte einen Layer auswählen."));
         Assert.Equal(new[] { "Sichtbar (ISO)", "Verdeckt (ISO)" }, Layer(zeichnung, "Welle:1"));
-    }
-
-    class Warteschlange : SynchronizationContext
-    {
-        readonly System.Collections.Concurrent.ConcurrentQueue<Action> aufträge = new System.Collections.Concurrent.ConcurrentQueue<Action>();
-        public override void Post(SendOrPostCallback d, object state) => aufträge.Enqueue(() => d(state));
-        public void Ausführen()
-        {
-            while (aufträge.TryDequeue(out var auftrag)) auftrag();
-        }
     }
 }

@@ -218,8 +218,8 @@ public class ReferenzenNachMusterTests
     }
 
     // Mono's WindowsFormsSynchronizationContext posts to the first thread of the process that had a window; each
-    // test here has its window on a thread of its own, so the run's workers report back to that window instead.
-    sealed class FensterKontext : SynchronizationContext
+    // test here (and Dialoge028Tests') has its window on a thread of its own, so the workers report back to that window instead.
+    internal sealed class FensterKontext : SynchronizationContext
     {
         private readonly Control fenster;
         public FensterKontext(Control fenster) { this.fenster = fenster; }
