@@ -156,8 +156,7 @@ public class Dialoge028Tests : IDisposable
     {
         File.WriteAllLines(Pfad("Baugruppe.idw"), new[] { "BrowserPane|Modell|Modell", "Sheet|Name=Blatt:1", "View|Baugruppe.iam" });
         // The configuration of the last run, kept in the settings, is cleared (the dialog would apply it at once).
-        var settings = typeof(frmReferenzLayerKonfig).Assembly.GetType("InventorTools.Properties.Settings");
-        settings.GetProperty("ExemplarEinfaerbenKonfiguration").SetValue(settings.GetProperty("Default").GetValue(null), "");
+        KompErsetzTests.Einstellung("ExemplarEinfaerbenKonfiguration", "");
         return (DrawingDocument)app.Documents.Open(Pfad("Baugruppe.idw"));
     }
 
@@ -186,8 +185,7 @@ public class Dialoge028Tests : IDisposable
             layer.SelectedItem = "Verdeckt (ISO)";
             Knoten(zeichnung, "Welle:1").DoSelect();
             Feld<Button>(form, "btnOK").PerformClick();
-            var settings = typeof(frmReferenzLayerKonfig).Assembly.GetType("InventorTools.Properties.Settings");
-            gespeichert = (string)settings.GetProperty("ExemplarEinfaerbenKonfiguration").GetValue(settings.GetProperty("Default").GetValue(null));
+            gespeichert = (string)KompErsetzTests.Einstellung("ExemplarEinfaerbenKonfiguration");
             form.Close();
         });
 

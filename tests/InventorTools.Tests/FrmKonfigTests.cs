@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -76,9 +75,6 @@ public class FrmKonfigTests : IDisposable
         return form;
     }
 
-    static object Einstellung(string name) =>
-        ((ApplicationSettingsBase)typeof(frmKonfig).Assembly.GetType("InventorTools.Properties.Settings").GetProperty("Default").GetValue(null))[name];
-
     [Fact]
     public void Laden_listet_die_Konfigurationen_und_Umschalten_laedt_die_gewaehlte()
     {
@@ -95,7 +91,7 @@ public class FrmKonfigTests : IDisposable
         MitDialogen(() => liste.SelectedIndex = 1);
         Assert.Equal("Projekt", form.KONFIGNAME);
         Assert.Equal("blau", cITKonfig.ZeileEnthält(Tabelle(form), "ProjektFarbe"));
-        Assert.Equal("Projekt", Einstellung("Konfig"));
+        Assert.Equal("Projekt", KompErsetzTests.Einstellung("Konfig"));
     }
 
     // The dialogs' OK saves the configuration through button4 (SaveSettings3), whose save stops at its row

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using InventorTools;
@@ -56,12 +55,12 @@ public class KompErsetzTests : IDisposable
         File.WriteAllLines(Path.Combine(ordner, "AutonummerData", "Nummerngenerator.txt"), new[] { "Zählerdatei " + trenner + ";5;1", "Zähler:41" }, Encoding.Default);
     }
 
-    // InventorTools' own settings (the number generator's last choice), as the dialog reads them.
-    static void Einstellung(string name, object wert)
-    {
-        var settings = Type.GetType("InventorTools.Properties.Settings, InventorTools").GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-        settings.GetType().GetProperty(name).SetValue(settings, wert);
-    }
+    // InventorTools' own settings (its class is internal), read and written through their properties as its dialogs do.
+    static object Einstellungen => Type.GetType("InventorTools.Properties.Settings, InventorTools").GetProperty("Default").GetValue(null);
+
+    internal static object Einstellung(string name) => Einstellungen.GetType().GetProperty(name).GetValue(Einstellungen);
+
+    internal static void Einstellung(string name, object wert) => Einstellungen.GetType().GetProperty(name).SetValue(Einstellungen, wert);
 
     // The occurrence lines of the assembly file on disk.
     string[] Vorkommen() => File.ReadAllLines(Datei("Baugruppe.iam")).Where(z => z.StartsWith("Occurrence|")).ToArray();
