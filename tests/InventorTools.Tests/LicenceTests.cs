@@ -9,7 +9,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-// Starts the licence server stand-in (stubs/LicenceServer) once for these tests and keeps what it prints.
+// Starts the licence server stand-in (stubs/LicenceServer) once for these tests and keeps what it prints; then
+// writes the licence file the client reads.
 public sealed class LicenceServerFixture : IDisposable
 {
     private readonly Process server;
@@ -23,6 +24,12 @@ public sealed class LicenceServerFixture : IDisposable
         server.OutputDataReceived += (s, e) => { lock (lines) lines.Add(e.Data); started.Set(); };
         server.BeginOutputReadLine();
         started.Wait(30000);
+        // The licence file folder comes from an environment variable whose name is a hidden string (set after the
+        // server started, so that its environment stays as it was).
+        var folder = Path.Combine(Path.GetTempPath(), "licencetests");
+        Directory.CreateDirectory(Path.Combine(folder, "#18879"));
+        File.WriteAllText(Path.Combine(folder, "#18879", "#19996"), "Sw=ABC-123");
+        Environment.SetEnvironmentVariable("#18688", folder);
     }
 
     public string Log { get { lock (lines) return string.Join("\n", lines); } }
@@ -34,15 +41,7 @@ public class LicenceTests : IClassFixture<LicenceServerFixture>
 {
     private readonly LicenceServerFixture server;
 
-    public LicenceTests(LicenceServerFixture server)
-    {
-        this.server = server;
-        // The licence file folder comes from an environment variable whose name is a hidden string.
-        var folder = Path.Combine(Path.GetTempPath(), "licencetests");
-        Directory.CreateDirectory(Path.Combine(folder, "#18879"));
-        File.WriteAllText(Path.Combine(folder, "#18879", "#19996"), "Sw=ABC-123");
-        Environment.SetEnvironmentVariable("#18688", folder);
-    }
+    public LicenceTests(LicenceServerFixture server) => this.server = server;
 
     // Runs the action on a UI thread; every dialog it opens is answered by `answer` (as a user would)
     // and the private texts of each dialog are recorded.
