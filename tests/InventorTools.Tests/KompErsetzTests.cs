@@ -44,14 +44,16 @@ public class KompErsetzTests : IDisposable
         Directory.Delete(ordner, true);
     }
 
-    // The configuration folder holds the number scheme (a list AB/CD, then the number) and the counter file (at 41,
-    // five digits after the separator given).
+    // The configuration folder holds the number scheme (a list AB/CD, then the number; built once, copied for each
+    // test) and the counter file (at 41, five digits after the separator given).
+    static readonly string Nummernschema = ITLibTests.Mappe("Teile", "A1=Nummernschema", "A2=Block", "B2=Liste", "A3=Auswahl", "B3=AB", "B4=CD",
+        "A5=Ende", "B5=NUMMER", "A6=GESPERRT", "B6=x");
+
     internal static void Nummerngenerator(string ordner, string trenner)
     {
         Directory.CreateDirectory(Path.Combine(ordner, "AutonummerData"));
         cITKonfig.AdminPfad = ordner + "/";
-        File.Move(ITLibTests.Mappe("Teile", "A1=Nummernschema", "A2=Block", "B2=Liste", "A3=Auswahl", "B3=AB", "B4=CD",
-            "A5=Ende", "B5=NUMMER", "A6=GESPERRT", "B6=x"), Path.Combine(ordner, "Nummerngenerator.xlsx"));
+        File.Copy(Nummernschema, Path.Combine(ordner, "Nummerngenerator.xlsx"));
         File.WriteAllLines(Path.Combine(ordner, "AutonummerData", "Nummerngenerator.txt"), new[] { "Zählerdatei " + trenner + ";5;1", "Zähler:41" }, Encoding.Default);
     }
 
