@@ -4,6 +4,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace Inventor
 {
@@ -55,15 +56,9 @@ namespace Inventor
         public string ClientId { get; internal set; }
     }
 
-    public class ReferencedFileDescriptors : IEnumerable
+    public class ReferencedFileDescriptors : ObjectList<ReferencedFileDescriptor>
     {
-        private readonly List<ReferencedFileDescriptor> items = new List<ReferencedFileDescriptor>();
-        internal ReferencedFileDescriptors(FileDescriptorsEnumerator files)
-        {
-            foreach (FileDescriptor file in files) items.Add(new ReferencedFileDescriptor(file));
-        }
-        public int Count => items.Count;
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        internal ReferencedFileDescriptors(FileDescriptorsEnumerator files) : base(files.Select(file => new ReferencedFileDescriptor(file))) { }
     }
 
     /// <summary>Documents to be saved together; ExecuteSave writes each to the name given.</summary>

@@ -146,14 +146,10 @@ namespace Inventor
     }
 
     /// <summary>The components placed in an assembly, 1-based, in the order they were placed.</summary>
-    public class ComponentOccurrences : IEnumerable
+    public class ComponentOccurrences : ObjectList<ComponentOccurrence>
     {
-        internal readonly List<ComponentOccurrence> items = new List<ComponentOccurrence>();
         private readonly ComponentDefinition owner;
         internal ComponentOccurrences(ComponentDefinition owner) { this.owner = owner; }
-        public int Count => items.Count;
-        public ComponentOccurrence this[int index] => items[index - 1];
-        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         public Indexer<string, ComponentOccurrence> ItemByName => new Indexer<string, ComponentOccurrence>(name =>
             items.FirstOrDefault(o => o.Name == name) ?? throw new ArgumentException("No occurrence " + name));
 
@@ -297,15 +293,11 @@ namespace Inventor
     }
 
     /// <summary>The constraints of an assembly; each is named after its kind and a number not used before ("Insert:3").</summary>
-    public class AssemblyConstraints : IEnumerable
+    public class AssemblyConstraints : ObjectList<AssemblyConstraint>
     {
-        internal readonly List<AssemblyConstraint> items = new List<AssemblyConstraint>();
         private readonly Dictionary<string, int> numbers = new Dictionary<string, int>();
         private readonly AssemblyComponentDefinition definition;
         internal AssemblyConstraints(AssemblyComponentDefinition definition) { this.definition = definition; }
-        public int Count => items.Count;
-        public AssemblyConstraint this[int index] => items[index - 1];
-        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
 
         private T Add<T>(T constraint, object one, object two, object value) where T : AssemblyConstraint
         {

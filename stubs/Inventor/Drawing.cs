@@ -50,8 +50,8 @@ namespace Inventor
         public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
         public DrawingStylesManager StylesManager { get; }
         public SketchedSymbolDefinitions SketchedSymbolDefinitions { get; }
-        public DrawingItems<TitleBlockDefinition> TitleBlockDefinitions { get; } = new DrawingItems<TitleBlockDefinition>();
-        public DrawingItems<BorderDefinition> BorderDefinitions { get; } = new DrawingItems<BorderDefinition>();
+        public ObjectList<TitleBlockDefinition> TitleBlockDefinitions { get; } = new ObjectList<TitleBlockDefinition>();
+        public ObjectList<BorderDefinition> BorderDefinitions { get; } = new ObjectList<BorderDefinition>();
         /// <summary>True while the sheets do not show the models' latest state; Update2 brings them up to date.</summary>
         public bool RequiresUpdate { get; internal set; }
         public void Update2(bool acceptErrorsAndContinue = false) => RequiresUpdate = false;
@@ -165,12 +165,7 @@ namespace Inventor
         public bool DeferUpdates { get; set; }
     }
 
-    public class DrawingViews
-    {
-        internal readonly List<DrawingView> items = new List<DrawingView>();
-        public int Count => items.Count;
-        public DrawingView this[int index] => items[index - 1];
-    }
+    public class DrawingViews : ObjectList<DrawingView> { }
 
     /// <summary>A view of a model file ("View|model file" in the drawing file, relative to its folder), one of the
     /// drawing's referenced files; the model is opened (not shown) when it is asked for.</summary>
@@ -316,18 +311,9 @@ namespace Inventor
         public string Name { get; internal set; }
     }
 
-    /// <summary>A list of a drawing's objects, 1-based; enumerating takes a copy, so items may be deleted meanwhile.</summary>
-    public class DrawingItems<T> : IEnumerable
-    {
-        internal readonly List<T> items = new List<T>();
-        public int Count => items.Count;
-        public T this[int index] => items[index - 1];
-        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
-    }
+    public class Sheets : ObjectList<Sheet> { }
 
-    public class Sheets : DrawingItems<Sheet> { }
-
-    public class DrawingDimensions : DrawingItems<DrawingDimension> { }
+    public class DrawingDimensions : ObjectList<DrawingDimension> { }
 
     /// <summary>A dimension: its model value (cm), tolerance and text.</summary>
     public class DrawingDimension
@@ -397,7 +383,7 @@ namespace Inventor
         }
     }
 
-    public class SurfaceTextureSymbols : DrawingItems<SurfaceTextureSymbol>
+    public class SurfaceTextureSymbols : ObjectList<SurfaceTextureSymbol>
     {
         private readonly Sheet sheet;
         internal SurfaceTextureSymbols(Sheet sheet) { this.sheet = sheet; }
@@ -511,7 +497,7 @@ namespace Inventor
         public GeneralNotes GeneralNotes { get; } = new GeneralNotes();
     }
 
-    public class GeneralNotes : DrawingItems<GeneralNote>
+    public class GeneralNotes : ObjectList<GeneralNote>
     {
         /// <summary>A note whose text starts at the first corner; its range is the size of its text.</summary>
         public GeneralNote AddByRectangle(Point2d TextBoxStartPoint, Point2d TextBoxEndPoint, string FormattedText, TextStyle TextStyle = null)
@@ -537,7 +523,7 @@ namespace Inventor
         public void Delete() => parent.items.Remove(this);
     }
 
-    public class SketchedSymbolDefinitions : DrawingItems<SketchedSymbolDefinition>
+    public class SketchedSymbolDefinitions : ObjectList<SketchedSymbolDefinition>
     {
         private readonly DrawingDocument document;
         internal SketchedSymbolDefinitions(DrawingDocument document) { this.document = document; }
@@ -582,7 +568,7 @@ namespace Inventor
         }
     }
 
-    public class SketchedSymbols : DrawingItems<SketchedSymbol>
+    public class SketchedSymbols : ObjectList<SketchedSymbol>
     {
         public SketchedSymbol Add(SketchedSymbolDefinition SketchedSymbolDefinition, Point2d Position, double Rotation = 0, double Scale = 1, object PromptStrings = null)
         {
@@ -643,13 +629,13 @@ namespace Inventor
             copy.SketchPoints.items.AddRange(SketchPoints.items);
             return copy;
         }
-        public DrawingItems<SketchImage> SketchImages { get; } = new DrawingItems<SketchImage>();
+        public ObjectList<SketchImage> SketchImages { get; } = new ObjectList<SketchImage>();
         public void Edit() => IsEditing = true;
         public void ExitEdit() => IsEditing = false;
         public void Delete() => parentList.items.Remove(this);
     }
 
-    public class SketchLines : DrawingItems<SketchLine>
+    public class SketchLines : ObjectList<SketchLine>
     {
         public SketchLine AddByTwoPoints(Point2d StartPoint, Point2d EndPoint)
         {
@@ -665,12 +651,9 @@ namespace Inventor
         }
     }
 
-    public class SketchEntitiesEnumerator : IEnumerable
+    public class SketchEntitiesEnumerator : ObjectList<object>
     {
-        private readonly object[] items;
-        internal SketchEntitiesEnumerator(object[] items) { this.items = items; }
-        public int Count => items.Length;
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        internal SketchEntitiesEnumerator(object[] items) : base(items) { }
     }
 
     /// <summary>An item of a sketch that can be deleted from it.</summary>
@@ -704,7 +687,7 @@ namespace Inventor
         public string FileName { get; internal set; }
     }
 
-    public class SketchArcs : DrawingItems<SketchArc>
+    public class SketchArcs : ObjectList<SketchArc>
     {
         public SketchArc AddByThreePoints(Point2d StartPoint, Point2d PointOnArc, Point2d EndPoint)
         {
@@ -721,7 +704,7 @@ namespace Inventor
         public Point2d EndPoint { get; internal set; }
     }
 
-    public class SketchPoints : DrawingItems<SketchPoint>
+    public class SketchPoints : ObjectList<SketchPoint>
     {
         public SketchPoint Add(Point2d Point, bool HoleCenter = false)
         {
@@ -741,14 +724,10 @@ namespace Inventor
     /// <summary>A sketch point of a part as seen in an assembly.</summary>
     public class SketchPointProxy : SketchPoint { }
 
-    public class TextBoxes : IEnumerable
+    public class TextBoxes : ObjectList<TextBox>
     {
-        internal readonly List<TextBox> items = new List<TextBox>();
         private readonly DrawingSketch parent;
         internal TextBoxes(DrawingSketch parent) { this.parent = parent; }
-        public int Count => items.Count;
-        public TextBox this[int index] => items[index - 1];
-        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         /// <summary>A text box that takes the size of its text; only in a sketch being edited.</summary>
         public TextBox AddFitted(Point2d position, string formattedText, object style = null) =>
             Add(new TextBox { Position = position, FormattedText = formattedText });
@@ -778,7 +757,7 @@ namespace Inventor
     }
 
     /// <summary>The filled regions of a sketch; nothing is drawn, each keeps its profile and colour.</summary>
-    public class SketchFillRegions : DrawingItems<SketchFillRegion>
+    public class SketchFillRegions : ObjectList<SketchFillRegion>
     {
         public SketchFillRegion Add(Profile Profile, Color Color = null)
         {
@@ -794,7 +773,7 @@ namespace Inventor
         public Color Color { get; internal set; }
     }
 
-    public class Profiles : DrawingItems<Profile>
+    public class Profiles : ObjectList<Profile>
     {
         /// <summary>A closed profile of the sketch entities given.</summary>
         public Profile AddForSolid(bool Combine = true, ObjectCollection ProfilePathSegments = null)

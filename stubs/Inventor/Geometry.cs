@@ -84,14 +84,16 @@ namespace Inventor
         public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
-    /// <summary>A list the API hands out, 1-based; it holds what was there when it was asked for.</summary>
+    /// <summary>A list the API hands out, 1-based: what was there when it was asked for, or the objects a document
+    /// holds (empty when made). Enumerating takes a copy, so items may be deleted meanwhile.</summary>
     public class ObjectList<T> : System.Collections.IEnumerable
     {
         internal readonly System.Collections.Generic.List<T> items;
+        internal ObjectList() : this(new T[0]) { }
         internal ObjectList(System.Collections.Generic.IEnumerable<T> items) { this.items = System.Linq.Enumerable.ToList(items); }
         public int Count => items.Count;
         public T this[int index] => items[index - 1];
-        public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
+        public System.Collections.IEnumerator GetEnumerator() => System.Linq.Enumerable.ToList(items).GetEnumerator();
     }
 
     /// <summary>The objects an event hands over (a selection).</summary>

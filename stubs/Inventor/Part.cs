@@ -561,12 +561,8 @@ namespace Inventor
     ///   Feature|Thread|&lt;name&gt;|Designation=M10x1.5[|Depth=2 (no depth: the full length)]
     /// and, on any of them, |Suppressed=true or |Health=&lt;HealthStatusEnum&gt;.
     /// </summary>
-    public class Features : IEnumerable
+    public class Features : ObjectList<PartFeature>
     {
-        internal readonly List<PartFeature> items = new List<PartFeature>();
-        public int Count => items.Count;
-        public PartFeature this[int index] => items[index - 1];
-        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
 
         internal bool ReadLine(string kind, string rest)
         {
@@ -634,13 +630,7 @@ namespace Inventor
         public FeatureDimensions FeatureDimensions { get; } = new FeatureDimensions();
     }
 
-    public class FeatureDimensions : IEnumerable
-    {
-        internal readonly List<FeatureDimension> items = new List<FeatureDimension>();
-        public int Count => items.Count;
-        public FeatureDimension this[int index] => items[index - 1];
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
-    }
+    public class FeatureDimensions : ObjectList<FeatureDimension> { }
 
     public class FeatureDimension
     {

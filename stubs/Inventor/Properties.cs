@@ -240,7 +240,7 @@ namespace Inventor
 
         /// <summary>The sets whose name fits and that hold an attribute whose name (and value, where given) fits.</summary>
         public AttributeSetsEnumerator FindAttributeSets(object attributeSetName = null, object attributeName = null, object attributeValue = null) =>
-            new AttributeSetsEnumerator(doc.attributeHolders.SelectMany(h => h.Cast<AttributeSet>()).Where(s => Fits(s, attributeSetName, attributeName, attributeValue)).ToList());
+            new AttributeSetsEnumerator(doc.attributeHolders.SelectMany(h => h.Cast<AttributeSet>()).Where(s => Fits(s, attributeSetName, attributeName, attributeValue)));
 
         /// <summary>The objects that carry such a set.</summary>
         public ObjectCollection FindObjects(object AttributeSetName = null, object AttributeName = null, object AttributeValue = null)
@@ -252,11 +252,8 @@ namespace Inventor
         }
     }
 
-    public class AttributeSetsEnumerator : IEnumerable
+    public class AttributeSetsEnumerator : ObjectList<AttributeSet>
     {
-        private readonly List<AttributeSet> items;
-        internal AttributeSetsEnumerator(List<AttributeSet> items) { this.items = items; }
-        public int Count => items.Count;
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        internal AttributeSetsEnumerator(IEnumerable<AttributeSet> items) : base(items) { }
     }
 }
