@@ -544,8 +544,7 @@ namespace Inventor
         }
 
         private static string[][] LevelOfDetailLines(string fullFileName) =>
-            System.IO.File.ReadAllLines(fullFileName).Select(l => l.Trim().Split('|'))
-                .Where(p => p.Length > 1 && p[0] == "LevelOfDetail").Select(p => p.Skip(1).ToArray()).ToArray();
+            Document.FileLines(fullFileName).Where(l => l.kind == "LevelOfDetail").Select(l => l.rest.Split('|')).ToArray();
     }
 
     /// <summary>Representations of an assembly: no positional ones (the master is active); the level of detail is the

@@ -314,11 +314,8 @@ namespace Inventor
             var library = items.FirstOrDefault(l => l.FullFileName == path);
             if (library != null) return library;
             library = new AssetLibrary { DisplayName = Path.GetFileNameWithoutExtension(path), FullFileName = path };
-            foreach (var line in System.IO.File.ReadAllLines(path))
-            {
-                var bar = line.IndexOf('|');
-                if (bar > 0) library.assets.ReadLine(line.Substring(0, bar), line.Substring(bar + 1));
-            }
+            foreach (var (_, kind, rest) in Document.FileLines(path))
+                if (kind != null) library.assets.ReadLine(kind, rest);
             items.Add(library);
             return library;
         }
