@@ -15,10 +15,7 @@ namespace Inventor
 
         public ApprenticeServerDocument Open(string FullDocumentName)
         {
-            var path = Path.GetFullPath(FullDocumentName);
-            if (!System.IO.File.Exists(path)) throw new FileNotFoundException("Document file not found", path);
-            var doc = Document.Create(Document.TypeOfFile(path), path);
-            doc.Load();
+            var doc = Document.Read(Path.GetFullPath(FullDocumentName));
             return doc is DrawingDocument drawing ? new ApprenticeServerDrawingDocument(drawing) : new ApprenticeServerDocument(doc);
         }
 
