@@ -52,11 +52,10 @@ namespace Inventor
             switch (kind)
             {
                 case "Occurrence":
-                    var document = new Documents().Open(Path.Combine(Path.GetDirectoryName(FullFileName), f[1]), false);
+                    var component = ComponentOccurrence.DefinitionOf(FullPathOf(f[1]));
                     var position = new Matrix();
                     if (f.Length > 2) position.Translation = Vector.Parse(f[2]);
-                    var placed = definition.Occurrences.AddByComponentDefinition(document is PartDocument part ? part.ComponentDefinition
-                        : (ComponentDefinition)((AssemblyDocument)document).ComponentDefinition, position);
+                    var placed = definition.Occurrences.AddByComponentDefinition(component, position);
                     placed.Name = f[0];
                     placed.Visible = !f.Contains("Visible=False");
                     placed.Enabled = !f.Contains("Enabled=False");

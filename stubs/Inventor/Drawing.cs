@@ -68,7 +68,7 @@ namespace Inventor
             switch (kind)
             {
                 case "View":
-                    sheet.DrawingViews.items.Add(new DrawingView(sheet, File.ReferencedFileDescriptors.Add(System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)))));
+                    sheet.DrawingViews.items.Add(new DrawingView(sheet, File.ReferencedFileDescriptors.Add(FullPathOf(rest))));
                     return true;
                 case "Sheet":
                     if (reading != null) Sheets.items.Add(sheet = new Sheet(this, sheet.Width, sheet.Height) { Name = "Blatt:" + (Sheets.Count + 1) });
