@@ -63,7 +63,7 @@ namespace Inventor
         internal override bool ReadLine(string kind, string rest)
         {
             var fields = rest.Split('|');
-            var f = fields.Where(x => x.Contains("=")).ToDictionary(x => x.Substring(0, x.IndexOf('=')), x => x.Substring(x.IndexOf('=') + 1));
+            var f = Fields(fields);
             var sheet = reading ?? ActiveSheet;
             switch (kind)
             {
@@ -99,24 +99,19 @@ namespace Inventor
                     var sym = new SurfaceTextureSymbol(sheet, new Point2d(Number(f, "X", 0), Number(f, "Y", 0)), StylesManager.SurfaceTextureStyles.Standard);
                     foreach (var field in f)
                     {
-                        var parts = field.Key.Split(':');
                         var p = typeof(SurfaceTextureSymbol).GetProperty(field.Key);
-                        if (parts.Length == 3 && parts[0] == "Attribute")
-                            sym.AttributeSets.FindOrAdd(parts[1]).Add(parts[2], field.Value);
-                        else if (p != null && p.CanWrite && p.PropertyType != typeof(Point2d))
+                        if (!sym.AttributeSets.ReadField(field.Key, field.Value) && p != null && p.CanWrite && p.PropertyType != typeof(Point2d))
                             p.SetValue(sym, p.PropertyType == typeof(string) ? field.Value : p.PropertyType == typeof(bool) ? (object)(field.Value == "true")
                                 : Enum.Parse(p.PropertyType, field.Value));
                     }
                     sheet.SurfaceTextureSymbols.items.Add(sym);
                     return true;
                 case "SketchedSymbol":
-                    var def = SketchedSymbolDefinitions.items.FirstOrDefault(d => d.Name == f["Name"]) ?? SketchedSymbolDefinitions.Add(f["Name"]);
-                    sheet.SketchedSymbols.Add(def, new Point2d(Number(f, "X", 0), Number(f, "Y", 0)));
+                    sheet.SketchedSymbols.Add(SketchedSymbolDefinitions.FindOrAdd(f["Name"]), new Point2d(Number(f, "X", 0), Number(f, "Y", 0)));
                     return true;
                 case "SketchedSymbolDefinition":
-                    var definition = SketchedSymbolDefinitions.items.FirstOrDefault(d => d.Name == f["Name"]) ?? SketchedSymbolDefinitions.Add(f["Name"]);
-                    foreach (var field in f.Where(x => x.Key.StartsWith("Attribute:")))
-                        definition.AttributeSets.FindOrAdd(field.Key.Split(':')[1]).Add(field.Key.Split(':')[2], field.Value);
+                    var definition = SketchedSymbolDefinitions.FindOrAdd(f["Name"]);
+                    foreach (var field in f) definition.AttributeSets.ReadField(field.Key, field.Value);
                     return true;
             }
             return base.ReadLine(kind, rest);
@@ -125,8 +120,7 @@ namespace Inventor
         internal override IEnumerable<string> WriteLines()
         {
             foreach (SketchedSymbolDefinition d in SketchedSymbolDefinitions)
-                yield return "SketchedSymbolDefinition|Name=" + d.Name + string.Concat(d.AttributeSets.Cast<AttributeSet>().SelectMany(set =>
-                    set.Cast<Attribute>().Select(a => "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture))));
+                yield return "SketchedSymbolDefinition|Name=" + d.Name + d.AttributeSets.Fields();
             foreach (Sheet sheet in Sheets)
                 foreach (var l in WriteLines(sheet)) yield return l;
             foreach (var l in base.WriteLines()) yield return l;
@@ -149,10 +143,7 @@ namespace Inventor
                 var line = "SurfaceTextureSymbol|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
                 foreach (var p in typeof(SurfaceTextureSymbol).GetProperties().Where(p => p.CanWrite && (p.PropertyType == typeof(string) || p.PropertyType == typeof(bool) || p.PropertyType.IsEnum)))
                     line += "|" + p.Name + "=" + (p.PropertyType == typeof(bool) ? ((bool)p.GetValue(s) ? "true" : "false") : Convert.ToString(p.GetValue(s)));
-                foreach (AttributeSet set in s.AttributeSets)
-                    foreach (Attribute a in set)
-                        line += "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture);
-                yield return line;
+                yield return line + s.AttributeSets.Fields();
             }
             foreach (SketchedSymbol s in sheet.SketchedSymbols)
                 yield return "SketchedSymbol|Name=" + s.Name + "|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
@@ -528,6 +519,7 @@ namespace Inventor
         private readonly DrawingDocument document;
         internal SketchedSymbolDefinitions(DrawingDocument document) { this.document = document; }
         public SketchedSymbolDefinition this[string name] => items.FirstOrDefault(d => d.Name == name) ?? throw new ArgumentException("No sketched symbol definition " + name);
+        internal SketchedSymbolDefinition FindOrAdd(string name) => items.FirstOrDefault(d => d.Name == name) ?? Add(name);
         public SketchedSymbolDefinition Add(string Name)
         {
             if (items.Any(d => d.Name == Name)) throw new ArgumentException("Sketched symbol definition exists: " + Name);

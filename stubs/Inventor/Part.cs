@@ -565,7 +565,7 @@ namespace Inventor
         {
             var f = rest.Split('|');
             if (kind != "Feature" || f.Length < 2) return false;
-            var v = f.Skip(2).Where(x => x.Contains("=")).ToDictionary(x => x.Substring(0, x.IndexOf('=')), x => x.Substring(x.IndexOf('=') + 1));
+            var v = Document.Fields(f.Skip(2));
             Parameter Size(string key) => v.TryGetValue(key, out var x) ? new Parameter { Name = key, Value = double.Parse(x, CultureInfo.InvariantCulture) } : null;
             PartFeature feature;
             switch (f[0])

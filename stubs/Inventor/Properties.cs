@@ -186,6 +186,19 @@ namespace Inventor
         }
 
         internal void Remove(AttributeSet set) => sets.Remove(set);
+
+        /// <summary>Reads a field "Attribute:&lt;set&gt;:&lt;name&gt;" of a drawing file's line (see Drawing.cs); false for another field.</summary>
+        internal bool ReadField(string key, string value)
+        {
+            var parts = key.Split(':');
+            if (parts.Length != 3 || parts[0] != "Attribute") return false;
+            FindOrAdd(parts[1]).Add(parts[2], value);
+            return true;
+        }
+
+        /// <summary>The attributes as fields of a drawing file's line: "|Attribute:&lt;set&gt;:&lt;name&gt;=&lt;value&gt;" each.</summary>
+        internal string Fields() => string.Concat(sets.SelectMany(set =>
+            set.Cast<Attribute>().Select(a => "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture))));
     }
 
     public class AttributeSet : IEnumerable
