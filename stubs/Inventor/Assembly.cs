@@ -31,7 +31,7 @@ namespace Inventor
             BrowserPanes[0].TopNode.fill = () => ComponentDefinition.Occurrences.items.Select(o => BrowserPanes[0].GetBrowserNodeFromObject(o));
         }
         public AssemblyComponentDefinition ComponentDefinition { get; }
-        public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(System.Linq.Enumerable.Where(assets.items, a => !a.IsMaterial));
+        public AssetsEnumerator AppearanceAssets => assets.OfKind(false);
         public Assets Assets => assets;
         public GraphicsDataSetsCollection GraphicsDataSetsCollection { get; } = new GraphicsDataSetsCollection();
         /// <summary>Brings the assembly up to date; nothing is computed here.</summary>

@@ -129,8 +129,8 @@ namespace Inventor
 
         /// <summary>A sheet metal part (file line Part|SheetMetal) has a SheetMetalComponentDefinition.</summary>
         public PartComponentDefinition ComponentDefinition { get; private set; }
-        public AssetsEnumerator MaterialAssets => new AssetsEnumerator(assets.items.Where(a => a.IsMaterial));
-        public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(assets.items.Where(a => !a.IsMaterial));
+        public AssetsEnumerator MaterialAssets => assets.OfKind(true);
+        public AssetsEnumerator AppearanceAssets => assets.OfKind(false);
         public Assets Assets => assets;
         public Materials Materials => new Materials(this);
 
@@ -150,7 +150,7 @@ namespace Inventor
         public Asset ActiveAppearance
         {
             get => appearanceOverride ?? (activeMaterial == null ? null
-                : assets.Find(activeMaterial.DisplayName, false) ?? Session.AppearanceLibrary.AppearanceAssets.Find(activeMaterial.DisplayName));
+                : assets.FindHereOrInLibrary(activeMaterial.DisplayName, false));
             set => appearanceOverride = value.Parent == assets ? value : value.CopyTo(this);
         }
 
@@ -188,8 +188,8 @@ namespace Inventor
             if (kind == "Part" && e > 0)
             {
                 string key = rest.Substring(0, e), value = rest.Substring(e + 1);
-                if (key == "Material") activeMaterial = assets.Find(value, true) ?? Session.MaterialLibrary.MaterialAssets.Find(value)?.CopyTo(this);
-                else if (key == "Appearance") appearanceOverride = assets.Find(value, false) ?? Session.AppearanceLibrary.AppearanceAssets.Find(value)?.CopyTo(this);
+                if (key == "Material") activeMaterial = assets.FindHereOrInLibrary(value, true, this);
+                else if (key == "Appearance") appearanceOverride = assets.FindHereOrInLibrary(value, false, this);
                 else if (key == "Bends" && ComponentDefinition is SheetMetalComponentDefinition sheetMetal) sheetMetal.Bends.Count = int.Parse(value);
                 else return base.ReadLine(kind, rest);
                 return true;
@@ -225,7 +225,7 @@ namespace Inventor
         {
             get
             {
-                var asset = part.Assets.Find(Convert.ToString(name), true) ?? Session.MaterialLibrary.MaterialAssets.Find(Convert.ToString(name));
+                var asset = part.Assets.FindHereOrInLibrary(Convert.ToString(name), true);
                 return asset != null ? new Material(asset) : throw new ArgumentException("No material " + name);
             }
         }
@@ -262,6 +262,16 @@ namespace Inventor
     {
         internal readonly List<Asset> items = new List<Asset>();
         internal Asset Find(string name, bool material) => items.FirstOrDefault(a => a.IsMaterial == material && a.DisplayName == name);
+        internal AssetsEnumerator OfKind(bool material) => new AssetsEnumerator(items.Where(a => a.IsMaterial == material));
+        /// <summary>The asset of these (a document's), else that of the session's active material or appearance library,
+        /// copied into the document where one is given.</summary>
+        internal Asset FindHereOrInLibrary(string name, bool material, Document copyInto = null)
+        {
+            var asset = Find(name, material);
+            if (asset != null) return asset;
+            asset = (material ? Session.MaterialLibrary : Session.AppearanceLibrary).assets.Find(name, material);
+            return copyInto == null ? asset : asset?.CopyTo(copyInto);
+        }
         /// <summary>Creates an asset from a template (an appearance gets a white colour).</summary>
         public Asset Add(AssetTypeEnum assetType, string templateName, string name, string displayName)
         {
@@ -297,8 +307,8 @@ namespace Inventor
         internal readonly Assets assets = new Assets();
         public string DisplayName { get; internal set; }
         public string FullFileName { get; internal set; }
-        public AssetsEnumerator MaterialAssets => new AssetsEnumerator(assets.items.Where(a => a.IsMaterial));
-        public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(assets.items.Where(a => !a.IsMaterial));
+        public AssetsEnumerator MaterialAssets => assets.OfKind(true);
+        public AssetsEnumerator AppearanceAssets => assets.OfKind(false);
     }
 
     /// <summary>The open libraries; the session starts with one empty library.</summary>
