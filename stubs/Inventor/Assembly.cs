@@ -399,28 +399,44 @@ namespace Inventor
 
     public class AngleConstraint : AssemblyConstraint { }
 
-    /// <summary>Graphics an add-in shows in the model (highlights), by name; nothing is drawn, they are kept as added.</summary>
-    public class ClientGraphicsCollection
+    /// <summary>What an add-in keeps for the graphics it shows in the model (highlights), by name; nothing is drawn, they are kept as added.</summary>
+    public class GraphicsCollection<T> where T : NamedGraphics
     {
-        internal readonly List<ClientGraphics> items = new List<ClientGraphics>();
-        public ClientGraphics this[string name] => items.FirstOrDefault(g => g.Name == name) ?? throw new ArgumentException("No client graphics " + name);
-        public ClientGraphics Add(string ClientId)
+        internal readonly List<T> items = new List<T>();
+        private readonly string kind;
+        private readonly Func<string, T> create;
+        internal GraphicsCollection(string kind, Func<string, T> create) { this.kind = kind; this.create = create; }
+        public T this[string name] => items.FirstOrDefault(g => g.Name == name) ?? throw new ArgumentException("No " + kind + " " + name);
+        public T Add(string ClientId)
         {
-            if (items.Any(g => g.Name == ClientId)) throw new ArgumentException("Client graphics exist: " + ClientId);
-            var graphics = new ClientGraphics(this, ClientId);
-            items.Add(graphics);
-            return graphics;
+            if (items.Any(g => g.Name == ClientId)) throw new ArgumentException("Name in use: " + ClientId);
+            var item = create(ClientId);
+            item.owner = items;
+            items.Add(item);
+            return item;
         }
-        /// <summary>As Add; the graphics take no part in undo.</summary>
-        public ClientGraphics AddNonTransacting(string ClientId) => Add(ClientId);
+        /// <summary>As Add; they take no part in undo.</summary>
+        public T AddNonTransacting(string ClientId) => Add(ClientId);
     }
 
-    public class ClientGraphics : IEnumerable
+    /// <summary>Graphics or data sets kept by name in their collection until deleted.</summary>
+    public class NamedGraphics
     {
-        private readonly ClientGraphicsCollection owner;
-        internal readonly List<GraphicsNode> nodes = new List<GraphicsNode>();
-        internal ClientGraphics(ClientGraphicsCollection owner, string name) { this.owner = owner; Name = name; }
+        internal IList owner;
+        internal NamedGraphics(string name) { Name = name; }
         public string Name { get; }
+        public void Delete() => owner.Remove(this);
+    }
+
+    public class ClientGraphicsCollection : GraphicsCollection<ClientGraphics>
+    {
+        internal ClientGraphicsCollection() : base("client graphics", name => new ClientGraphics(name)) { }
+    }
+
+    public class ClientGraphics : NamedGraphics, IEnumerable
+    {
+        internal readonly List<GraphicsNode> nodes = new List<GraphicsNode>();
+        internal ClientGraphics(string name) : base(name) { }
         public int Count => nodes.Count;
         public IEnumerator GetEnumerator() => nodes.ToList().GetEnumerator();
         public GraphicsNode AddNode(int ID)
@@ -429,7 +445,6 @@ namespace Inventor
             nodes.Add(node);
             return node;
         }
-        public void Delete() => owner.items.Remove(this);
     }
 
     public class GraphicsNode
@@ -474,28 +489,16 @@ namespace Inventor
     }
 
     /// <summary>Data sets of an add-in's graphics (coordinates, colours), by name.</summary>
-    public class GraphicsDataSetsCollection
+    public class GraphicsDataSetsCollection : GraphicsCollection<GraphicsDataSets>
     {
-        internal readonly List<GraphicsDataSets> items = new List<GraphicsDataSets>();
-        public GraphicsDataSets this[string name] => items.FirstOrDefault(g => g.Name == name) ?? throw new ArgumentException("No graphics data sets " + name);
-        public GraphicsDataSets Add(string ClientId)
-        {
-            if (items.Any(g => g.Name == ClientId)) throw new ArgumentException("Graphics data sets exist: " + ClientId);
-            var sets = new GraphicsDataSets(this, ClientId);
-            items.Add(sets);
-            return sets;
-        }
-        public GraphicsDataSets AddNonTransacting(string ClientId) => Add(ClientId);
+        internal GraphicsDataSetsCollection() : base("graphics data sets", name => new GraphicsDataSets(name)) { }
     }
 
-    public class GraphicsDataSets
+    public class GraphicsDataSets : NamedGraphics
     {
-        private readonly GraphicsDataSetsCollection owner;
         private readonly List<object> sets = new List<object>();
-        internal GraphicsDataSets(GraphicsDataSetsCollection owner, string name) { this.owner = owner; Name = name; }
-        public string Name { get; }
+        internal GraphicsDataSets(string name) : base(name) { }
         public int Count => sets.Count;
-        public void Delete() => owner.items.Remove(this);
         public GraphicsCoordinateSet CreateCoordinateSet(int Id) => Added(new GraphicsCoordinateSet());
         public GraphicsColorSet CreateColorSet(int Id) => Added(new GraphicsColorSet());
         private T Added<T>(T set) { sets.Add(set); return set; }
