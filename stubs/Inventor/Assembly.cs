@@ -452,13 +452,11 @@ namespace Inventor
         private readonly ClientGraphics owner;
         internal GraphicsNode(ClientGraphics owner) { this.owner = owner; }
         public int Id { get; internal set; }
-        /// <summary>What the node shows, in the order added.</summary>
-        public List<GraphicsPrimitive> Primitives { get; } = new List<GraphicsPrimitive>();
         public void Delete() => owner.nodes.Remove(this);
-        public SurfaceGraphics AddSurfaceGraphics(SurfaceBody Body) => Added(new SurfaceGraphics { Body = Body });
-        public CurveGraphics AddCurveGraphics(object Curve) => Added(new CurveGraphics { Curve = Curve });
-        public LineGraphics AddLineGraphics() => Added(new LineGraphics());
-        private T Added<T>(T primitive) where T : GraphicsPrimitive { Primitives.Add(primitive); return primitive; }
+        /// <summary>Nothing is drawn: a graphics primitive keeps only what its caller sets on it.</summary>
+        public SurfaceGraphics AddSurfaceGraphics(SurfaceBody Body) => new SurfaceGraphics();
+        public CurveGraphics AddCurveGraphics(object Curve) => new CurveGraphics();
+        public LineGraphics AddLineGraphics() => new LineGraphics();
     }
 
     public class GraphicsPrimitive
@@ -467,19 +465,13 @@ namespace Inventor
         public bool BurnThrough { get; set; }
         public double LineWeight { get; set; }
         public LineDefinitionSpaceEnum LineDefinitionSpace { get; set; }
-        public DisplayTransformBehaviorEnum TransformBehavior { get; private set; }
-        public void SetTransformBehavior(Point AnchorPoint, DisplayTransformBehaviorEnum Behavior, object PixelScale = null) => TransformBehavior = Behavior;
+        /// <summary>How it scales on screen: nothing is drawn, so it changes nothing.</summary>
+        public void SetTransformBehavior(Point AnchorPoint, DisplayTransformBehaviorEnum Behavior, object PixelScale = null) { }
     }
 
-    public class SurfaceGraphics : GraphicsPrimitive
-    {
-        public SurfaceBody Body { get; internal set; }
-    }
+    public class SurfaceGraphics : GraphicsPrimitive { }
 
-    public class CurveGraphics : GraphicsPrimitive
-    {
-        public object Curve { get; internal set; }
-    }
+    public class CurveGraphics : GraphicsPrimitive { }
 
     public class LineGraphics : GraphicsPrimitive
     {
@@ -506,8 +498,8 @@ namespace Inventor
 
     public class GraphicsCoordinateSet
     {
-        public double[] Coordinates { get; private set; } = new double[0];
-        public void PutCoordinates(ref double[] Coordinates) => this.Coordinates = (double[])Coordinates.Clone();
+        /// <summary>Nothing is drawn, so the coordinates are not kept.</summary>
+        public void PutCoordinates(ref double[] Coordinates) { }
     }
 
     public class GraphicsColorSet

@@ -415,10 +415,10 @@ namespace Inventor
     public class SelectEvents
     {
         private readonly List<object> selected = new List<object>();
-        public List<SelectionFilterEnum> Filters { get; } = new List<SelectionFilterEnum>();
         public event SelectEventsSink_OnPreSelectEventHandler OnPreSelect;
         public event SelectEventsSink_OnSelectEventHandler OnSelect;
-        public void AddSelectionFilter(SelectionFilterEnum Filter) => Filters.Add(Filter);
+        /// <summary>The stand-in takes every pick the user types; the caller's OnPreSelect decides.</summary>
+        public void AddSelectionFilter(SelectionFilterEnum Filter) { }
         public void ResetSelections() => selected.Clear();
         public ObjectsEnumerator SelectedEntities => new ObjectsEnumerator(selected);
 
