@@ -95,9 +95,7 @@ namespace Inventor
             string EntityPath(object entity)
             {
                 var occurrence = AssemblyConstraint.OccurrenceOf(entity);
-                var path = "";
-                for (var o = occurrence; o != null; o = (o as ComponentOccurrenceProxy)?.ContainingOccurrence) path = o.Name + "/" + path;
-                return path + (entity is Edge edge ? "Edge" + edge.TransientKey : entity is Face face ? "Face" + face.Number
+                return occurrence.NamePath + "/" + (entity is Edge edge ? "Edge" + edge.TransientKey : entity is Face face ? "Face" + face.Number
                     : "WorkPlane" + (occurrence.Definition.WorkPlanes.items.FindIndex(w => w.Name == ((WorkPlane)entity).Name) + 1));
             }
             foreach (var l in base.WriteLines()) yield return l;
@@ -240,6 +238,8 @@ namespace Inventor
         public Matrix Transformation { get => transformation.Copy(); set => transformation = value.Copy(); }
         /// <summary>The subassembly occurrence it lies in (none at the top).</summary>
         public virtual ComponentOccurrence ParentOccurrence => null;
+        /// <summary>The names from the top assembly's occurrence down to this one, joined by '/' ("Gruppe:1/Platte:1").</summary>
+        internal string NamePath => (ParentOccurrence == null ? "" : ParentOccurrence.NamePath + "/") + Name;
         /// <summary>The components of a placed subassembly, seen through this occurrence.</summary>
         public ComponentOccurrencesEnumerator SubOccurrences => new ComponentOccurrencesEnumerator(Definition.Occurrences.items.Select(o => new ComponentOccurrenceProxy(o, this)));
         public SurfaceBodies SurfaceBodies => new SurfaceBodies((Definition as PartComponentDefinition)?.SurfaceBodies.items.Select(b => new SurfaceBodyProxy(b, this)) ?? Enumerable.Empty<SurfaceBody>());

@@ -176,17 +176,14 @@ namespace Inventor
         /// </summary>
         public DrawingCurvesEnumerator get_DrawingCurves(object ModelObject)
         {
-            IEnumerable<DrawingCurve> Of(ComponentOccurrence occurrence, string path)
+            IEnumerable<DrawingCurve> Of(ComponentOccurrence occurrence)
             {
-                path += "/" + occurrence.Name;
-                if (occurrence.Definition is AssemblyComponentDefinition) return occurrence.SubOccurrences.items.SelectMany(o => Of(o, path));
-                if (!curves.TryGetValue(path, out var drawn))
-                    curves[path] = drawn = new[] { "Sichtbar (ISO)", "Verdeckt (ISO)" }.Select(layer => new DrawingCurve(Parent.Parent.StylesManager.Layers[layer])).ToArray();
+                if (occurrence.Definition is AssemblyComponentDefinition) return occurrence.SubOccurrences.items.SelectMany(Of);
+                if (!curves.TryGetValue(occurrence.NamePath, out var drawn))
+                    curves[occurrence.NamePath] = drawn = new[] { "Sichtbar (ISO)", "Verdeckt (ISO)" }.Select(layer => new DrawingCurve(Parent.Parent.StylesManager.Layers[layer])).ToArray();
                 return drawn;
             }
-            var start = "";
-            for (var o = (ModelObject as ComponentOccurrenceProxy)?.ContainingOccurrence; o != null; o = (o as ComponentOccurrenceProxy)?.ContainingOccurrence) start = "/" + o.Name + start;
-            return new DrawingCurvesEnumerator(Of((ComponentOccurrence)ModelObject, start));
+            return new DrawingCurvesEnumerator(Of((ComponentOccurrence)ModelObject));
         }
 
         /// <summary>The curves of all the components the view shows.</summary>
