@@ -170,19 +170,24 @@ namespace Inventor
     {
         private readonly List<ControlDefinition> items = new List<ControlDefinition>();
         /// <summary>The host's own commands the project runs or asks for; found by name, not listed with the add-ins' commands.</summary>
-        private readonly List<ControlDefinition> hostCommands = new[] { "AppUndoCmd", "AssemblyConstraintVisibilityCmd", "AssemblyLockCmd" }
-            .Select(name => (ControlDefinition)new ButtonDefinition { DisplayName = name, InternalName = name, Classification = CommandTypesEnum.kNonShapeEditCmdType })
-            .Concat(new[] { "InsertSketchedSymbolCmd" }.Select(HostCommand)).ToList();
+        private readonly List<ControlDefinition> hostCommands = new List<ControlDefinition>
+        {
+            HostCommand("AppUndoCmd", false), HostCommand("AssemblyConstraintVisibilityCmd", false), HostCommand("AssemblyLockCmd", false),
+            HostCommand("InsertSketchedSymbolCmd", true)
+        };
         public int Count => items.Count;
         public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         public ControlDefinition this[object indexOrInternalName] => indexOrInternalName is int i ? items[i - 1]
             : items.Concat(hostCommands).FirstOrDefault(d => d.InternalName == Convert.ToString(indexOrInternalName)) ?? throw new ArgumentException("No control definition " + indexOrInternalName);
 
-        /// <summary>A host command asks the user for input (e.g. where to place the selected symbol): it stays the active command.</summary>
-        private static ControlDefinition HostCommand(string name)
+        /// <summary>A host command; one that asks the user for input (e.g. where to place the selected symbol) stays the active command.</summary>
+        private static ControlDefinition HostCommand(string name, bool waitsForInput)
         {
-            var command = new ButtonDefinition { InternalName = name, DisplayName = name, Classification = CommandTypesEnum.kShapeEditCmdType };
-            command.OnExecute += context => Session.CommandManager.ActiveCommand = name;
+            var command = new ButtonDefinition
+            {
+                InternalName = name, DisplayName = name, Classification = waitsForInput ? CommandTypesEnum.kShapeEditCmdType : CommandTypesEnum.kNonShapeEditCmdType
+            };
+            if (waitsForInput) command.OnExecute += context => Session.CommandManager.ActiveCommand = name;
             return command;
         }
 
