@@ -38,7 +38,7 @@ static class InventorHost
             server.Activate(new ApplicationAddInSite(app), true);
             app.ApplicationEvents.Ready();
             if (i + 3 < args.Length && args[i + 2] == "--command")
-                ((ButtonDefinition)app.CommandManager.ControlDefinitions[args[i + 3]]).Execute();
+                app.CommandManager.ControlDefinitions[args[i + 3]].Execute();
             else if (app.CommandManager.ControlDefinitions.Count == 0)
                 Console.WriteLine("Activate created no commands");
             else
@@ -77,7 +77,7 @@ static class InventorHost
             try
             {
                 if (string.IsNullOrEmpty(line)) interaction.Stop();
-                else if (!line.Contains("/")) ((ButtonDefinition)app.CommandManager.ControlDefinitions[line]).Execute();
+                else if (!line.Contains("/")) app.CommandManager.ControlDefinitions[line].Execute();
                 else if (!interaction.SelectEvents.Pick(((AssemblyDocument)app.ActiveDocument).GetEntity(line))) Console.WriteLine("(not taken)");
             }
             catch (Exception e) { Console.WriteLine(e.Message); }
