@@ -52,11 +52,21 @@ namespace NumberingTools
                 ListViewItem item = new ListViewItem(position.ToString());
                 item.SubItems.Add(Convert.ToString(bauteil.PropertySets["Design Tracking Properties"]["Part Number"].Value));
                 item.SubItems.Add(zeile.ItemQuantity.ToString());
-                Property vorhanden = Eigenschaft(bauteil);
-                item.SubItems.Add(vorhanden == null ? "" : Convert.ToString(vorhanden.Value));
+                item.SubItems.Add("");
                 item.Tag = bauteil;
                 lvStueckliste.Items.Add(item);
                 position++;
+            }
+            SpalteImBauteil();
+        }
+
+        /// <summary>The "Im Bauteil" column: the value each row's component holds under the name typed.</summary>
+        private void SpalteImBauteil()
+        {
+            foreach (ListViewItem item in lvStueckliste.Items)
+            {
+                Property vorhanden = Eigenschaft((Document)item.Tag);
+                item.SubItems[3].Text = vorhanden == null ? "" : Convert.ToString(vorhanden.Value);
             }
         }
 
@@ -126,7 +136,7 @@ namespace NumberingTools
             txtEigenschaft.Location = new Point(90, 242);
             txtEigenschaft.Size = new Size(130, 20);
             txtEigenschaft.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            txtEigenschaft.TextChanged += (s, e) => ZeilenLesen();
+            txtEigenschaft.TextChanged += (s, e) => SpalteImBauteil();
             btnAktualisieren.Name = "btnAktualisieren";
             btnAktualisieren.Text = "Aktualisieren";
             btnAktualisieren.Location = new Point(286, 240);
