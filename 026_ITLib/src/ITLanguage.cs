@@ -26,22 +26,31 @@ namespace ITLanguage
 
     public static class ITUmlaut
     {
+        /// <summary>The language of the last call; its text boxes write the umlauts as it does.</summary>
+        private static Language sprache;
+
         /// <summary>From now on, umlauts typed into the text box are written as the language writes them.</summary>
         public static void ChangeUmlaut(Language sprache, TextBox textBox)
         {
-            textBox.TextChanged += (sender, e) =>
+            ITUmlaut.sprache = sprache;
+            // The grid hands the same editing box on every edit: the handler is attached once.
+            textBox.TextChanged -= Umschreiben;
+            textBox.TextChanged += Umschreiben;
+        }
+
+        private static void Umschreiben(object sender, System.EventArgs e)
+        {
+            TextBox textBox = (TextBox)sender;
+            string text = textBox.Text;
+            foreach (KeyValuePair<char, string> u in sprache.Umschreibung)
             {
-                string text = textBox.Text;
-                foreach (KeyValuePair<char, string> u in sprache.Umschreibung)
-                {
-                    text = text.Replace(u.Key.ToString(), u.Value);
-                }
-                if (text != textBox.Text)
-                {
-                    textBox.Text = text;
-                    textBox.SelectionStart = text.Length;
-                }
-            };
+                text = text.Replace(u.Key.ToString(), u.Value);
+            }
+            if (text != textBox.Text)
+            {
+                textBox.Text = text;
+                textBox.SelectionStart = text.Length;
+            }
         }
     }
 }
