@@ -71,7 +71,7 @@ public class ITLibTests
     {
         var alt = GuiManager.maximumSingleLineTooltipLength;
         GuiManager.maximumSingleLineTooltipLength = 10;
-        try { Assert.Equal("aaaaaaaaaaaa" + Environment.NewLine + "bb", GuiManager.SplitTextLines("aaaaaaaaaaaa bb")); }
+        try { Assert.Equal("aaaaaaaaaaaa" + Environment.NewLine + "bb", GuiManager.AddNewLinesForTooltip("aaaaaaaaaaaa bb")); }
         finally { GuiManager.maximumSingleLineTooltipLength = alt; }
     }
 

@@ -132,7 +132,7 @@ namespace KomponenteErsetzenDurchKopieMitIDW
             else
                 tooltipFavoriten = StringResolver.GetString(11372);
             ITLib.GuiManager.maximumSingleLineTooltipLength = 40;
-            tooltipFavoriten = ITLib.GuiManager.SplitTextLines(tooltipFavoriten);
+            tooltipFavoriten = ITLib.GuiManager.AddNewLinesForTooltip(tooltipFavoriten);
             toolTipUser.SetToolTip(listBoxFavoriten, tooltipFavoriten);
             #endregion
 

@@ -418,9 +418,6 @@ Anzeigedauer=5
 
 			return sb.ToString();
 		}
-
-		/// <summary>Word-wraps a text for a tooltip, as <see cref="AddNewLinesForTooltip"/> does.</summary>
-		public static string SplitTextLines(string text) => AddNewLinesForTooltip(text);
 		#endregion public functions
 	}
 }
