@@ -20,12 +20,12 @@ namespace ReferenzAustauschen
         /// <summary>Inhalt der Datei, "" wenn sie fehlt.</summary>
         public static string readFile(string pfad)
         {
-            return System.IO.File.Exists(pfad) ? System.IO.File.ReadAllText(pfad).Trim() : "";
+            return cITKonfig.ReadTextFile(pfad).Trim();
         }
 
         public static int StringLength32(string text)
         {
-            return text == null ? 0 : text.Length;
+            return ITLib.ITStringLib.ITLen(text);
         }
 
         /// <summary>Datum, an dem die Assembly gebaut (geschrieben) wurde, "" wenn unbekannt.</summary>
