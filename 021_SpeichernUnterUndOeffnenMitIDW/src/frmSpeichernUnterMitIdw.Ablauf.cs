@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using InventorTools;
+using KomponenteErsetzenDurchKopieMitIDW;
 
 namespace SpeichernUnterUndOeffnenMitIDW
 {
@@ -35,8 +36,8 @@ namespace SpeichernUnterUndOeffnenMitIDW
             OptionenFreigeben();
 
             _VerzeichnisProjekt = _mInvApp.FileLocations.Workspace;
-            _TeileNrStandard = cITKonfig.CFG_Pfad() + "Nummerngenerator.xlsx";
-            _EngAuftragsnummer = Path.Combine(cITKonfig.CFG_Pfad() + "AutonummerData", "Nummerngenerator.txt");
+            _TeileNrStandard = KopieMitZeichnung.NummernTyp;
+            _EngAuftragsnummer = KopieMitZeichnung.NummernPfad;
 
             txtDateinamenMitIdw.Text = Path.Combine(Path.GetDirectoryName(_mDoc.FullFileName), Path.GetFileNameWithoutExtension(_mDoc.FullFileName));
             txtDateinamenMitIdw.SelectionStart = txtDateinamenMitIdw.Text.Length;
@@ -48,23 +49,9 @@ namespace SpeichernUnterUndOeffnenMitIDW
         /// </summary>
         private void btnDateiAuswahl_Click(object sender, EventArgs e)
         {
-            string erweiterung = Path.GetExtension(txtQuelldatei.Text);
-            Inventor.FileDialog dialog;
-            _mInvApp.CreateFileDialog(out dialog);
-            dialog.DialogTitle = lblDateiname.Text;
-            dialog.Filter = "*" + erweiterung + "|*" + erweiterung;
-            dialog.CancelError = true;
-            try
-            {
-                string ordner = txtDateinamenMitIdw.Text.Length > 0 ? Path.GetDirectoryName(txtDateinamenMitIdw.Text) : "";
-                dialog.InitialDirectory = Directory.Exists(ordner) ? ordner : Path.GetDirectoryName(txtQuelldatei.Text);
-                dialog.FileName = Path.GetFileNameWithoutExtension(txtDateinamenMitIdw.Text) + erweiterung;
-                dialog.ShowSave();
-                txtDateinamenMitIdw.Text = Path.Combine(Path.GetDirectoryName(dialog.FileName), Path.GetFileNameWithoutExtension(dialog.FileName));
-            }
-            catch
-            {
-            }
+            string datei = KopieMitZeichnung.DateiWählen(_mInvApp, lblDateiname.Text, txtQuelldatei.Text, txtDateinamenMitIdw.Text);
+            if (datei != null)
+                txtDateinamenMitIdw.Text = Path.Combine(Path.GetDirectoryName(datei), Path.GetFileNameWithoutExtension(datei));
         }
 
         /// <summary>
@@ -103,14 +90,7 @@ namespace SpeichernUnterUndOeffnenMitIDW
                 if (mitZeichnung)
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(neueZeichnung)));
-                    File.Copy(txtVorlage.Text, neueZeichnung);
-                    Inventor.Document zeichnung = _mInvApp.Documents.Open(neueZeichnung, true);
-                    foreach (Inventor.FileDescriptor referenz in zeichnung.File.ReferencedFileDescriptors)
-                    {
-                        if (string.Equals(referenz.FullFileName, quelle, StringComparison.OrdinalIgnoreCase))
-                            referenz.ReplaceReference(_mDoc.FullFileName);
-                    }
-                    zeichnung.Save();
+                    KopieMitZeichnung.ZeichnungKopieren(_mInvApp, txtVorlage.Text, neueZeichnung, true, quelle, _mDoc.FullFileName);
                 }
                 Close();
             }

@@ -27,11 +27,10 @@ namespace KomponenteErsetzenDurchKopieMitIDW
             occProxy = selectedOcc as Inventor.ComponentOccurrenceProxy;
             textBoxAlteDatei.Text = selectedOcc.ReferencedDocumentDescriptor.FullDocumentName;
 
-            // The configuration names the drawing folders and names; the number generator's files stand in the
-            // configuration folder under the names its own defaults give.
+            // The configuration names the drawing folders and names.
             konfigDatei = cITKonfig.AktuellerKonfigurationsnameEinlesen(m_inventorApp, "InventorTools2020.cfg");
-            nummernTyp = cITKonfig.CFG_Pfad() + "Nummerngenerator.xlsx";
-            nummernPfad = Path.Combine(cITKonfig.CFG_Pfad() + "AutonummerData", "Nummerngenerator.txt");
+            nummernTyp = KopieMitZeichnung.NummernTyp;
+            nummernPfad = KopieMitZeichnung.NummernPfad;
 
             checkBoxIDWKopieren.Checked = Settings.Default.IDW_kopieren;
             checkBoxIDWOption.Checked = Settings.Default.IDW_exportieren;
@@ -66,23 +65,9 @@ namespace KomponenteErsetzenDurchKopieMitIDW
         /// </summary>
         private void btnDurchsuchen_Click(object sender, EventArgs e)
         {
-            string erweiterung = Path.GetExtension(textBoxAlteDatei.Text);
-            Inventor.FileDialog dialog;
-            m_inventorApp.CreateFileDialog(out dialog);
-            dialog.DialogTitle = labelNeueDatei.Text;
-            dialog.Filter = "*" + erweiterung + "|*" + erweiterung;
-            dialog.CancelError = true;
-            try
-            {
-                string ordner = textBoxNeueDatei.Text.Length > 0 ? Path.GetDirectoryName(textBoxNeueDatei.Text) : "";
-                dialog.InitialDirectory = Directory.Exists(ordner) ? ordner : Path.GetDirectoryName(textBoxAlteDatei.Text);
-                dialog.FileName = Path.GetFileNameWithoutExtension(textBoxNeueDatei.Text) + erweiterung;
-                dialog.ShowSave();
-                textBoxNeueDatei.Text = dialog.FileName;
-            }
-            catch
-            {
-            }
+            string datei = KopieMitZeichnung.DateiWählen(m_inventorApp, labelNeueDatei.Text, textBoxAlteDatei.Text, textBoxNeueDatei.Text);
+            if (datei != null)
+                textBoxNeueDatei.Text = datei;
         }
         /// <summary>
         /// Copies the component under the new name (an existing file is used as it is), copies its drawing under
@@ -102,15 +87,8 @@ namespace KomponenteErsetzenDurchKopieMitIDW
 
                 if (checkBoxIDWKopieren.Checked && File.Exists(textBoxAlteIDW.Text) && textBoxNeueIDW.Text.Length > 0 && !File.Exists(textBoxNeueIDW.Text))
                 {
-                    File.Copy(textBoxAlteIDW.Text, textBoxNeueIDW.Text);
                     // The new drawing stays open when the drawing option is checked.
-                    Inventor.Document neueIDW = m_inventorApp.Documents.Open(textBoxNeueIDW.Text, checkBoxIDWOption.Checked);
-                    foreach (Inventor.FileDescriptor referenz in neueIDW.File.ReferencedFileDescriptors)
-                    {
-                        if (string.Equals(referenz.FullFileName, alteDatei, StringComparison.OrdinalIgnoreCase))
-                            referenz.ReplaceReference(neueDatei);
-                    }
-                    neueIDW.Save();
+                    Inventor.Document neueIDW = KopieMitZeichnung.ZeichnungKopieren(m_inventorApp, textBoxAlteIDW.Text, textBoxNeueIDW.Text, checkBoxIDWOption.Checked, alteDatei, neueDatei);
                     if (!checkBoxIDWOption.Checked)
                         neueIDW.Close(true);
                 }
@@ -147,5 +125,59 @@ namespace KomponenteErsetzenDurchKopieMitIDW
                 File.WriteAllLines(Path.GetTempPath() + StringResolver.GetString(10245), (List<string>)listBoxFavoriten.Tag, Encoding.Default);
         }
         #endregion
+    }
+
+    /// <summary>
+    /// What this form and 021's save-as form share: the number generator's files, the choice of a new model's name in
+    /// the host's save dialog, and the drawing copied for the new model.
+    /// </summary>
+    internal static class KopieMitZeichnung
+    {
+        /// <summary>The number generator's files stand in the configuration folder under the names its own defaults give.</summary>
+        public static string NummernTyp => cITKonfig.CFG_Pfad() + "Nummerngenerator.xlsx";
+        public static string NummernPfad => Path.Combine(cITKonfig.CFG_Pfad() + "AutonummerData", "Nummerngenerator.txt");
+
+        /// <summary>
+        /// Asks for a file of the model's kind in the host's save dialog, starting in the folder of the name typed so
+        /// far (else the model's) with that name (e.g. the number generator's); null when the dialog is cancelled.
+        /// </summary>
+        public static string DateiWählen(Inventor.Application app, string titel, string modell, string name)
+        {
+            string erweiterung = Path.GetExtension(modell);
+            Inventor.FileDialog dialog;
+            app.CreateFileDialog(out dialog);
+            dialog.DialogTitle = titel;
+            dialog.Filter = "*" + erweiterung + "|*" + erweiterung;
+            dialog.CancelError = true;
+            try
+            {
+                string ordner = name.Length > 0 ? Path.GetDirectoryName(name) : "";
+                dialog.InitialDirectory = Directory.Exists(ordner) ? ordner : Path.GetDirectoryName(modell);
+                dialog.FileName = Path.GetFileNameWithoutExtension(name) + erweiterung;
+                dialog.ShowSave();
+                return dialog.FileName;
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Copies the drawing under the new name, opens the copy (visible or not), points its references to the old
+        /// model at the new one and saves it.
+        /// </summary>
+        public static Inventor.Document ZeichnungKopieren(Inventor.Application app, string vorlage, string neueZeichnung, bool sichtbar, string altesModell, string neuesModell)
+        {
+            File.Copy(vorlage, neueZeichnung);
+            Inventor.Document zeichnung = app.Documents.Open(neueZeichnung, sichtbar);
+            foreach (Inventor.FileDescriptor referenz in zeichnung.File.ReferencedFileDescriptors)
+            {
+                if (string.Equals(referenz.FullFileName, altesModell, StringComparison.OrdinalIgnoreCase))
+                    referenz.ReplaceReference(neuesModell);
+            }
+            zeichnung.Save();
+            return zeichnung;
+        }
     }
 }
