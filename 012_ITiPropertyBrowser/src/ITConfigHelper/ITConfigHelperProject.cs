@@ -1,6 +1,3 @@
-using System.Data;
-using System.IO;
-
 namespace ITConfigHelper
 {
     /// <summary>
@@ -15,13 +12,7 @@ namespace ITConfigHelper
         /// </summary>
         public string getStringfromDataTable(string tabellenDatei, string name)
         {
-            if (!File.Exists(tabellenDatei))
-            {
-                return "";
-            }
-            var tabelle = new DataTable();
-            tabelle.ReadXml(tabellenDatei);
-            return InventorTools.cITKonfig.ZeileEnthält(tabelle, name);
+            return ITKonfigHelperGDK1.clsKonfig.Lesen(name, tabellenDatei);
         }
     }
 }
