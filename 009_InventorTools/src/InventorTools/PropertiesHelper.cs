@@ -15,12 +15,11 @@ namespace InventorTools
         private static TransientGeometry transientGeometry;
 
         /// <summary>
-        /// Der Schlüssel der aktuellen Konfiguration in einer Konfigurationsdatei: ihr Name und "]", wie die
-        /// Zeilen der Datei ihn ihren Namen voranstellen (cITKonfig.LeseTabelle).
+        /// Der Schlüssel der aktuellen Konfiguration in einer Konfigurationsdatei: ihr Name und "]" (KonfigHelper.GetPfad).
         /// </summary>
         public static string getPCpart(Inventor.Application oApp, string konfigDatei)
         {
-            return cITKonfig.AktuellerKonfigurationsnameEinlesen(oApp, konfigDatei) + "]";
+            return ITKonfigHelper.KonfigHelper.GetPfad(oApp, konfigDatei);
         }
 
         /// <summary>Liest einen Wert aus Pocket.txt im Konfigurationsordner (Zeilen "Name=Wert"), sonst die Vorgabe.</summary>
