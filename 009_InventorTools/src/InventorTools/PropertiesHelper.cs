@@ -37,6 +37,20 @@ namespace InventorTools
             return vorgabe;
         }
 
+        /// <summary>Die erste Eigenschaft, deren Name oder Anzeigename passt, über alle Sätze des Dokuments; sonst null.</summary>
+        public static Property FindeProperty(Document oDoc, string name)
+        {
+            foreach (PropertySet oSatz in oDoc.PropertySets)
+            {
+                foreach (Property oEigenschaft in oSatz)
+                {
+                    if (oEigenschaft.Name == name || oEigenschaft.DisplayName == name)
+                        return oEigenschaft;
+                }
+            }
+            return null;
+        }
+
         /// <summary>Zeigt die Zeichnung (erste Ansicht des aktiven Blatts) ein Blechteil?</summary>
         public static bool isZeichnungvonBlech(DrawingDocument oZeichnung)
         {

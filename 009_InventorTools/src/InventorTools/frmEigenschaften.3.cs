@@ -550,18 +550,11 @@ namespace InventorTools
             if (property == "" || (!mAuswahl && ftext.ReadOnly))
                 return;
             string mWert = mAuswahl ? mTab.Controls[StringResourceLookup.Get(17629) + iteil.ToString()].Text : ftext.Text;
-            foreach (PropertySet mSet in ActiveDocument.PropertySets)
-            {
-                foreach (Property mProperty in mSet)
-                {
-                    if (mProperty.Name == property || mProperty.DisplayName == property)
-                    {
-                        SetProperty(mProperty, mWert);
-                        return;
-                    }
-                }
-            }
-            ActiveDocument.PropertySets[4].Add(mWert, property, null);
+            Property mProperty = PropertiesHelper.FindeProperty(ActiveDocument, property);
+            if (mProperty != null)
+                SetProperty(mProperty, mWert);
+            else
+                ActiveDocument.PropertySets[4].Add(mWert, property, null);
         }
 
         /// <summary>
@@ -571,17 +564,8 @@ namespace InventorTools
         private string ReadPropertyValue(Document mDoc, string property, out bool mSchreibgeschuetzt)
         {
             mSchreibgeschuetzt = !mDoc.IsModifiable;
-            foreach (PropertySet mSet in mDoc.PropertySets)
-            {
-                foreach (Property mProperty in mSet)
-                {
-                    if (mProperty.Name == property || mProperty.DisplayName == property)
-                    {
-                        return Convert.ToString(mProperty.Value);
-                    }
-                }
-            }
-            return "";
+            Property mProperty = PropertiesHelper.FindeProperty(mDoc, property);
+            return mProperty == null ? "" : Convert.ToString(mProperty.Value);
         }
 
         /// <summary>

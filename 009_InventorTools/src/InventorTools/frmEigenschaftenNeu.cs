@@ -2177,20 +2177,14 @@ namespace InventorTools
             typ = null;
             sWert = "";
             sAusdruck = "";
-            foreach (Inventor.PropertySet oSet in doc.PropertySets)
+            Inventor.Property oProp = PropertiesHelper.FindeProperty(doc, sName);
+            if (oProp != null)
             {
-                foreach (Inventor.Property oProp in oSet)
+                typ = oProp.Value == null ? null : oProp.Value.GetType();
+                sWert = Convert.ToString(oProp.Value);
+                if (oProp.Expression.StartsWith("="))
                 {
-                    if (oProp.Name == sName || oProp.DisplayName == sName)
-                    {
-                        typ = oProp.Value == null ? null : oProp.Value.GetType();
-                        sWert = Convert.ToString(oProp.Value);
-                        if (oProp.Expression.StartsWith("="))
-                        {
-                            sAusdruck = oProp.Expression;
-                        }
-                        return;
-                    }
+                    sAusdruck = oProp.Expression;
                 }
             }
         }
