@@ -2142,30 +2142,31 @@ namespace InventorTools
             return oGefunden;
         }
 
-        /// <summary>Der Typ, den die Definitionsdatei für die Eigenschaft angibt; null, wenn sie sie nicht kennt.</summary>
-        private string LeseKonfigTyp(string sName)
+        /// <summary>Die Zeile der Definitionsdatei für die Eigenschaft; null, wenn sie sie nicht kennt.</summary>
+        private DataRow KonfigZeile(string sName)
         {
             foreach (DataRow oZeile in oKonfig.Rows)
             {
                 if ((string)oZeile[StringResourceLookup.Get(20560)] == sName)
                 {
-                    return (string)oZeile[StringResourceLookup.Get(20603)];
+                    return oZeile;
                 }
             }
             return null;
         }
 
+        /// <summary>Der Typ, den die Definitionsdatei für die Eigenschaft angibt; null, wenn sie sie nicht kennt.</summary>
+        private string LeseKonfigTyp(string sName)
+        {
+            DataRow oZeile = KonfigZeile(sName);
+            return oZeile == null ? null : (string)oZeile[StringResourceLookup.Get(20603)];
+        }
+
         /// <summary>Der Vorgabewert (Zusatzzeile der Definitionsdatei) der Eigenschaft, sonst "".</summary>
         private string LeseVorgabewert(string sName)
         {
-            foreach (DataRow oZeile in oKonfig.Rows)
-            {
-                if ((string)oZeile[StringResourceLookup.Get(20560)] == sName)
-                {
-                    return (string)oZeile[StringResourceLookup.Get(20591)];
-                }
-            }
-            return "";
+            DataRow oZeile = KonfigZeile(sName);
+            return oZeile == null ? "" : (string)oZeile[StringResourceLookup.Get(20591)];
         }
 
         /// <summary>
