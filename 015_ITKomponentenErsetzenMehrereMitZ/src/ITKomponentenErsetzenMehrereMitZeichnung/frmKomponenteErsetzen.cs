@@ -238,15 +238,7 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
                 Close();
                 return;
             }
-            FensterAufbauen();
-        }
 
-        /// <summary>
-        /// Everything after the license check: grid columns, selection check, tree build and drawing
-        /// discovery.
-        /// </summary>
-        private void FensterAufbauen()
-        {
             string sRegelDatei = ITKomponentenErsetzenMehrereRegeleditor.Properties.Settings.Default.ZuletztVerwendetesRegelwerk;
             if (File.Exists(sRegelDatei))
             {
