@@ -24,7 +24,6 @@ namespace KomponenteErsetzenDurchKopieMitIDW
                 return;
             }
             asmDef = asmDoc.ComponentDefinition;
-            occProxy = selectedOcc as Inventor.ComponentOccurrenceProxy;
             textBoxAlteDatei.Text = selectedOcc.ReferencedDocumentDescriptor.FullDocumentName;
 
             // The configuration names the drawing folders and names.
