@@ -2142,30 +2142,31 @@ namespace InventorTools
             return oGefunden;
         }
 
-        /// <summary>Der Typ, den die Definitionsdatei für die Eigenschaft angibt; null, wenn sie sie nicht kennt.</summary>
-        private string LeseKonfigTyp(string sName)
+        /// <summary>Die Zeile der Definitionsdatei für die Eigenschaft; null, wenn sie sie nicht kennt.</summary>
+        private DataRow KonfigZeile(string sName)
         {
             foreach (DataRow oZeile in oKonfig.Rows)
             {
                 if ((string)oZeile[StringResourceLookup.Get(20560)] == sName)
                 {
-                    return (string)oZeile[StringResourceLookup.Get(20603)];
+                    return oZeile;
                 }
             }
             return null;
         }
 
+        /// <summary>Der Typ, den die Definitionsdatei für die Eigenschaft angibt; null, wenn sie sie nicht kennt.</summary>
+        private string LeseKonfigTyp(string sName)
+        {
+            DataRow oZeile = KonfigZeile(sName);
+            return oZeile == null ? null : (string)oZeile[StringResourceLookup.Get(20603)];
+        }
+
         /// <summary>Der Vorgabewert (Zusatzzeile der Definitionsdatei) der Eigenschaft, sonst "".</summary>
         private string LeseVorgabewert(string sName)
         {
-            foreach (DataRow oZeile in oKonfig.Rows)
-            {
-                if ((string)oZeile[StringResourceLookup.Get(20560)] == sName)
-                {
-                    return (string)oZeile[StringResourceLookup.Get(20591)];
-                }
-            }
-            return "";
+            DataRow oZeile = KonfigZeile(sName);
+            return oZeile == null ? "" : (string)oZeile[StringResourceLookup.Get(20591)];
         }
 
         /// <summary>
@@ -2177,20 +2178,14 @@ namespace InventorTools
             typ = null;
             sWert = "";
             sAusdruck = "";
-            foreach (Inventor.PropertySet oSet in doc.PropertySets)
+            Inventor.Property oProp = PropertiesHelper.FindeProperty(doc, sName);
+            if (oProp != null)
             {
-                foreach (Inventor.Property oProp in oSet)
+                typ = oProp.Value == null ? null : oProp.Value.GetType();
+                sWert = Convert.ToString(oProp.Value);
+                if (oProp.Expression.StartsWith("="))
                 {
-                    if (oProp.Name == sName || oProp.DisplayName == sName)
-                    {
-                        typ = oProp.Value == null ? null : oProp.Value.GetType();
-                        sWert = Convert.ToString(oProp.Value);
-                        if (oProp.Expression.StartsWith("="))
-                        {
-                            sAusdruck = oProp.Expression;
-                        }
-                        return;
-                    }
+                    sAusdruck = oProp.Expression;
                 }
             }
         }
