@@ -4,6 +4,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace Inventor
 {
@@ -14,10 +15,7 @@ namespace Inventor
 
         public ApprenticeServerDocument Open(string FullDocumentName)
         {
-            var path = Path.GetFullPath(FullDocumentName);
-            if (!System.IO.File.Exists(path)) throw new FileNotFoundException("Document file not found", path);
-            var doc = Document.Create(Document.TypeOfFile(path), path);
-            doc.Load();
+            var doc = Document.Read(Path.GetFullPath(FullDocumentName));
             return doc is DrawingDocument drawing ? new ApprenticeServerDrawingDocument(drawing) : new ApprenticeServerDocument(doc);
         }
 
@@ -55,15 +53,9 @@ namespace Inventor
         public string ClientId { get; internal set; }
     }
 
-    public class ReferencedFileDescriptors : IEnumerable
+    public class ReferencedFileDescriptors : ObjectList<ReferencedFileDescriptor>
     {
-        private readonly List<ReferencedFileDescriptor> items = new List<ReferencedFileDescriptor>();
-        internal ReferencedFileDescriptors(FileDescriptorsEnumerator files)
-        {
-            foreach (FileDescriptor file in files) items.Add(new ReferencedFileDescriptor(file));
-        }
-        public int Count => items.Count;
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        internal ReferencedFileDescriptors(FileDescriptorsEnumerator files) : base(files.Select(file => new ReferencedFileDescriptor(file))) { }
     }
 
     /// <summary>Documents to be saved together; ExecuteSave writes each to the name given.</summary>

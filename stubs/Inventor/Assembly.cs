@@ -31,7 +31,7 @@ namespace Inventor
             BrowserPanes[0].TopNode.fill = () => ComponentDefinition.Occurrences.items.Select(o => BrowserPanes[0].GetBrowserNodeFromObject(o));
         }
         public AssemblyComponentDefinition ComponentDefinition { get; }
-        public AssetsEnumerator AppearanceAssets => new AssetsEnumerator(System.Linq.Enumerable.Where(assets.items, a => !a.IsMaterial));
+        public AssetsEnumerator AppearanceAssets => assets.OfKind(false);
         public Assets Assets => assets;
         public GraphicsDataSetsCollection GraphicsDataSetsCollection { get; } = new GraphicsDataSetsCollection();
         /// <summary>Brings the assembly up to date; nothing is computed here.</summary>
@@ -52,11 +52,10 @@ namespace Inventor
             switch (kind)
             {
                 case "Occurrence":
-                    var document = new Documents().Open(Path.Combine(Path.GetDirectoryName(FullFileName), f[1]), false);
+                    var component = ComponentOccurrence.DefinitionOf(FullPathOf(f[1]));
                     var position = new Matrix();
                     if (f.Length > 2) position.Translation = Vector.Parse(f[2]);
-                    var placed = definition.Occurrences.AddByComponentDefinition(document is PartDocument part ? part.ComponentDefinition
-                        : (ComponentDefinition)((AssemblyDocument)document).ComponentDefinition, position);
+                    var placed = definition.Occurrences.AddByComponentDefinition(component, position);
                     placed.Name = f[0];
                     placed.Visible = !f.Contains("Visible=False");
                     placed.Enabled = !f.Contains("Enabled=False");
@@ -96,9 +95,7 @@ namespace Inventor
             string EntityPath(object entity)
             {
                 var occurrence = AssemblyConstraint.OccurrenceOf(entity);
-                var path = "";
-                for (var o = occurrence; o != null; o = (o as ComponentOccurrenceProxy)?.ContainingOccurrence) path = o.Name + "/" + path;
-                return path + (entity is Edge edge ? "Edge" + edge.TransientKey : entity is Face face ? "Face" + face.Number
+                return occurrence.NamePath + "/" + (entity is Edge edge ? "Edge" + edge.TransientKey : entity is Face face ? "Face" + face.Number
                     : "WorkPlane" + (occurrence.Definition.WorkPlanes.items.FindIndex(w => w.Name == ((WorkPlane)entity).Name) + 1));
             }
             foreach (var l in base.WriteLines()) yield return l;
@@ -146,14 +143,10 @@ namespace Inventor
     }
 
     /// <summary>The components placed in an assembly, 1-based, in the order they were placed.</summary>
-    public class ComponentOccurrences : IEnumerable
+    public class ComponentOccurrences : ObjectList<ComponentOccurrence>
     {
-        internal readonly List<ComponentOccurrence> items = new List<ComponentOccurrence>();
         private readonly ComponentDefinition owner;
         internal ComponentOccurrences(ComponentDefinition owner) { this.owner = owner; }
-        public int Count => items.Count;
-        public ComponentOccurrence this[int index] => items[index - 1];
-        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         public Indexer<string, ComponentOccurrence> ItemByName => new Indexer<string, ComponentOccurrence>(name =>
             items.FirstOrDefault(o => o.Name == name) ?? throw new ArgumentException("No occurrence " + name));
 
@@ -245,6 +238,8 @@ namespace Inventor
         public Matrix Transformation { get => transformation.Copy(); set => transformation = value.Copy(); }
         /// <summary>The subassembly occurrence it lies in (none at the top).</summary>
         public virtual ComponentOccurrence ParentOccurrence => null;
+        /// <summary>The names from the top assembly's occurrence down to this one, joined by '/' ("Gruppe:1/Platte:1").</summary>
+        internal string NamePath => (ParentOccurrence == null ? "" : ParentOccurrence.NamePath + "/") + Name;
         /// <summary>The components of a placed subassembly, seen through this occurrence.</summary>
         public ComponentOccurrencesEnumerator SubOccurrences => new ComponentOccurrencesEnumerator(Definition.Occurrences.items.Select(o => new ComponentOccurrenceProxy(o, this)));
         public SurfaceBodies SurfaceBodies => new SurfaceBodies((Definition as PartComponentDefinition)?.SurfaceBodies.items.Select(b => new SurfaceBodyProxy(b, this)) ?? Enumerable.Empty<SurfaceBody>());
@@ -297,15 +292,11 @@ namespace Inventor
     }
 
     /// <summary>The constraints of an assembly; each is named after its kind and a number not used before ("Insert:3").</summary>
-    public class AssemblyConstraints : IEnumerable
+    public class AssemblyConstraints : ObjectList<AssemblyConstraint>
     {
-        internal readonly List<AssemblyConstraint> items = new List<AssemblyConstraint>();
         private readonly Dictionary<string, int> numbers = new Dictionary<string, int>();
         private readonly AssemblyComponentDefinition definition;
         internal AssemblyConstraints(AssemblyComponentDefinition definition) { this.definition = definition; }
-        public int Count => items.Count;
-        public AssemblyConstraint this[int index] => items[index - 1];
-        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
 
         private T Add<T>(T constraint, object one, object two, object value) where T : AssemblyConstraint
         {
@@ -408,28 +399,44 @@ namespace Inventor
 
     public class AngleConstraint : AssemblyConstraint { }
 
-    /// <summary>Graphics an add-in shows in the model (highlights), by name; nothing is drawn, they are kept as added.</summary>
-    public class ClientGraphicsCollection
+    /// <summary>What an add-in keeps for the graphics it shows in the model (highlights), by name; nothing is drawn, they are kept as added.</summary>
+    public class GraphicsCollection<T> where T : NamedGraphics
     {
-        internal readonly List<ClientGraphics> items = new List<ClientGraphics>();
-        public ClientGraphics this[string name] => items.FirstOrDefault(g => g.Name == name) ?? throw new ArgumentException("No client graphics " + name);
-        public ClientGraphics Add(string ClientId)
+        internal readonly List<T> items = new List<T>();
+        private readonly string kind;
+        private readonly Func<string, T> create;
+        internal GraphicsCollection(string kind, Func<string, T> create) { this.kind = kind; this.create = create; }
+        public T this[string name] => items.FirstOrDefault(g => g.Name == name) ?? throw new ArgumentException("No " + kind + " " + name);
+        public T Add(string ClientId)
         {
-            if (items.Any(g => g.Name == ClientId)) throw new ArgumentException("Client graphics exist: " + ClientId);
-            var graphics = new ClientGraphics(this, ClientId);
-            items.Add(graphics);
-            return graphics;
+            if (items.Any(g => g.Name == ClientId)) throw new ArgumentException("Name in use: " + ClientId);
+            var item = create(ClientId);
+            item.owner = items;
+            items.Add(item);
+            return item;
         }
-        /// <summary>As Add; the graphics take no part in undo.</summary>
-        public ClientGraphics AddNonTransacting(string ClientId) => Add(ClientId);
+        /// <summary>As Add; they take no part in undo.</summary>
+        public T AddNonTransacting(string ClientId) => Add(ClientId);
     }
 
-    public class ClientGraphics : IEnumerable
+    /// <summary>Graphics or data sets kept by name in their collection until deleted.</summary>
+    public class NamedGraphics
     {
-        private readonly ClientGraphicsCollection owner;
-        internal readonly List<GraphicsNode> nodes = new List<GraphicsNode>();
-        internal ClientGraphics(ClientGraphicsCollection owner, string name) { this.owner = owner; Name = name; }
+        internal IList owner;
+        internal NamedGraphics(string name) { Name = name; }
         public string Name { get; }
+        public void Delete() => owner.Remove(this);
+    }
+
+    public class ClientGraphicsCollection : GraphicsCollection<ClientGraphics>
+    {
+        internal ClientGraphicsCollection() : base("client graphics", name => new ClientGraphics(name)) { }
+    }
+
+    public class ClientGraphics : NamedGraphics, IEnumerable
+    {
+        internal readonly List<GraphicsNode> nodes = new List<GraphicsNode>();
+        internal ClientGraphics(string name) : base(name) { }
         public int Count => nodes.Count;
         public IEnumerator GetEnumerator() => nodes.ToList().GetEnumerator();
         public GraphicsNode AddNode(int ID)
@@ -438,7 +445,6 @@ namespace Inventor
             nodes.Add(node);
             return node;
         }
-        public void Delete() => owner.items.Remove(this);
     }
 
     public class GraphicsNode
@@ -446,13 +452,11 @@ namespace Inventor
         private readonly ClientGraphics owner;
         internal GraphicsNode(ClientGraphics owner) { this.owner = owner; }
         public int Id { get; internal set; }
-        /// <summary>What the node shows, in the order added.</summary>
-        public List<GraphicsPrimitive> Primitives { get; } = new List<GraphicsPrimitive>();
         public void Delete() => owner.nodes.Remove(this);
-        public SurfaceGraphics AddSurfaceGraphics(SurfaceBody Body) => Added(new SurfaceGraphics { Body = Body });
-        public CurveGraphics AddCurveGraphics(object Curve) => Added(new CurveGraphics { Curve = Curve });
-        public LineGraphics AddLineGraphics() => Added(new LineGraphics());
-        private T Added<T>(T primitive) where T : GraphicsPrimitive { Primitives.Add(primitive); return primitive; }
+        /// <summary>Nothing is drawn: a graphics primitive keeps only what its caller sets on it.</summary>
+        public SurfaceGraphics AddSurfaceGraphics(SurfaceBody Body) => new SurfaceGraphics();
+        public CurveGraphics AddCurveGraphics(object Curve) => new CurveGraphics();
+        public LineGraphics AddLineGraphics() => new LineGraphics();
     }
 
     public class GraphicsPrimitive
@@ -461,19 +465,13 @@ namespace Inventor
         public bool BurnThrough { get; set; }
         public double LineWeight { get; set; }
         public LineDefinitionSpaceEnum LineDefinitionSpace { get; set; }
-        public DisplayTransformBehaviorEnum TransformBehavior { get; private set; }
-        public void SetTransformBehavior(Point AnchorPoint, DisplayTransformBehaviorEnum Behavior, object PixelScale = null) => TransformBehavior = Behavior;
+        /// <summary>How it scales on screen: nothing is drawn, so it changes nothing.</summary>
+        public void SetTransformBehavior(Point AnchorPoint, DisplayTransformBehaviorEnum Behavior, object PixelScale = null) { }
     }
 
-    public class SurfaceGraphics : GraphicsPrimitive
-    {
-        public SurfaceBody Body { get; internal set; }
-    }
+    public class SurfaceGraphics : GraphicsPrimitive { }
 
-    public class CurveGraphics : GraphicsPrimitive
-    {
-        public object Curve { get; internal set; }
-    }
+    public class CurveGraphics : GraphicsPrimitive { }
 
     public class LineGraphics : GraphicsPrimitive
     {
@@ -483,28 +481,16 @@ namespace Inventor
     }
 
     /// <summary>Data sets of an add-in's graphics (coordinates, colours), by name.</summary>
-    public class GraphicsDataSetsCollection
+    public class GraphicsDataSetsCollection : GraphicsCollection<GraphicsDataSets>
     {
-        internal readonly List<GraphicsDataSets> items = new List<GraphicsDataSets>();
-        public GraphicsDataSets this[string name] => items.FirstOrDefault(g => g.Name == name) ?? throw new ArgumentException("No graphics data sets " + name);
-        public GraphicsDataSets Add(string ClientId)
-        {
-            if (items.Any(g => g.Name == ClientId)) throw new ArgumentException("Graphics data sets exist: " + ClientId);
-            var sets = new GraphicsDataSets(this, ClientId);
-            items.Add(sets);
-            return sets;
-        }
-        public GraphicsDataSets AddNonTransacting(string ClientId) => Add(ClientId);
+        internal GraphicsDataSetsCollection() : base("graphics data sets", name => new GraphicsDataSets(name)) { }
     }
 
-    public class GraphicsDataSets
+    public class GraphicsDataSets : NamedGraphics
     {
-        private readonly GraphicsDataSetsCollection owner;
         private readonly List<object> sets = new List<object>();
-        internal GraphicsDataSets(GraphicsDataSetsCollection owner, string name) { this.owner = owner; Name = name; }
-        public string Name { get; }
+        internal GraphicsDataSets(string name) : base(name) { }
         public int Count => sets.Count;
-        public void Delete() => owner.items.Remove(this);
         public GraphicsCoordinateSet CreateCoordinateSet(int Id) => Added(new GraphicsCoordinateSet());
         public GraphicsColorSet CreateColorSet(int Id) => Added(new GraphicsColorSet());
         private T Added<T>(T set) { sets.Add(set); return set; }
@@ -512,8 +498,8 @@ namespace Inventor
 
     public class GraphicsCoordinateSet
     {
-        public double[] Coordinates { get; private set; } = new double[0];
-        public void PutCoordinates(ref double[] Coordinates) => this.Coordinates = (double[])Coordinates.Clone();
+        /// <summary>Nothing is drawn, so the coordinates are not kept.</summary>
+        public void PutCoordinates(ref double[] Coordinates) { }
     }
 
     public class GraphicsColorSet
@@ -552,8 +538,7 @@ namespace Inventor
         }
 
         private static string[][] LevelOfDetailLines(string fullFileName) =>
-            System.IO.File.ReadAllLines(fullFileName).Select(l => l.Trim().Split('|'))
-                .Where(p => p.Length > 1 && p[0] == "LevelOfDetail").Select(p => p.Skip(1).ToArray()).ToArray();
+            Document.FileLines(fullFileName).Where(l => l.kind == "LevelOfDetail").Select(l => l.rest.Split('|')).ToArray();
     }
 
     /// <summary>Representations of an assembly: no positional ones (the master is active); the level of detail is the

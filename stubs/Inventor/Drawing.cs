@@ -50,8 +50,8 @@ namespace Inventor
         public DrawingSettings DrawingSettings { get; } = new DrawingSettings();
         public DrawingStylesManager StylesManager { get; }
         public SketchedSymbolDefinitions SketchedSymbolDefinitions { get; }
-        public DrawingItems<TitleBlockDefinition> TitleBlockDefinitions { get; } = new DrawingItems<TitleBlockDefinition>();
-        public DrawingItems<BorderDefinition> BorderDefinitions { get; } = new DrawingItems<BorderDefinition>();
+        public ObjectList<TitleBlockDefinition> TitleBlockDefinitions { get; } = new ObjectList<TitleBlockDefinition>();
+        public ObjectList<BorderDefinition> BorderDefinitions { get; } = new ObjectList<BorderDefinition>();
         /// <summary>True while the sheets do not show the models' latest state; Update2 brings them up to date.</summary>
         public bool RequiresUpdate { get; internal set; }
         public void Update2(bool acceptErrorsAndContinue = false) => RequiresUpdate = false;
@@ -63,12 +63,12 @@ namespace Inventor
         internal override bool ReadLine(string kind, string rest)
         {
             var fields = rest.Split('|');
-            var f = fields.Where(x => x.Contains("=")).ToDictionary(x => x.Substring(0, x.IndexOf('=')), x => x.Substring(x.IndexOf('=') + 1));
+            var f = Fields(fields);
             var sheet = reading ?? ActiveSheet;
             switch (kind)
             {
                 case "View":
-                    sheet.DrawingViews.items.Add(new DrawingView(sheet, File.ReferencedFileDescriptors.Add(System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FullFileName), rest)))));
+                    sheet.DrawingViews.items.Add(new DrawingView(sheet, File.ReferencedFileDescriptors.Add(FullPathOf(rest))));
                     return true;
                 case "Sheet":
                     if (reading != null) Sheets.items.Add(sheet = new Sheet(this, sheet.Width, sheet.Height) { Name = "Blatt:" + (Sheets.Count + 1) });
@@ -99,24 +99,19 @@ namespace Inventor
                     var sym = new SurfaceTextureSymbol(sheet, new Point2d(Number(f, "X", 0), Number(f, "Y", 0)), StylesManager.SurfaceTextureStyles.Standard);
                     foreach (var field in f)
                     {
-                        var parts = field.Key.Split(':');
                         var p = typeof(SurfaceTextureSymbol).GetProperty(field.Key);
-                        if (parts.Length == 3 && parts[0] == "Attribute")
-                            sym.AttributeSets.FindOrAdd(parts[1]).Add(parts[2], field.Value);
-                        else if (p != null && p.CanWrite && p.PropertyType != typeof(Point2d))
+                        if (!sym.AttributeSets.ReadField(field.Key, field.Value) && p != null && p.CanWrite && p.PropertyType != typeof(Point2d))
                             p.SetValue(sym, p.PropertyType == typeof(string) ? field.Value : p.PropertyType == typeof(bool) ? (object)(field.Value == "true")
                                 : Enum.Parse(p.PropertyType, field.Value));
                     }
                     sheet.SurfaceTextureSymbols.items.Add(sym);
                     return true;
                 case "SketchedSymbol":
-                    var def = SketchedSymbolDefinitions.items.FirstOrDefault(d => d.Name == f["Name"]) ?? SketchedSymbolDefinitions.Add(f["Name"]);
-                    sheet.SketchedSymbols.Add(def, new Point2d(Number(f, "X", 0), Number(f, "Y", 0)));
+                    sheet.SketchedSymbols.Add(SketchedSymbolDefinitions.FindOrAdd(f["Name"]), new Point2d(Number(f, "X", 0), Number(f, "Y", 0)));
                     return true;
                 case "SketchedSymbolDefinition":
-                    var definition = SketchedSymbolDefinitions.items.FirstOrDefault(d => d.Name == f["Name"]) ?? SketchedSymbolDefinitions.Add(f["Name"]);
-                    foreach (var field in f.Where(x => x.Key.StartsWith("Attribute:")))
-                        definition.AttributeSets.FindOrAdd(field.Key.Split(':')[1]).Add(field.Key.Split(':')[2], field.Value);
+                    var definition = SketchedSymbolDefinitions.FindOrAdd(f["Name"]);
+                    foreach (var field in f) definition.AttributeSets.ReadField(field.Key, field.Value);
                     return true;
             }
             return base.ReadLine(kind, rest);
@@ -125,8 +120,7 @@ namespace Inventor
         internal override IEnumerable<string> WriteLines()
         {
             foreach (SketchedSymbolDefinition d in SketchedSymbolDefinitions)
-                yield return "SketchedSymbolDefinition|Name=" + d.Name + string.Concat(d.AttributeSets.Cast<AttributeSet>().SelectMany(set =>
-                    set.Cast<Attribute>().Select(a => "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture))));
+                yield return "SketchedSymbolDefinition|Name=" + d.Name + d.AttributeSets.Fields();
             foreach (Sheet sheet in Sheets)
                 foreach (var l in WriteLines(sheet)) yield return l;
             foreach (var l in base.WriteLines()) yield return l;
@@ -149,10 +143,7 @@ namespace Inventor
                 var line = "SurfaceTextureSymbol|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
                 foreach (var p in typeof(SurfaceTextureSymbol).GetProperties().Where(p => p.CanWrite && (p.PropertyType == typeof(string) || p.PropertyType == typeof(bool) || p.PropertyType.IsEnum)))
                     line += "|" + p.Name + "=" + (p.PropertyType == typeof(bool) ? ((bool)p.GetValue(s) ? "true" : "false") : Convert.ToString(p.GetValue(s)));
-                foreach (AttributeSet set in s.AttributeSets)
-                    foreach (Attribute a in set)
-                        line += "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture);
-                yield return line;
+                yield return line + s.AttributeSets.Fields();
             }
             foreach (SketchedSymbol s in sheet.SketchedSymbols)
                 yield return "SketchedSymbol|Name=" + s.Name + "|X=" + Text(s.Position.X) + "|Y=" + Text(s.Position.Y);
@@ -165,12 +156,7 @@ namespace Inventor
         public bool DeferUpdates { get; set; }
     }
 
-    public class DrawingViews
-    {
-        internal readonly List<DrawingView> items = new List<DrawingView>();
-        public int Count => items.Count;
-        public DrawingView this[int index] => items[index - 1];
-    }
+    public class DrawingViews : ObjectList<DrawingView> { }
 
     /// <summary>A view of a model file ("View|model file" in the drawing file, relative to its folder), one of the
     /// drawing's referenced files; the model is opened (not shown) when it is asked for.</summary>
@@ -190,17 +176,14 @@ namespace Inventor
         /// </summary>
         public DrawingCurvesEnumerator get_DrawingCurves(object ModelObject)
         {
-            IEnumerable<DrawingCurve> Of(ComponentOccurrence occurrence, string path)
+            IEnumerable<DrawingCurve> Of(ComponentOccurrence occurrence)
             {
-                path += "/" + occurrence.Name;
-                if (occurrence.Definition is AssemblyComponentDefinition) return occurrence.SubOccurrences.items.SelectMany(o => Of(o, path));
-                if (!curves.TryGetValue(path, out var drawn))
-                    curves[path] = drawn = new[] { "Sichtbar (ISO)", "Verdeckt (ISO)" }.Select(layer => new DrawingCurve(Parent.Parent.StylesManager.Layers[layer])).ToArray();
+                if (occurrence.Definition is AssemblyComponentDefinition) return occurrence.SubOccurrences.items.SelectMany(Of);
+                if (!curves.TryGetValue(occurrence.NamePath, out var drawn))
+                    curves[occurrence.NamePath] = drawn = new[] { "Sichtbar (ISO)", "Verdeckt (ISO)" }.Select(layer => new DrawingCurve(Parent.Parent.StylesManager.Layers[layer])).ToArray();
                 return drawn;
             }
-            var start = "";
-            for (var o = (ModelObject as ComponentOccurrenceProxy)?.ContainingOccurrence; o != null; o = (o as ComponentOccurrenceProxy)?.ContainingOccurrence) start = "/" + o.Name + start;
-            return new DrawingCurvesEnumerator(Of((ComponentOccurrence)ModelObject, start));
+            return new DrawingCurvesEnumerator(Of((ComponentOccurrence)ModelObject));
         }
 
         /// <summary>The curves of all the components the view shows.</summary>
@@ -316,18 +299,9 @@ namespace Inventor
         public string Name { get; internal set; }
     }
 
-    /// <summary>A list of a drawing's objects, 1-based; enumerating takes a copy, so items may be deleted meanwhile.</summary>
-    public class DrawingItems<T> : IEnumerable
-    {
-        internal readonly List<T> items = new List<T>();
-        public int Count => items.Count;
-        public T this[int index] => items[index - 1];
-        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
-    }
+    public class Sheets : ObjectList<Sheet> { }
 
-    public class Sheets : DrawingItems<Sheet> { }
-
-    public class DrawingDimensions : DrawingItems<DrawingDimension> { }
+    public class DrawingDimensions : ObjectList<DrawingDimension> { }
 
     /// <summary>A dimension: its model value (cm), tolerance and text.</summary>
     public class DrawingDimension
@@ -397,7 +371,7 @@ namespace Inventor
         }
     }
 
-    public class SurfaceTextureSymbols : DrawingItems<SurfaceTextureSymbol>
+    public class SurfaceTextureSymbols : ObjectList<SurfaceTextureSymbol>
     {
         private readonly Sheet sheet;
         internal SurfaceTextureSymbols(Sheet sheet) { this.sheet = sheet; }
@@ -511,7 +485,7 @@ namespace Inventor
         public GeneralNotes GeneralNotes { get; } = new GeneralNotes();
     }
 
-    public class GeneralNotes : DrawingItems<GeneralNote>
+    public class GeneralNotes : ObjectList<GeneralNote>
     {
         /// <summary>A note whose text starts at the first corner; its range is the size of its text.</summary>
         public GeneralNote AddByRectangle(Point2d TextBoxStartPoint, Point2d TextBoxEndPoint, string FormattedText, TextStyle TextStyle = null)
@@ -537,11 +511,12 @@ namespace Inventor
         public void Delete() => parent.items.Remove(this);
     }
 
-    public class SketchedSymbolDefinitions : DrawingItems<SketchedSymbolDefinition>
+    public class SketchedSymbolDefinitions : ObjectList<SketchedSymbolDefinition>
     {
         private readonly DrawingDocument document;
         internal SketchedSymbolDefinitions(DrawingDocument document) { this.document = document; }
         public SketchedSymbolDefinition this[string name] => items.FirstOrDefault(d => d.Name == name) ?? throw new ArgumentException("No sketched symbol definition " + name);
+        internal SketchedSymbolDefinition FindOrAdd(string name) => items.FirstOrDefault(d => d.Name == name) ?? Add(name);
         public SketchedSymbolDefinition Add(string Name)
         {
             if (items.Any(d => d.Name == Name)) throw new ArgumentException("Sketched symbol definition exists: " + Name);
@@ -582,7 +557,7 @@ namespace Inventor
         }
     }
 
-    public class SketchedSymbols : DrawingItems<SketchedSymbol>
+    public class SketchedSymbols : ObjectList<SketchedSymbol>
     {
         public SketchedSymbol Add(SketchedSymbolDefinition SketchedSymbolDefinition, Point2d Position, double Rotation = 0, double Scale = 1, object PromptStrings = null)
         {
@@ -643,13 +618,13 @@ namespace Inventor
             copy.SketchPoints.items.AddRange(SketchPoints.items);
             return copy;
         }
-        public DrawingItems<SketchImage> SketchImages { get; } = new DrawingItems<SketchImage>();
+        public ObjectList<SketchImage> SketchImages { get; } = new ObjectList<SketchImage>();
         public void Edit() => IsEditing = true;
         public void ExitEdit() => IsEditing = false;
         public void Delete() => parentList.items.Remove(this);
     }
 
-    public class SketchLines : DrawingItems<SketchLine>
+    public class SketchLines : ObjectList<SketchLine>
     {
         public SketchLine AddByTwoPoints(Point2d StartPoint, Point2d EndPoint)
         {
@@ -665,12 +640,9 @@ namespace Inventor
         }
     }
 
-    public class SketchEntitiesEnumerator : IEnumerable
+    public class SketchEntitiesEnumerator : ObjectList<object>
     {
-        private readonly object[] items;
-        internal SketchEntitiesEnumerator(object[] items) { this.items = items; }
-        public int Count => items.Length;
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        internal SketchEntitiesEnumerator(object[] items) : base(items) { }
     }
 
     /// <summary>An item of a sketch that can be deleted from it.</summary>
@@ -704,7 +676,7 @@ namespace Inventor
         public string FileName { get; internal set; }
     }
 
-    public class SketchArcs : DrawingItems<SketchArc>
+    public class SketchArcs : ObjectList<SketchArc>
     {
         public SketchArc AddByThreePoints(Point2d StartPoint, Point2d PointOnArc, Point2d EndPoint)
         {
@@ -721,7 +693,7 @@ namespace Inventor
         public Point2d EndPoint { get; internal set; }
     }
 
-    public class SketchPoints : DrawingItems<SketchPoint>
+    public class SketchPoints : ObjectList<SketchPoint>
     {
         public SketchPoint Add(Point2d Point, bool HoleCenter = false)
         {
@@ -741,14 +713,10 @@ namespace Inventor
     /// <summary>A sketch point of a part as seen in an assembly.</summary>
     public class SketchPointProxy : SketchPoint { }
 
-    public class TextBoxes : IEnumerable
+    public class TextBoxes : ObjectList<TextBox>
     {
-        internal readonly List<TextBox> items = new List<TextBox>();
         private readonly DrawingSketch parent;
         internal TextBoxes(DrawingSketch parent) { this.parent = parent; }
-        public int Count => items.Count;
-        public TextBox this[int index] => items[index - 1];
-        public IEnumerator GetEnumerator() => items.ToList().GetEnumerator();
         /// <summary>A text box that takes the size of its text; only in a sketch being edited.</summary>
         public TextBox AddFitted(Point2d position, string formattedText, object style = null) =>
             Add(new TextBox { Position = position, FormattedText = formattedText });
@@ -778,7 +746,7 @@ namespace Inventor
     }
 
     /// <summary>The filled regions of a sketch; nothing is drawn, each keeps its profile and colour.</summary>
-    public class SketchFillRegions : DrawingItems<SketchFillRegion>
+    public class SketchFillRegions : ObjectList<SketchFillRegion>
     {
         public SketchFillRegion Add(Profile Profile, Color Color = null)
         {
@@ -794,7 +762,7 @@ namespace Inventor
         public Color Color { get; internal set; }
     }
 
-    public class Profiles : DrawingItems<Profile>
+    public class Profiles : ObjectList<Profile>
     {
         /// <summary>A closed profile of the sketch entities given.</summary>
         public Profile AddForSolid(bool Combine = true, ObjectCollection ProfilePathSegments = null)

@@ -186,6 +186,19 @@ namespace Inventor
         }
 
         internal void Remove(AttributeSet set) => sets.Remove(set);
+
+        /// <summary>Reads a field "Attribute:&lt;set&gt;:&lt;name&gt;" of a drawing file's line (see Drawing.cs); false for another field.</summary>
+        internal bool ReadField(string key, string value)
+        {
+            var parts = key.Split(':');
+            if (parts.Length != 3 || parts[0] != "Attribute") return false;
+            FindOrAdd(parts[1]).Add(parts[2], value);
+            return true;
+        }
+
+        /// <summary>The attributes as fields of a drawing file's line: "|Attribute:&lt;set&gt;:&lt;name&gt;=&lt;value&gt;" each.</summary>
+        internal string Fields() => string.Concat(sets.SelectMany(set =>
+            set.Cast<Attribute>().Select(a => "|Attribute:" + set.Name + ":" + a.Name + "=" + Convert.ToString(a.Value, CultureInfo.InvariantCulture))));
     }
 
     public class AttributeSet : IEnumerable
@@ -240,7 +253,7 @@ namespace Inventor
 
         /// <summary>The sets whose name fits and that hold an attribute whose name (and value, where given) fits.</summary>
         public AttributeSetsEnumerator FindAttributeSets(object attributeSetName = null, object attributeName = null, object attributeValue = null) =>
-            new AttributeSetsEnumerator(doc.attributeHolders.SelectMany(h => h.Cast<AttributeSet>()).Where(s => Fits(s, attributeSetName, attributeName, attributeValue)).ToList());
+            new AttributeSetsEnumerator(doc.attributeHolders.SelectMany(h => h.Cast<AttributeSet>()).Where(s => Fits(s, attributeSetName, attributeName, attributeValue)));
 
         /// <summary>The objects that carry such a set.</summary>
         public ObjectCollection FindObjects(object AttributeSetName = null, object AttributeName = null, object AttributeValue = null)
@@ -252,11 +265,8 @@ namespace Inventor
         }
     }
 
-    public class AttributeSetsEnumerator : IEnumerable
+    public class AttributeSetsEnumerator : ObjectList<AttributeSet>
     {
-        private readonly List<AttributeSet> items;
-        internal AttributeSetsEnumerator(List<AttributeSet> items) { this.items = items; }
-        public int Count => items.Count;
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        internal AttributeSetsEnumerator(IEnumerable<AttributeSet> items) : base(items) { }
     }
 }

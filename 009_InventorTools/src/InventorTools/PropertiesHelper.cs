@@ -15,12 +15,11 @@ namespace InventorTools
         private static TransientGeometry transientGeometry;
 
         /// <summary>
-        /// Der Schlüssel der aktuellen Konfiguration in einer Konfigurationsdatei: ihr Name und "]", wie die
-        /// Zeilen der Datei ihn ihren Namen voranstellen (cITKonfig.LeseTabelle).
+        /// Der Schlüssel der aktuellen Konfiguration in einer Konfigurationsdatei: ihr Name und "]" (KonfigHelper.GetPfad).
         /// </summary>
         public static string getPCpart(Inventor.Application oApp, string konfigDatei)
         {
-            return cITKonfig.AktuellerKonfigurationsnameEinlesen(oApp, konfigDatei) + "]";
+            return ITKonfigHelper.KonfigHelper.GetPfad(oApp, konfigDatei);
         }
 
         /// <summary>Liest einen Wert aus Pocket.txt im Konfigurationsordner (Zeilen "Name=Wert"), sonst die Vorgabe.</summary>
@@ -36,6 +35,20 @@ namespace InventorTools
                     return teile[1].Trim();
             }
             return vorgabe;
+        }
+
+        /// <summary>Die erste Eigenschaft, deren Name oder Anzeigename passt, über alle Sätze des Dokuments; sonst null.</summary>
+        public static Property FindeProperty(Document oDoc, string name)
+        {
+            foreach (PropertySet oSatz in oDoc.PropertySets)
+            {
+                foreach (Property oEigenschaft in oSatz)
+                {
+                    if (oEigenschaft.Name == name || oEigenschaft.DisplayName == name)
+                        return oEigenschaft;
+                }
+            }
+            return null;
         }
 
         /// <summary>Zeigt die Zeichnung (erste Ansicht des aktiven Blatts) ein Blechteil?</summary>
