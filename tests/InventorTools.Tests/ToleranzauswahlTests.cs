@@ -53,16 +53,23 @@ public class ToleranzauswahlTests
         Assert.Equal(Color.Yellow, unten.BackColor);
         unten.Text = "-0.02";
         Assert.Equal(Color.Yellow, unten.BackColor);
-        // A shaft value must be a length.
-        Feld<TextBox>(form, "TextBox_oben").Text = "abc";
-        Assert.Equal(Color.Yellow, Feld<TextBox>(form, "TextBox_oben").BackColor);
+        Feld<Button>(form, "btnOK").PerformClick();
+        Assert.Equal("-10(F)", form.neueAuswahl);
+        unten.Text = "-20";
+
+        // A shaft value must be a length: typed, the box left for OK, and OK refuses it.
+        Feld<ComboBox>(form, "combo_Passung").SelectedItem = "g6";
+        var oben = Feld<TextBox>(form, "TextBox_oben");
+        Assert.True(oben.Focus());
+        oben.Text = "abc";
+        Assert.Equal(Color.Yellow, oben.BackColor);
+        Feld<Button>(form, "btnOK").Focus();
         Feld<Button>(form, "btnOK").PerformClick();
         Assert.Equal("-10(F)", form.neueAuswahl);
         Assert.True(form.Visible);
 
         // Without a fit the choice is "none".
-        unten.Text = "-20";
-        Feld<TextBox>(form, "TextBox_oben").Text = "0.1";
+        oben.Text = "0.1";
         Feld<ComboBox>(form, "combo_Passung").SelectedItem = "";
         Feld<Button>(form, "btnOK").PerformClick();
         Assert.Equal(frmBohrungsfav.NICHTVORHANDEN, form.neueAuswahl);
