@@ -38,7 +38,7 @@ namespace InventorTools.Properties
 
     [UserScopedSetting]
     [DebuggerNonUserCode]
-    [DefaultSettingValue("0, 0")]
+    [DefaultSettingValue("487, 815")]
     public Size LetzteSize
     {
       get => (Size) this["LetzteSize"];
