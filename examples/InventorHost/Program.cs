@@ -1,13 +1,14 @@
 // The host's part of a run, and no more (Inventor itself is not rebuilt; stubs/Inventor stands in
 // for its API). It opens the document files named in the stand-in session (--select <occurrence> after them selects a
-// component of the active assembly), then either
+// component of the active assembly; on a drawing, --select <number> a surface texture symbol of the active sheet), then either
 //   --addin <server class> [--command <internal command name>]
 //     loads InventorTools.dll beside it, creates the add-in server, calls Activate(site, true), says that the start is
 //     done (ApplicationEvents.OnReady) and executes the named command as a click on its button does; without a command it prints the
 //     commands Activate created (internal name, display name, where they were placed), or
 //   --program <program.exe> [args...]
 //     runs that program's entry point in this process, so that it reaches the same session;
-// then it runs the message loop until the last visible form is closed.
+// then it runs the message loop until the last visible form is closed and saves the open documents, as the user does
+// before closing the host.
 // The host has no graphics window: when a command waits for picks in the model, the user types them,
 // one per line: the path of an edge, face or work plane of the active assembly ("Platte:1/Edge2"), or a
 // command's internal name to click it (e.g. AppUndoCmd); an empty line is Escape.
@@ -27,8 +28,9 @@ static class InventorHost
         app.CommandManager.InteractionStarted += Picks;
         int i = 0;
         for (; i < args.Length && (!args[i].StartsWith("--") || args[i] == "--select"); i++)
-            if (args[i] == "--select") // the user selects a component of the active assembly before the command
-                app.ActiveDocument.SelectSet.Select(((AssemblyDocument)app.ActiveDocument).ComponentDefinition.Occurrences.ItemByName[args[++i]]);
+            if (args[i] == "--select") // the user selects a component of the active assembly (a symbol of a drawing) before the command
+                app.ActiveDocument.SelectSet.Select(app.ActiveDocument is DrawingDocument drawing ? (object)drawing.ActiveSheet.SurfaceTextureSymbols[int.Parse(args[++i])]
+                    : ((AssemblyDocument)app.ActiveDocument).ComponentDefinition.Occurrences.ItemByName[args[++i]]);
             else app.Documents.Open(args[i]);
         int exitCode = 0;
         if (i + 1 < args.Length && args[i] == "--addin")
@@ -53,7 +55,7 @@ static class InventorHost
         }
         else
         {
-            Console.Error.WriteLine("usage: InventorHost [document files...] [--select <occurrence>] --addin <server class> [--command <internal command name>]");
+            Console.Error.WriteLine("usage: InventorHost [document files...] [--select <occurrence or symbol number>] --addin <server class> [--command <internal command name>]");
             Console.Error.WriteLine("       InventorHost [document files...] --program <program.exe> [args...]");
             return 2;
         }
@@ -64,6 +66,8 @@ static class InventorHost
             Forms.Application.Idle += (s, e) => { if (!visibleForms()) Forms.Application.ExitThread(); };
             Forms.Application.Run();
         }
+        foreach (Document doc in app.Documents)
+            if (doc.FullFileName != "") doc.Save();
         return exitCode;
     }
 

@@ -41,19 +41,29 @@ public class ITSurfaceTextureTests
 
     static string Toleranz(int oben, int unten) => (oben / 1000.0) + " / " + (unten / 1000.0);
 
-    [Fact]
-    public void Der_Host_aktiviert_das_AddIn_und_nennt_seine_Befehle_im_Band_der_Zeichnung()
+    static string Host(string argumente)
     {
         var host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "InventorHost.exe");
-        var start = new ProcessStartInfo("mono", "\"" + host + "\" --addin ITSurfaceTexture.StandardAddInServer") { UseShellExecute = false, RedirectStandardOutput = true };
+        var start = new ProcessStartInfo("mono", "\"" + host + "\" " + argumente) { UseShellExecute = false, RedirectStandardOutput = true };
         using (var p = Process.Start(start))
         {
             var text = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);
-            Assert.Equal("GDK:cmdPassungsListe\tPassungsliste\tDrawing > GDK > Zeichnung\n"
-                + "GDK:cmdOberflächenkennzeichnung\tOberflächenkennzeichnung\tDrawing > GDK > Zeichnung\n", text);
+            return text;
         }
+    }
+
+    [Fact]
+    public void Der_Host_aktiviert_das_AddIn_nennt_seine_Befehle_und_speichert_die_Markierung_des_gewaehlten_Symbols()
+    {
+        Assert.Equal("GDK:cmdPassungsListe\tPassungsliste\tDrawing > GDK > Zeichnung\n"
+            + "GDK:cmdOberflächenkennzeichnung\tOberflächenkennzeichnung\tDrawing > GDK > Zeichnung\n", Host("--addin ITSurfaceTexture.StandardAddInServer"));
+
+        var datei = Path.Combine(Path.GetTempPath(), "host-" + Guid.NewGuid().ToString("N") + ".idw");
+        System.IO.File.WriteAllLines(datei, new[] { "SurfaceTextureSymbol|X=30|Y=8|MaximumRoughness=Rz 25", "SurfaceTextureSymbol|X=10|Y=15|MaximumRoughness=Rz 6,3" });
+        Host("\"" + datei + "\" --select 2 --addin ITSurfaceTexture.StandardAddInServer --command GDK:cmdOberflächenkennzeichnung");
+        Assert.Contains(System.IO.File.ReadAllLines(datei), z => z.StartsWith("SurfaceTextureSymbol|X=10|Y=15|") && z.EndsWith("|Attribute:GDK_SFTSymbolLaenge:Value=100"));
     }
 
     [Fact]
