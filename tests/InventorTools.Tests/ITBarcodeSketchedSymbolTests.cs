@@ -149,5 +149,17 @@ public class ITBarcodeSketchedSymbolTests
         Assert.Equal(new[] { "gleich", "ungültig", "ohne Marke" }, doc.SketchedSymbolDefinitions.Cast<SketchedSymbolDefinition>().Skip(1).Select(d => d.Name));
         Assert.All(doc.SketchedSymbolDefinitions.Cast<SketchedSymbolDefinition>().Skip(1), d => Assert.Equal(0, d.Sketch.SketchLines.Count));
         Assert.Contains("Die Barcodedefinition von 'ungültig' in Skizze '%iProperty.Fehlt%' ist ungültig!", Assert.Single(dialoge));
+
+        // With a part active there is no drawing to refresh, and nothing happens.
+        var teil = Path.Combine(Path.GetTempPath(), "barcode-" + Guid.NewGuid().ToString("N") + ".ipt");
+        System.IO.File.WriteAllText(teil, "");
+        app.Documents.Open(teil);
+        Assert.Empty(LicenceTests.RunWithDialogs(() =>
+        {
+            var start = new frmStart();
+            start.Show();
+            Click(start, "button3");
+            start.Close();
+        }, f => f.Close()));
     }
 }

@@ -69,7 +69,11 @@ namespace ITBarcodeSketchedSymbol
             DrawingSketch sketch;
             float maxHeight;
 
-            DrawingDocument drawing = (DrawingDocument) ep.ActiveDocument;
+            DrawingDocument drawing = ep == null ? null : ep.ActiveDocument as DrawingDocument;
+            if (drawing == null)
+            {
+                return;
+            }
             // Only symbol definitions carrying the barcode attribute set are returned, so plain
             // sketched symbols are never touched.
             foreach (object item in drawing.AttributeManager.FindObjects( ResourceStrings.Lookup( 20743 ), ResourceStrings.Lookup( 20751 ), Type.Missing ))
