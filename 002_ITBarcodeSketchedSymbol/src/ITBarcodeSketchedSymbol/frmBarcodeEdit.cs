@@ -240,6 +240,9 @@ namespace ITBarcodeSketchedSymbol
 
     private void btTransferBarcodeToDrawing_Click(object sender, EventArgs e)
     {
+      if (m_inventorApplication == null)
+      { return; }
+
       SetForegroundWindow((IntPtr)m_inventorApplication.MainFrameHWND);
 
       Inventor.SketchedSymbol oEintrag;
