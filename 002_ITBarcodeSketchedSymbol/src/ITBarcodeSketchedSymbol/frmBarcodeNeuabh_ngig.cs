@@ -310,7 +310,7 @@ namespace ITBarcodeSketchedSymbol
             Properties.Settings.Default.WertAusFormel = chMaster.Checked;
             Properties.Settings.Default.Formel = this.txtIdPunkt.Text;
             Properties.Settings.Default.Wert = txtContent.Text;
-            Properties.Settings.Default.Codierung = this.cmbCodierung.SelectedItem.ToString();
+            Properties.Settings.Default.Codierung = Convert.ToString(this.cmbCodierung.SelectedItem);
             Properties.Settings.Default.Breite = Convert.ToInt32(this.numLinienbreite.Text.Trim());
             Properties.Settings.Default.Höhe = Convert.ToInt32(this.txtHöhe.Text.Trim());
             Properties.Settings.Default.WertAlsText = this.chIdPunkt.Checked;
