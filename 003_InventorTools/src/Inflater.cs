@@ -445,8 +445,17 @@ internal sealed class Inflater
 
 		internal void ReadBytes(byte[] buffer, int offset, int count)
 		{
-			int read = stream.Read(buffer, offset, count);
-			// Counts only the bytes one Read call actually returned, in bits.
+			int read = 0;
+			while (read < count)
+			{
+				int n = stream.Read(buffer, offset + read, count - read);
+				if (n <= 0)
+				{
+					break;
+				}
+				read += n;
+			}
+			// Counts only the bytes the Read calls actually returned, in bits.
 			BitPosition += read << 3;
 		}
 	}
@@ -482,7 +491,7 @@ internal sealed class Inflater
 			TotalWritten += count;
 			if (count >= windowSize)
 			{
-				System.Array.Copy(data, offset, buffer, 0, windowSize);
+				System.Array.Copy(data, offset + count - windowSize, buffer, 0, windowSize);
 				position = 0;
 				return;
 			}
