@@ -38,20 +38,25 @@ public class ToleranzauswahlTests
         Assert.Equal("h6", Feld<ComboBox>(wieder, "combo_Passung").SelectedItem);
         Assert.Equal("0.05", Feld<TextBox>(wieder, "TextBox_oben").Text);
         wieder.Close();
+
+        // A stored H8 deviation comes back unchanged when OK is pressed without typing.
+        var h8 = Zeige("10(E)");
+        Feld<Button>(h8, "btnOK").PerformClick();
+        Assert.Equal("10(E)", h8.neueAuswahl);
     }
 
     [Fact]
     public void Ungueltige_Werte_werden_gelb_und_OK_uebernimmt_sie_nicht()
     {
-        // Hole deviations are whole numbers (µm): the upper starts with a digit, the lower with a sign.
+        // Hole deviations are numbers: the upper starts with a digit, the lower with a sign.
         var form = Zeige("-10(F)");
         Assert.Equal("H6", Feld<ComboBox>(form, "combo_Passung").SelectedItem);
         var unten = Feld<TextBox>(form, "TextBox_Bohrung_unten");
         Assert.Equal("-10", unten.Text);
 
-        unten.Text = "10";
-        Assert.Equal(Color.Yellow, unten.BackColor);
         unten.Text = "-0.02";
+        Assert.Equal(SystemColors.Window, unten.BackColor);
+        unten.Text = "10";
         Assert.Equal(Color.Yellow, unten.BackColor);
         Feld<Button>(form, "btnOK").PerformClick();
         Assert.Equal("-10(F)", form.neueAuswahl);

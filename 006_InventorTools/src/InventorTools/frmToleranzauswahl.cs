@@ -86,11 +86,11 @@ namespace InventorTools
                     if (char.IsDigit(_newString[0]))
                     {
                         TextBox_Bohrung_oben.Text = _newString;
-                        TextBox_Bohrung_unten.Text = "0";
+                        TextBox_Bohrung_unten.Text = "";
                     }
                     else
                     {
-                        TextBox_Bohrung_oben.Text = "0";
+                        TextBox_Bohrung_oben.Text = "";
                         TextBox_Bohrung_unten.Text = _newString;
                     }
                     combo_Passung.SelectedIndex = 5;
@@ -303,8 +303,7 @@ namespace InventorTools
         /// <summary>
         /// Marks hole deviations yellow when the pattern fails. Empty or one-character text counts
         /// as valid except a lone ".". Upper must start with a digit, lower with punctuation such
-        /// as "-", and from index 1 on every character must be a number, so "-.01" is flagged
-        /// because of the dot.
+        /// as "-", and from index 1 on every character must be a number or a decimal point.
         /// </summary>
         private void TextBox_MM_Format(TextBox sender)
         {
@@ -329,7 +328,7 @@ namespace InventorTools
             {
                 for (int i = 1; i < _textbox.Text.Length; i++)
                 {
-                    if (!char.IsNumber(_textbox.Text[i]))
+                    if (!char.IsNumber(_textbox.Text[i]) && _textbox.Text[i] != '.')
                     {
                         _Valid = true;
                         break;
