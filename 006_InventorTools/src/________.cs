@@ -175,6 +175,11 @@ internal sealed class InflateHelper
 				trees = HuffmanTables.BuildTrees(literalEntries, distanceEntries);
 				endOfBlock = false;
 			}
+			else
+			{
+				storedRemaining = 0;
+				endOfBlock = true;
+			}
 			blockEnd = input.Position;
 			return true;
 		}
@@ -446,10 +451,15 @@ internal sealed class InflateHelper
 
 		internal void ReadBytes(byte[] buffer, int offset, int count)
 		{
-			int read = stream.Read(buffer, offset, count);
+			int read;
 			// Position advances by the bytes actually read, which may be fewer than the count
 			// requested.
-			Position += read << 3;
+			while (count > 0 && (read = stream.Read(buffer, offset, count)) > 0)
+			{
+				Position += read << 3;
+				offset += read;
+				count -= read;
+			}
 		}
 	}
 
@@ -482,11 +492,11 @@ internal sealed class InflateHelper
 		internal void Write(byte[] data, int offset, int count)
 		{
 			TotalWritten += count;
-			// A write at least as large as the window keeps only its first WindowSize bytes,
+			// A write at least as large as the window keeps only its last WindowSize bytes,
 			// stored from index 0.
 			if (count >= WindowSize)
 			{
-				Array.Copy(data, offset, buffer, 0, WindowSize);
+				Array.Copy(data, offset + count - WindowSize, buffer, 0, WindowSize);
 				writeIndex = 0;
 				return;
 			}
