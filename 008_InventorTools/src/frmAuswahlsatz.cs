@@ -105,8 +105,10 @@ namespace InventorTools
 
 		private void btnAuswaehlen_Click(System.Object sender, System.EventArgs e)
 		{
-			// The active document must be an assembly, otherwise this cast throws.
-			AssemblyComponentDefinition oAsmCompDef = ((AssemblyDocument)m_oApp.ActiveDocument).ComponentDefinition;
+			// The active document must be an assembly, otherwise nothing is selected.
+			AssemblyDocument oAsmDoc = m_oApp.ActiveDocument as AssemblyDocument;
+			if (oAsmDoc == null) { return; }
+			AssemblyComponentDefinition oAsmCompDef = oAsmDoc.ComponentDefinition;
 
 			int anzahl = 0;
 
@@ -396,9 +398,8 @@ namespace InventorTools
 		private void frmAuswahlsatz_Closing(object sender, CancelEventArgs e)
 		{
 			this.Hide();
-			// Cancelling the close keeps the form alive but hidden, so criterion, search text and
-			// checkboxes survive until it is shown again.
-			e.Cancel = true;
+			// The close goes ahead, so frmAuswahlsatz_FormClosed re-enables the ribbon button.
+			e.Cancel = false;
 		}
 
 		private void frmAuswahlsatz_HelpRequested(object sender, HelpEventArgs hlpevent)
@@ -413,8 +414,8 @@ namespace InventorTools
 
 		private void frmAuswahlsatz_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// This runs on every close attempt, even though frmAuswahlsatz_Closing cancels it, so
-			// the recursive flag is saved each time the dialog is hidden.
+			// This runs on every close attempt, so the recursive flag is saved each time the
+			// dialog is closed.
 			Properties.Settings.Default.AuswahlssatzRekursiv = chkRekursiv.Checked;
 			Properties.Settings.Default.Save();
 		}
