@@ -555,7 +555,8 @@ namespace InventorTools
                 bool umbenannt = false;
                 // The loop retries with a higher counter until Inventor accepts the name. The
                 // setter throws when the name is already taken, so "_1", "_2" and so on are tried
-                // in turn. If the setter throws for any other reason, the loop never ends.
+                // in turn. If the setter also rejects the feature's current name, the error is
+                // passed on and the loop ends.
                 do
                 {
                     try
@@ -568,6 +569,7 @@ namespace InventorTools
                     }
                     catch
                     {
+                        rundung.Name = rundung.Name;
                         counter++;
                     }
                 } while (!umbenannt);
@@ -612,6 +614,7 @@ namespace InventorTools
                             }
                             catch
                             {
+                                fase.Name = fase.Name;
                                 counter++;
                             }
                         } while (!umbenannt);
@@ -629,6 +632,7 @@ namespace InventorTools
                             }
                             catch
                             {
+                                fase.Name = fase.Name;
                                 counter++;
                             }
                         } while (!umbenannt);
@@ -646,6 +650,7 @@ namespace InventorTools
                             }
                             catch
                             {
+                                fase.Name = fase.Name;
                                 counter++;
                             }
                         } while (!umbenannt);
@@ -690,6 +695,7 @@ namespace InventorTools
                     }
                     catch
                     {
+                        Gewinde.Name = Gewinde.Name;
                         counter++;
                     }
                 } while (Gewinde.Name != neuerName);
