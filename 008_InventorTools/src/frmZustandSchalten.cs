@@ -332,8 +332,9 @@ namespace InventorTools
             SelectSet selectSet = thisApplication.ActiveDocument.SelectSet;
 
             // keep only components in the selection
-            foreach (object objekt in selectSet)
+            for (int i = selectSet.Count; i >= 1; i--)
             {
+                object objekt = selectSet[i];
                 // This keeps only occurrences and occurrence proxies in the selection, because the
                 // later loop casts every selected item to ComponentOccurrence.
                 if (!IstTyp(objekt, ObjectTypeEnum.kComponentOccurrenceObject) && !IstTyp(objekt, ObjectTypeEnum.kComponentOccurrenceProxyObject))
