@@ -125,6 +125,7 @@ if ((ActiveDocument == null))
 {
 ExistingOption.Checked = true;
 DocumentPanel.Enabled = false;
+ActiveDocument = InventorApp.ActiveDocument;
 }
 }
 else
