@@ -46,6 +46,7 @@ namespace InventorTools
                     {
                         // When the display name cannot be read or reset, the method leaves here
                         // without writing any property and without closing the dialog.
+                        mTransaction.End();
                         return;
                     }
                 }
