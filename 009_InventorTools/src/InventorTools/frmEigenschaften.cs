@@ -316,7 +316,7 @@ namespace InventorTools
             }
 
             //Prüft auf Mausklick in einer Form und gibt den Ort des klickes zurück
-            System.Drawing.Point MyPoint = new System.Drawing.Point(m.LParam.ToInt32() & 0xFFFF, m.LParam.ToInt32() >> 16 & 0xFFFF);
+            System.Drawing.Point MyPoint = new System.Drawing.Point(unchecked((short)(m.LParam.ToInt64() & 0xFFFF)), unchecked((short)(m.LParam.ToInt64() >> 16 & 0xFFFF)));
             // The point is converted to client coordinates so the 5-pixel edge bands are measured
             // from the form's own corners.
             MyPoint = PointToClient(MyPoint);
