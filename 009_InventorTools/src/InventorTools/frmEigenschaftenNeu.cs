@@ -168,10 +168,10 @@ namespace InventorTools
                 // constant that happens to hold the same number.
                 case (cTextboxBreite):
                     {
-                        // LParam packs screen coordinates as low word X and high word Y. Masking
-                        // with 0xFFFF drops the sign, so positions on a monitor left of or above
-                        // the primary screen come out as large positives.
-                        Point mousePos = new Point(m.LParam.ToInt32() & 0xFFFF, (m.LParam.ToInt32() >> 16) & 0xFFFF);
+                        // LParam packs screen coordinates as low word X and high word Y. Each word
+                        // is read as a signed 16-bit value, so positions on a monitor left of or
+                        // above the primary screen stay negative.
+                        Point mousePos = new Point(unchecked((short)(m.LParam.ToInt64() & 0xFFFF)), unchecked((short)(m.LParam.ToInt64() >> 16 & 0xFFFF)));
                         mousePos = this.PointToClient(mousePos);
                         // The resize grip is 5 pixels wide on every edge, measured in client
                         // coordinates against the full form size.
@@ -1423,13 +1423,13 @@ namespace InventorTools
                                 // of this row and the next row starts another table on the same
                                 // sheet.
                                 if (!(oBlatt.Rows[zeile - 1][0] is DBNull) && (string)oBlatt.Rows[zeile - 1][0] == StringResourceLookup.Get(20979)
-                                    && !(oBlatt.Rows[naechste - 1][0] is DBNull) && (string)oBlatt.Rows[naechste - 1][0] == StringResourceLookup.Get(20938))
+                                    && naechste <= oBlatt.Rows.Count && !(oBlatt.Rows[naechste - 1][0] is DBNull) && (string)oBlatt.Rows[naechste - 1][0] == StringResourceLookup.Get(20938))
                                 {
                                     bWeitereTabelle = true;
                                     zeile = naechste;
                                 }
                             }
-                            else if (!(oBlatt.Rows[naechste - 1][0] is DBNull) && (string)oBlatt.Rows[naechste - 1][0] == StringResourceLookup.Get(20938))
+                            else if (naechste <= oBlatt.Rows.Count && !(oBlatt.Rows[naechste - 1][0] is DBNull) && (string)oBlatt.Rows[naechste - 1][0] == StringResourceLookup.Get(20938))
                             {
                                 oTabelle.Rows.Add(oWerte);
                                 bWeitereTabelle = true;
@@ -1439,7 +1439,8 @@ namespace InventorTools
                             else
                             {
                                 oTabelle.Rows.Add(oWerte);
-                                bWeiter = true;
+                                bWeiter = naechste <= oBlatt.Rows.Count;
+                                bWeitereTabelle = bWeiter;
                             }
                             oWerte.CopyTo(oVorher, 0);
                         } while (bWeiter);
