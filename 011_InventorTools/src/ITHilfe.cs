@@ -34,9 +34,9 @@ namespace InventorTools
                 string filepathdoc = "";
                 foreach (string s in hilfemof)
                 {
-                    // A line is considered only if it contains this marker text somewhere, on
-                    // either side of the '='.
-                    if (s.Contains("INVENTORHILFEDATEI"))
+                    // A line is considered only if it does not contain this marker text anywhere,
+                    // on either side of the '='.
+                    if (!s.Contains("INVENTORHILFEDATEI"))
                     {
                         string[] tmp = s.Split('=');
                         // Only lines with exactly one '=' count, and the part before it must equal
