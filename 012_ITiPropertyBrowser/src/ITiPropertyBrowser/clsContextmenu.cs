@@ -261,6 +261,11 @@ namespace ITiPropertyBrowser
                 ContextMenuStripForEdits.Items[4].Enabled = false;
                 ContextMenuStripForEdits.Items[5].Enabled = false;
             }
+            else
+            {
+                ContextMenuStripForEdits.Items[0].Enabled = true;
+                ContextMenuStripForEdits.Items[4].Enabled = true;
+            }
         }
 
 
