@@ -149,6 +149,8 @@ namespace ITiPropertyBrowser
       // Every property change until End() joins this one transaction, so a single undo reverts
       // them all.
       Transaction oTransaction = oApp.TransactionManager.StartTransaction((_Document)oDrawingDoc, ResourceStrings.GetString(31365));
+      try
+      {
 
       var dtTitelblock = (System.Data.DataTable)dgIPropGrid.DataSource;
 
@@ -166,8 +168,12 @@ namespace ITiPropertyBrowser
         var xBeschreibung = (string)drTitelblock["Beschreibung"];
         var xField = (string)drTitelblock["Metadatenfeld"];
         // This looks the field up on the model side; FindProperty can return null when no set has
-        // the name, and ozProperty is used below without a check.
+        // the name, and such a row is skipped.
         Property ozProperty = FindProperty(oDocTb.PropertySets, xBeschreibung, xField);
+        if (ozProperty == null)
+        {
+          continue;
+        }
         var xWert = (string)drTitelblock["Wert_aus_iProperty"];
 
         //Setze Wert: String
@@ -276,6 +282,12 @@ namespace ITiPropertyBrowser
         }
       }
       oTransaction.End();
+      }
+      catch
+      {
+        oTransaction.Abort();
+        throw;
+      }
 
       // A manual start stays open and reloads to show the new state; any other start closes
       // through the cancel path, which also saves the layout.
