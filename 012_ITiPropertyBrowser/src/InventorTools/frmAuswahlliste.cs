@@ -24,8 +24,7 @@ namespace InventorTools
 		public void Show ( ref string Textliste ) {
 			this.txtAusgabe.Text = Textliste ;
 			this.ShowDialog() ;
-			// The text box is read after ShowDialog returns, even when OK disposed the form.
-			// Reading from a disposed control is where this can fail.
+			// The text box is read after ShowDialog returns; the form is hidden, not disposed.
 			Textliste = "" ;
 			string[] array = this.txtAusgabe.Lines ;
 			for ( int i = 0 ; i < array.Length ; i++ ) {
@@ -36,11 +35,10 @@ namespace InventorTools
 			}
 		}
 		/// <summary>
-		/// OK disposes the form instead of setting DialogResult. That ends ShowDialog, so Show
-		/// cannot be called again on the same instance.
+		/// OK sets DialogResult, which ends ShowDialog and leaves the controls readable.
 		/// </summary>
 		private void btnc_Click ( object sender , EventArgs e ) {
-			this.Dispose() ;
+			this.DialogResult = DialogResult.OK ;
 		}
 		protected override void Dispose ( bool disposing ) {
 			if ( disposing && this.components != null ) {
