@@ -138,8 +138,8 @@ namespace InventorTools
                     else
                     {
                         int zahl = 0;
-                        // The parse only validates the number. The value written is still the text
-                        // itself.
+                        // The parse validates the number, and the parsed number is the value
+                        // written.
                         if (!int.TryParse(txtWert.Text, out zahl))
                         {
                             MessageBox.Show(StringResourceCache.GetString(37929) + txtWert.Text + StringResourceCache.GetString(37935), this.Text, MessageBoxButtons.OK,
@@ -148,7 +148,7 @@ namespace InventorTools
                             return;
                         }
 
-                        obj = txtWert.Text;
+                        obj = zahl;
                     }
                 }
                 else
