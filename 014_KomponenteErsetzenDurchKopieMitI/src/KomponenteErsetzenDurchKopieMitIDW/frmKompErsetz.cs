@@ -591,7 +591,9 @@ namespace KomponenteErsetzenDurchKopieMitIDW
             // containing it wins; with "only file name" or "hide path part" display, two entries
             // that share a name or suffix resolve to whichever was stored first.
             string datei = ((List<string>)listBoxFavoriten.Tag).Find(s => s.Contains(listBoxFavoriten.Text));
-            FileAttributes attrib = File.GetAttributes(datei);
+            if (datei == null)
+                return;
+            FileAttributes attrib = (File.Exists(datei) || Directory.Exists(datei)) ? File.GetAttributes(datei) : FileAttributes.Normal;
             if (textBoxAlteDatei.Text == datei)
                 MessageBox.Show(StringResolver.GetString(9791), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -707,14 +709,17 @@ namespace KomponenteErsetzenDurchKopieMitIDW
                 {
                     List<string> list = (List<string>)listBoxFavoriten.Tag;
                     // Removes from the highest selected index down so earlier removals do not
-                    // shift the indices still to be processed; the same index is removed from the
-                    // stored list, which assumes both hold the entries in the same order.
+                    // shift the indices still to be processed; the stored entry whose displayed
+                    // text matches the removed item is removed from the stored list.
                     int index = listBoxFavoriten.SelectedIndices.Count - 1;
                     for (; index >= 0; index--)
                     {
                         int selectedIndex = listBoxFavoriten.SelectedIndices[index];
+                        string anzeige = listBoxFavoriten.Items[selectedIndex].ToString();
                         listBoxFavoriten.Items.RemoveAt(selectedIndex);
-                        list.RemoveAt(selectedIndex);
+                        int listIndex = list.FindIndex(s => AnzeigeText(s) == anzeige);
+                        if (listIndex >= 0)
+                            list.RemoveAt(listIndex);
                     }
                     listBoxFavoriten.Tag = list;
                 }
@@ -722,6 +727,14 @@ namespace KomponenteErsetzenDurchKopieMitIDW
             }
             if (e.Control && e.KeyCode == Keys.V)
                 this.Einfuegen();
+        }
+        private string AnzeigeText(string pfad)
+        {
+            if (radioButtonVollstaendigerPfad.Checked)
+                return pfad;
+            if (radioButtonNurDateiname.Checked)
+                return Directory.Exists(pfad) ? pfad : Path.GetFileName(pfad);
+            return textBoxAusZuBlendenderPfad.Text.Length > 0 ? pfad.Replace(textBoxAusZuBlendenderPfad.Text, "") : pfad;
         }
         private void Einfuegen()
         {
