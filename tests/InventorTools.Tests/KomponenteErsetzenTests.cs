@@ -87,7 +87,10 @@ public class KomponenteErsetzenTests : IDisposable
     [Fact]
     public void Die_gewaehlte_Unterbaugruppe_zeigt_ihre_Stueckliste_und_die_Zeichnungen_daneben()
     {
+        // A drawing the user has open stays open.
+        var offen = app.Documents.Open(Pfad("Teil1.idw"));
         var form = Fenster();
+        Assert.Same(offen, app.Documents.ItemByName[Pfad("Teil1.idw")]);
         Assert.False(knopf.Enabled);
         Assert.Equal(new[] { "HG.iam", " Teil1.ipt", " UG.iam", "  Teil2.ipt", "Zeichnungen", " Teil1.idw", " UG.idw" }, Zeilen(Grid(form)));
         var teil = Zeile(Grid(form), "Teil1.ipt");

@@ -584,6 +584,7 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
         private void createDrawingNode(TreeGridNode tgParent, string sDatei)
         {
             Inventor.DrawingDocument oDrawing = null;
+            bool bSelbstGeoeffnet = false;
             TreeGridNode tgNode = tgParent.Nodes.Add(Path.GetFileName(sDatei));
             tgNode.Tag = "Zeichnung";
             tgNode.Cells[1].Value = Path.GetDirectoryName(sDatei);
@@ -604,6 +605,7 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
                 oOptionen.Add("DeferUpdates", true);
                 m_inventorApplication.SilentOperation = true;
                 oDrawing = (Inventor.DrawingDocument)m_inventorApplication.Documents.OpenWithOptions(sDatei, oOptionen, false);
+                bSelbstGeoeffnet = true;
                 m_inventorApplication.SilentOperation = false;
             }
 
@@ -637,8 +639,11 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
                     pNode.Image = Properties.Resources.ICO_Iam;
                 }
             }
-            // The drawing is closed without saving. The true argument skips the save prompt.
-            oDrawing.Close(true);
+            // A drawing opened here is closed without saving. The true argument skips the save prompt.
+            if (bSelbstGeoeffnet)
+            {
+                oDrawing.Close(true);
+            }
         }
 
         private void setReadOnly(TreeGridColumn col)
@@ -1154,10 +1159,9 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
                     sAlt = sAlt + "\\" + (string)row.Cells[2].Tag;
                 }
                 string sNeu = frmKompErsetzMehrfachRegeleditor.AusAltMachNeu(dtRegeln, sAlt);
-                // The first row without a rule match ends the whole loop, so later rows keep their
-                // current values.
+                // A row without a rule match is skipped and keeps its current values.
                 if (string.Equals(sNeu, ""))
-                    break;
+                    continue;
 
                 string sNeuerName = Path.GetFileName(sNeu);
                 string sNeuerPfad = Path.GetDirectoryName(sNeu);
@@ -1392,6 +1396,7 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
             {
                 m_inventorApplication.Documents.Open(oNeuDoc.FullFileName, true);
                 m_assyDoc.Close(true);
+                m_assyDoc = null;
             }
 
             if (m_sProtokoll.Length > 0)
@@ -1439,9 +1444,8 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
                     bKopiert = false;
                     if (File.Exists(sZiel))
                     {
-                        // When cbFrage is checked, no question is asked. m_bUeberschreiben then
-                        // keeps its current value, which is false unless a remembered decision set
-                        // it.
+                        // When cbFrage is checked, no question is asked and the existing file is
+                        // overwritten.
                         if (!cbFrage.Checked)
                         {
                             // A remembered decision skips the dialog for every following file in
@@ -1461,6 +1465,10 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
                                 m_bEntscheidungMerken = frmFrage.EntscheidungMerken;
                                 m_bUeberschreiben = frmFrage.Überschreiben;
                             }
+                        }
+                        else
+                        {
+                            m_bUeberschreiben = true;
                         }
                     }
 
