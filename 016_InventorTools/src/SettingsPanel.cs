@@ -708,8 +708,7 @@ internal class SettingsPanel
         SecondOutputTextBox.BackColor = SystemColors.Window;
         string ergebnis = "";
         string dateiname = SecondBrowseTextBox.Text;
-        // Checking for empty here also keeps the last-character lookups below in range, because
-        // Path.Combine with a non-empty file name never returns an empty string.
+        // Stops before any combining when no sample file name is given.
         if (dateiname == "")
         {
             MessageBox.Show(StringResourceLoader.GetString(12939), StringResourceLoader.GetString(13251));
@@ -722,11 +721,11 @@ internal class SettingsPanel
         string teil5 = FourthValueTextBox.Text;
         try
         {
-            ergebnis = ergebnis + CombinePath(teil1, dateiname);
+            ergebnis = CombinePath(ergebnis, teil1);
             // Adds the separator text from resources only when the result does not already end in
-            // a backslash, so each part is followed by exactly one separator. For example, "C:\\a"
+            // a backslash, so each part is followed by exactly one separator. For example, "C:\\a\\"
             // combined with "x" gives "C:\\a\\x", which then gets the separator added.
-            if (ergebnis[ergebnis.Length - 1] != '\\')
+            if (ergebnis != "" && ergebnis[ergebnis.Length - 1] != '\\')
             {
                 ergebnis = ergebnis + StringResourceLoader.GetString(13271);
             }
@@ -737,8 +736,8 @@ internal class SettingsPanel
         }
         try
         {
-            ergebnis = ergebnis + CombinePath(teil2, dateiname);
-            if (ergebnis[ergebnis.Length - 1] != '\\')
+            ergebnis = CombinePath(ergebnis, teil2);
+            if (ergebnis != "" && ergebnis[ergebnis.Length - 1] != '\\')
             {
                 ergebnis = ergebnis + StringResourceLoader.GetString(13271);
             }
@@ -749,8 +748,8 @@ internal class SettingsPanel
         }
         try
         {
-            ergebnis = ergebnis + CombinePath(teil3, dateiname);
-            if (ergebnis[ergebnis.Length - 1] != '\\')
+            ergebnis = CombinePath(ergebnis, teil3);
+            if (ergebnis != "" && ergebnis[ergebnis.Length - 1] != '\\')
             {
                 ergebnis = ergebnis + StringResourceLoader.GetString(13271);
             }
@@ -761,8 +760,8 @@ internal class SettingsPanel
         }
         try
         {
-            ergebnis = ergebnis + CombinePath(teil4, dateiname);
-            if (ergebnis[ergebnis.Length - 1] != '\\')
+            ergebnis = CombinePath(ergebnis, teil4);
+            if (ergebnis != "" && ergebnis[ergebnis.Length - 1] != '\\')
             {
                 ergebnis = ergebnis + StringResourceLoader.GetString(13271);
             }
@@ -773,8 +772,8 @@ internal class SettingsPanel
         }
         try
         {
-            ergebnis = ergebnis + CombinePath(teil5, dateiname);
-            if (ergebnis[ergebnis.Length - 1] != '\\')
+            ergebnis = CombinePath(ergebnis, teil5);
+            if (ergebnis != "" && ergebnis[ergebnis.Length - 1] != '\\')
             {
                 ergebnis = ergebnis + StringResourceLoader.GetString(13271);
             }
