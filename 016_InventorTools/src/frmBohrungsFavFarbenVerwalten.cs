@@ -419,7 +419,7 @@ namespace InventorTools
             this.dgvFarben.Name = StringResourceLoader.GetString(13910);
             this.dgvFarben.Size = new System.Drawing.Size(461, 263);
             this.dgvFarben.TabIndex = 9;
-            this.dgvFarben.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvFarben_CellContentClick);
+            this.dgvFarben.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvFarben_CellContentClick);
             // 
             // linkLabel1
             // 
