@@ -235,7 +235,7 @@ namespace InventorTools
                         if (pathBox.Text[0] == '"')
                         {
                             int quoteEnd = pathBox.Text.LastIndexOf(StringResourceLoader.GetString(28631));
-                            if (quoteEnd == -1)
+                            if (quoteEnd <= 0)
                             {
                                 path = pathBox.Text;
                             }
