@@ -253,8 +253,10 @@ namespace InventorTools
                 string datei = StringResourceLoader.GetString(12867) + ex;
                 MessageBox.Show(this, datei, StringResourceLoader.GetString(13120), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-
-            isLoaded = true;
+            finally
+            {
+                isLoaded = true;
+            }
         }
 
         private void LaunchProcess(bool flag = false)
