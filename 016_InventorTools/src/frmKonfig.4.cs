@@ -36,7 +36,8 @@ namespace InventorTools
                         if (Convert.ToString(item) == NeueKonfig)
                         {
                             MessageBox.Show(StringResourceLoader.GetString(3415) + NeueKonfig + StringResourceLoader.GetString(3421), StringResourceLoader.GetString(3483));
-                            // Returning here leaves isLoaded false.
+                            // isLoaded is restored before returning here.
+                            isLoaded = true;
                             return;
                         }
                     }
@@ -104,6 +105,7 @@ namespace InventorTools
             {
                 if (comboBox1.Items.Count == 0)
                 {
+                    isLoaded = true;
                     return;
                 }
 
@@ -111,6 +113,7 @@ namespace InventorTools
                 if (string.Compare(KONFIGNAME, StringResourceLoader.GetString(3733)) == 0)
                 {
                     MessageBox.Show(StringResourceLoader.GetString(3741), StringResourceLoader.GetString(3656));
+                    isLoaded = true;
                     return;
                 }
 
