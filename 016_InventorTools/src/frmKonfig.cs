@@ -255,10 +255,9 @@ namespace InventorTools
             if (m.Msg == WM_NCHITTEST)
             {
                 // WM_NCHITTEST packs the screen cursor as two signed 16-bit words, X in the low
-                // and Y in the high half; masking with 0xFFFF makes negative coordinates large
-                // positive ones, so on a monitor left of or above the primary the point lands far
-                // off and no edge is reported.
-                Point psCursor = new Point(m.LParam.ToInt32() & 0xFFFF, m.LParam.ToInt32() >> 16 & 0xFFFF);
+                // and Y in the high half; each word is read back as a signed short, so negative
+                // coordinates on a monitor left of or above the primary stay negative.
+                Point psCursor = new Point(unchecked((short)(m.LParam.ToInt64() & 0xFFFF)), unchecked((short)(m.LParam.ToInt64() >> 16 & 0xFFFF)));
                 psCursor = PointToClient(psCursor);
 
                 // A 5-pixel band on each side of the client area acts as a resize border, since
