@@ -226,7 +226,7 @@ internal class AssemblyGraphicsOverlay
         line.LineType = Inventor.LineTypeEnum.kLongDashDoubleDotLineType;
         // Line graphics take their colour from a colour set rather than a Color property, so the
         // highlight colour is copied in as RGB.
-        Inventor.GraphicsColorSet colorSet = GraphicsSets.CreateColorSet(1);
+        Inventor.GraphicsColorSet colorSet = GraphicsSets.CreateColorSet(GraphicsSets.Count + 1);
         colorSet.Add(1, HighlightColor.Red, HighlightColor.Green, HighlightColor.Blue);
         line.ColorSet = colorSet;
         line.BurnThrough = true;
