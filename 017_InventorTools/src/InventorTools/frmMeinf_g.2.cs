@@ -170,8 +170,12 @@ public partial class frmMeinfüg : System.Windows.Forms.Form
 		SelectionSetToggler.Apply(UploadHandler.Resolve(inventorApp), false);
 		ObjectsEnumerator collection = selector.DoSelection(Bohrungsfavoriten.cSelect.SelectionContextEnum.HoleDiameter, inventorApp, true, "Lochdurchmesser wählen", TargetOccurrence);
 		SelectionSetToggler.Apply(UploadHandler.Resolve(inventorApp), true);
-		// Inventor collections are 1-based, so index 1 is the first picked object. An empty
-		// selection makes this line throw.
+		if (collection.Count == 0)
+		{
+			return;
+		}
+
+		// Inventor collections are 1-based, so index 1 is the first picked object.
 		circle = (Inventor.Circle)((Inventor.EdgeProxy)collection[1]).Geometry;
 		// Inverse of the conversion in OnApplyClicked: radius in centimetres times 20 gives the
 		// diameter in millimetres, so a radius of 0.6 shows as 12.
