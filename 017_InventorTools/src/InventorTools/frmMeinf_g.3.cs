@@ -133,7 +133,18 @@ namespace InventorTools
                     {
                         // Without a matching edge the copy cannot be aligned, so it is removed
                         // again instead of being left unconstrained.
-                        oOccurenzN.Delete();
+                        if (assemblyRadio.Checked)
+                        {
+                            int last = assemblyDefinition.Occurrences.Count;
+                            for (int i = 0; i < newCount; i++)
+                            {
+                                assemblyDefinition.Occurrences[last - i].Delete();
+                            }
+                        }
+                        else
+                        {
+                            oOccurenzN.Delete();
+                        }
                         return;
                     }
                 }
@@ -416,7 +427,7 @@ namespace InventorTools
                 // assembly.
                 CompOcc.Delete();
                 perfomanceTestAdd(StringResolver.Lookup(31406));
-                List<ComponentOccurrence> oOccList2 = oOccList;
+                List<ComponentOccurrence> oOccList2 = new List<ComponentOccurrence>(oOccList);
                 List<ConstraintCache>.Enumerator enumerator4 = myConstr.GetEnumerator();
                 while (enumerator4.MoveNext())
                 {
