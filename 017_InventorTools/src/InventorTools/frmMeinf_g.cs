@@ -361,13 +361,14 @@ namespace InventorTools
                     {
                         if (SelectedOccurrence.Constraints[1] is InsertConstraint)
                         {
+                            assemblyRadio.Enabled = true;
                             assemblyRadio.Visible = true;
-                        }
-                        if (assemblyRadio.Checked)
-                        {
-                            // With the assembly option already checked, the part is placed
-                            // immediately for the new edge.
-                            HandleConstraintInsert(null, null);
+                            if (assemblyRadio.Checked)
+                            {
+                                // With the assembly option already checked, the part is placed
+                                // immediately for the new edge.
+                                HandleConstraintInsert(null, null);
+                            }
                         }
                     }
                     else
@@ -474,15 +475,21 @@ namespace InventorTools
                     }
                     // InsertOccurrence fills ConstraintCaches through the out parameter; the
                     // highlight step below reads it.
-                    InsertedOccurrence = InsertOccurrence(assemblyDefinition, selectedEdge, out ConstraintCaches);
-                    if (ShouldRecord && insertTransaction != null)
+                    try
                     {
-                        try
+                        InsertedOccurrence = InsertOccurrence(assemblyDefinition, selectedEdge, out ConstraintCaches);
+                    }
+                    finally
+                    {
+                        if (ShouldRecord && insertTransaction != null)
                         {
-                            insertTransaction.End();
-                        }
-                        catch
-                        {
+                            try
+                            {
+                                insertTransaction.End();
+                            }
+                            catch
+                            {
+                            }
                         }
                     }
                 }
