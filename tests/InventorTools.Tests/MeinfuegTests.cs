@@ -217,6 +217,23 @@ public class MeinfuegTests : IDisposable
     }
 
     [Fact]
+    public void Kette_mit_doppelter_Verbindung_kopieren()
+    {
+        // Washer and nut are joined twice: the walk still ends at the nut.
+        Öffnen("Occurrence|Scheibe:1|Scheibe.ipt", "Occurrence|Mutter:1|Mutter.ipt",
+            "Constraint|Insert|Einfügen:2|Schraube:1/Edge1|Scheibe:1/Edge1|0|False", "Constraint|Insert|Einfügen:3|Scheibe:1/Edge2|Mutter:1/Edge1|0|False",
+            "Constraint|Insert|Einfügen:4|Scheibe:1/Edge2|Mutter:1/Edge1|0|False");
+        Ausführen(form =>
+        {
+            VorlageWählen(form);
+            Klicken(form, "assemblyRadio");
+            Pick("Platte:1/Edge2");
+            Klicken(form, "FirstRadio");
+        });
+        Assert.Equal(new[] { "Schraube:2", "Scheibe:2", "Mutter:2" }, Vorkommen().Where(n => !n.StartsWith("Assembly")).Skip(4));
+    }
+
+    [Fact]
     public void Die_Unterbaugruppe_des_Bauteils_einfuegen()
     {
         // The screw sits with its washer in a subassembly: the parent level copies the whole subassembly.

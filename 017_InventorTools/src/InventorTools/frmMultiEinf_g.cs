@@ -71,9 +71,16 @@ namespace InventorTools
 						excludedNames.Remove(direction);
 						excludedNames.Remove(startOccurrence.Name);
 					}
+					else
+					{
+						excludedNames.Clear();
+					}
 				}
-				// OccurrenceList is reused across calls, so it is cleared before each walk.
+				// OccurrenceList is reused across calls, so it is cleared before each walk. The
+				// start occurrence goes in first, so the walk never returns to it and the copies
+				// follow chain order from the picked occurrence outward.
 				this.OccurrenceList.Clear();
+				this.OccurrenceList.Add(startOccurrence);
 				try
 				{
 					List<ConstraintCache> caches = new List<ConstraintCache>();
@@ -100,24 +107,25 @@ namespace InventorTools
 											{
 												ConstraintCache item = new ConstraintCache();
 												item.name = filter.Constraint.Name;
+												ComponentOccurrence other;
 												// This is a reference comparison on the COM objects.
 												// It orients each cache so that Edge1 and
 												// Occurrence1 always belong to the side the walk
 												// came from.
 												if ((object)filter.Constraint.OccurrenceOne == (object)current)
 												{
-													next = filter.Constraint.OccurrenceTwo;
+													other = filter.Constraint.OccurrenceTwo;
 													item.Edge1 = (Edge)filter.Constraint.EntityOne;
 													item.Edge2 = (Edge)filter.Constraint.EntityTwo;
 												}
 												else
 												{
-													next = filter.Constraint.OccurrenceOne;
+													other = filter.Constraint.OccurrenceOne;
 													item.Edge2 = (Edge)filter.Constraint.EntityOne;
 													item.Edge1 = (Edge)filter.Constraint.EntityTwo;
 												}
 												item.Occurrence1 = current;
-												item.Occurrence2 = next;
+												item.Occurrence2 = other;
 												InsertConstraint insertConstraint = (InsertConstraint)filter.Constraint;
 												item.AxesOpposed = insertConstraint.AxesOpposed;
 												Parameter distance = insertConstraint.Distance;
@@ -128,10 +136,11 @@ namespace InventorTools
 												// An occurrence already listed is not added again,
 												// and its cache is dropped. This keeps each chain
 												// member in the list once.
-												if (!this.OccurrenceList.Contains(next))
+												if (!this.OccurrenceList.Contains(other))
 												{
-													this.OccurrenceList.Add(next);
+													this.OccurrenceList.Add(other);
 													caches.Add(item);
+													next = other;
 												}
 											}
 										}
@@ -170,9 +179,6 @@ namespace InventorTools
 					assemblyDef.Occurrences.AddByComponentDefinition(subDefinition, placement).Grounded = false;
 					double unit = 1.0;
 					Vector offset = this.inventorApp.TransientGeometry.CreateVector(unit, unit, unit);
-					// The start occurrence goes to index 0, so the copies follow chain order from
-					// the picked occurrence outward.
-					this.OccurrenceList.Insert(0, startOccurrence);
 					foreach (ComponentOccurrence occurrence in this.OccurrenceList)
 					{
 						occurrence.Transformation.Translation.AddVector(offset);
