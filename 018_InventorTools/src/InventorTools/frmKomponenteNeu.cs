@@ -118,7 +118,9 @@ namespace InventorTools
             // A virtual component has no target folder and cannot be made dependent, so both
             // options are switched off together.
             if (chkVirtuell.Checked) chkAbhaengig.Checked = false;
-            chkAbhaengig.Enabled = !chkVirtuell.Checked;
+            chkAbhaengig.Enabled = !chkVirtuell.Checked &&
+                (cboVorlage.SelectedItem == null ||
+                 cboVorlage.SelectedItem.ToString().Contains(ResourceStringDecoder.LookupString(9456)));
         }
 
         /// <summary>
@@ -251,6 +253,8 @@ namespace InventorTools
                 {
                     MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK,
                         MessageBoxIcon.Hand);
+                    schliessenAbbrechen = true;
+                    return;
                 }
             }
             else
