@@ -166,7 +166,7 @@ namespace InventorTools
                         // it.
                         string option = (string)matrix.Rows[zeilenIndex + 1][i];
                         if (option.Length <= 0)
-                        { break; }
+                        { weiter = false; break; }
                         blockOptionen.Add(option);
                     }
                     else if (((string)matrix.Rows[zeilenIndex][i]).Length > 0)
@@ -193,6 +193,8 @@ namespace InventorTools
                         spalten.Add(spaltenName);
                     }
                 }
+                if (!weiter)
+                { break; }
                 if (spalten.Count == 0)
                 {
                     MessageBox.Show(this, "Im Tabellenblatt wurden keine Spalten gefunden: " + schema, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -438,10 +440,10 @@ namespace InventorTools
                 {
                     // strA[i + 1] throws on an odd count, which the empty catch swallows along
                     // with names no longer present.
-                    if (strA[i + 1] == "NUMMER")
-                        continue;
                     try
                     {
+                        if (strA[i + 1] == "NUMMER")
+                            continue;
                         Control ctl;
                         ctl = csCol[strA[i]];
                         if (ctl is ComboBox)
@@ -493,9 +495,9 @@ namespace InventorTools
                 ComboBox pc = polaroids[i];
                 strSearch = pc.Name.Split(':')[1];
                 strLetzteAuswahl = pc.SelectedItem.ToString();
-                // Builds a DataTable.Select expression such as "Liste1 = 'A' AND Liste2 = 'B''s'";
+                // Builds a DataTable.Select expression such as "[Liste1] = 'A' AND [Liste2] = 'B''s'";
                 // single quotes are doubled so the value stays one string literal.
-                filter = filter + strSearch + " = '" + strLetzteAuswahl.Replace("'", "''") + "'";
+                filter = filter + "[" + strSearch.Replace("\\", "\\\\").Replace("]", "\\]") + "] = '" + strLetzteAuswahl.Replace("'", "''") + "'";
                 if (i < polaroids.Count - 1)
                 {
                     filter = filter + " AND ";
