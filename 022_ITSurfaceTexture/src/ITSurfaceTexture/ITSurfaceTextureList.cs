@@ -103,11 +103,11 @@ namespace ITSurfaceTexture
                     // Ist eine Ziffer dann zum String hinzufügen
                     ss = ss + nextChar.ToString();
                 }
-                else if (ss.Length > 0 && nextChar == ',')
+                else if (ss.Length > 0 && nextChar == ',' && ss.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0]) < 0)
                 {
                     ss = ss + Convert.ToString(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0]);
                 }
-                else if (ss.Length > 0 && nextChar == '.')
+                else if (ss.Length > 0 && nextChar == '.' && ss.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0]) < 0)
                 {
                     ss = ss + Convert.ToString(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0]);
                 }
