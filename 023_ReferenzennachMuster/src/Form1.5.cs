@@ -113,7 +113,9 @@ namespace Referenzen_nach_Muster
                         perElement.kopiert = false;
                         // A single failed copy stops the whole loop and marks the run as
                         // cancelled, so OnReplaceFilesCompleted starts no relink pass. The message
-                        // of this entry is not added to logText, and the protocol is not written.
+                        // of this entry is added to logText, and the protocol is written.
+                        logText = logText + tmp + meldung;
+                        logWriter.protokollSchreiben(logText);
                         e.Cancel = true;
                         return;
                     }
@@ -127,8 +129,8 @@ namespace Referenzen_nach_Muster
                 // nothing.
                 w.ReportProgress(1);
             }
-            // The protocol is written only when the loop finishes normally, not on cancel or a
-            // copy error.
+            // The protocol is written here when the loop finishes normally, and in the catch above
+            // on a copy error; not on cancel.
             logWriter.protokollSchreiben(logText);
         }
 
