@@ -202,7 +202,12 @@ namespace Referenzen_nach_Muster
         /// </summary>
         private void OnWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Error != null)
+            {
+                logText = logText + e.Error.Message;
+                logWriter.protokollSchreiben(logText);
+            }
+            else if (e.Cancelled)
             {
                 logText = logText + ResourceStrings.GetCachedString(624);
                 logText = logText + ResourceStrings.GetCachedString(631);
@@ -286,9 +291,14 @@ namespace Referenzen_nach_Muster
                             // ParseName expects a name relative to the folder, so only the part
                             // after the last separator is passed.
                             string name = file.Substring(separator + 1);
-                            // An exception while reading any file in the folder as a link lands in
-                            // the catch below, and the entry is then logged as failed.
-                            ShellLinkObject link = (ShellLinkObject)folder.ParseName(name).GetLink;
+                            // Files that are not links are passed over. An exception while reading
+                            // a link lands in the catch below, and the entry is then logged as failed.
+                            FolderItem item = folder.ParseName(name);
+                            if (item == null || !item.IsLink)
+                            {
+                                continue;
+                            }
+                            ShellLinkObject link = (ShellLinkObject)item.GetLink;
                             if (entry.alter_name.ToLower() == link.Path.ToLower())
                             {
                                 shortcutFound = true;

@@ -25,6 +25,15 @@ namespace Shell32
         internal FolderItem(string path) { this.path = path; }
         /// <summary>The shortcut this item is; a file that is none is refused.</summary>
         public object GetLink => new ShellLinkObject(path);
+        /// <summary>Whether the item is a shortcut: a file with a shortcut's header.</summary>
+        public bool IsLink
+        {
+            get
+            {
+                byte[] b = new byte[4];
+                using (FileStream f = File.OpenRead(path)) return f.Read(b, 0, 4) == 4 && BitConverter.ToInt32(b, 0) == 0x4C;
+            }
+        }
     }
 
     public class ShellLinkObject
