@@ -91,11 +91,15 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
         }
 
         /// <summary>
-        /// The button's DialogResult is OK, so the dialog returns OK. It closes here only when both
-        /// the ID and the format are filled in.
+        /// The button's DialogResult is OK; it is reset to None when the ID or the format is empty.
+        /// It closes here only when both the ID and the format are filled in.
         /// </summary>
         private void btOk_Click(object sender, System.EventArgs e)
         {
+            if (tbIdent.Text.Length == 0 || this.tbFormat.Text.Length == 0)
+            {
+                this.DialogResult = System.Windows.Forms.DialogResult.None;
+            }
             if (tbIdent.Text.Length > 0)
             {
                 if (this.tbFormat.Text.Length > 0)
