@@ -89,7 +89,7 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
                 {
                     return string.Empty;
                 }
-                string text = "{0:";
+                string text = "D";
                 // Only the length of the format text is used, not its characters. "000" and "abc"
                 // both give 3.
                 int length = this._format.Length;
@@ -134,7 +134,7 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
                     {
                         ZählerListe.Add(zähler);
                     }
-                    dataRow["Ersatz"] = "$Zähler{zähler.ID}///";
+                    dataRow["Ersatz"] = $"$Zähler{zähler.ID}///";
                 }
                 else
                 {
@@ -145,7 +145,7 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
                         if (ZählerListe.Find(z => z.ID == zähler.ID) == null)
                         {
                             ZählerListe.Add(zähler);
-                            dataRow["Ersatz"] = "$Zähler{zähler.ID}///";
+                            dataRow["Ersatz"] = $"$Zähler{zähler.ID}///";
                         }
                     }
                 }
@@ -186,7 +186,7 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
                 {
                     if (num2 > num)
                     {
-                        string text2 = txt.Substring(num, num2 - num + 1);
+                        string text2 = txt.Substring(num, num2 - num + "</zähler>".Length);
                         zähler = new ITKomponentenErsetzenMehrereRegeleditor.Zähler(text2, _invApp);
                         return true;
                     }
