@@ -128,6 +128,8 @@ public class RegeleditorTests
     [InlineData("aXa", "#14119", "", "2", "", "", "9", "a9")]                  // the last characters
     [InlineData("aXa", "#13998", "1", "", "", "", "+", "a+Xa")]                // insert after a position
     [InlineData("aXa", "#14051", "", "", "XA", Ja, "-", "a-")]                 // suffix, case ignored
+    [InlineData("abcab", "#14026", "", "", "ab", "", "X", "Xcab")]             // prefix, only the leading match
+    [InlineData("abcab", "#14051", "", "", "ab", "", "X", "abcX")]             // suffix, only the trailing match
     public void Regeln_ersetzen_im_Dateinamen(string name, string typ, string position, string anzahl, string suche, string gross, string ersatz, string ergebnis)
     {
         var regeln = Regeln(new[] { typ, position, anzahl, suche, gross, ersatz, Ja, "" });

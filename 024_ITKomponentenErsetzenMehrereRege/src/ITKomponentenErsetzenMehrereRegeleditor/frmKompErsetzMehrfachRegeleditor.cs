@@ -667,8 +667,9 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
 					MessageBoxEx.Show(ResourceStrings.GetString(13752), ResourceStrings.GetString(13636));
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBoxEx.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -1009,7 +1010,11 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
 					// is. An empty pattern matches every name.
 					if (!basisRegex.IsMatch(originalName))
 					{
-						ergebnis = ergebnis + ResourceStrings.GetString(14254) + teile[j];
+						ergebnis += teile[j];
+						if (j < teile.Length - 1)
+						{
+							ergebnis += ResourceStrings.GetString(14254);
+						}
 						continue;
 					}
 					if (zaehler != null && ersetzungs_string.StartsWith(ResourceStrings.GetString(14253)))
@@ -1135,7 +1140,11 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
 						// anzahl 3 on "ABCDEF" gives "A" + replacement + "EF". If the range runs
 						// past the end, everything from the position on is replaced.
 						int start = position - 1;
-						if (start + anzahl > teile[j].Length)
+						if (start > teile[j].Length)
+						{
+							ergebnis += teile[j];
+						}
+						else if (start + anzahl > teile[j].Length)
 						{
 							ergebnis = ergebnis + teile[j].Substring(0, start) + ersetzung;
 						}
@@ -1146,10 +1155,9 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
 					}
 					else if (aktion_Typ == ResourceStrings.GetString(14026))
 					{
-						// With case ignored, the leading match is cut by length and the
-						// replacement is put in front. Otherwise String.Replace is used on the
-						// whole part, which replaces every exact occurrence, not only the leading
-						// one.
+						// The leading match is cut by length and the replacement is put in
+						// front, whether case is ignored or not. Only the leading occurrence is
+						// replaced.
 						if (teilVergleich.StartsWith(sucheVergleich))
 						{
 							if (grossKleinIgnorieren)
@@ -1162,7 +1170,7 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
 							}
 							else
 							{
-								ergebnis += teile[j].Replace(suche, ersetzung);
+								ergebnis = ergebnis + ersetzung + teile[j].Substring(suche.Length);
 							}
 						}
 						else
@@ -1173,7 +1181,7 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
 					else if (aktion_Typ == ResourceStrings.GetString(14051))
 					{
 						// This is the suffix counterpart of the block above: the trailing match is
-						// cut by length, or String.Replace is used when case counts.
+						// cut by length.
 						if (teilVergleich.EndsWith(sucheVergleich))
 						{
 							if (grossKleinIgnorieren)
@@ -1187,7 +1195,7 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
 							}
 							else
 							{
-								ergebnis += teile[j].Replace(suche, ersetzung);
+								ergebnis = ergebnis + teile[j].Substring(0, teile[j].Length - suche.Length) + ersetzung;
 							}
 						}
 						else
@@ -1253,6 +1261,7 @@ namespace ITKomponentenErsetzenMehrereRegeleditor
 			catch (Exception ex2)
 			{
 				MessageBoxEx.Show(ex2.Message + ResourceStrings.GetString(13836) + _alter_name, ResourceStrings.GetString(14147), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				ergebnis = "";
 			}
 			return ergebnis;
 		}
