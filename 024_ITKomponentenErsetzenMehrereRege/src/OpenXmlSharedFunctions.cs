@@ -34,19 +34,18 @@ public static class OpenXmlSharedFunctions
 
         for (int J = 0; J < colLetters.Count(); J++)
         {
-            // Only character J of part J is read, so a part's first character counts only when it
-            // is the first part, and a second part shorter than two characters throws.
+            // Only the first character of each part is read.
             List<char> colChars = colLetters.ElementAt(J).ToList();
             // ColumnLetters holds A to Z at 0 to 25 and a space at 26; any other character,
             // including lower case, gives -1.
-            int? colNumber = (int?)ColumnLetters.IndexOf(colChars.ElementAt(J));
+            int? colNumber = (int?)ColumnLetters.IndexOf(colChars.ElementAt(0));
 
             // An unknown letter is skipped rather than rejected, so the result may rest on the
             // other part alone, or stay null if both are skipped.
             if (colNumber == -1)
                 continue;
 
-            // With two parts the first acts as the high digit: A/xB gives (0+1)*26 + 1 = 27.
+            // With two parts the first acts as the high digit: A/B gives (0+1)*26 + 1 = 27.
             if (J == 0 && colLetters.Count() == 2)
             {
                 if (returnValue != null)
