@@ -217,7 +217,8 @@ namespace CommonTools
             {
                 var begin = text.Length + start;
                 var count = Math.Min(text.Length - begin, length);
-                result = text.Substring(begin, count);
+                if (begin >= 0)
+                    result = text.Substring(begin, count);
             }
             else if (start >= 0 && length < 0)
             {
