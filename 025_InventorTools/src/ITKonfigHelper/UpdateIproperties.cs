@@ -287,6 +287,7 @@ namespace ITKonfigHelper
                 var cSchlüsselworte = @in.Split(",\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                 if (cSchlüsselworte.Length > 0)
                 {
+                    var zuLöschen = new System.Collections.Generic.List<Property>();
                     foreach (Property cProperty in document.PropertySets["Inventor User Defined Properties"])
                     {
                         for (int kSchlüsselwort = 0; kSchlüsselwort < cSchlüsselworte.Length; kSchlüsselwort++)
@@ -298,10 +299,15 @@ namespace ITKonfigHelper
                                 // space.
                                 if (cProperty.DisplayName.ToUpper() == cSchlüsselwort.ToUpper())
                                 {
-                                    cProperty.Delete();
+                                    zuLöschen.Add(cProperty);
+                                    break;
                                 }
                             }
                         }
+                    }
+                    foreach (Property cProperty in zuLöschen)
+                    {
+                        cProperty.Delete();
                     }
                 }
             }
