@@ -123,7 +123,7 @@ namespace InventorTools
             this.lbl1.Name = "lbl1";
             this.lbl1.Size = new System.Drawing.Size(121, 18);
             this.lbl1.TabIndex = 2;
-            this.lbl1.Text = "Surface Deviation";
+            this.lbl1.Text = "Angular Tolerance";
             // 
             // lbl0
             // 
@@ -133,7 +133,7 @@ namespace InventorTools
             this.lbl0.Name = "lbl0";
             this.lbl0.Size = new System.Drawing.Size(114, 13);
             this.lbl0.TabIndex = 0;
-            this.lbl0.Text = "Angular Tolerance";
+            this.lbl0.Text = "Surface Deviation";
             // 
             // lbl2
             // 
