@@ -189,7 +189,7 @@ Anzeigedauer=5
 			pos++;
 			string text = "";
 			string tooltipText = "";
-			do
+			while (pos < tooltips.Length)
 			{
 				buffer = tooltips[pos];
 				if (!buffer.StartsWith(Globals.gstrTT_comment))
@@ -208,7 +208,7 @@ Anzeigedauer=5
 						// Every line after the hint entry, up to the next header, is a further
 						// hint line. A caption entry must therefore come before the hint in the
 						// block, or it becomes hint text.
-						do
+						while (pos < tooltips.Length)
 						{
 							buffer = tooltips[pos];
 							if (!buffer.StartsWith(Globals.gstrTT_comment))
@@ -216,22 +216,20 @@ Anzeigedauer=5
 								tooltipText = tooltipText + AddNewLinesForTooltip(buffer) + Environment.NewLine;
 							}
 							pos++;
-							if (tooltips[pos].StartsWith(Globals.gstrTT_controlname))
+							if (pos < tooltips.Length && tooltips[pos].StartsWith(Globals.gstrTT_controlname))
 							{
 								break;
 							}
 						}
-						while (pos < tooltips.Length - 1);
 						break;
 					}
 				}
 				pos++;
-				if (tooltips[pos].StartsWith(Globals.gstrTT_controlname))
+				if (pos < tooltips.Length && tooltips[pos].StartsWith(Globals.gstrTT_controlname))
 				{
 					break;
 				}
 			}
-			while (pos < tooltips.Length - 1);
 
 			// numeric up down controls keep their value as text
 			if (text.Length > 0 && !(aControl is System.Windows.Forms.NumericUpDown))
