@@ -90,9 +90,13 @@ public static class OpenXmlImportHelper
 
                         foreach (Cell cell in row.Elements<Cell>())
                         {
-                            // The index is used directly as the DataRow position, so every data
-                            // cell's column must fall within the columns created before it.
+                            // The index is used directly as the DataRow position; missing columns
+                            // up to that index are added with default names.
                             Int32? i = OpenXmlSharedFunctions.GetColumnIndexFromName(OpenXmlSharedFunctions.GetColumnName(cell.CellReference));
+                            while (datatable.Columns.Count <= i)
+                            {
+                                datatable.Columns.Add();
+                            }
                             spaltenName = GetCellText(workbookPart, cell);
                             tr[(Int32)(i)] = spaltenName;
                         }
@@ -131,13 +135,16 @@ public static class OpenXmlImportHelper
             using (SpreadsheetDocument document = SpreadsheetDocument.Open(fileName, false))
             {
                 WorkbookPart workbookPart = document.WorkbookPart;
-                // First throws when no sheet has this name. The empty catch below swallows that,
+                // First throws when no sheet has this name. The catch below reports that,
                 // and the table stays as it was.
                 Sheet sheet = document.WorkbookPart.Workbook.Descendants<Sheet>().Where(s => s.Name == tabellenblattName).First();
                 TabellenblattEinlesen(workbookPart, sheet, datatable, ersteZeileIstÜberschrift);
             }
         }
-        catch { }
+        catch (Exception ex)
+        {
+            MessageBoxEx.Show("Laden vom" + ex.Message, "Fehler", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
     }
 
     /// <summary>
@@ -159,12 +166,15 @@ public static class OpenXmlImportHelper
                     dt = new DataTable(tabellenblattName);
                     TabellenblattEinlesen(fileName, tabellenblattName, dt, ersteZeileIstÜberschrift);
                     // The table is added even when loading it failed, because the overload above
-                    // swallows every exception.
+                    // reports every exception instead of passing it on.
                     ds.Tables.Add(dt);
                 }
             }
         }
-        catch { }
+        catch (Exception ex)
+        {
+            MessageBoxEx.Show("Laden vom" + ex.Message, "Fehler", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
     }
 
     // ReSharper disable once UnusedMember.Global
