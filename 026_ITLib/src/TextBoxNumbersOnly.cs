@@ -22,9 +22,9 @@ public class TextBoxNumbersOnly
     }
     private void textBox_KeyPress(object sender, KeyPressEventArgs e)
     {
-        // When the box is full, the selection or the character after the cursor is removed first,
-        // so the typed key overwrites it.
-        if (targetTxtBox.Text.Length == digits)
+        // When the box is full and a digit is typed, the selection or the character after the cursor
+        // is removed first, so the typed digit overwrites it.
+        if (targetTxtBox.Text.Length == digits && Char.IsNumber(e.KeyChar))
         {
             int cursorPosition = targetTxtBox.SelectionStart;
             int selectionLength = targetTxtBox.SelectionLength;
