@@ -86,14 +86,15 @@ namespace InventorTools
 
             for (int i = 0; i < eulerAngles.Length; i++)
             {
-                // Degrees are turned into radians in place, so 90 becomes PI/2 (about 1.5708)
+                // Degrees are turned into radians in a local copy, so 90 becomes PI/2 (about 1.5708)
                 // before cos and sin are taken.
+                double angle = eulerAngles[i];
                 if (angleUnit == AngleUnit.Degrees)
                 {
-                    eulerAngles[i] = eulerAngles[i] * (Math.PI / 180.0);
+                    angle = angle * (Math.PI / 180.0);
                 }
-                cEulerAngles[i] = Math.Cos(eulerAngles[i]);
-                sEulerAngles[i] = Math.Sin(eulerAngles[i]);
+                cEulerAngles[i] = Math.Cos(angle);
+                sEulerAngles[i] = Math.Sin(angle);
             }
 
             // A sequence value outside the three cases matches none of them and comes back as an
