@@ -691,6 +691,7 @@ namespace InventorTools
 					}
 					catch
 					{
+						fea.Name = fea.Name;
 						i++;
 					}
 				}
@@ -738,6 +739,7 @@ namespace InventorTools
 						}
 						catch
 						{
+							fea.Name = fea.Name;
 							i++;
 						}
 					}
@@ -756,6 +758,7 @@ namespace InventorTools
 						}
 						catch
 						{
+							fea.Name = fea.Name;
 							i++;
 						}
 					}
@@ -774,6 +777,7 @@ namespace InventorTools
 						}
 						catch
 						{
+							fea.Name = fea.Name;
 							i++;
 						}
 					}
@@ -869,6 +873,7 @@ namespace InventorTools
 					}
 					catch
 					{
+						fea.Name = fea.Name;
 						i++;
 					}
 				}
@@ -912,6 +917,7 @@ namespace InventorTools
 					}
 					catch
 					{
+						fea.Name = fea.Name;
 						i++;
 					}
 				}
@@ -949,6 +955,7 @@ namespace InventorTools
 					}
 					catch
 					{
+						oWorkPlane.Name = oWorkPlane.Name;
 						i++;
 					}
 				}
@@ -1001,8 +1008,8 @@ namespace InventorTools
 
 		private void btnChanger_Click(object sender, EventArgs e)
 		{
-			// The configuration dialog needs a configuration prefix. After it opens, the options
-			// are reread immediately, without waiting for it to close.
+			// The configuration dialog needs a configuration prefix. After it closes, the options
+			// are reread.
 			if (string.IsNullOrEmpty(this.EiPrefix.Trim()))
 			{
 				MessageBox.Show(this, EmbeddedStringTable.Lookup(29869), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1013,7 +1020,7 @@ namespace InventorTools
 			string path = "";
 			path = path + frmKonfig.TabPageListe.Änderungseinstellung.ToString();
 			i.SpringeZurTabPage(path);
-			i.Show();
+			i.ShowDialog();
 			this.konfigLesen();
 		}
 
