@@ -262,8 +262,9 @@ namespace InventorTools
 				this.selectSet = this.invApp.ActiveDocument.SelectSet;
 				// Keeps only occurrences and occurrence proxies in the selection, because the
 				// collectors treat every selected entry as an occurrence.
-				foreach (object obj in this.selectSet)
+				for (int i = this.selectSet.Count; i >= 1; i--)
 				{
+					object obj = this.selectSet[i];
 					if (!IstTyp(obj, Inventor.ObjectTypeEnum.kComponentOccurrenceObject))
 					{
 						if (!IstTyp(obj, Inventor.ObjectTypeEnum.kComponentOccurrenceProxyObject))
@@ -419,7 +420,7 @@ namespace InventorTools
 							Inventor.ComponentOccurrenceProxy gewählterProxy = (Inventor.ComponentOccurrenceProxy)obj;
 							if (object.Equals(vorkommen, gewählterProxy.NativeObject))
 							{
-								ausgewählte.Add(proxy);
+								ausgewählte.Add(proxy ?? gewählterProxy);
 								bGefunden = true;
 								break;
 							}
