@@ -96,9 +96,9 @@ internal static class PropertyImporter
                         }
                         else if ((double.TryParse(propertyValue, out newNumber)) == true)
                         { document.PropertySets["Design Tracking Properties"].Add(newNumber, propertyName, System.Type.Missing); }
-                        else if (("Ja" == propertyValue.ToUpper()))
+                        else if (("JA" == propertyValue.ToUpper()))
                         { document.PropertySets["Design Tracking Properties"].Add(true, propertyName, System.Type.Missing); }
-                        else if (("Nein" == propertyValue.ToUpper()))
+                        else if (("NEIN" == propertyValue.ToUpper()))
                         { document.PropertySets["Design Tracking Properties"].Add(false, propertyName, System.Type.Missing); }
                         else { document.PropertySets["Design Tracking Properties"].Add(propertyValue, propertyName, System.Type.Missing); }
                     }
@@ -162,7 +162,7 @@ internal static class PropertyImporter
                     {
                         sourceProperty = PropertyImporter.FindProperty(document, sourceName); targetProperty = PropertyImporter.FindProperty(document, targetName); if (null != sourceProperty)
                         {
-                            if (null != targetProperty) { if ((System.Convert.ToDouble(targetProperty.Value) == System.Convert.ToDouble(sourceProperty.Value)) == false) { targetProperty.Value = targetProperty.Value; } else { errors += (document.DisplayName + " Property " + sourceProperty.DisplayName + " Value " + targetProperty.DisplayName + "\r\n"); } }
+                            if (null != targetProperty) { if (System.Object.Equals(targetProperty.Value, sourceProperty.Value) == false) { targetProperty.Value = sourceProperty.Value; } else { errors += (document.DisplayName + " Property " + sourceProperty.DisplayName + " Value " + targetProperty.DisplayName + "\r\n"); } }
                             else
                             { document.PropertySets["Design Tracking Properties"].Add(sourceProperty.Value, (targetName), System.Type.Missing); }
                         }
@@ -185,6 +185,7 @@ internal static class PropertyImporter
         string name;
         System.Collections.IEnumerator propertyEnumerator = document.PropertySets["Design Tracking Properties"].GetEnumerator();
         Inventor.Property property; System.IDisposable disposable;
+        List<Inventor.Property> toDelete = new List<Inventor.Property>();
         try
         {
             while (propertyEnumerator.MoveNext() == true)
@@ -195,10 +196,11 @@ internal static class PropertyImporter
                     name = names[index];
                     if (string.IsNullOrEmpty(name) == false)
                     {
-                        if (property.DisplayName.ToUpper() == name.ToUpper()) { property.Delete(); }
+                        if (property.DisplayName.ToUpper() == name.ToUpper()) { toDelete.Add(property); break; }
                     }
                 }
             }
+            foreach (Inventor.Property deleted in toDelete) { deleted.Delete(); }
         }
         finally { disposable = propertyEnumerator as System.IDisposable; if (disposable != null) { disposable.Dispose(); } }
     }
