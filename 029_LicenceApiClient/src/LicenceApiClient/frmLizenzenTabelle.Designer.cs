@@ -40,7 +40,7 @@ public class frmLizenzenTabelle : Form
                 foreach (DataRow row in dtblSrc.Rows)
                 {
                     var values = row.ItemArray
-                        .Select(p => p.ToString());
+                        .Select(p => { var s = p.ToString(); return s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + s.Replace("\"", "\"\"") + "\"" : s; });
                     sb.AppendLine(string.Join(",", values));
                 }
 
