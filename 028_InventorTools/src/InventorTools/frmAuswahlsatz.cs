@@ -98,8 +98,9 @@ namespace InventorTools
         private void btnOML_Click(object sender, System.EventArgs e)
         {
             int Selected = 0;
-            AssemblyComponentDefinition oCompDef = 
-                ((AssemblyDocument)_oApp.ActiveDocument).ComponentDefinition;
+            AssemblyDocument oAsmDoc = _oApp.ActiveDocument as AssemblyDocument;
+            if (oAsmDoc == null) { return; }
+            AssemblyComponentDefinition oCompDef = oAsmDoc.ComponentDefinition;
 
             // Only top-level occurrences are visited here. Deeper levels are reached through
             // subAssembly, and only when the sub-assembly option is checked.
