@@ -403,8 +403,13 @@ internal sealed class Inflater
 
         internal void ReadBytes(byte[] buffer, int offset, int count)
         {
-            int read = stream.Read(buffer, offset, count);
-            totalBits += read << 3;
+            int read;
+            while (count > 0 && (read = stream.Read(buffer, offset, count)) > 0)
+            {
+                totalBits += read << 3;
+                offset += read;
+                count -= read;
+            }
         }
     }
 

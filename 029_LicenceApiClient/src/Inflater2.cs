@@ -327,9 +327,14 @@ internal sealed class Inflater2
         }
 
         internal void ReadRaw(byte[] buffer, int offset, int count) {
-            int read = this.stream.Read(buffer, offset, count);
-            // The position advances by the bytes actually returned, which can be fewer than count.
-            this.BitPosition += read << 3;
+            int read;
+            // The stream is read until count bytes came or it ends; the position advances by the
+            // bytes actually returned.
+            while (count > 0 && (read = this.stream.Read(buffer, offset, count)) > 0) {
+                this.BitPosition += read << 3;
+                offset += read;
+                count -= read;
+            }
         }
     }
 
