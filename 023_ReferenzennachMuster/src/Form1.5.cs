@@ -142,7 +142,13 @@ namespace Referenzen_nach_Muster
             ProgressBar pp = protocolForm.progressBar1;
             pp.Value = 0;
             // Both a user cancel and a copy error arrive here as Cancelled, and neither starts the
-            // relink pass.
+            // relink pass. An error is logged and starts none either.
+            if (e.Error != null)
+            {
+                logText = logText + e.Error.Message;
+                logWriter.protokollSchreiben(logText);
+                return;
+            }
             if (e.Cancelled)
             {
                 return;

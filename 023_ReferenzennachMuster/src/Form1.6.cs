@@ -136,7 +136,12 @@ namespace Referenzen_nach_Muster
 			// Resets the bar so a following run can reuse it from zero.
 			progressBar.Value = position;
 
-			if (e.Cancelled)
+			if (e.Error != null)
+			{
+				logText = logText + e.Error.Message;
+				logWriter.protokollSchreiben(logText);
+			}
+			else if (e.Cancelled)
 			{
 				logText = logText + "\n";
 				logText = logText + "---";
@@ -284,6 +289,12 @@ namespace Referenzen_nach_Muster
 
 		private void OnExportCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				logText = logText + e.Error.Message;
+				logWriter.protokollSchreiben(logText);
+				return;
+			}
 			if (e.Cancelled)
 			{
 				logText = logText + "\n";
