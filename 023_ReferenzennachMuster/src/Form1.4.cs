@@ -123,7 +123,11 @@ namespace Referenzen_nach_Muster
                     // none.
                     if (MustersRegex.IsMatch(originalName) == false)
                     {
-                        txt = txt + separator + segments[i];
+                        txt = txt + segments[i];
+                        if (i < segments.Length - 1)
+                        {
+                            txt = txt + separator;
+                        }
                         continue;
                     }
 
@@ -250,7 +254,11 @@ namespace Referenzen_nach_Muster
                         index = position - 1;
                         // Example: "ABCDEF" with position 2 and anzahl 3 gives "A" + replacement +
                         // "EF". If the range runs past the end, the whole tail is replaced.
-                        if (index + anzahl > segments[i].Length)
+                        if (index > segments[i].Length)
+                        {
+                            txt = txt + segments[i];
+                        }
+                        else if (index + anzahl > segments[i].Length)
                         {
                             txt = txt + segments[i].Substring(0, index) + replacement;
                         }
@@ -274,7 +282,7 @@ namespace Referenzen_nach_Muster
                             }
                             else
                             {
-                                txt = txt + segments[i].Replace(search, replacement);
+                                txt = txt + replacement + segments[i].Substring(search.Length);
                             }
                         }
                         else
@@ -298,7 +306,7 @@ namespace Referenzen_nach_Muster
                             }
                             else
                             {
-                                txt = txt + segments[i].Replace(search, replacement);
+                                txt = txt + segments[i].Substring(0, segments[i].Length - search.Length) + replacement;
                             }
                         }
                         else
@@ -339,7 +347,7 @@ namespace Referenzen_nach_Muster
                     else
                     {
                         // Any other Modus ends up in the outer catch, which shows the message and
-                        // returns the partial result.
+                        // returns "".
                         throw new ArgumentOutOfRangeException("Modus");
                     }
 
@@ -373,6 +381,7 @@ namespace Referenzen_nach_Muster
             {
                 MessageBox.Show(this, ex.Message + ResourceStrings.GetCachedString(7390) + txt_filename, this.Text,
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                txt = "";
             }
             return txt;
         }
