@@ -82,8 +82,9 @@ namespace ReferenzAustauschen
             {
                 case WM_NCHITTEST:
                     // LParam carries the screen cursor position, X in the low 16 bits and Y in the
-                    // high 16 bits. It is converted to client coordinates before the edge test.
-                    Point position = new Point(m.LParam.ToInt32() & 0xFFFF, m.LParam.ToInt32() >> 16 & 0xFFFF);
+                    // high 16 bits, each a signed value. It is converted to client coordinates
+                    // before the edge test.
+                    Point position = new Point(unchecked((short)(m.LParam.ToInt64() & 0xFFFF)), unchecked((short)(m.LParam.ToInt64() >> 16 & 0xFFFF)));
                     position = PointToClient(position);
 
                     // The corners are tested before the plain edges. Otherwise a point near a

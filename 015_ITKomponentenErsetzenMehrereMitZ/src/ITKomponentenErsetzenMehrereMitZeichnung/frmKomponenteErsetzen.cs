@@ -89,10 +89,10 @@ namespace ITKomponentenErsetzenMehrereMitZeichnung
 
             if (m.Msg == WM_NCHITTEST)
             {
-                // LParam holds screen coordinates, x in the low word and y in the high word.
-                // Masking with 0xffff makes negative coordinates on monitors to the left or above
-                // come out large.
-                Point pos = new Point(m.LParam.ToInt32() & 0xffff, m.LParam.ToInt32() >> 16 & 0xffff);
+                // LParam holds screen coordinates, x in the low word and y in the high word. Each
+                // word is read as a signed value, so coordinates on monitors to the left or above
+                // stay negative.
+                Point pos = new Point(unchecked((short)(m.LParam.ToInt64() & 0xffff)), unchecked((short)(m.LParam.ToInt64() >> 16 & 0xffff)));
                 pos = this.PointToClient(pos);
 
                 // Corners are tested before plain edges, so a point within 5 px of two edges gets
