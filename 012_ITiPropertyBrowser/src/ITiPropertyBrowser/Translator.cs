@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace _____ITiPropertyBrowser
+namespace ITiPropertyBrowser
 {
     /// <summary>
     /// Lookup table from German property names to per-language wording. Each entry's German text is

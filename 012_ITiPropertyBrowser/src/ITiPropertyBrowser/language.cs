@@ -4,7 +4,7 @@ using ITLib;
 
 #pragma warning disable 1591
 
-namespace _____ITiPropertyBrowser
+namespace ITiPropertyBrowser
 {
     /// <summary>
     /// Interface languages the add-in offers: German and English.
