@@ -1,5 +1,5 @@
 // Resources of the licence client (LicenceApiClient.Properties), in the form the resource designer writes.
-// The first commit has no Properties folder for 029; the image Logo is a blank placeholder in Resources.resx.
+// The image Logo is a blank placeholder in Resources.resx.
 namespace LicenceApiClient.Properties
 {
     internal class Resources
