@@ -118,7 +118,7 @@ namespace InventorTools
         private void btnOk_Click(object sender, EventArgs e)
         {
             string a = cboTyp.SelectedItem.ToString();
-            object obj = null;
+            object wert = null;
             if (!(a == StringResourceCache.GetString(37896)))
             {
                 if (!(a == StringResourceCache.GetString(37903)))
@@ -127,11 +127,11 @@ namespace InventorTools
                     {
                         if (a == StringResourceCache.GetString(37914))
                         {
-                            // With no yes/no choice, obj stays null and the null check below stops
+                            // With no yes/no choice, wert stays null and the null check below stops
                             // the run.
                             if (cboJaNein.SelectedItem != null)
                             {
-                                obj = cboJaNein.SelectedItem.ToString() == StringResourceCache.GetString(37960);
+                                wert = cboJaNein.SelectedItem.ToString() == StringResourceCache.GetString(37960);
                             }
                         }
                     }
@@ -148,21 +148,21 @@ namespace InventorTools
                             return;
                         }
 
-                        obj = zahl;
+                        wert = zahl;
                     }
                 }
                 else
                 {
-                    obj = dtpWert.Value;
+                    wert = dtpWert.Value;
                 }
             }
             else
             {
-                obj = txtWert.Text;
+                wert = txtWert.Text;
             }
 
-            // Only the yes/no branch can leave obj null here.
-            if (obj == null)
+            // Only the yes/no branch can leave wert null here.
+            if (wert == null)
             {
                 MessageBox.Show(StringResourceCache.GetString(37965), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
@@ -186,7 +186,7 @@ namespace InventorTools
             label2.Visible = true;
             if (rbEinzelneDatei.Checked)
             {
-                if (this.SetzeEigenschaft(cboDateiauswahl.SelectedItem.ToString(), obj) == -1)
+                if (this.SetzeEigenschaft(cboDateiauswahl.SelectedItem.ToString(), wert) == -1)
                 {
                     MessageBox.Show(this, StringResourceCache.GetString(38864), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -195,34 +195,34 @@ namespace InventorTools
             {
                 // Works on a copy of the list, so later changes to the combo box cannot alter the
                 // loop.
-                string[] array = new string[cboDateiauswahl.Items.Count];
-                cboDateiauswahl.Items.CopyTo(array, 0);
-                int[] array2 = new int[cboDateiauswahl.Items.Count];
-                int num = 0;
-                int num2 = 0;
+                string[] dateien = new string[cboDateiauswahl.Items.Count];
+                cboDateiauswahl.Items.CopyTo(dateien, 0);
+                int[] ergebnisse = new int[cboDateiauswahl.Items.Count];
+                int fehler = 0;
+                int ueberschriebene = 0;
                 Inventor.Document document = null;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < dateien.Length; i++)
                 {
-                    a = array[i];
+                    a = dateien[i];
                     label2.Text = StringResourceCache.GetString(38900) + progressBar.Value + StringResourceCache.GetString(38909) + progressBar.Maximum;
                     document = inventorApp.Documents.ItemByName[a];
 
                     // A document of a kind whose box is unticked is skipped but still advances the
-                    // progress bar. Its result stays 0 in array2.
+                    // progress bar. Its result stays 0 in ergebnisse.
                     bool ueberspringen = (document is Inventor.PartDocument && !chkBauteile.Checked)
                         || (document is Inventor.AssemblyDocument && !chkBaugruppen.Checked)
                         || (document is Inventor.DrawingDocument && !chkZeichnungen.Checked);
                     if (!ueberspringen)
                     {
-                        int num3 = this.SetzeEigenschaft(a, obj);
-                        array2[i] = num3;
-                        switch (num3)
+                        int ergebnis = this.SetzeEigenschaft(a, wert);
+                        ergebnisse[i] = ergebnis;
+                        switch (ergebnis)
                         {
                             case -1:
-                                num++;
+                                fehler++;
                                 break;
                             case 0:
-                                num2++;
+                                ueberschriebene++;
                                 break;
                         }
                     }
@@ -232,21 +232,21 @@ namespace InventorTools
 
                 // Items that returned neither 0 nor -1 are counted here, and skipped items are
                 // among them. With 5 files, 1 failure and 2 zero results, this gives 2.
-                int num4 = cboDateiauswahl.Items.Count - num2 - num;
+                int angelegt = cboDateiauswahl.Items.Count - ueberschriebene - fehler;
                 // The summary appears only when nothing failed. The per-file result dialog always
                 // follows.
-                if (num == 0)
+                if (fehler == 0)
                 {
                     MessageBox.Show(
                         this,
-                        StringResourceCache.GetString(38659) + num4 +
+                        StringResourceCache.GetString(38659) + angelegt +
                         StringResourceCache.GetString(38909) +
                         cboDateiauswahl.Items.Count +
                         StringResourceCache.GetString(38698),
                         this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
-                new Fehlerauswertung(array, array2).ShowDialog();
+                new Fehlerauswertung(dateien, ergebnisse).ShowDialog();
             }
 
             // Resets the form for the next entry and hides the borrowed progress controls again.
@@ -269,7 +269,7 @@ namespace InventorTools
         /// </summary>
         private int SetzeEigenschaft(string dateiname, object wert)
         {
-            int num = 0;
+            int ergebnis = 0;
             Inventor.Document document = null;
             foreach (Inventor.Document oDocument in inventorApp.Documents)
             {
@@ -287,34 +287,34 @@ namespace InventorTools
             }
 
             Inventor.PropertySet propertySet = document.PropertySets[4];
-            bool flag = false;
+            bool ueberschrieben = false;
             // Assigning to a missing name throws, which is taken as the sign to create the
             // property instead.
             try
             {
                 propertySet[txtName.Text].Value = wert;
-                flag = true;
+                ueberschrieben = true;
             }
             catch
             {
             }
 
-            if (!flag)
+            if (!ueberschrieben)
             {
                 try
                 {
                     // Any exception from Add counts as a failure for this file. The run continues
                     // with the next one.
                     propertySet.Add(wert, txtName.Text, null);
-                    num = 1;
+                    ergebnis = 1;
                 }
                 catch
                 {
-                    num = -1;
+                    ergebnis = -1;
                 }
             }
 
-            return num;
+            return ergebnis;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
