@@ -25,7 +25,7 @@ namespace InventorTools
         /// <summary>The buttons of one ribbon panel, in order (AddCommandControls); a null one has no use in that environment.</summary>
         private ButtonDefinition button1, button2, button3, button4, button5, button6, button7, button8, button9, button10, button11, button12;
 
-        private ButtonDefinition ButtonDefinition_browserNames, ButtonDefinition_SetTitle, ButtonDefinition_switchRepresentation,
+        private ButtonDefinition ButtonDefinition_browserNames, ButtonDefinition_selectionSet, ButtonDefinition_switchRepresentation,
             ButtonDefinition_updatePartlistNumbers, ButtonDefinition_VerifyActivationOk, ButtonDefinition_replaceByCopy,
             ButtonDefinition_switchReference, ButtonDefinition_properties, ButtonDefinition_help, ButtonDefinition_konfig,
             ButtonDefinition_iPropManager, ButtonDefinition_komponentenErsetzen, ButtonDefinition_mehrfachEinfügen, ButtonDefinition_sofortÖffnen,
@@ -57,12 +57,12 @@ namespace InventorTools
             userInputEvents.OnActivateCommand += BefehlMerken;
 
             ButtonDefinition_browserNames = Befehl("Browsernamen", "Browsernamen", "Benennt Rundungen, Fasen, Bohrungen, Gewinde und Arbeitsebenen nach ihren Maßen.", ShowBrowserNames);
-            ButtonDefinition_SetTitle = Befehl("Auswahlsatz", "Auswahlsatz", "Wählt die Komponenten der Baugruppe, die ein Kriterium erfüllen.", ShowSelectionDialog);
+            ButtonDefinition_selectionSet = Befehl("Auswahlsatz", "Auswahlsatz", "Wählt die Komponenten der Baugruppe, die ein Kriterium erfüllen.", ShowSelectionDialog);
             ButtonDefinition_switchRepresentation = Befehl("ZustandSchalten", "Zustand schalten", "Setzt einen Zustand an den gewählten Komponenten und das Gegenteil an den anderen.", ShowStateSwitch);
-            ButtonDefinition_updatePartlistNumbers = Befehl("Stuecklistennummern", "Stücklistennummern", "Schreibt die Positionsnummern der Stückliste in die Bauteile.", ShowSelectedDialog);
+            ButtonDefinition_updatePartlistNumbers = Befehl("Stuecklistennummern", "Stücklistennummern", "Schreibt die Positionsnummern der Stückliste in die Bauteile.", ShowPartsListNumbers);
             ButtonDefinition_VerifyActivationOk = Befehl("Schnellverbindung", "Schnellverbindung", "Ändert eine Einfügen-Abhängigkeit der Baugruppe.", RunQuickConnect);
             ButtonDefinition_replaceByCopy = Befehl("KomponenteDurchKopie", "Komponente durch Kopie ersetzen", "Ersetzt die gewählte Komponente durch eine Kopie mit Zeichnung.", ReplaceComponentByCopy);
-            ButtonDefinition_switchReference = Befehl("Referenzumschaltung", "Referenzumschaltung", "Tauscht die Referenzen des aktiven Dokuments aus.", RunButtonCommand);
+            ButtonDefinition_switchReference = Befehl("Referenzumschaltung", "Referenzumschaltung", "Tauscht die Referenzen des aktiven Dokuments aus.", ShowReferenceSwitch);
             ButtonDefinition_properties = Befehl("Eigenschaften", "Eigenschaften", "Zeigt und ändert die Eigenschaften des Dokuments.", ShowProperties);
             ButtonDefinition_iPropManager = Befehl("IpropManager", "iProperty-Manager", "Ändert iProperties in einem oder allen offenen Dokumenten.", ShowIpropManager);
             ButtonDefinition_komponentenErsetzen = Befehl("KomponentenErsetzen", "Komponenten ersetzen mit Zeichnung", "Kopiert und ersetzt die Komponenten einer Unterbaugruppe samt Zeichnungen.", ShowKomponentenErsetzen);
@@ -78,7 +78,7 @@ namespace InventorTools
                 {
                     bool teil = umgebung == "Part", baugruppe = umgebung == "Assembly", zeichnung = umgebung == "Drawing";
                     button1 = teil || baugruppe ? ButtonDefinition_browserNames : null;
-                    button2 = baugruppe ? ButtonDefinition_SetTitle : null;
+                    button2 = baugruppe ? ButtonDefinition_selectionSet : null;
                     button3 = baugruppe ? ButtonDefinition_switchRepresentation : null;
                     button4 = baugruppe ? ButtonDefinition_updatePartlistNumbers : null;
                     button5 = baugruppe ? ButtonDefinition_VerifyActivationOk : null;

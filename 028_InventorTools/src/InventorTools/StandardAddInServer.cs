@@ -122,7 +122,7 @@ namespace InventorTools
         {
             try
             {
-                frmAuswahlsatz dlg = new frmAuswahlsatz(oApp, EmbeddedStringTable.Lookup(4646), ButtonDefinition_SetTitle);
+                frmAuswahlsatz dlg = new frmAuswahlsatz(oApp, EmbeddedStringTable.Lookup(4646), ButtonDefinition_selectionSet);
                 if (AktuellGeöffnet != null)
                 {
                     // Stop any running command before closing the tracked dialog. Errors are
@@ -149,7 +149,7 @@ namespace InventorTools
             }
             finally
             {
-                ButtonDefinition_SetTitle.Enabled = true;
+                ButtonDefinition_selectionSet.Enabled = true;
             }
         }
 
@@ -181,7 +181,7 @@ namespace InventorTools
             }
         }
 
-        private void ShowSelectedDialog(NameValueMap Context)
+        private void ShowPartsListNumbers(NameValueMap Context)
         {
             try
             {
@@ -307,7 +307,7 @@ namespace InventorTools
             }
         }
 
-        private void RunButtonCommand(NameValueMap Context)
+        private void ShowReferenceSwitch(NameValueMap Context)
         {
             try
             {
@@ -320,16 +320,14 @@ namespace InventorTools
                     }
                     catch { }
                 }
-                Inventor.Application oInvApplication = oApp;
                 string oaktkry = EmbeddedStringTable.Lookup(10588);
-                ButtonDefinition oButtDefinition = ButtonDefinition_switchReference;
                 // The current value from Ansicht.Index is read before the dialog opens and handed
                 // to it.
                 int index = Ansicht.Index(oApp);
                 frmReferenzumschaltung frmReferenzumschaltung;
                 // index is passed by reference. Its value after the call is not used in this
                 // handler.
-                frmReferenzumschaltung = new frmReferenzumschaltung(oInvApplication, oaktkry, oButtDefinition, ref index, false);
+                frmReferenzumschaltung = new frmReferenzumschaltung(oApp, oaktkry, ButtonDefinition_switchReference, ref index, false);
                 frmReferenzumschaltung.ShowDialog();
                 // Modal dialog already closed when ShowDialog returns, so the tracked reference is
                 // cleared.
