@@ -13,7 +13,7 @@ namespace InventorTools
         /// Runs only while isDirty is set. It reloads the title-block and border lists from the
         /// configured template, then restores saved field values for the tab in sender.
         /// </summary>
-        private void ImportDrawingSettings(object sender, EventArgs e)
+        private void BeimOeffnen_Enter(object sender, EventArgs e)
         {
             if ((isDirty == true))
             {

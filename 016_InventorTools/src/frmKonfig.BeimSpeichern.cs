@@ -13,7 +13,7 @@ namespace InventorTools
 		/// sending page itself. isDirty is cleared first and set back to true on any failed check,
 		/// so a rejected save leaves the page marked unsaved.
 		/// </summary>
-		private void OnConfirmClicked(System.Object sender, System.EventArgs e)
+		private void BeimOeffnen_Leave(System.Object sender, System.EventArgs e)
 		{
 			isDirty = false;
 			if (checkBox688.Checked)
@@ -138,7 +138,7 @@ namespace InventorTools
 		/// Loads the group boxes from settingsTable first, then the page. isLoaded is false while
 		/// the dependent enable states and defaults are applied and true again once they are set.
 		/// </summary>
-		private void ApplyTabSettings3(object sender, System.EventArgs e)
+		private void BeimSpeichern_Enter(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -347,7 +347,7 @@ namespace InventorTools
 		/// Saves the group boxes from flowPanel760 and the sending page without validation. Errors
 		/// are shown to the user instead of being rethrown.
 		/// </summary>
-		private void RefreshTabPageControls(object sender, System.EventArgs e)
+		private void BeimSpeichern_Leave(object sender, System.EventArgs e)
 		{
 			isDirty = false;
 			try

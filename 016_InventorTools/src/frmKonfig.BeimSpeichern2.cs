@@ -107,7 +107,7 @@ namespace InventorTools
             }
         }
 
-        private void OnFormLoad(object sender, EventArgs e)
+        private void BeimSpeichern2_Enter(object sender, EventArgs e)
         {
             bool istUm = false;
             // Leaves the form as it is while there are unsaved edits, so switching tabs does not
@@ -377,7 +377,7 @@ namespace InventorTools
             textBox376.Enabled = checkBox377.Checked;
         }
 
-        private void RefreshTabControls(object sender, EventArgs e)
+        private void BeimSpeichern2_Leave(object sender, EventArgs e)
         {
             try
             {

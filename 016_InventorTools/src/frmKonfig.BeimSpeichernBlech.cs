@@ -9,7 +9,7 @@ namespace InventorTools
 {
     public partial class frmKonfig
     {
-        private void LoadFormSettings(object sender, EventArgs e)
+        private void BeimSpeichernBlech_Enter(object sender, EventArgs e)
         {
             // The cell validation handler returns early while this is true, so filling and binding
             // the grid does not trigger the rule that flagged rows need a folder.
@@ -269,7 +269,7 @@ namespace InventorTools
         /// Writes the property list and every control value on this tab. If the configuration name
         /// cannot be used, it returns early and sets isDirty so the form stays unsaved.
         /// </summary>
-        private void SaveSettings2(object sender, EventArgs e)
+        private void BeimSpeichernBlech_Leave(object sender, EventArgs e)
         {
             isDirty = false;
             try

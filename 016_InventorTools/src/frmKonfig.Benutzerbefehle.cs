@@ -201,7 +201,7 @@ namespace InventorTools
         /// Checks active slots 1 to 6 and collects every problem into one message. It saves the tab
         /// only when no problem was found.
         /// </summary>
-        private void ValidateSettings(object sender, EventArgs e)
+        private void Benutzerbefehle_Leave(object sender, EventArgs e)
         {
             string path = null;
             string message = "";

@@ -152,18 +152,18 @@ namespace InventorTools
             isLoaded = true;
         }
 
-        private void OnControlValidated(object sender, EventArgs e)
+        private void BrowsernamenIAM_Enter(object sender, EventArgs e)
         {
             Control ctrl = (Control)sender;
             LoadControlValues(ctrl, ctrl.Name, settingsTable, KONFIGNAME);
         }
 
-        private void OnShowHelp(object sender, EventArgs e)
+        private void BrowsernamenIAM_Leave(object sender, EventArgs e)
         {
             SaveControlValues(mainTabs.TabPages[StringResourceLoader.GetString(3943)], StringResourceLoader.GetString(3943));
         }
 
-        private void OnWriteConfigRows(object sender, EventArgs e)
+        private void BrowsernamenIPT_Enter(object sender, EventArgs e)
         {
             DataTable daTabelle = null;
             string sAbschnitt = null;
@@ -285,7 +285,7 @@ namespace InventorTools
             isDirty = !ValidateInput() || !ValidateName();
         }
 
-        private void OnValidateAndReport(object sender, EventArgs e)
+        private void BrowsernamenIPT_Leave(object sender, EventArgs e)
         {
             isDirty = !ValidateInput() || !ValidateName();
 
@@ -296,7 +296,7 @@ namespace InventorTools
             }
         }
 
-        private void OnToggleEditMode(object sender, EventArgs e)
+        private void Eigenschaften_Enter(object sender, EventArgs e)
         {
             Control ctrl = (Control)sender;
 
@@ -324,7 +324,7 @@ namespace InventorTools
             isLoaded = true;
         }
 
-        private void ValidateTextBoxes(object sender, EventArgs e)
+        private void Eigenschaften_Leave(object sender, EventArgs e)
         {
             int maxZ = 0;
             int i = 0;

@@ -162,7 +162,7 @@ public partial class frmKonfig : Form
             zähler.Nummerieren(toptDoc, StringResourceLoader.GetString(244), ZZaehler);
     }
 
-    private void OnSettingsTabEnter(object sender, EventArgs e)
+    private void Drucken_Enter(object sender, EventArgs e)
     {
         var s = (TabPage)sender;
         progressBar344.Value = progressBar344.Minimum = 0;
@@ -351,7 +351,7 @@ public partial class frmKonfig : Form
         settingsTable = pe.Pfad;
     }
 
-    private void ApplyTabSettings2(object sender, EventArgs e)
+    private void Drucken_Leave(object sender, EventArgs e)
     {
         var s = (TabPage)sender;
         foreach (Control con in Drucken.Controls)

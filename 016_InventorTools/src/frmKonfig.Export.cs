@@ -11,7 +11,7 @@ namespace InventorTools
 		/// Handler for a TabPage sender. It checks every "wertohnegrenzen" TextBox on that page,
 		/// then saves the "epplan" tab and the grid rows.
 		/// </summary>
-		private void SaveSettings (object sender, EventArgs e)
+		private void Export_Leave (object sender, EventArgs e)
 		{
 			int x,z;
 			string s;

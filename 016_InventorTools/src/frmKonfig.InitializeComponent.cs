@@ -193,7 +193,7 @@ namespace InventorTools
                     if (c is PictureBox) c.Size = new Size(24, 24);
                 }
             }
-            // SaveSettings, the Leave handler of this page, saves it under this name.
+            // Export_Leave, the Leave handler of this page, saves it under this name.
             Export.Name = "epplan";
 
             label629.Font = new Font(this.Font.FontFamily, 15.75F);
@@ -379,36 +379,36 @@ namespace InventorTools
             panel625.Paint += new PaintEventHandler(this.OnBannerPaint);
             mainTabs.DrawItem += new DrawItemEventHandler(this.DrawTabItem);
             mainTabs.Selecting += new TabControlCancelEventHandler(this.OnTabSelecting);
-            BrowsernamenIPT.Enter += new EventHandler(this.OnWriteConfigRows);
-            BrowsernamenIPT.Leave += new EventHandler(this.OnValidateAndReport);
-            BrowsernamenIAM.Enter += new EventHandler(this.OnControlValidated);
-            BrowsernamenIAM.Leave += new EventHandler(this.OnShowHelp);
-            KonfigurationIDW.Enter += new EventHandler(this.LayoutTabGroups);
-            KonfigurationIDW.Leave += new EventHandler(this.ResetTabControls);
-            KonfigurationIPT.Enter += new EventHandler(this.LayoutTabGroupsDefault);
-            KonfigurationIPT.Leave += new EventHandler(this.ResetTabGroups);
-            KonfigurationIAM.Enter += new EventHandler(this.ApplyTabSettings);
-            KonfigurationIAM.Leave += new EventHandler(this.ResetTabControlsAlt);
-            KonfigurationIPN.Enter += new EventHandler(this.LayoutTabGroupsFromSettings);
-            KonfigurationIPN.Leave += new EventHandler(this.ResetTabControlsOnLeave);
-            Eigenschaften.Enter += new EventHandler(this.OnToggleEditMode);
-            Eigenschaften.Leave += new EventHandler(this.ValidateTextBoxes);
-            Drucken.Enter += new EventHandler(this.OnSettingsTabEnter);
-            Drucken.Leave += new EventHandler(this.ApplyTabSettings2);
-            Export.Enter += new EventHandler(this.LoadSettingsIntoGrid);
-            Export.Leave += new EventHandler(this.SaveSettings);
-            BeimSpeichern.Enter += new EventHandler(this.ApplyTabSettings3);
-            BeimSpeichern.Leave += new EventHandler(this.RefreshTabPageControls);
-            Benutzerbefehle.Enter += new EventHandler(this.ApplyFormSettings);
-            Benutzerbefehle.Leave += new EventHandler(this.ValidateSettings);
-            BeimSpeichern2.Enter += new EventHandler(this.OnFormLoad);
-            BeimSpeichern2.Leave += new EventHandler(this.RefreshTabControls);
-            BeimOeffnen.Enter += new EventHandler(this.ImportDrawingSettings);
-            BeimOeffnen.Leave += new EventHandler(this.OnConfirmClicked);
-            BeimSpeichernBlech.Enter += new EventHandler(this.LoadFormSettings);
-            BeimSpeichernBlech.Leave += new EventHandler(this.SaveSettings2);
-            UpdateIProperties.Enter += new EventHandler(this.LoadGridsFromConfig);
-            UpdateIProperties.Leave += new EventHandler(this.SaveGridToConfig);
+            BrowsernamenIPT.Enter += new EventHandler(this.BrowsernamenIPT_Enter);
+            BrowsernamenIPT.Leave += new EventHandler(this.BrowsernamenIPT_Leave);
+            BrowsernamenIAM.Enter += new EventHandler(this.BrowsernamenIAM_Enter);
+            BrowsernamenIAM.Leave += new EventHandler(this.BrowsernamenIAM_Leave);
+            KonfigurationIDW.Enter += new EventHandler(this.KonfigurationIDW_Enter);
+            KonfigurationIDW.Leave += new EventHandler(this.KonfigurationIDW_Leave);
+            KonfigurationIPT.Enter += new EventHandler(this.KonfigurationIPT_Enter);
+            KonfigurationIPT.Leave += new EventHandler(this.KonfigurationIPT_Leave);
+            KonfigurationIAM.Enter += new EventHandler(this.KonfigurationIAM_Enter);
+            KonfigurationIAM.Leave += new EventHandler(this.KonfigurationIAM_Leave);
+            KonfigurationIPN.Enter += new EventHandler(this.KonfigurationIPN_Enter);
+            KonfigurationIPN.Leave += new EventHandler(this.KonfigurationIPN_Leave);
+            Eigenschaften.Enter += new EventHandler(this.Eigenschaften_Enter);
+            Eigenschaften.Leave += new EventHandler(this.Eigenschaften_Leave);
+            Drucken.Enter += new EventHandler(this.Drucken_Enter);
+            Drucken.Leave += new EventHandler(this.Drucken_Leave);
+            Export.Enter += new EventHandler(this.Export_Enter);
+            Export.Leave += new EventHandler(this.Export_Leave);
+            BeimSpeichern.Enter += new EventHandler(this.BeimSpeichern_Enter);
+            BeimSpeichern.Leave += new EventHandler(this.BeimSpeichern_Leave);
+            Benutzerbefehle.Enter += new EventHandler(this.Benutzerbefehle_Enter);
+            Benutzerbefehle.Leave += new EventHandler(this.Benutzerbefehle_Leave);
+            BeimSpeichern2.Enter += new EventHandler(this.BeimSpeichern2_Enter);
+            BeimSpeichern2.Leave += new EventHandler(this.BeimSpeichern2_Leave);
+            BeimOeffnen.Enter += new EventHandler(this.BeimOeffnen_Enter);
+            BeimOeffnen.Leave += new EventHandler(this.BeimOeffnen_Leave);
+            BeimSpeichernBlech.Enter += new EventHandler(this.BeimSpeichernBlech_Enter);
+            BeimSpeichernBlech.Leave += new EventHandler(this.BeimSpeichernBlech_Leave);
+            UpdateIProperties.Enter += new EventHandler(this.UpdateIProperties_Enter);
+            UpdateIProperties.Leave += new EventHandler(this.UpdateIProperties_Leave);
 
             // Configuration choice, save, save as, delete, consistency, licence
             comboBox1.SelectedIndexChanged += new EventHandler(this.ConfirmAndSave);

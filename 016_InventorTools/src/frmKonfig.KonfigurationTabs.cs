@@ -9,7 +9,7 @@ namespace InventorTools
     public partial class frmKonfig : Form
     {
 
-        private void LayoutTabGroups(object sender, EventArgs e)
+        private void KonfigurationIDW_Enter(object sender, EventArgs e)
         {
             // While isDirty is set, entering a tab builds and loads nothing.
             if (isDirty)
@@ -81,7 +81,7 @@ namespace InventorTools
             tabP.Tag = "ignore";
         }
 
-        private void ResetTabControls(object sender, EventArgs e)
+        private void KonfigurationIDW_Leave(object sender, EventArgs e)
         {
             // Every GroupBox on the tab is saved under its own name, including the second box on
             // two-box tabs.
@@ -94,7 +94,7 @@ namespace InventorTools
             }
         }
 
-        private void LayoutTabGroupsDefault(object sender, EventArgs e)
+        private void KonfigurationIPT_Enter(object sender, EventArgs e)
         {
             if (isDirty)
             {
@@ -150,7 +150,7 @@ namespace InventorTools
             tabP.Tag = "ignore";
         }
 
-        private void ResetTabGroups(object sender, EventArgs e)
+        private void KonfigurationIPT_Leave(object sender, EventArgs e)
         {
             foreach (Control c in ((TabPage)sender).Controls)
             {
@@ -161,7 +161,7 @@ namespace InventorTools
             }
         }
 
-        private void ApplyTabSettings(object sender, EventArgs e)
+        private void KonfigurationIAM_Enter(object sender, EventArgs e)
         {
             if (isDirty)
             {
@@ -245,7 +245,7 @@ namespace InventorTools
             tabP.Tag = "ignore";
         }
 
-        private void ResetTabControlsAlt(object sender, EventArgs e)
+        private void KonfigurationIAM_Leave(object sender, EventArgs e)
         {
             foreach (Control c in ((TabPage)sender).Controls)
             {
@@ -256,7 +256,7 @@ namespace InventorTools
             }
         }
 
-        private void LayoutTabGroupsFromSettings(object sender, EventArgs e)
+        private void KonfigurationIPN_Enter(object sender, EventArgs e)
         {
             if (isDirty)
             {
@@ -315,7 +315,7 @@ namespace InventorTools
             tabP.Tag = "ignore";
         }
 
-        private void ResetTabControlsOnLeave(object sender, EventArgs e)
+        private void KonfigurationIPN_Leave(object sender, EventArgs e)
         {
             foreach (Control c in ((TabPage)sender).Controls)
             {
@@ -326,7 +326,7 @@ namespace InventorTools
             }
         }
 
-        private void LoadSettingsIntoGrid(object sender, EventArgs e)
+        private void Export_Enter(object sender, EventArgs e)
         {
             Control ctrl = (Control)sender;
 

@@ -194,49 +194,49 @@ namespace InventorTools
                 switch (tabName)
                 {
                     case var name when name == StringResourceLoader.GetString(12759):
-                        OnControlValidated(tabPage, null);
+                        BrowsernamenIAM_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12711):
-                        OnWriteConfigRows(tabPage, null);
+                        BrowsernamenIPT_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12727):
-                        OnToggleEditMode(tabPage, null);
+                        Eigenschaften_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12673):
-                        LayoutTabGroups(tabPage, null);
+                        KonfigurationIDW_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12688):
-                        LayoutTabGroupsDefault(tabPage, null);
+                        KonfigurationIPT_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12647):
-                        ApplyTabSettings(tabPage, null);
+                        KonfigurationIAM_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12662):
-                        LayoutTabGroupsFromSettings(tabPage, null);
+                        KonfigurationIPN_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12613):
-                        LoadSettingsIntoGrid(tabPage, null);
+                        Export_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12622):
-                        OnSettingsTabEnter(tabPage, null);
+                        Drucken_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12630):
-                        ImportDrawingSettings(tabPage, null);
+                        BeimOeffnen_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12578):
-                        ApplyTabSettings3(tabPage, null);
+                        BeimSpeichern_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12588):
-                        LoadFormSettings(tabPage, null);
+                        BeimSpeichernBlech_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12545):
-                        OnFormLoad(tabPage, null);
+                        BeimSpeichern2_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(12562):
-                        LoadGridsFromConfig(tabPage, null);
+                        UpdateIProperties_Enter(tabPage, null);
                         break;
                     case var name when name == StringResourceLoader.GetString(13024):
-                        ApplyFormSettings(tabPage, null);
+                        Benutzerbefehle_Enter(tabPage, null);
                         break;
                     default:
                         MessageBox.Show(StringResourceLoader.GetString(13040), StringResourceLoader.GetString(12911));

@@ -19,7 +19,7 @@ namespace InventorTools
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void LoadGridsFromConfig(object sender, EventArgs e)
+        private void UpdateIProperties_Enter(object sender, EventArgs e)
         {
             // A failed save leaves isDirty set, so the grids are not reloaded from the settings
             // store and the rejected edits stay on screen for correction.
@@ -37,7 +37,7 @@ namespace InventorTools
             if (!String.IsNullOrEmpty(dir_konfig))
             {
                 // The stored value is HTML-encoded XML, the counterpart of HtmlEncode in
-                // SaveGridToConfig, so it must be decoded before ReadXml.
+                // UpdateIProperties_Leave, so it must be decoded before ReadXml.
                 dir_konfig = HttpUtility.HtmlDecode(dir_konfig);
                 StringReader stringReader = new StringReader(dir_konfig);
                 dt_commands.ReadXml(stringReader);
@@ -131,7 +131,7 @@ namespace InventorTools
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void SaveGridToConfig(object sender, EventArgs e)
+        private void UpdateIProperties_Leave(object sender, EventArgs e)
         {
             string strfehler = "";
             // isDirty is cleared first so that only this run's checks decide whether saving goes
@@ -413,7 +413,7 @@ namespace InventorTools
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ApplyFormSettings(object sender, EventArgs e)
+        private void Benutzerbefehle_Enter(object sender, EventArgs e)
         {
             try
             {
