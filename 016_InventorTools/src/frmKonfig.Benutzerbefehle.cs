@@ -206,7 +206,7 @@ namespace InventorTools
             string path = null;
             string message = "";
             // isDirty is cleared here and set again only when validation fails. OnTabSelecting,
-            // OnFormDeactivate and SaveSettings3 all read it.
+            // button5_Click and button4_Click all read it.
             isDirty = false;
 
             try
@@ -305,18 +305,18 @@ namespace InventorTools
         /// The OK button: if validation failed, the form stays open. Otherwise pending changes are
         /// saved and the form closes.
         /// </summary>
-        private void OnFormDeactivate(object sender, EventArgs e)
+        private void button5_Click(object sender, EventArgs e)
         {
             if (isDirty)
             {
                 return;
             }
 
-            // button4 being enabled marks unsaved list settings. SaveSettings3 disables it after
+            // button4 being enabled marks unsaved list settings. button4_Click disables it after
             // writing.
             if (button4.Enabled)
             {
-                SaveSettings3(null, null);
+                button4_Click(null, null);
             }
 
             Close();
@@ -327,7 +327,7 @@ namespace InventorTools
             Close();
         }
 
-        private void SaveSettings3(object sender, EventArgs e)
+        private void button4_Click(object sender, EventArgs e)
         {
             if (isDirty)
             {
@@ -412,7 +412,7 @@ namespace InventorTools
             Properties.Settings.Default.Save();
         }
 
-        private void OnFormClosingLog(object sender, CancelEventArgs e)
+        private void frmKonfig_HelpButtonClicked(object sender, CancelEventArgs e)
         {
             Process.Start(ProductName + StringResourceLoader.GetString(27059) + mainTabs.SelectedTab.Name);
             // Cancel is always set after starting the process, so this handler alone keeps the

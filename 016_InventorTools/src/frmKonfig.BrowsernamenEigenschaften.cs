@@ -271,7 +271,7 @@ namespace InventorTools
             return bOk;
         }
 
-        private void OnSaveClick(object sender, EventArgs e)
+        private void textBox53_TextChanged(object sender, EventArgs e)
         {
             label61.Text = textBox53.Text;
             label60.Text = textBox53.Text;

@@ -74,7 +74,7 @@ public partial class frmKonfig : Form
         checkBox472.Enabled = !radioButton260.Checked;
     }
 
-    private void OnGridCellContentClick(object sender, DataGridViewCellCancelEventArgs e)
+    private void DataGridView1_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
     {
         // Validation is skipped while firstTime is set.
         if (firstTime)

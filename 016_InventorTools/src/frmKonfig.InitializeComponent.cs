@@ -371,11 +371,11 @@ namespace InventorTools
             this.KeyPreview = true;
 
             // The form and its tabs
-            this.Load += new EventHandler(this.OnFormLoad2);
+            this.Load += new EventHandler(this.frmKonfig_Load);
             this.FormClosing += new FormClosingEventHandler(this.OnFormClosingSaveLayout);
             this.FormClosed += new FormClosedEventHandler(this.OnFormClosed);
             this.HelpRequested += new HelpEventHandler(this.OnHelpRequested);
-            this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.OnFormClosingLog);
+            this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.frmKonfig_HelpButtonClicked);
             panel625.Paint += new PaintEventHandler(this.OnBannerPaint);
             mainTabs.DrawItem += new DrawItemEventHandler(this.DrawTabItem);
             mainTabs.Selecting += new TabControlCancelEventHandler(this.OnTabSelecting);
@@ -415,8 +415,8 @@ namespace InventorTools
             radioButton45.CheckedChanged += new EventHandler(this.LoadProjectConfig);
             button2.Click += new EventHandler(this.OnSaveAsClick);
             button3.Click += new EventHandler(this.OnDeleteClick);
-            button4.Click += new EventHandler(this.SaveSettings3);
-            button5.Click += new EventHandler(this.OnFormDeactivate);
+            button4.Click += new EventHandler(this.button4_Click);
+            button5.Click += new EventHandler(this.button5_Click);
             button6.Click += new EventHandler(this.OnCancelClick);
             button230.Click += new EventHandler(this.CheckProjectConsistency);
             button15.Click += new EventHandler(this.OnLaunchProcessClick);
@@ -426,7 +426,7 @@ namespace InventorTools
             linkLabel642.LinkClicked += new LinkLabelLinkClickedEventHandler(this.OnHomepageLinkClicked);
 
             // Browser names
-            textBox53.TextChanged += new EventHandler(this.OnSaveClick);
+            textBox53.TextChanged += new EventHandler(this.textBox53_TextChanged);
             radioButton54.CheckedChanged += new EventHandler(this.OnValidationChanged);
             checkBox55.CheckedChanged += new EventHandler(this.OnValidationChanged);
             textBox130.TextChanged += new EventHandler(this.OnValidationChanged);
@@ -448,7 +448,7 @@ namespace InventorTools
             comboBox40.SelectedIndexChanged += new EventHandler(this.OnPageMarginChanged);
             comboBox41.SelectedIndexChanged += new EventHandler(this.OnPageScaleChanged);
             comboBox43.SelectedIndexChanged += new EventHandler(this.OnPageSizeChanged);
-            DataGridView1.RowValidating += new DataGridViewCellCancelEventHandler(this.OnGridCellContentClick);
+            DataGridView1.RowValidating += new DataGridViewCellCancelEventHandler(this.DataGridView1_RowValidating);
             DataGridView1.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.OnGridEditingControlShowing);
             DataGridView1.Sorted += new EventHandler(this.OnGridRefresh);
             button350.Click += new EventHandler(this.OpenPrintSizeAssistant);

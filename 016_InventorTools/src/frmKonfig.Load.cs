@@ -13,7 +13,7 @@ namespace InventorTools
 {
   public partial class frmKonfig : Form
   {
-    private void OnFormLoad2(object sender, System.EventArgs e)
+    private void frmKonfig_Load(object sender, System.EventArgs e)
     {
       // Tabs are scaled by the font size relative to 15.75, so a font of 21 gives a factor of
       // about 1.333 and a 600 px wide tab control becomes 800 px.

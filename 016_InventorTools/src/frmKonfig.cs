@@ -34,12 +34,12 @@ namespace InventorTools
             this.label629.MouseMove += new MouseEventHandler(this.DragForm);
             this.label629.MouseUp += new MouseEventHandler(this.EndDrag);
 
-            this.button628.MouseEnter += new EventHandler(this.ExpandSecondaryPanel);
-            this.button628.MouseLeave += new EventHandler(this.CollapseSecondaryPanel);
-            this.button628.Click += new EventHandler(this.ShowHelp);
+            this.button628.MouseEnter += new EventHandler(this.button628_MouseEnter);
+            this.button628.MouseLeave += new EventHandler(this.button628_MouseLeave);
+            this.button628.Click += new EventHandler(this.button628_Click);
 
-            this.button627.MouseEnter += new EventHandler(this.ExpandPanel);
-            this.button627.MouseLeave += new EventHandler(this.CollapsePanel);
+            this.button627.MouseEnter += new EventHandler(this.button627_MouseEnter);
+            this.button627.MouseLeave += new EventHandler(this.button627_MouseLeave);
             this.button627.Click += new EventHandler(this.MinimizeForm);
 
             this.linkLabel630.Click += new EventHandler(this.OpenWebsite);
@@ -154,12 +154,12 @@ namespace InventorTools
             this.label629.MouseMove += new MouseEventHandler(this.DragForm);
             this.label629.MouseUp += new MouseEventHandler(this.EndDrag);
 
-            this.button628.MouseEnter += new EventHandler(this.ExpandSecondaryPanel);
-            this.button628.MouseLeave += new EventHandler(this.CollapseSecondaryPanel);
-            this.button628.Click += new EventHandler(this.ShowHelp);
+            this.button628.MouseEnter += new EventHandler(this.button628_MouseEnter);
+            this.button628.MouseLeave += new EventHandler(this.button628_MouseLeave);
+            this.button628.Click += new EventHandler(this.button628_Click);
 
-            this.button627.MouseEnter += new EventHandler(this.ExpandPanel);
-            this.button627.MouseLeave += new EventHandler(this.CollapsePanel);
+            this.button627.MouseEnter += new EventHandler(this.button627_MouseEnter);
+            this.button627.MouseLeave += new EventHandler(this.button627_MouseLeave);
             this.button627.Click += new EventHandler(this.MinimizeForm);
 
             this.linkLabel630.Click += new EventHandler(this.OpenWebsite);
@@ -337,13 +337,13 @@ namespace InventorTools
             isInitialized = false;
         }
 
-        private void ExpandPanel(object sender, EventArgs e)
+        private void button627_MouseEnter(object sender, EventArgs e)
         {
             button627.BackColor = Color.DimGray;
             button627.ForeColor = Color.White;
         }
 
-        private void CollapsePanel(object sender, EventArgs e)
+        private void button627_MouseLeave(object sender, EventArgs e)
         {
             button627.BackColor = Color.Transparent;
             button627.ForeColor = Color.Black;
@@ -354,13 +354,13 @@ namespace InventorTools
             WindowState = FormWindowState.Minimized;
         }
 
-        private void ExpandSecondaryPanel(object sender, EventArgs e)
+        private void button628_MouseEnter(object sender, EventArgs e)
         {
             button628.ForeColor = Color.Red;
             button628.BackColor = Color.White;
         }
 
-        private void CollapseSecondaryPanel(object sender, EventArgs e)
+        private void button628_MouseLeave(object sender, EventArgs e)
         {
             button628.ForeColor = Color.Black;
             button628.BackColor = Color.Transparent;
@@ -369,7 +369,7 @@ namespace InventorTools
         /// <summary>
         /// The red-on-white hover button closes the form.
         /// </summary>
-        private void ShowHelp(object sender, EventArgs e)
+        private void button628_Click(object sender, EventArgs e)
         {
             Close();
         }

@@ -94,7 +94,7 @@ public class FrmKonfigTests : IDisposable
         Assert.Equal("Projekt", KompErsetzTests.Einstellung("Konfig"));
     }
 
-    // The dialogs' OK saves the configuration through button4 (SaveSettings3), whose save stops at its row
+    // The dialogs' OK saves the configuration through button4 (button4_Click), whose save stops at its row
     // filter: a hidden string, which as a placeholder is no filter expression.
     static void SpeichernBleibtStehen(Action aktion) => Assert.IsType<SyntaxErrorException>(Record.Exception(aktion));
 
