@@ -335,10 +335,7 @@ namespace InventorTools
 			}
 		}
 
-		/// <summary>
-		/// Despite its name, this sets isClosing, not isDirty.
-		/// </summary>
-		private void MarkDirty()
+		private void MarkClosing()
 		{
 			isClosing = true;
 		}

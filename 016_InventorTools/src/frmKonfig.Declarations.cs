@@ -66,10 +66,10 @@ namespace InventorTools
         private const int commandIdClose = commandIdOpen + 7;
 
         /// <summary>
-        /// Set once the controls have been filled. Code that reacts to control changes can check it
-        /// to ignore changes made while filling them.
+        /// Set between a mouse-down and the mouse-up on the title panel or label, while the form is
+        /// dragged.
         /// </summary>
-        private bool isInitialized;
+        private bool isDragging;
 
         /// <summary>
         /// Mouse position at the start of a drag. It starts at the origin, so no drag is assumed
@@ -119,10 +119,10 @@ namespace InventorTools
         private bool isLoaded = false;
 
         /// <summary>
-        /// Index of the tab that is selected now. Together with previousTabIndex it allows reacting
-        /// to a change of page.
+        /// Index of the configuration selected in comboBox1 now; selecting it again neither asks nor
+        /// reloads.
         /// </summary>
-        private int currentTabIndex;
+        private int currentKonfigIndex;
 
         /// <summary>
         /// Static, so the value is shared by every instance of the dialog and survives closing and
@@ -180,15 +180,16 @@ namespace InventorTools
         #endregion // Variablen
 
         /// <summary>
-        /// Position and size of the form. Keeping them lets the dialog reopen at the same place.
+        /// Drag-size box around the last mouse-down on a row of dataGridView1; empty when the press
+        /// was on no row.
         /// </summary>
-        private Rectangle formBounds;
+        private Rectangle dragBox;
 
         /// <summary>
-        /// Tab index that was selected before the current one, so a change of page can go back or
-        /// save the page that was left.
+        /// Row of dataGridView1 under the mouse at the last mouse-down; -1 when the press was on no
+        /// row.
         /// </summary>
-        private int previousTabIndex;
+        private int dragRowIndex;
 
         #region Controls
         /// <summary>

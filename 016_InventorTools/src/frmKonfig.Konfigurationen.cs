@@ -161,7 +161,7 @@ namespace InventorTools
                 {
                     // Reselecting the configuration that is already active must not prompt or
                     // reload.
-                    if (comboBox1.SelectedIndex == currentTabIndex)
+                    if (comboBox1.SelectedIndex == currentKonfigIndex)
                     {
                         return;
                     }
@@ -179,13 +179,13 @@ namespace InventorTools
                         // Cancel restores the previous selection. That assignment raises this
                         // handler again with the same index, which returns at the index check
                         // above.
-                        comboBox1.SelectedIndex = currentTabIndex;
+                        comboBox1.SelectedIndex = currentKonfigIndex;
                         return;
                     }
                 }
 
                 KONFIGNAME = comboBox1.Text;
-                currentTabIndex = comboBox1.SelectedIndex;
+                currentKonfigIndex = comboBox1.SelectedIndex;
                 settingsTable = cITKonfig.LeseTabelle(StringResourceLoader.GetString(12780));
                 // Only the visible tab is reloaded, chosen by its Name. Other tabs refresh their
                 // contents when they are entered.

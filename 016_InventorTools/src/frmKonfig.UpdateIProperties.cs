@@ -214,19 +214,19 @@ namespace InventorTools
         {
             Size size;
             // This remembers the row under the mouse; -1 means the press was outside any row.
-            this.previousTabIndex = this.dataGridView1.HitTest(e.X, e.Y).RowIndex;
-            if (this.previousTabIndex != -1)
+            this.dragRowIndex = this.dataGridView1.HitTest(e.X, e.Y).RowIndex;
+            if (this.dragRowIndex != -1)
             {
                 Size dragSize = SystemInformation.DragSize;
                 size = dragSize;
                 // The rectangle has the system drag size and is centred on the press point; for a
                 // 4x4 size at (100, 50) it spans (98, 48) to (102, 52).
-                this.formBounds = new Rectangle(new Point(e.X - size.Width / 2, e.Y - size.Height / 2), dragSize);
+                this.dragBox = new Rectangle(new Point(e.X - size.Width / 2, e.Y - size.Height / 2), dragSize);
             }
             else
             {
                 // An empty rectangle marks that the press was not on a row.
-                this.formBounds = Rectangle.Empty;
+                this.dragBox = Rectangle.Empty;
             }
         }
 
@@ -383,7 +383,7 @@ namespace InventorTools
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void SaveCommandTable(object sender, EventArgs e)
+        private void LoadCommandTables(object sender, EventArgs e)
         {
             string dir_konfig = cITKonfig.ZeileEnthält(settingsTable, KONFIGNAME + StringResourceLoader.GetString(4538));
             DataTable dataTable1 = new DataTable(StringResourceLoader.GetString(4452));

@@ -15,7 +15,7 @@ namespace InventorTools
         {
             settingsTable = new DataTable();
             isLoaded = true;
-            currentTabIndex = -1;
+            currentKonfigIndex = -1;
 
             logger.Info(StringResourceLoader.GetString(11571));
 
@@ -122,7 +122,7 @@ namespace InventorTools
         {
             settingsTable = new DataTable();
             isLoaded = true;
-            currentTabIndex = -1;
+            currentKonfigIndex = -1;
 
             logger.Info(StringResourceLoader.GetString(10366));
 
@@ -313,7 +313,7 @@ namespace InventorTools
         /// </summary>
         private void StartDrag(object sender, MouseEventArgs e)
         {
-            isInitialized = true;
+            isDragging = true;
             dragStartPoint = e.Location;
         }
 
@@ -321,7 +321,7 @@ namespace InventorTools
         {
             // Moves only between MouseDown and MouseUp on the title panel or label; a plain hover
             // does nothing.
-            if (isInitialized)
+            if (isDragging)
             {
                 // e.Location is relative to the control under the mouse, which moves with the
                 // form, so the form shifts by the distance from the grab point. Example: grabbed
@@ -334,7 +334,7 @@ namespace InventorTools
 
         private void EndDrag(object sender, MouseEventArgs e)
         {
-            isInitialized = false;
+            isDragging = false;
         }
 
         private void button627_MouseEnter(object sender, EventArgs e)
