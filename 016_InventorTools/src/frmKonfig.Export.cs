@@ -85,7 +85,7 @@ namespace InventorTools
 			}
 			// All rows are written as one value under KONFIGNAME+"Col", which replaces any earlier
 			// value.
-			cITKonfig.ZeileAktualisieren(settingsTable,(string)(KONFIGNAME+"Col"),(string)(M));
+			cITKonfig.ZeileAktualisieren(settingsTable,KONFIGNAME+"Col",M);
 		}
 		
 		/// <summary>

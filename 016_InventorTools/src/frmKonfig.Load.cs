@@ -19,7 +19,7 @@ namespace InventorTools
       // about 1.333 and a 600 px wide tab control becomes 800 px.
       double faktor = label629.Font.Size / 15.75;
 
-      mainTabs.Size = new Size((int)((double)mainTabs.Size.Width * faktor), (int)((double)mainTabs.Size.Height * faktor));
+      mainTabs.Size = new Size((int)(mainTabs.Size.Width * faktor), (int)(mainTabs.Size.Height * faktor));
 
       try
       {
