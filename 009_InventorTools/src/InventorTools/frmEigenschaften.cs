@@ -37,19 +37,15 @@ namespace InventorTools
         /// Hit-test message number. Together with the codes 0x0A to 0x11 below, it lets the
         /// borderless form be resized at its edges.
         /// </summary>
-        private const int NcHitTestMessage = 0x84;
-        /// <summary>
-        /// These values are hit-test codes returned from WndProc, not tab indices. Each one tells
-        /// Windows which window edge or corner the mouse is over.
-        /// </summary>
-        private const int MinTabIndex = 0x0A;
-        private const int SecondTabIndex = 0x0B;
-        private const int ThirdTabIndex = 0x0C;
-        private const int FourthTabIndex = 0x0D;
-        private const int FifthTabIndex = 0x0E;
-        private const int SixthTabIndex = 0x0F;
-        private const int SeventhTabIndex = 0x10;
-        private const int EighthTabIndex = 0x11;
+        private const int WM_NCHITTEST = 0x84;
+        private const int HTLEFT = 0x0A;
+        private const int HTRIGHT = 0x0B;
+        private const int HTTOP = 0x0C;
+        private const int HTTOPLEFT = 0x0D;
+        private const int HTTOPRIGHT = 0x0E;
+        private const int HTBOTTOM = 0x0F;
+        private const int HTBOTTOMLEFT = 0x10;
+        private const int HTBOTTOMRIGHT = 0x11;
         #endregion
 
         private bool IsDragging;
@@ -310,7 +306,7 @@ namespace InventorTools
 
             // WM_NCHITTEST (0x84) is the only message whose result is replaced. base.WndProc has
             // already filled m.Result, so any point not matched below keeps the default answer.
-            if (m.Msg != NcHitTestMessage)
+            if (m.Msg != WM_NCHITTEST)
             {
                 return;
             }
@@ -329,17 +325,17 @@ namespace InventorTools
                 if (MyPoint.Y <= 5)
                 {
                     //Die Änderung wird hier als Wert zurück gegeben
-                    m.Result = new IntPtr(FourthTabIndex);
+                    m.Result = new IntPtr(HTTOPLEFT);
                 }
                 else
                 {
                     if (MyPoint.Y >= this.ClientSize.Height - 5)
                     {
-                        m.Result = new IntPtr(SeventhTabIndex);
+                        m.Result = new IntPtr(HTBOTTOMLEFT);
                     }
                     else
                     {
-                        m.Result = new IntPtr(MinTabIndex);
+                        m.Result = new IntPtr(HTLEFT);
                     }
                 }
             }
@@ -347,17 +343,17 @@ namespace InventorTools
             {
                 if (MyPoint.Y <= 5)
                 {
-                    m.Result = new IntPtr(FifthTabIndex);
+                    m.Result = new IntPtr(HTTOPRIGHT);
                 }
                 else
                 {
                     if (MyPoint.Y >= this.ClientSize.Height - 5)
                     {
-                        m.Result = new IntPtr(EighthTabIndex);
+                        m.Result = new IntPtr(HTBOTTOMRIGHT);
                     }
                     else
                     {
-                        m.Result = new IntPtr(SecondTabIndex);
+                        m.Result = new IntPtr(HTRIGHT);
                     }
                 }
             }
@@ -367,11 +363,11 @@ namespace InventorTools
                 // keeps the default result, so the controls still receive clicks.
                 if (MyPoint.Y <= 5)
                 {
-                    m.Result = new IntPtr(ThirdTabIndex);
+                    m.Result = new IntPtr(HTTOP);
                 }
                 else if (MyPoint.Y >= this.ClientSize.Height - 5)
                 {
-                    m.Result = new IntPtr(SixthTabIndex);
+                    m.Result = new IntPtr(HTBOTTOM);
                 }
             }
         }
