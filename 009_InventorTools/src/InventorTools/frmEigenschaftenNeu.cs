@@ -22,7 +22,7 @@ namespace InventorTools
         System.Data.DataTable oKonfigEigenschaftenVerbergen;
         private const string sEigschErstellerHinweisFalsch = ":Eigenschaften:";
         public static readonly int GWL_HWNDPARENT = -8;
-        const int cTextboxBreite = 132;
+        const int WM_NCHITTEST = 132;
         const int cMouseNoActiv = 10;
         const int cMouseActiv = 11;
         const int cMouseOverOben = 12;
@@ -164,9 +164,7 @@ namespace InventorTools
             // Rahmen zum Ändern der Größe
             switch (m.Msg)
             {
-                // The value 132 is the Win32 WM_NCHITTEST message. It is matched here through the
-                // constant that happens to hold the same number.
-                case (cTextboxBreite):
+                case (WM_NCHITTEST):
                     {
                         // LParam packs screen coordinates as low word X and high word Y. Each word
                         // is read as a signed 16-bit value, so positions on a monitor left of or
