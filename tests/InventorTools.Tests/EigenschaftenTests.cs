@@ -99,7 +99,7 @@ public class EigenschaftenTests
 
         Oeffnen(teil, f =>
         {
-            foreach (var name in new[] { "PartNameBox", "NumberBox", "DescriptionTextBox", "CaptionBox", "LanguageComboBox", "PresetComboBox", "DescriptionBox", "ExtraTextBox6", "ExtraTextBox7", "#174891", "#175401" })
+            foreach (var name in new[] { "PartNameBox", "NumberBox", "DescriptionTextBox", "CaptionBox", "MaterialComboBox", "AppearanceComboBox", "DescriptionBox", "ExtraTextBox6", "ExtraTextBox7", "#174891", "#175401" })
                 gesehen[name] = Find(f, name).Text;
             gesehen["Lieferanten"] = string.Join(",", ((ComboBox)Find(f, "#176292")).Items.Cast<string>());
             gesehen["Zeile3"] = Find(f, "#174893").Visible.ToString();
@@ -108,16 +108,16 @@ public class EigenschaftenTests
             Find(f, "NumberBox").Text = "4712";
             Find(f, "#174891").Text = "EN 10277";
             ((ComboBox)Find(f, "#176292")).SelectedItem = "Huber";
-            ((ComboBox)Find(f, "LanguageComboBox")).SelectedItem = "Alu";
+            ((ComboBox)Find(f, "MaterialComboBox")).SelectedItem = "Alu";
             gesehen["Dichte"] = Find(f, "DescriptionBox").Text;
-            ((ComboBox)Find(f, "PresetComboBox")).SelectedItem = "Rot";
+            ((ComboBox)Find(f, "AppearanceComboBox")).SelectedItem = "Rot";
             Click(f, "OkButton");
         });
 
         Assert.Empty(meldungen);
         Assert.Equal("False", gesehen["Knopf"]);
         Assert.Equal(("Welle", "4711", "Antriebswelle", "alt"), (gesehen["PartNameBox"], gesehen["NumberBox"], gesehen["DescriptionTextBox"], gesehen["CaptionBox"]));
-        Assert.Equal(("Stahl", "Stahl"), (gesehen["LanguageComboBox"], gesehen["PresetComboBox"]));
+        Assert.Equal(("Stahl", "Stahl"), (gesehen["MaterialComboBox"], gesehen["AppearanceComboBox"]));
         Assert.Equal((1.11).ToString(), gesehen["DescriptionBox"]);
         Assert.Equal(("200", "200 x 30 x 30"), (gesehen["ExtraTextBox6"], gesehen["ExtraTextBox7"]));
         Assert.Equal(("EN 10083", "Norm#17635", "Meier,Huber", "False"), (gesehen["#174891"], gesehen["#175401"], gesehen["Lieferanten"], gesehen["Zeile3"]));

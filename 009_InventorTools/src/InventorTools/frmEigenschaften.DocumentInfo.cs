@@ -25,8 +25,8 @@ try
 // then kept instead of being reset from settings.
 if (sender != null)
 {
-    ExistingOption.Checked = InventorTools.Properties.Settings.Default.EigenschaftenInIDWvonZeichn;
-    ImperialRadioButton.Checked = !ExistingOption.Checked;
+    DrawingRadioButton.Checked = InventorTools.Properties.Settings.Default.EigenschaftenInIDWvonZeichn;
+    ModelRadioButton.Checked = !DrawingRadioButton.Checked;
 }
 DocumentKey = PropertiesHelper.getPCpart(InventorApp, StringResourceLookup.Get(20381));
 PropertyTable = cITKonfig.LeseTabelle(StringResourceLookup.Get(20381), DocumentKey, "");
@@ -119,11 +119,11 @@ Inventor.DrawingDocument drwDoc = (Inventor.DrawingDocument)InventorApp.ActiveDo
 ActiveDocument = ResolveDocument(drwDoc);
 // When the model is wanted but the sheet has no usable model, the dialog falls back to the drawing
 // itself and locks the switch so the choice cannot be changed.
-if (ImperialRadioButton.Checked)
+if (ModelRadioButton.Checked)
 {
 if ((ActiveDocument == null))
 {
-ExistingOption.Checked = true;
+DrawingRadioButton.Checked = true;
 DocumentPanel.Enabled = false;
 ActiveDocument = InventorApp.ActiveDocument;
 }
@@ -134,10 +134,10 @@ else
 // found. A missing model only greys out and disables the switch.
 if ((ActiveDocument == null))
 {
-ImperialRadioButton.ForeColor = SystemColors.GrayText;
-ExistingOption.ForeColor = SystemColors.GrayText;
-ImperialRadioButton.BackColor = SystemColors.Control;
-ExistingOption.BackColor = SystemColors.Control;
+ModelRadioButton.ForeColor = SystemColors.GrayText;
+DrawingRadioButton.ForeColor = SystemColors.GrayText;
+ModelRadioButton.BackColor = SystemColors.Control;
+DrawingRadioButton.BackColor = SystemColors.Control;
 DocumentPanel.BackColor = SystemColors.Control;
 DocumentPanel.Enabled = false;
 }
@@ -200,7 +200,7 @@ Inventor.AssetsEnumerator assetEnumerColor = PropertiesHelper.getAssetEnumerator
 // AssetNameLabel is only used to measure text. Its Width after each assignment is compared, so
 // intMax ends as the widest name and sets DropDownWidth.
 int intMax = 0;
-LanguageComboBox.DroppedDown = false;
+MaterialComboBox.DroppedDown = false;
 List<string> allemats = new List<string>();
 foreach (Inventor.Asset asset in assetEnumer)
 {
@@ -214,7 +214,7 @@ intMax = AssetNameLabel.Width;
 // Each source is sorted on its own, so the document's own assets come first and the library assets
 // follow, each block in alphabetical order.
 allemats.Sort();
-LanguageComboBox.Items.AddRange(allemats.ToArray());
+MaterialComboBox.Items.AddRange(allemats.ToArray());
 allemats.Clear();
 foreach (Inventor.Asset asset in pMaterialLib.MaterialAssets)
 {
@@ -226,25 +226,25 @@ intMax = AssetNameLabel.Width;
 }
 }
 allemats.Sort();
-LanguageComboBox.Items.AddRange(allemats.ToArray());
+MaterialComboBox.Items.AddRange(allemats.ToArray());
 // The dropdown width is only changed when at least one name was measured. An empty list keeps the
 // designer width.
 if (intMax > 0)
 {
-LanguageComboBox.DropDownWidth = intMax;
+MaterialComboBox.DropDownWidth = intMax;
 }
 
-LanguageComboBox.Text = PropertiesHelper.getZieldatei_Material(partDoc).DisplayName;
-this.HelpToolTip.SetToolTip(this.LanguageComboBox, this.LanguageComboBox.Text);
-LanguageComboBox.Enabled = true;
+MaterialComboBox.Text = PropertiesHelper.getZieldatei_Material(partDoc).DisplayName;
+this.HelpToolTip.SetToolTip(this.MaterialComboBox, this.MaterialComboBox.Text);
+MaterialComboBox.Enabled = true;
 intMax = 0;
-PresetComboBox.DroppedDown = false;
+AppearanceComboBox.DroppedDown = false;
 allemats.Clear();
 // An extra first entry from label 42 is offered unless the part's appearance is a standalone
 // asset.
 if ((PropertiesHelper.getZieldatei_Kategorie(partDoc) != AssetCategoryTypeEnum.kAssetCategoryTypeAppearanceStandaloneAsset))
 {
-PresetComboBox.Items.Add(Helfer.ReadLanguageLabel(42));
+AppearanceComboBox.Items.Add(Helfer.ReadLanguageLabel(42));
 }
 foreach (Inventor.Asset asset in assetEnumerColor)
 {
@@ -256,7 +256,7 @@ intMax = AssetNameLabel.Width;
 }
 }
 allemats.Sort();
-PresetComboBox.Items.AddRange(allemats.ToArray());
+AppearanceComboBox.Items.AddRange(allemats.ToArray());
 allemats.Clear();
 foreach (Asset asset in pLayerLib.AppearanceAssets)
 {
@@ -268,15 +268,15 @@ intMax = AssetNameLabel.Width;
 }
 }
 allemats.Sort();
-PresetComboBox.Items.AddRange(allemats.ToArray());
+AppearanceComboBox.Items.AddRange(allemats.ToArray());
 if (intMax > 0)
 {
-PresetComboBox.DropDownWidth = intMax;
+AppearanceComboBox.DropDownWidth = intMax;
 }
 
-PresetComboBox.Text = PropertiesHelper.getZieldatei_Farbe(partDoc).DisplayName;
-this.HelpToolTip.SetToolTip(this.PresetComboBox, this.PresetComboBox.Text);
-PresetComboBox.Enabled = true;
+AppearanceComboBox.Text = PropertiesHelper.getZieldatei_Farbe(partDoc).DisplayName;
+this.HelpToolTip.SetToolTip(this.AppearanceComboBox, this.AppearanceComboBox.Text);
+AppearanceComboBox.Enabled = true;
 AssetsPending = false;
 }
 catch
@@ -287,8 +287,8 @@ MessageBox.Show(this, strmessage, Helfer.ReadLanguageLabel(16), MessageBoxButton
 }
 else
 {
-LanguageComboBox.Enabled = false;
-PresetComboBox.Enabled = false;
+MaterialComboBox.Enabled = false;
+AppearanceComboBox.Enabled = false;
 }
 // PropertySets and their items are 1-based collections, so index 1 and index 3 select specific
 // sets, not the first and third by zero-based position.

@@ -269,7 +269,7 @@ namespace InventorTools
 
             // The option is stored even when saving failed, because this line runs after the
             // catch.
-            Properties.Settings.Default.EigenschaftenInIDWvonZeichn = ExistingOption.Checked;
+            Properties.Settings.Default.EigenschaftenInIDWvonZeichn = DrawingRadioButton.Checked;
             this.Close();
         }
 
@@ -360,8 +360,8 @@ namespace InventorTools
             if (mDoctype == DocumentTypeEnum.kPartDocumentObject)
             {
                 PartDocument mPart = (PartDocument)ActiveDocument;
-                AssetManager.SetMaterial(LanguageComboBox.Text, mPart, InventorApp.ActiveMaterialLibrary);
-                HelpToolTip.SetToolTip(LanguageComboBox, LanguageComboBox.Text);
+                AssetManager.SetMaterial(MaterialComboBox.Text, mPart, InventorApp.ActiveMaterialLibrary);
+                HelpToolTip.SetToolTip(MaterialComboBox, MaterialComboBox.Text);
                 // The density is rounded to two decimals for display, for example 7.8512 becomes
                 // 7.85.
                 double qtl = Math.Round(mPart.ComponentDefinition.MassProperties.Density * 1, 2);
@@ -386,12 +386,12 @@ namespace InventorTools
                 PartDocument mPart = (PartDocument)ActiveDocument;
                 // Choosing any entry other than the fixed first entry sets an override appearance
                 // and adds that entry at index 0.
-                if (!PresetComboBox.Text.Equals(StringResourceLookup.Get(17514)))
+                if (!AppearanceComboBox.Text.Equals(StringResourceLookup.Get(17514)))
                 {
-                    AssetManager.SetAppearance(PresetComboBox.Text, mPart, InventorApp.ActiveAppearanceLibrary, null);
+                    AssetManager.SetAppearance(AppearanceComboBox.Text, mPart, InventorApp.ActiveAppearanceLibrary, null);
                     // The entry is inserted on each override, so index 0 holds it while an
                     // override is active.
-                    PresetComboBox.Items.Insert(0, StringResourceLookup.Get(17514));
+                    AppearanceComboBox.Items.Insert(0, StringResourceLookup.Get(17514));
                 }
                 else
                 {
@@ -399,9 +399,9 @@ namespace InventorTools
                     mPart.AppearanceSourceType = AppearanceSourceTypeEnum.kMaterialAppearance;
                     // Removing index 0 assumes the entry added at the last override is still first
                     // in the list.
-                    PresetComboBox.Items.RemoveAt(0);
+                    AppearanceComboBox.Items.RemoveAt(0);
                     // The list then shows the appearance that the material now supplies.
-                    PresetComboBox.SelectedItem = mPart.ActiveAppearance.DisplayName;
+                    AppearanceComboBox.SelectedItem = mPart.ActiveAppearance.DisplayName;
                 }
             }
 
@@ -592,8 +592,8 @@ namespace InventorTools
         private void OnDocumentChoiceClicked(object sender, EventArgs e)
         {
             AssetsPending = true;
-            LanguageComboBox.Items.Clear();
-            PresetComboBox.Items.Clear();
+            MaterialComboBox.Items.Clear();
+            AppearanceComboBox.Items.Clear();
             RefreshDocumentInfo(null, e);
         }
     }

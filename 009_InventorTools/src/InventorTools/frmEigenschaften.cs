@@ -76,7 +76,7 @@ namespace InventorTools
         private System.Windows.Forms.TextBox DimensionsBox;
         private System.Windows.Forms.Button OkButton;
         private new System.Windows.Forms.Button CancelButton;
-        private System.Windows.Forms.ComboBox LanguageComboBox;
+        private System.Windows.Forms.ComboBox MaterialComboBox;
         private System.Windows.Forms.Label TypeLabel;
         private System.Windows.Forms.Label RevisionLabel;
         private System.Windows.Forms.Label StatusLabel;
@@ -168,10 +168,10 @@ namespace InventorTools
         private System.Windows.Forms.TextBox SubtitleTextBox;
         private System.Windows.Forms.Label FirstDimLabel;
         private System.Windows.Forms.Label SecondDimLabel;
-        private System.Windows.Forms.RadioButton ExistingOption;
-        private System.Windows.Forms.RadioButton ImperialRadioButton;
+        private System.Windows.Forms.RadioButton DrawingRadioButton;
+        private System.Windows.Forms.RadioButton ModelRadioButton;
         private System.Windows.Forms.Panel DocumentPanel;
-        private System.Windows.Forms.ComboBox PresetComboBox;
+        private System.Windows.Forms.ComboBox AppearanceComboBox;
         private System.Windows.Forms.Label PresetLabel;
         private System.Windows.Forms.PictureBox LeftGripPictureBox;
         private System.Windows.Forms.PictureBox RightGripPictureBox;
