@@ -115,8 +115,7 @@ DocumentPanel.Enabled = true;
 // model the drawing shows.
 if ((InventorApp.ActiveDocumentType == Inventor.DocumentTypeEnum.kDrawingDocumentObject))
 {
-Inventor.DrawingDocument drwDoc = (Inventor.DrawingDocument)InventorApp.ActiveDocument;
-ActiveDocument = ResolveDocument(drwDoc);
+ActiveDocument = ResolveDocument((Inventor.DrawingDocument)InventorApp.ActiveDocument);
 // When the model is wanted but the sheet has no usable model, the dialog falls back to the drawing
 // itself and locks the switch so the choice cannot be changed.
 if (ModelRadioButton.Checked)
@@ -281,8 +280,7 @@ AssetsPending = false;
 }
 catch
 {
-string strmessage = Helfer.ReadLanguageLabel(20);
-MessageBox.Show(this, strmessage, Helfer.ReadLanguageLabel(16), MessageBoxButtons.OK, MessageBoxIcon.Error);
+MessageBox.Show(this, Helfer.ReadLanguageLabel(20), Helfer.ReadLanguageLabel(16), MessageBoxButtons.OK, MessageBoxIcon.Error);
 }
 }
 else

@@ -356,8 +356,7 @@ namespace InventorTools
             }
             // Only part documents get a material; for other document types the selection has no
             // effect.
-            DocumentTypeEnum mDoctype = ActiveDocument.DocumentType;
-            if (mDoctype == DocumentTypeEnum.kPartDocumentObject)
+            if (ActiveDocument.DocumentType == DocumentTypeEnum.kPartDocumentObject)
             {
                 PartDocument mPart = (PartDocument)ActiveDocument;
                 AssetManager.SetMaterial(MaterialComboBox.Text, mPart, InventorApp.ActiveMaterialLibrary);
@@ -380,8 +379,7 @@ namespace InventorTools
             {
                 return;
             }
-            DocumentTypeEnum mDoctype = ActiveDocument.DocumentType;
-            if (mDoctype == DocumentTypeEnum.kPartDocumentObject)
+            if (ActiveDocument.DocumentType == DocumentTypeEnum.kPartDocumentObject)
             {
                 PartDocument mPart = (PartDocument)ActiveDocument;
                 // Choosing any entry other than the fixed first entry sets an override appearance
