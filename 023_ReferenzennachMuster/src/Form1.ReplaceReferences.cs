@@ -505,19 +505,19 @@ namespace Referenzen_nach_Muster
                 text4 = oldNameBox.Text + ResourceStrings.GetCachedString(3794);
             }
             string text3;
-            // The check uses the sum, not each value separately. For example, SpacingY 2, SpacingX
-            // 0 and IndentWidth 0 sum to 2 and give the detailed message with the Hand icon.
+            // The check uses the sum, not each value separately. For example, ReservedSkippedCount 2, AllCopiesExistCount
+            // 0 and SaveFailedCount 0 sum to 2 and give the detailed message with the Hand icon.
             // Values 3, -3 and 0 sum to 0 and give the short message with the Asterisk icon.
-            if (SpacingY + SpacingX + IndentWidth > 0)
+            if (ReservedSkippedCount + AllCopiesExistCount + SaveFailedCount > 0)
             {
                 text3 = string.Concat(new string[]
                 {
                     ResourceStrings.GetCachedString(3805),
-                    SpacingY.ToString(),
+                    ReservedSkippedCount.ToString(),
                     ResourceStrings.GetCachedString(3600),
-                    SpacingX.ToString(),
+                    AllCopiesExistCount.ToString(),
                     ResourceStrings.GetCachedString(3707),
-                    IndentWidth.ToString(),
+                    SaveFailedCount.ToString(),
                     ResourceStrings.GetCachedString(3676),
                     replacements.Count.ToString(),
                     ResourceStrings.GetCachedString(2487),

@@ -247,7 +247,7 @@ namespace Referenzen_nach_Muster
                             }
                             catch
                             {
-                                IndentWidth++;
+                                SaveFailedCount++;
                                 perElement.kopiert = false;
                                 tmp = tmp + ResourceStrings.GetCachedString(6331) + newNameBox.Text + perElement.neuer_name + ResourceStrings.GetCachedString(6459);
                             }
@@ -373,7 +373,7 @@ namespace Referenzen_nach_Muster
                         }
                         catch
                         {
-                            IndentWidth++;
+                            SaveFailedCount++;
                             // A failed save marks the entry as not copied, so later passes in
                             // pattern mode skip it.
                             perElement.kopiert = false;
@@ -444,7 +444,7 @@ namespace Referenzen_nach_Muster
                 // protocol names the old path.
                 if (oDoc.ReservedForWrite)
                 {
-                    SpacingY++;
+                    ReservedSkippedCount++;
                     string alter;
                     if (TransformRadio.Checked)
                     {

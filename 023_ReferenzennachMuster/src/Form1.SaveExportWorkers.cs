@@ -111,11 +111,11 @@ namespace Referenzen_nach_Muster
 					}
 
 					// Only when every candidate threw is the entry counted as "all copies already
-					// there", and SpacingX is incremented. A candidate skipped because its file
+					// there", and AllCopiesExistCount is incremented. A candidate skipped because its file
 					// name already matches throws nothing, so it counts as replaced.
 					if (failedCount == newNames.Count)
 					{
-						SpacingX = SpacingX + 1;
+						AllCopiesExistCount = AllCopiesExistCount + 1;
 						result = result + " --> Ersetzung möglich. Es sind aber alle Kopien schon vorhanden.\n";
 					}
 					else

@@ -59,11 +59,11 @@ namespace Referenzen_nach_Muster
 
         private FormProtokollanzeige protocolForm;
 
-        private int SpacingX;
+        private int AllCopiesExistCount;
 
-        private int SpacingY;
+        private int ReservedSkippedCount;
 
-        private int IndentWidth;
+        private int SaveFailedCount;
 
         private string ArchivePath;
         private string BackupPath;
