@@ -69,10 +69,10 @@ namespace Referenzen_nach_Muster
                     // Entries keep scan order, and drawings and models share this one list;
                     // RunExport searches the whole list for the model a drawing shows.
                     replacements.Add(entry);
-                    // FailureCount here is only a running count of entries for the status line;
+                    // ProgressCount here is only a running count of entries for the status line;
                     // RunExport resets it and reuses it.
-                    FailureCount++;
-                    statusLabel.Text = "Ersetze Infos " + FailureCount;
+                    ProgressCount++;
+                    statusLabel.Text = "Ersetze Infos " + ProgressCount;
                     // DoEvents keeps the form painting during long scans, but it also lets other
                     // UI events run while the scan is in progress.
                     System.Windows.Forms.Application.DoEvents();
@@ -103,7 +103,7 @@ namespace Referenzen_nach_Muster
             DataTable pathTable = ReadTable("IDW", databasePath, "SELECT ID, Pfad from tPfad");
             ApprenticeServerComponent apprentice = new ApprenticeServerComponent();
 
-            FailureCount = 0;
+            ProgressCount = 0;
             // The first pass only counts drawings for the progress text "current total name".
             int drawingCount = 0;
             foreach (cErsetzen entry in replacements)
@@ -121,8 +121,8 @@ namespace Referenzen_nach_Muster
 
                 try
                 {
-                    FailureCount++;
-                    statusLabel.Text = "Suche " + FailureCount + " " + drawingCount + " " + entry.alter_name;
+                    ProgressCount++;
+                    statusLabel.Text = "Suche " + ProgressCount + " " + drawingCount + " " + entry.alter_name;
                     System.Windows.Forms.Application.DoEvents();
 
                     int dot = entry.alter_name.LastIndexOf('.');

@@ -43,7 +43,7 @@ namespace Referenzen_nach_Muster
 
         private Vorschau PreviewDialog;
 
-        private int FailureCount;
+        private int ProgressCount;
 
         private List<cIDWExportEintrag> exportEntries;
 
@@ -480,7 +480,7 @@ namespace Referenzen_nach_Muster
             // The list is rebuilt from scratch on each run, and the counter restarts with it.
             replacements.Clear();
 
-            FailureCount = 0;
+            ProgressCount = 0;
 
             // Only the top level of the source folder and one level of subfolders are listed here;
             // deeper levels are reached only through ScanFolder when FirstOptionRadio is checked.
@@ -534,10 +534,10 @@ namespace Referenzen_nach_Muster
 
                     replacements.Add(objLauf);
 
-                    // FailureCount counts files added to the list, not failures; the status label
+                    // ProgressCount counts files added to the list; the status label
                     // shows this running count.
-                    FailureCount++;
-                    statusLabel.Text = ResourceStrings.GetCachedString(5784) + FailureCount.ToString();
+                    ProgressCount++;
+                    statusLabel.Text = ResourceStrings.GetCachedString(5784) + ProgressCount.ToString();
                     // DoEvents keeps the window painting during the scan, but it also lets the
                     // user click buttons again while the list is half built.
                     Application.DoEvents();
@@ -610,8 +610,8 @@ namespace Referenzen_nach_Muster
 
                         replacements.Add(objLauf2);
 
-                        FailureCount++;
-                        statusLabel.Text = ResourceStrings.GetCachedString(5784) + FailureCount.ToString();
+                        ProgressCount++;
+                        statusLabel.Text = ResourceStrings.GetCachedString(5784) + ProgressCount.ToString();
                         Application.DoEvents();
                     }
                     catch (Exception exc1)
