@@ -229,8 +229,7 @@ namespace Referenzen_nach_Muster
 
         private void ReplaceReferences()
         {
-            Form1 form = this;
-            form.InventorApp = GetInventorApp();
+            InventorApp = GetInventorApp();
             string shortcutFolder = "";
             // The confirmation and the workspace lookup happen only when the application was found
             // and TransformRadio is unchecked. Cancelling stops the method before anything is
@@ -487,30 +486,30 @@ namespace Referenzen_nach_Muster
         {
             // The three paths are stored under a key prefix obtained from the application, so each
             // value lands under its own composed key.
-            string text = KonfigHelper.GetPfad(InventorApp, ResourceStrings.GetCachedString(3942));
-            KonfigHelper.SetWert(ResourceStrings.GetCachedString(3942), text + ResourceStrings.GetCachedString(3928), ArchivePath);
-            KonfigHelper.SetWert(ResourceStrings.GetCachedString(3942), text + ResourceStrings.GetCachedString(3746), BackupPath);
-            KonfigHelper.SetWert(ResourceStrings.GetCachedString(3942), text + ResourceStrings.GetCachedString(3722), TempPath);
+            string basePath = KonfigHelper.GetPfad(InventorApp, ResourceStrings.GetCachedString(3942));
+            KonfigHelper.SetWert(ResourceStrings.GetCachedString(3942), basePath + ResourceStrings.GetCachedString(3928), ArchivePath);
+            KonfigHelper.SetWert(ResourceStrings.GetCachedString(3942), basePath + ResourceStrings.GetCachedString(3746), BackupPath);
+            KonfigHelper.SetWert(ResourceStrings.GetCachedString(3942), basePath + ResourceStrings.GetCachedString(3722), TempPath);
             EndTime = DateTime.Now;
             // The elapsed time is measured from StartTime up to this point, so it includes the
             // reference replacement and any time the confirmation dialog was open.
             TimeSpan timeSpan = EndTime - StartTime;
-            string text4;
+            string protocolPath;
             if (TransformRadio.Checked)
             {
-                text4 = newNameBox.Text + ResourceStrings.GetCachedString(3794);
+                protocolPath = newNameBox.Text + ResourceStrings.GetCachedString(3794);
             }
             else
             {
-                text4 = oldNameBox.Text + ResourceStrings.GetCachedString(3794);
+                protocolPath = oldNameBox.Text + ResourceStrings.GetCachedString(3794);
             }
-            string text3;
+            string message;
             // The check uses the sum, not each value separately. For example, ReservedSkippedCount 2, AllCopiesExistCount
             // 0 and SaveFailedCount 0 sum to 2 and give the detailed message with the Hand icon.
             // Values 3, -3 and 0 sum to 0 and give the short message with the Asterisk icon.
             if (ReservedSkippedCount + AllCopiesExistCount + SaveFailedCount > 0)
             {
-                text3 = string.Concat(new string[]
+                message = string.Concat(new string[]
                 {
                     ResourceStrings.GetCachedString(3805),
                     ReservedSkippedCount.ToString(),
@@ -521,20 +520,20 @@ namespace Referenzen_nach_Muster
                     ResourceStrings.GetCachedString(3676),
                     replacements.Count.ToString(),
                     ResourceStrings.GetCachedString(2487),
-                    text4
+                    protocolPath
                 });
-                MessageBox.Show(text3, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
+                MessageBox.Show(message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
             }
             else
             {
-                text3 = ResourceStrings.GetCachedString(2445) + replacements.Count.ToString() + ResourceStrings.GetCachedString(2487) + text4;
-                MessageBox.Show(text3, Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
+                message = ResourceStrings.GetCachedString(2445) + replacements.Count.ToString() + ResourceStrings.GetCachedString(2487) + protocolPath;
+                MessageBox.Show(message, Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
             }
             logText = logText + ResourceStrings.GetCachedString(2498);
-            logText = logText + text3 + ResourceStrings.GetCachedString(2309);
+            logText = logText + message + ResourceStrings.GetCachedString(2309);
             // The two extra lines are added only when the shown message lacks a certain text, so
             // the wording of the resource strings decides this branch.
-            if (!text3.Contains(ResourceStrings.GetCachedString(2318)))
+            if (!message.Contains(ResourceStrings.GetCachedString(2318)))
             {
                 logText = logText + ResourceStrings.GetCachedString(2421);
                 logText = logText + ResourceStrings.GetCachedString(2228);

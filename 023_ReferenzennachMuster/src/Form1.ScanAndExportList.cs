@@ -385,17 +385,17 @@ namespace Referenzen_nach_Muster
                 return false;
             }
 
-            string text2 = "";
+            string inputErrors = "";
             // The messages pile up so that every input problem is reported in one box.
             if (!Directory.Exists(oldNameBox.Text))
             {
-                text2 += Language.l_P10;
+                inputErrors += Language.l_P10;
             }
             if (TransformRadio.Checked)
             {
                 if (newNameBox.Text.Length == 0)
                 {
-                    text2 += Language.l_P15;
+                    inputErrors += Language.l_P15;
                 }
                 else if (!Directory.Exists(newNameBox.Text))
                 {
@@ -415,14 +415,14 @@ namespace Referenzen_nach_Muster
                     }
                     else
                     {
-                        text2 += Language.l_P18;
+                        inputErrors += Language.l_P18;
                     }
                 }
             }
-            if (text2.Length > 0)
+            if (inputErrors.Length > 0)
             {
-                text2 = "Bitte Eingaben prüfen:\r\n" + text2;
-                MessageBox.Show(text2, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
+                inputErrors = "Bitte Eingaben prüfen:\r\n" + inputErrors;
+                MessageBox.Show(inputErrors, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
                 return false;
             }
             else
