@@ -190,27 +190,27 @@ namespace InventorTools
                 {
                     if (item.CurveType == CurveTypeEnum.kCircularArcCurve)
                     {
-                        foreach (FaceProxy item2 in item.Faces)
+                        foreach (FaceProxy face in item.Faces)
                         {
-                            if (item2.Geometry is Cylinder)
+                            if (face.Geometry is Cylinder)
                             {
                                 if (cylinder1 == null)
                                 {
-                                    cylinder1 = item2;
+                                    cylinder1 = face;
                                 }
                                 else if (cylinder2 == null)
                                 {
-                                    cylinder2 = item2;
+                                    cylinder2 = face;
                                 }
                             }
                         }
                         if (Plane2 == null)
                         {
-                            foreach (FaceProxy item3 in item.Faces)
+                            foreach (FaceProxy face in item.Faces)
                             {
-                                if (item3.Geometry is Plane)
+                                if (face.Geometry is Plane)
                                 {
-                                    Plane2 = item3;
+                                    Plane2 = face;
                                     break;
                                 }
                             }
@@ -318,19 +318,19 @@ namespace InventorTools
                         for (int i = bC - newCount + 1; i <= bC; i++)
                         {
                             ComponentOccurrence occ2 = assemblyDefinition.Occurrences[i];
-                            BrowserNode item = oBrowserPane.GetBrowserNodeFromObject(occ2);
-                            BrowserNodesEnumerator item2 = myFolder.BrowserNode.BrowserNodes;
+                            BrowserNode node = oBrowserPane.GetBrowserNodeFromObject(occ2);
+                            BrowserNodesEnumerator childNodes = myFolder.BrowserNode.BrowserNodes;
                             // Each node goes after the folder's current last child, so the nodes
                             // keep the order of the occurrences. An empty folder has no child to
                             // place the node after.
-                            if (item2.Count == 0)
+                            if (childNodes.Count == 0)
                             {
-                                myFolder.Add(item, null, false);
+                                myFolder.Add(node, null, false);
                             }
                             else
                             {
-                                BrowserNode item3 = item2[item2.Count];
-                                myFolder.Add(item, item3, false);
+                                BrowserNode lastChild = childNodes[childNodes.Count];
+                                myFolder.Add(node, lastChild, false);
                             }
                         }
                     }
@@ -441,11 +441,11 @@ namespace InventorTools
                     List<ComponentOccurrence>.Enumerator enumerator5 = oOccList2.GetEnumerator();
                     while (enumerator5.MoveNext())
                     {
-                        ComponentOccurrence item = enumerator5.Current;
-                        oEdge = this.holeKante(item, oEdgeID);
+                        ComponentOccurrence candidate = enumerator5.Current;
+                        oEdge = this.holeKante(candidate, oEdgeID);
                         if (oEdge != null)
                         {
-                            componentOccurrence = item;
+                            componentOccurrence = candidate;
                             break;
                         }
                     }
@@ -456,11 +456,11 @@ namespace InventorTools
                     enumerator5 = oOccList2.GetEnumerator();
                     while (enumerator5.MoveNext())
                     {
-                        ComponentOccurrence item2 = enumerator5.Current;
-                        oEdge2 = this.holeKante(item2, oEdgeID2);
+                        ComponentOccurrence candidate = enumerator5.Current;
+                        oEdge2 = this.holeKante(candidate, oEdgeID2);
                         if (oEdge2 != null)
                         {
-                            componentOccurrence2 = item2;
+                            componentOccurrence2 = candidate;
                             break;
                         }
                     }
@@ -471,13 +471,13 @@ namespace InventorTools
                         // so far are kept.
                         return;
                     }
-                    InsertConstraint item3 = oCompDef.Constraints.AddInsert(oEdge, oEdge2, constraintCache.AxesOpposed, constraintCache.Offset, Type.Missing, Type.Missing);
-                    this.setContraintMetadata((AssemblyConstraint)item3, StringResolver.Lookup(31371));
+                    InsertConstraint restoredInsert = oCompDef.Constraints.AddInsert(oEdge, oEdge2, constraintCache.AxesOpposed, constraintCache.Offset, Type.Missing, Type.Missing);
+                    this.setContraintMetadata((AssemblyConstraint)restoredInsert, StringResolver.Lookup(31371));
                     // The offset ID is stored as an attribute on the constraint so it stays linked
                     // to the insert after this rebuild.
                     if (this.FifteenCheck.Checked)
                     {
-                        item3.AttributeSets.Add(StringResolver.Lookup(31371), false).Add(StringResolver.Lookup(31484), ValueTypeEnum.kStringType, constraintCache.OffsetID);
+                        restoredInsert.AttributeSets.Add(StringResolver.Lookup(31371), false).Add(StringResolver.Lookup(31484), ValueTypeEnum.kStringType, constraintCache.OffsetID);
                     }
                     if (!this.TenthCheck.Checked)
                     {
@@ -499,11 +499,11 @@ namespace InventorTools
                             List<WorkPlaneProxy>.Enumerator enumerator7 = oWP2.GetEnumerator();
                             while (enumerator7.MoveNext())
                             {
-                                WorkPlaneProxy item4 = enumerator7.Current;
+                                WorkPlaneProxy otherPlane = enumerator7.Current;
                                 double offset = 0.0;
                                 try
                                 {
-                                    AngleConstraint mC = oCompDef.Constraints.AddAngle(workPlaneProxy, item4, offset, AngleConstraintSolutionTypeEnum.kDirectedSolution, Type.Missing, Type.Missing, Type.Missing);
+                                    AngleConstraint mC = oCompDef.Constraints.AddAngle(workPlaneProxy, otherPlane, offset, AngleConstraintSolutionTypeEnum.kDirectedSolution, Type.Missing, Type.Missing, Type.Missing);
                                     if (mC.HealthStatus != HealthStatusEnum.kUpToDateHealth)
                                     {
                                         mC.Delete();
@@ -534,9 +534,8 @@ namespace InventorTools
             {
                 // On any failure, all occurrences re-added so far are deleted. The source
                 // occurrence may already be gone by then, so nothing of the copy is left.
-                foreach (ComponentOccurrence item2 in oOccList)
+                foreach (ComponentOccurrence oOcc in oOccList)
                 {
-                    ComponentOccurrence oOcc = item2;
                     try
                     {
                         oOcc.Delete();
