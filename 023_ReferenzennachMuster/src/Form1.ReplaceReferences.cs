@@ -504,8 +504,9 @@ namespace Referenzen_nach_Muster
                 protocolPath = oldNameBox.Text + ResourceStrings.GetCachedString(3794);
             }
             string message;
-            // The check uses the sum, not each value separately. For example, ReservedSkippedCount 2, AllCopiesExistCount
-            // 0 and SaveFailedCount 0 sum to 2 and give the detailed message with the Hand icon.
+            // The check uses the sum, not each value separately. For example, ReservedSkippedCount
+            // 2, AllCopiesExistCount 0 and SaveFailedCount 0 sum to 2 and give the detailed message
+            // with the Hand icon.
             // Values 3, -3 and 0 sum to 0 and give the short message with the Asterisk icon.
             if (ReservedSkippedCount + AllCopiesExistCount + SaveFailedCount > 0)
             {
