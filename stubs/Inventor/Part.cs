@@ -101,10 +101,10 @@ namespace Inventor
         internal MassProperties(Document doc) { this.doc = doc; }
         public double Volume => doc.volume;
         public double Area => doc.area;
-        /// <summary>g/cm³ of the active material (0 without one).</summary>
-        public double Density => (doc as PartDocument)?.ActiveMaterial?.Density ?? 0;
-        /// <summary>kg: volume (cm³) times density (g/cm³).</summary>
-        public double Mass => Volume * Density / 1000;
+        /// <summary>kg/cm³ of the active material (0 without one), as the host gives it.</summary>
+        public double Density => ((doc as PartDocument)?.ActiveMaterial?.Density ?? 0) / 1000;
+        /// <summary>kg: volume (cm³) times density (kg/cm³).</summary>
+        public double Mass => Volume * Density;
     }
 
     public class Parameters

@@ -361,9 +361,9 @@ namespace InventorTools
                 PartDocument mPart = (PartDocument)ActiveDocument;
                 AssetManager.SetMaterial(MaterialComboBox.Text, mPart, InventorApp.ActiveMaterialLibrary);
                 HelpToolTip.SetToolTip(MaterialComboBox, MaterialComboBox.Text);
-                // The density is rounded to two decimals for display, for example 7.8512 becomes
-                // 7.85.
-                double qtl = Math.Round(mPart.ComponentDefinition.MassProperties.Density * 1, 2);
+                // The density comes in kg/cm³ and is shown in g/cm³, rounded to two decimals: for
+                // example 0.0078512 becomes 7.85.
+                double qtl = Math.Round(mPart.ComponentDefinition.MassProperties.Density * 1000, 2);
                 DescriptionBox.Text = (qtl + StringResourceLookup.Get(17430));
             }
         }

@@ -1673,7 +1673,7 @@ namespace InventorTools
             {
                 ComboBox oGlied = oKette[i];
                 sSpalte = oGlied.Name.Split(':')[1];
-                sWert = Convert.ToString(oGlied.SelectedItem);
+                sWert = Convert.ToString(oGlied.SelectedItem).Replace("'", "''");
                 sFilter = string.Concat(new string[] { sFilter, StringResourceLookup.Get(21143), sSpalte, StringResourceLookup.Get(21141), sWert, StringResourceLookup.Get(21225) });
                 if (i < oKette.Count - 1)
                 {
