@@ -182,36 +182,43 @@ namespace InventorTools
         {
             string keySuffix = StringResourceLoader.GetString(938);
             // The current setting is saved and replaced for the duration of the open, then written
-            // back at the end. That write-back is reached only if the open and both loops
-            // complete.
+            // back at the end, also when the file can't be opened as a drawing.
             string savedValue = cITKonfig.LeseZeile(StringResourceLoader.GetString(948), KONFIGNAME + keySuffix + StringResourceLoader.GetString(910));
             cITKonfig.SchreibeZeile(StringResourceLoader.GetString(948), KONFIGNAME + keySuffix + StringResourceLoader.GetString(910), StringResourceLoader.GetString(869));
-
-            DrawingDocument drawingDoc = (DrawingDocument)inventorApp.Documents.Open(fileName, false);
-            comboBox487.Items.Clear();
-            foreach (TitleBlockDefinition tbd in drawingDoc.TitleBlockDefinitions)
+            try
             {
-                comboBox487.Items.Add(tbd.Name);
-            }
-            // The opened document stays open and is kept in the Tag, so later code can reach it
-            // from the title-block list.
-            comboBox487.Tag = drawingDoc;
+                DrawingDocument drawingDoc = (DrawingDocument)inventorApp.Documents.Open(fileName, false);
+                comboBox487.Items.Clear();
+                foreach (TitleBlockDefinition tbd in drawingDoc.TitleBlockDefinitions)
+                {
+                    comboBox487.Items.Add(tbd.Name);
+                }
+                // The opened document stays open and is kept in the Tag, so later code can reach it
+                // from the title-block list.
+                comboBox487.Tag = drawingDoc;
 
-            comboBox510.Items.Clear();
-            comboBox509.Items.Clear();
-            comboBox508.Items.Clear();
-            comboBox507.Items.Clear();
-            comboBox506.Items.Clear();
-            foreach (BorderDefinition rbd in drawingDoc.BorderDefinitions)
+                comboBox510.Items.Clear();
+                comboBox509.Items.Clear();
+                comboBox508.Items.Clear();
+                comboBox507.Items.Clear();
+                comboBox506.Items.Clear();
+                foreach (BorderDefinition rbd in drawingDoc.BorderDefinitions)
+                {
+                    comboBox510.Items.Add(rbd.Name);
+                    comboBox509.Items.Add(rbd.Name);
+                    comboBox508.Items.Add(rbd.Name);
+                    comboBox507.Items.Add(rbd.Name);
+                    comboBox506.Items.Add(rbd.Name);
+                }
+            }
+            catch (Exception ex)
             {
-                comboBox510.Items.Add(rbd.Name);
-                comboBox509.Items.Add(rbd.Name);
-                comboBox508.Items.Add(rbd.Name);
-                comboBox507.Items.Add(rbd.Name);
-                comboBox506.Items.Add(rbd.Name);
+                MessageBox.Show(this, StringResourceLoader.GetString(304) + ex.Message, StringResourceLoader.GetString(354), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-
-            cITKonfig.SchreibeZeile(StringResourceLoader.GetString(948), KONFIGNAME + keySuffix + StringResourceLoader.GetString(910), savedValue);
+            finally
+            {
+                cITKonfig.SchreibeZeile(StringResourceLoader.GetString(948), KONFIGNAME + keySuffix + StringResourceLoader.GetString(910), savedValue);
+            }
         }
 
         private void ClearTemplatePath(object sender, EventArgs e)

@@ -74,10 +74,9 @@ namespace InventorTools
 							C=C+(string)d.Value+",";
 						}
 					}
-					// The length check counts the trailing comma, so a row is kept only if its
-					// joined text plus commas exceeds 8 characters. For example, "ab,cd," with
-					// length 6 is dropped.
-					if(C.Length>8){
+					// A row with at least one non-empty cell is kept, without its trailing comma.
+					// For example, "ab,cd," gives "ab,cd;".
+					if(C.Length>0){
 						C=C.Substring(0,C.Length-1);
 						M=M+C+";";
 					}

@@ -249,6 +249,23 @@ public class FrmKonfigTests : IDisposable
             Assert.Equal(new[] { "Rahmen A3" }, Feld<ComboBox>(form, "comboBox510").Items.Cast<string>());
         }
         finally { vorlage.Close(true); }
+
+        // A file that is no drawing: the dialog says so, and the setting switched for the open is set back.
+        string teil = Path.Combine(ordner, "Teil.ipt"), schlüssel = form.KONFIGNAME + "#938#910";
+        File.WriteAllText(teil, "");
+        cITKonfig.SchreibeZeile("#948", schlüssel, "eigen");
+        MitDialogen(() => ITLibTests.Call(form, "ImportSettingsFile", teil));
+        Assert.Contains(meldungen, m => m.Contains("#304"));
+        Assert.Equal("eigen", cITKonfig.LeseZeile("#948", schlüssel));
+    }
+
+    [Fact]
+    public void Eine_kurze_Zeile_der_Tabelle_wird_beim_Verlassen_der_Seite_gespeichert()
+    {
+        var form = Öffnen("epplan");
+        Feld<DataGridView>(form, "dgvKonfig").Rows.Add("ab", "cd");
+        MitDialogen(() => Feld<TabControl>(form, "mainTabs").SelectedTab = Feld<TabPage>(form, "Drucken"));
+        Assert.Equal("ab,cd;", cITKonfig.ZeileEnthält(Tabelle(form), form.KONFIGNAME + "Col"));
     }
 
     [Fact]
