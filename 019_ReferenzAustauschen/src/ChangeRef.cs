@@ -253,12 +253,14 @@ namespace ReferenzAustauschen
             ctrlPnlMain.Controls.Clear();
             //--- Maximale Länge der alten Datei ermitteln, um Abstandelemente passend auszulegen ---
             int ausgeschrLänge = 0;
+            int descriptorIndex = -1;
 
             //--- TextElemente darstellen ----
             foreach (Inventor.FileDescriptor oFileDescriptor in oAsmDoc.ReferencedFileDescriptors)
             {
+                descriptorIndex++;
                 // Descriptors without a full file name get no row, and posAbstand advances only
-                // for rows that are actually added.
+                // for rows that are actually added. descriptorIndex counts every descriptor.
                 if (oFileDescriptor.FullFileName != null)
                 {
                     getA[posAbstand] = new Label();
@@ -302,7 +304,7 @@ namespace ReferenzAustauschen
                     txtNewA[posAbstand].Height = 20;
                     txtNewA[posAbstand].TextAlign = HorizontalAlignment.Right;
                     txtNewA[posAbstand].Name = "txtNew" + posAbstand.ToString();
-                    txtNewA[posAbstand].Tag = posAbstand;
+                    txtNewA[posAbstand].Tag = descriptorIndex;
                     pnlMain.Controls.Add(txtNewA[posAbstand]);
 
                     btnOpenNewA[posAbstand] = new Button();
@@ -375,9 +377,9 @@ namespace ReferenzAustauschen
             //Prüfe, ob die angegebenen Dateien vorhanden sind
             for (int a = 0; a < ctrlPnlMain.Controls.Count; a++)
             {
-                // "txt" matches both the txtGet and txtNew boxes, so the old and the new paths are
-                // both checked to exist.
-                if (ctrlPnlMain.Controls[a].Name.Contains("txt"))
+                // Only the new paths are checked to exist: an old file that is missing is the one
+                // to be replaced.
+                if (ctrlPnlMain.Controls[a].Name.Contains("txtNew"))
                 {
                     if (Tools.StringLength32(ctrlPnlMain.Controls[a].Text) == 0)
                     {
@@ -413,8 +415,8 @@ namespace ReferenzAustauschen
                     if (Tools.StringLength32(newFile) != 0)
                         if (oldFile.ToLower() != newFile.ToLower())
                         {
-                            // Tag holds the zero-based row index, but Inventor collections are
-                            // indexed from 1, so 1 is added. Row 0 replaces descriptor 1.
+                            // Tag holds the zero-based index of the row's descriptor, but Inventor
+                            // collections are indexed from 1, so 1 is added.
                             int pos = (int)ctrlPnlMain.Controls[i + 1].Tag + 1;
                             try
                             {
@@ -464,7 +466,7 @@ namespace ReferenzAustauschen
             {
                 // Only the button whose Tag matches its row triggers the file dialog. The Tag
                 // selects the txtNew and txtGet boxes of that same row.
-                if (c.Name.StartsWith("btnOpenNew" + b.Tag.ToString()))
+                if (c.Name == "btnOpenNew" + b.Tag.ToString())
                 {
                     string str = "";
                     if (GetFile("Inventor Files|*.ipt;*.iam;*.idw;*.ipn;*.ldw*,*dwg|All files (*.*)|*.*", "Verzeichnis suchen", ref str) == false)

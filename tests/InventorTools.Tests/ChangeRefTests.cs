@@ -42,7 +42,7 @@ public class ChangeRefTests : IDisposable
 
     // Opens the form, lets `benutzer` work in it, and answers every dialog: the trial is started,
     // questions get OK. Gives back the dialogs' texts.
-    List<string> Ausführen(Action<ChangeRef> benutzer) => LicenceTests.RunWithDialogs(() =>
+    List<string> Ausführen(Action<ChangeRef> benutzer, string datei = null) => LicenceTests.RunWithDialogs(() =>
     {
         var form = new ChangeRef(app, button);
         form.Show();
@@ -50,6 +50,7 @@ public class ChangeRefTests : IDisposable
     }, dialog =>
     {
         if (dialog is frmStartdialog) AuthorizationTests.Click(dialog, "btnstarten");
+        else if (dialog.GetType().Name == "DialogForm") LicenceTests.AnswerFileDialog(dialog, datei, ((Button)dialog.AcceptButton).Text);
         else dialog.DialogResult = DialogResult.OK;
     });
 
@@ -102,5 +103,42 @@ public class ChangeRefTests : IDisposable
         Assert.Equal(Color.LightCoral, farbe0);
         Assert.NotEqual(Color.LightGreen, farbe1);
         Assert.Equal(new[] { Pfad("a.ipt"), Pfad("b.ipt") }, baugruppe.File.ReferencedFileDescriptors.Select(f => f.FullFileName));
+    }
+
+    [Fact]
+    public void Eine_fehlende_alte_Datei_wird_ersetzt()
+    {
+        File.Delete(Pfad("a.ipt"));
+        var dialoge = Ausführen(form =>
+        {
+            Find(form, "txtNew0").Text = Pfad("c.ipt");
+            ((Button)Find(form, "btnStart")).PerformClick();
+            form.Close();
+        });
+
+        Assert.Contains(dialoge, d => d.Contains("Austauschen abgeschlossen."));
+        Assert.Equal(new[] { Pfad("c.ipt"), Pfad("b.ipt") }, baugruppe.File.ReferencedFileDescriptors.Select(f => f.FullFileName));
+    }
+
+    [Fact]
+    public void Der_Knopf_einer_Zeile_fragt_einmal_nach_ihrer_neuen_Datei()
+    {
+        var namen = Enumerable.Range(0, 11).Select(i => "e" + i + ".ipt").ToArray();
+        foreach (var datei in namen) File.WriteAllText(Pfad(datei), "");
+        File.WriteAllLines(Pfad("gross.iam"), namen.Select(n => "Reference|" + n));
+        var gross = app.Documents.Open(Pfad("gross.iam"));
+        string neu = null;
+        try
+        {
+            var dialoge = Ausführen(form =>
+            {
+                ((Button)Find(form, "btnOpenNew1")).PerformClick();
+                neu = Find(form, "txtNew1").Text;
+                form.Close();
+            }, Pfad("c.ipt"));
+            Assert.Single(dialoge, d => d.Contains("Verzeichnis suchen"));
+        }
+        finally { gross.Close(true); }
+        Assert.Equal(Pfad("c.ipt"), neu);
     }
 }
