@@ -42,16 +42,13 @@ internal class UnitsTextBoxBinder
 	}
 
     /// <summary>
-    /// After changing the text in textbox this method converts to mm
+    /// After changing the text in textbox this method checks it; Return converts it to mm
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
     private void TextBox_TextChanged(object sender, EventArgs e)
 	{
-		if (ValidateInput())
-		{
-			ConvertToMillimeters();
-		}
+		ValidateInput();
 	}
 
     /// <summary>
@@ -103,8 +100,7 @@ internal class UnitsTextBoxBinder
     /// </summary>
     private void ConvertToMillimeters()
 	{
-		// Setting Text raises TextChanged again, which validates and converts once more; the
-		// converted text must stay a valid expression or the box turns red.
+		// Setting Text raises TextChanged again, which validates the converted text.
 		textBox.Text = units.GetLocaleCorrectedExpression(textBox.Text, "mm");
 	}
 }

@@ -31,6 +31,9 @@ public class ITSurfaceTextureTests
         return (DrawingDocument)app.Documents.Open(datei);
     }
 
+    // The open dialog: under Mono a dialog closed while it loads stays listed among the open forms, disposed.
+    static frmPassungsliste Dialog() => System.Windows.Forms.Application.OpenForms.OfType<frmPassungsliste>().Single(f => !f.IsDisposed);
+
     static ButtonDefinition Befehl(string name) => (ButtonDefinition)app.CommandManager.ControlDefinitions[name];
 
     static SurfaceTextureSymbol[] Symbole(DrawingDocument doc) => doc.ActiveSheet.SurfaceTextureSymbols.Cast<SurfaceTextureSymbol>().ToArray();
@@ -79,7 +82,7 @@ public class ITSurfaceTextureTests
         var befehl = Befehl("GDK:cmdPassungsListe");
         befehl.Execute();
 
-        var form = System.Windows.Forms.Application.OpenForms.OfType<frmPassungsliste>().Single();
+        var form = Dialog();
         Assert.False(befehl.Enabled);
         ((RadioButton)Find(form, "radPos1")).Checked = true;
         ((RadioButton)Find(form, "radO_U")).Checked = true;
@@ -106,7 +109,7 @@ public class ITSurfaceTextureTests
 
         // Again: the dialog finds the table, and creating replaces it.
         befehl.Execute();
-        form = System.Windows.Forms.Application.OpenForms.OfType<frmPassungsliste>().Single();
+        form = Dialog();
         Assert.Equal("Erneut aktualisieren", Find(form, "btnErstellen").Text);
         ((Button)Find(form, "btnErstellen")).PerformClick();
         Assert.NotSame(symbol, doc.ActiveSheet.SketchedSymbols.Cast<SketchedSymbol>().Single());
@@ -173,7 +176,7 @@ public class ITSurfaceTextureTests
         void Passungsliste()
         {
             Befehl("GDK:cmdPassungsListe").Execute();
-            ((Button)Find(System.Windows.Forms.Application.OpenForms.OfType<frmPassungsliste>().Single(), "btnCancel")).PerformClick();
+            ((Button)Find(Dialog(), "btnCancel")).PerformClick();
         }
         Passungsliste();
 
@@ -191,5 +194,48 @@ public class ITSurfaceTextureTests
         Assert.Equal(new[] { "Rz 1,6", "Rz 4", "Rz 6,3" }, Reihe(doc));
         Assert.Equal(8, Symbole(doc).Length);
         Assert.Equal(2, doc.ActiveSheet.SketchedSymbols.Count);
+    }
+
+    [Fact]
+    public void Passungsliste_nimmt_getippte_Ziffern_der_Reihe_nach_und_behaelt_die_Einstellungen_ohne_Zeichnung()
+    {
+        var doc = Zeichnung("TitleBlock|MinX=24|MinY=0|MaxX=42|MaxY=5.6");
+        var befehl = Befehl("GDK:cmdPassungsListe");
+        befehl.Execute();
+        var form = Dialog();
+        var breite = (System.Windows.Forms.TextBox)Find(form, "txtBMaß");
+        breite.Text = "";
+        breite.SelectedText = "1";
+        breite.SelectedText = "2";
+        Assert.Equal("12", breite.Text);
+        Find(form, "txtNameTP").Text = "Eigene Liste";
+        ((Button)Find(form, "btnCancel")).PerformClick();
+
+        // Without a drawing the dialog says so and closes; the saved settings stay as they were.
+        var teil = app.Documents.Add(DocumentTypeEnum.kPartDocumentObject);
+        var dialoge = LicenceTests.RunWithDialogs(befehl.Execute, f => f.Close());
+        teil.Close(true);
+        Assert.Contains(dialoge, d => d.Contains("Bitte eine Zeichnung öffnen!"));
+        Assert.True(befehl.Enabled);
+        befehl.Execute();
+        form = Dialog();
+        Assert.Equal("Eigene Liste", Find(form, "txtNameTP").Text);
+        Find(form, "txtNameTP").Text = "Passungsliste";
+        ((Button)Find(form, "btnCancel")).PerformClick();
+        doc.Close(true);
+    }
+
+    [Fact]
+    public void Oberflaechenkennzeichnung_behaelt_den_Wert_des_schon_markierten_gewaehlten_Symbols()
+    {
+        var doc = Zeichnung(
+            "SurfaceTextureSymbol|X=30|Y=8|MaximumRoughness=Rz 25|Attribute:GDK_SFTSymbolLaenge:Value=50",
+            "SurfaceTextureSymbol|X=10|Y=15|MaximumRoughness=Rz 6,3");
+        var symbole = Symbole(doc);
+        doc.SelectSet.Select(symbole[0]);
+
+        Befehl("GDK:cmdOberflächenkennzeichnung").Execute();
+
+        Assert.Equal("50", symbole[0].AttributeSets["GDK_SFTSymbolLaenge"].Cast<Inventor.Attribute>().Single().Value);
     }
 }

@@ -48,8 +48,8 @@ namespace ITSurfaceTexture
 			frmPassungsliste GitterberechnerÜbersicht = new frmPassungsliste(m_inventorApplication, cmdPassungsListe);
 			if (!GitterberechnerÜbersicht.IsDisposed)
 			{
-				GitterberechnerÜbersicht.Show();
 				GitterberechnerÜbersicht.FormClosed += GitterberechnerÜbersicht_FormClosed;
+				GitterberechnerÜbersicht.Show();
 			}
 		}
 		private void GitterberechnerÜbersicht_FormClosed(object sender, FormClosedEventArgs e)
@@ -80,9 +80,11 @@ namespace ITSurfaceTexture
 					Sheet oSheet = ((Inventor.DrawingDocument)oActiveDocument).ActiveSheet;
 
 					// Only one symbol per sheet may carry the length marker, so it is removed from
-					// all others before marking this one.
+					// all others before marking this one; this one keeps its value.
 					foreach (SurfaceTextureSymbol oSFTSymbolInSheet in oSheet.SurfaceTextureSymbols)
 					{
+						if ((object)oSFTSymbolInSheet == oSelObj)
+							continue;
 						AttributeSets oSheetAtts = oSFTSymbolInSheet.AttributeSets;
 						if (oSheetAtts.get_NameIsUsed("GDK_SFTSymbolLaenge"))
 						{

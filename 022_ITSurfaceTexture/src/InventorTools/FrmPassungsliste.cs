@@ -598,11 +598,13 @@ namespace InventorTools
         }
 
         /// <summary>
-        /// Settings are saved on every close, including cancel and close after creation.
+        /// Settings are saved on every close once they were shown, including cancel and close
+        /// after creation.
         /// </summary>
         private void frmPassungsliste_FormClosing(object sender, FormClosingEventArgs e)
         {
-            saveFormSetting();
+            if (oUnitsOfMeasure != null)
+                saveFormSetting();
         }
 
         private void setcontrols()
