@@ -485,10 +485,9 @@ namespace Referenzen_nach_Muster
             {
                 string[] directories = System.IO.Directory.GetDirectories(newNameBox.Text);
                 string[] files = System.IO.Directory.GetFiles(newNameBox.Text);
-                // Only the first file is tested for the 7248 ending. Any subfolder counts as not
-                // empty.
+                // Files with the 7248 ending don't count. Any subfolder counts as not empty.
                 bool targetEmpty = directories.Length == 0 &&
-                    (files.Length == 0 || files[0].EndsWith(ResourceStrings.GetCachedString(7248)));
+                    Array.TrueForAll(files, f => f.EndsWith(ResourceStrings.GetCachedString(7248)));
                 if (targetEmpty == false)
                 {
                     // The default button is No, so pressing Enter cancels the run.

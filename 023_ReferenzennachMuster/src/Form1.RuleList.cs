@@ -271,8 +271,11 @@ namespace Referenzen_nach_Muster
                 // string columns.
                 dt.WriteXml(sfd.FileName, XmlWriteMode.WriteSchema);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBoxEx.Show('\t' + ex.HResult.ToString() +
+                    "\nFehler:\n" + ex.Message,
+                    "Fehler");
             }
         }
 

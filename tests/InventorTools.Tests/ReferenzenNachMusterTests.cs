@@ -83,6 +83,18 @@ public class ReferenzenNachMusterTests
     }
 
     [Fact]
+    public void Ein_Regelsatz_der_sich_nicht_speichern_laesst_meldet_den_Fehler()
+    {
+        var datei = Path.Combine(Ordner("regeln"), "fehlt", "satz.regelsatz");
+        var dialoge = Fenster(form =>
+        {
+            Regel(form, "#7493", "", "_neu");
+            Klick(form, "ExitButton");
+        }, datei: datei);
+        Assert.Contains(dialoge, d => d.Contains("Fehler:"));
+    }
+
+    [Fact]
     public void Das_Testfenster_zeigt_die_neuen_Namen_der_Testzeilen()
     {
         string ergebnis = null;
