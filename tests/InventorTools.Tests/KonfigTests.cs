@@ -72,14 +72,17 @@ public class KonfigTests
         var doc = new Inventor.Application().Documents.Add(DocumentTypeEnum.kPartDocumentObject);
         doc.PropertySets["Inventor Summary Information"]["Author"].Value = "Meier";
         doc.PropertySets["Design Tracking Properties"]["Part Number"].Value = "4711";
+        // A property the part lacks is made, as the configuration asks: text stays text though it reads as a date.
         var liste = "<NewDataSet><IProperties><cIProperty>Description</cIProperty>"
-            + "<cIPropertyWert>%iProperty.Author%/%iProperty.PartNumber%/%date.Today%</cIPropertyWert><cIPropertyTyp>text</cIPropertyTyp></IProperties></NewDataSet>";
+            + "<cIPropertyWert>%iProperty.Author%/%iProperty.PartNumber%/%date.Today%</cIPropertyWert><cIPropertyTyp>text</cIPropertyTyp></IProperties>"
+            + "<IProperties><cIProperty>Prüfung</cIProperty><cIPropertyWert>2024-05-01</cIPropertyWert><cIPropertyTyp>text</cIPropertyTyp></IProperties></NewDataSet>";
         string fehler = "";
 
-        ITKonfigHelper.UpdateIproperties.IPropertiesFüllen(Tabelle("K_iPropertyListe", liste), "K", doc, ref fehler);
+        ITKonfigHelper.UpdateIproperties.IPropertiesFüllen(Tabelle("K_iPropertyListe", liste, "K_iPropertyKonfigspezifisch", "true"), "K", doc, ref fehler);
 
         Assert.Equal("", fehler);
         Assert.Equal("Meier/4711/" + DateTime.Now.ToString("yyyy/MM/dd"), doc.PropertySets["Design Tracking Properties"]["Description"].Value);
+        Assert.Equal("2024-05-01", doc.PropertySets["Inventor User Defined Properties"]["Prüfung"].Value);
         doc.Close(true);
     }
 
@@ -125,11 +128,15 @@ public class KonfigTests
             "K:Plotmarkierung:Textdrehung", "d0Grad", "K:Plotmarkierung:HorizontalAbstand", "0.5", "K:Plotmarkierung:VertikalAbstand", "0.5", "K:Plotmarkierung:BeliebigerTextAnzeigen", "true",
             "K:Plotmarkierung:BeliebigerTextInhalt", "Frei"), "K");
 
+        // The font size is written with a decimal point whatever the user's number format.
+        var kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
         var skizze = plot.SkizzeAnlegen(true);
+        System.Threading.Thread.CurrentThread.CurrentCulture = kultur;
 
         var text = skizze.TextBoxes[1];
         Assert.Same(skizze, zeichnung.ActiveSheet.DrawingSketches["PlotMarkierung"]);
-        Assert.EndsWith("/>Frei}", text.FormattedText);
+        Assert.EndsWith("Size='0.35 cm' />Frei}", text.FormattedText);
         Assert.Equal(0.5, text.Position.X, 6);
         Assert.Equal(29.2, text.Position.Y, 6);
         Assert.Equal(HorizontalTextAlignmentEnum.kAlignTextLeft, text.HorizontalJustification);

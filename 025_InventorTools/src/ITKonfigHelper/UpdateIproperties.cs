@@ -211,12 +211,11 @@ namespace ITKonfigHelper
                                 // without any message.
                                 if (iPropertyKonfigspezifisch == true)
                                 {
-                                    // A value that parses as a date and is typed "text" is stored
-                                    // as a DateTime custom property, and the row ends here. The
-                                    // text branch further down is then never reached for it.
+                                    // A value that parses as a date and is typed "datum" is stored
+                                    // as a DateTime custom property, and the row ends here.
                                     if (DateTime.TryParse(cIPropertyWert, out DateTime result1))
                                     {
-                                        if ((string)rowIProperties["cIPropertyTyp"] == "text")
+                                        if ((string)rowIProperties["cIPropertyTyp"] == "datum")
                                         {
                                             document.PropertySets["Inventor User Defined Properties"].Add(result1, cIProperty, System.Type.Missing);
                                             continue;
@@ -254,9 +253,8 @@ namespace ITKonfigHelper
                                         }
                                     }
 
-                                    // Text values reach this point only if they did not parse as a
-                                    // date, so "2024" typed "text" is added here as the string
-                                    // "2024".
+                                    // Text values are added as strings, so "2024" typed "text" is
+                                    // added as the string "2024".
                                     if ((string)rowIProperties["cIPropertyTyp"] == "text")
                                     {
                                         document.PropertySets["Inventor User Defined Properties"].Add(cIPropertyWert, cIProperty, System.Type.Missing);

@@ -142,8 +142,7 @@ namespace InventorTools
                     VertikalAbstand = 0.1;
 
                 wert = cITKonfig.ZeileEnthält(AktuelleKonfigTabelle, _KonfigName + AbschnittsBezeichner + "Schriftart");
-                // Length is read without a null check, so a missing key throws here, unlike the
-                // enum keys above that test for null.
+                // ZeileEnthält gives "" for a missing key, so a missing font falls back to Calibri.
                 if (wert.Length > 0)
                     Schriftart = wert;
                 else
@@ -318,9 +317,8 @@ namespace InventorTools
                 Punkt = m_InventorApplication.TransientGeometry.CreatePoint2d(0, 0);
 
                 // Reads the field _Schrifthöhe, not the property, so the 0.35 fallback in the
-                // getter does not run here. The size goes in as centimetres, and ToString uses the
-                // current culture, so a comma decimal can reach the override string.
-                TextInhalt ="{"+ "<StyleOverride FontName='"+ Schriftart + "' Size='" + (_Schrifthöhe.ToString()) + " cm' />"
+                // getter does not run here. The size goes in as centimetres, with a decimal point.
+                TextInhalt ="{"+ "<StyleOverride FontName='"+ Schriftart + "' Size='" + (_Schrifthöhe.ToString(System.Globalization.CultureInfo.InvariantCulture)) + " cm' />"
                     ;
                 if (BenutzernameAnzeigen)
                     TextInhalt = TextInhalt + m_InventorApplication.GeneralOptions.UserName + "\r" ;
