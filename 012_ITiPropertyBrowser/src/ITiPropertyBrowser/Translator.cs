@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace ITiPropertyBrowser
 {
     /// <summary>
-    /// Lookup table from German property names to per-language wording. Each entry's German text is
-    /// its own key, so Translate with DEU returns the key unchanged.
+    /// Lookup table from German property names to per-language wording. An entry's German text is
+    /// its own key unless a German translation is added for it.
     /// </summary>
     public class Translator
     {
@@ -112,8 +112,8 @@ namespace ITiPropertyBrowser
 		}
     }
 	/// <summary>
-	/// One key plus its translations. The constructor always adds a DEU entry equal to the key, so
-	/// a later DEU AddTranslation is shadowed by that first one.
+	/// One key plus its translations. The constructor adds a DEU entry equal to the key, which a
+	/// later DEU AddTranslation replaces.
 	/// </summary>
 	public class languageItem
 	{
@@ -130,10 +130,10 @@ namespace ITiPropertyBrowser
 			}
 		}
 		/// <summary>
-		/// Duplicates are not checked; entries are appended and the earliest one for a language is
-		/// the one found.
+		/// An earlier entry for the same language is replaced.
 		/// </summary>
 		public void AddTranslation ( language language , string translated ) {
+			this.Subitems.RemoveAll(s => s.language == language) ;
 			languageSubItem languageSubItem = new languageSubItem(language , translated) ;
 			this.Subitems.Add(languageSubItem) ;
 		}

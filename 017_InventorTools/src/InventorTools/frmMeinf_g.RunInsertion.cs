@@ -407,14 +407,17 @@ namespace InventorTools
             try
             {
                 // The old constraint is deleted before the new one is added. Errors are swallowed
-                // without a message.
+                // without a message; a constraint that couldn't be added again is no longer held.
                 insertConstraint.Delete();
                 insertConstraint = assemblyDefinition.Constraints.AddInsertConstraint(slave, target,
                     (!OffsetCheck.Checked), angle, axis_slave, axis_target1);
                 setContraintMetadata((AssemblyConstraint)insertConstraint, StringResolver.Lookup(31727));
                 inventorApp.ActiveView.Update();
             }
-            catch { }
+            catch
+            {
+                insertConstraint = null;
+            }
         }
     }
 

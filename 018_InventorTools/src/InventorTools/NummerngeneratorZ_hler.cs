@@ -25,7 +25,7 @@ namespace InventorTools
             string trennerzeile = "";
             if (File.Exists(zählerdateiPfad))
             {
-                String[] zeilen = File.ReadAllLines(zählerdateiPfad);
+                String[] zeilen = File.ReadAllLines(zählerdateiPfad, Encoding.Default);
                 //Einlesen der Zählerdatei von hinten, bis die Zeile mit Trenner und Zahlenwerten gefunden wird
                 for (int zeilennummer = zeilen.Length - 1; zeilennummer >= 0; zeilennummer--)
                 {
