@@ -131,8 +131,9 @@ public class KonfigTests
         // The font size is written with a decimal point whatever the user's number format.
         var kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
         System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-        var skizze = plot.SkizzeAnlegen(true);
-        System.Threading.Thread.CurrentThread.CurrentCulture = kultur;
+        Inventor.DrawingSketch skizze;
+        try { skizze = plot.SkizzeAnlegen(true); }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = kultur; }
 
         var text = skizze.TextBoxes[1];
         Assert.Same(skizze, zeichnung.ActiveSheet.DrawingSketches["PlotMarkierung"]);
